@@ -1,0 +1,32 @@
+/*
+ * Serves translated UI text by key from a dictionary that it shares with UIMultiLanguage.dic.
+ */
+using LuaInterface;
+using System.Collections.Generic;
+using UITool;
+
+public class MultiLanguageManager
+{
+    [NoToLua]
+    public static void Init()
+    {
+        if (MainCityModule.isEditorMode)
+            return;
+
+        ConfigManager.GetConfigData_Dic<ConfigData.MutilLanguageInfo>();
+        dicCache.Clear();
+        UIMultiLanguage.dic = dicCache;
+    }
+    
+    static Dictionary<string,string> dicCache = new Dictionary<string, string>();
+    
+    public static string  GetValue(string key)
+    {
+        string value = null;
+        if(dicCache.TryGetValue(key,out value))
+            return value;
+        // A missing key gives an empty string, never null.
+        return "";
+    }
+
+}

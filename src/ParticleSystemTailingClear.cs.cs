@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class AutoDestroySelf : MonoBehaviour
+{
+    void Start()
+    {
+        DestroyImmediate(gameObject);
+    }
+
+    void Update()
+    {
+
+    }
+}

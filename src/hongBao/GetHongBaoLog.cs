@@ -1,0 +1,23 @@
+/*
+ * Asks about one red packet by hongBaoID, the message's only field; because it is required, it is
+ * written as field 1 even when it is 0.
+ */
+using System;
+using ProtoBuf;
+namespace hongBao
+{
+  [Serializable, ProtoContract(Name = @"GetHongBaoLog")]
+  public class GetHongBaoLog : IExtensible
+  {
+    private uint _hongBaoID;
+    [ProtoMember(1, IsRequired = true, Name=@"hongBaoID", DataFormat = DataFormat.TwosComplement)]
+    public uint hongBaoID
+    {
+      get { return _hongBaoID; }
+      set { _hongBaoID = value; }
+    }
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+      { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
