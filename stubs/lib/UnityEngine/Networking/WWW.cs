@@ -1,0 +1,104 @@
+// Stand-in for Unity's WWW and WWWForm, WWW running over UnityWebRequest.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using UnityEngine.Networking;
+
+namespace UnityEngine
+{
+    public class WWWForm
+    {
+        readonly List<string> m_Names = new List<string>(), m_Files = new List<string>(), m_Types = new List<string>();
+        readonly List<byte[]> m_Values = new List<byte[]>();
+        bool m_Multipart;
+        readonly string m_Boundary = "----UnityBoundary" + Guid.NewGuid().ToString("N");
+
+        public void AddField(string fieldName, string value) { AddField(fieldName, value, Encoding.UTF8); }
+        public void AddField(string fieldName, string value, Encoding e) { Add(fieldName, e.GetBytes(value ?? ""), null, "text/plain; charset=\"utf-8\""); }
+        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+        public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, null, null); }
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, null); }
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
+        {
+            m_Multipart = true;
+            Add(fieldName, contents, fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream");
+        }
+        void Add(string n, byte[] v, string f, string t) { m_Names.Add(n); m_Values.Add(v); m_Files.Add(f); m_Types.Add(t); }
+
+        public Dictionary<string, string> headers
+        {
+            get { return new Dictionary<string, string> { { "Content-Type", m_Multipart ? "multipart/form-data; boundary=\"" + m_Boundary + "\"" : "application/x-www-form-urlencoded" } }; }
+        }
+        public byte[] data
+        {
+            get
+            {
+                MemoryStream m = new MemoryStream();
+                for (int i = 0; i < m_Names.Count; i++)
+                {
+                    if (m_Multipart)
+                    {
+                        string head = "--" + m_Boundary + "\r\nContent-Type: " + m_Types[i] + "\r\nContent-disposition: form-data; name=\"" + m_Names[i] + "\"" + (m_Files[i] != null ? "; filename=\"" + m_Files[i] + "\"" : "") + "\r\n\r\n";
+                        Write(m, Encoding.UTF8.GetBytes(head)); Write(m, m_Values[i]); Write(m, Encoding.UTF8.GetBytes("\r\n"));
+                    }
+                    else
+                    {
+                        if (i > 0) m.WriteByte((byte)'&');
+                        Write(m, Encoding.UTF8.GetBytes(UnityWebRequest.EscapeURL(m_Names[i]) + "=" + UnityWebRequest.EscapeURL(Encoding.UTF8.GetString(m_Values[i]))));
+                    }
+                }
+                if (m_Multipart) Write(m, Encoding.UTF8.GetBytes("--" + m_Boundary + "--\r\n"));
+                return m.ToArray();
+            }
+        }
+        static void Write(MemoryStream m, byte[] b) { m.Write(b, 0, b.Length); }
+    }
+
+    [Obsolete("Use UnityWebRequest")]
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        readonly UnityWebRequest m_Request;
+        public WWW(string url) : this(url, (byte[])null, null) { }
+        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
+        public WWW(string url, byte[] postData) : this(url, postData, null) { }
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            m_Request = new UnityWebRequest(url, postData == null ? UnityWebRequest.kHttpVerbGET : UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), postData == null ? null : new UploadHandlerRaw(postData));
+            if (headers != null) foreach (var kv in headers) m_Request.SetRequestHeader(kv.Key, kv.Value);
+            m_Request.SendWebRequest();
+        }
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
+        public static string EscapeURL(string s) { return UnityWebRequest.EscapeURL(s); }
+        public static string UnEscapeURL(string s) { return UnityWebRequest.UnEscapeURL(s); }
+
+        public override bool keepWaiting { get { return !m_Request.isDone; } }
+        public bool isDone { get { return m_Request.isDone; } }
+        public float progress { get { float p = m_Request.downloadProgress; return p < 0 ? 0 : p; } }
+        public float uploadProgress { get { return m_Request.uploadProgress; } }
+        public int bytesDownloaded { get { return (int)m_Request.downloadedBytes; } }
+        public string url { get { return m_Request.url; } }
+        public string error { get { return m_Request.error; } }
+        public Dictionary<string, string> responseHeaders { get { return m_Request.GetResponseHeaders() ?? new Dictionary<string, string>(); } }
+        public byte[] bytes { get { return isDone && error == null ? m_Request.downloadHandler.data : new byte[0]; } }
+        public string text { get { return isDone && error == null ? m_Request.downloadHandler.text : ""; } }
+        public Texture2D texture { get { Texture2D t = new Texture2D(2, 2); t.LoadImage(bytes); return t; } }
+        public Texture2D textureNonReadable { get { return texture; } }
+        public AssetBundle assetBundle { get { return isDone && error == null ? AssetBundle.LoadFromMemory(bytes) : null; } }
+        public AudioClip GetAudioClip() { return AudioClip.FromBytes(Path.GetFileNameWithoutExtension(url), bytes); }
+        public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(); }
+        public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(); }
+        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType) { return GetAudioClip(); }
+        public void LoadImageIntoTexture(Texture2D texture) { texture.LoadImage(bytes); }
+        public void Dispose() { m_Request.Dispose(); }
+    }
+
+    public static class Caching
+    {
+        public static bool compressionEnabled { get; set; } = true;
+        public static bool ready { get { return true; } }
+        public static bool ClearCache() { return true; }
+        public static bool IsVersionCached(string url, int version) { return false; }
+    }
+}
