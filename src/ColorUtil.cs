@@ -3,7 +3,6 @@
  * colours. They also map a label colour enum to a fixed palette, which is built from hex values
  * when the class is first used.
  */
-using UnityEditor;
 using UnityEngine;
 
 public static class ColorUtil
