@@ -1,0 +1,87 @@
+// The example host: does what Unity does for the game scripts and no more. It sets the application
+// paths, builds the launcher scene's few objects, adds the start component and runs the frame loop.
+// Usage: Host [LMainApp|MainApp|MainCityEditorMode] [frames]
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        string start = args.Length > 0 ? args[0] : "LMainApp";
+        int frames = args.Length > 1 ? int.Parse(args[1]) : -1;
+        if (start != "LMainApp" && start != "MainApp" && start != "MainCityEditorMode")
+        {
+            Console.Error.WriteLine("usage: Host [LMainApp|MainApp|MainCityEditorMode] [frames]");
+            return 2;
+        }
+
+        // data/ holds the app's data and is its StreamingAssets root; persistent data goes to a scratch folder.
+        string data = Path.Combine(FindRoot(), "data");
+        string scratch = Path.Combine(Path.GetTempPath(), "game-host");
+        Application.dataPath = data;
+        Application.streamingAssetsPath = data;
+        Application.persistentDataPath = Path.Combine(scratch, "persistent");
+        Application.temporaryCachePath = Path.Combine(scratch, "cache");
+        Directory.CreateDirectory(Application.persistentDataPath);
+        Directory.CreateDirectory(Application.temporaryCachePath);
+
+        // The launcher scene: a "UI Root" with its camera on the UI layer, the main camera, and the start object.
+        SceneManager.SetActiveScene(SceneManager.CreateScene("Luncher"));
+        int ui = LayerMask.NameToLayer("UI");
+        GameObject uiRoot = new GameObject("UI Root") { layer = ui };
+        Add(uiRoot, "UIRoot");
+        GameObject uiCamera = new GameObject("Camera") { layer = ui };
+        uiCamera.transform.SetParent(uiRoot.transform, false);
+        Camera uc = uiCamera.AddComponent<Camera>();
+        uc.orthographic = true;
+        uc.orthographicSize = 1f;
+        uc.nearClipPlane = -10f;
+        uc.farClipPlane = 10f;
+        uc.clearFlags = CameraClearFlags.Depth;
+        uc.cullingMask = 1 << ui;
+        uc.depth = 1f;
+        Add(uiCamera, "UICamera");
+        GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
+        main.AddComponent<Camera>();
+        main.AddComponent<AudioListener>();
+        Add(new GameObject(start), start);
+
+        // The frame loop at a fixed step, kept to real time.
+        Stopwatch clock = Stopwatch.StartNew();
+        double due = 0;
+        Console.CancelKeyPress += (s, e) => { e.Cancel = true; Application.Quit(); };
+        for (int i = 0; (frames < 0 || i < frames) && !Application.isQuitting; i++)
+        {
+            float step = Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 30f;
+            EngineLoop.Frame(step);
+            due += step;
+            double wait = due - clock.Elapsed.TotalSeconds;
+            if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
+        }
+        Application.Quit();
+        Console.WriteLine("Host: ran " + Time.frameCount + " frames");
+        return 0;
+    }
+
+    // Adds a component by type name, so the host runs whichever game classes are in the build.
+    static void Add(GameObject go, string typeName)
+    {
+        Type t = typeof(GameObject).Assembly.GetType(typeName);
+        if (t == null) Console.Error.WriteLine("Host: " + typeName + " is not in the build; " + go.name + " goes without it");
+        else go.AddComponent(t);
+    }
+
+    // The repository root: the first folder up from here holding Game.csproj.
+    static string FindRoot()
+    {
+        foreach (string from in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+            for (DirectoryInfo d = new DirectoryInfo(from); d != null; d = d.Parent)
+                if (File.Exists(Path.Combine(d.FullName, "Game.csproj"))) return d.FullName;
+        return Directory.GetCurrentDirectory();
+    }
+}
