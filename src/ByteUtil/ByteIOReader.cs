@@ -5,7 +5,6 @@
  * values by reversing the bytes into a static scratch buffer for BitConverter. Strings are UTF-8,
  * with either a 2-byte unsigned length prefix or a length given by the caller.
  */
-using UnityEngine;
 using System.IO;
 using System.Text;
 using System;

@@ -7,7 +7,6 @@
  * bytes and booleans ignore the flag.
  */
 using System;
-using UnityEngine;
 using System.IO;
 using System.Runtime.CompilerServices;
 

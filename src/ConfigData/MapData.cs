@@ -9,23 +9,6 @@
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using com.zalrivia.common.proto;
-using com.zalrivia.login.proto;
-using com.zalrivia.@event.proto;
-using com.zalrivia.sell.proto;
-using com.zalrivia.cway.proto;
-using com.zalrivia.camp.proto;
-using com.zalrivia.activity.proto;
-using com.zalrivia.messageRemind.proto;
-using com.zalrivia.task.proto;
-using com.zalrivia.item.proto;
-using com.zalrivia.pet.proto;
-using com.zalrivia.dream.proto;
-using com.zalrivia.skill.proto;
-using com.zalrivia.game.proto;
-using com.zalrivia.map.proto;
-using com.zalrivia.guide.proto;
-using com.zalrivia.muzuinote.proto;
 using System;
 
 namespace ConfigData

@@ -8,7 +8,6 @@
  * holds. logData and CountData are shared building blocks, so changing them alters several
  * messages at once.
  */
-using UnityEngine;
 using System.Collections.Generic;
 using System;
 using ProtoBuf;

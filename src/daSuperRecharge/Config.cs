@@ -7,7 +7,6 @@
  * totalRechargeList tier by tier. The only state is each instance's own fields and its store for
  * unknown tags.
  */
-using UnityEngine;
 using System.Collections.Generic;
 using System;
 using ProtoBuf;
