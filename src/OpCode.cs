@@ -1,0 +1,45 @@
+/*
+ * Message ids of the game socket named by the proxies. CS/CG ids go from client to server, GC ids
+ * from server to client, DOUBLE ids both ways. A request and the notice it answers sit side by
+ * side (MOVE_REQ 2005 and MOVE_NTF 2006); ids the code sends as raw numbers (1427, 2004, 2030,
+ * 3450, 3455) are left free.
+ */
+public enum OpCode
+{
+    MSG_GC_LOGIN_SUBMIT_RET = 1002,
+    MSG_CG_COMMON_OP = 1101,
+    MSG_GC_COMMON_OP = 1102,
+
+    MSG_GC_MAP_SELF_ENTER = 2001,
+    MSG_GC_MAP_ENTER_NTF = 2002,
+    MSG_GC_MAP_QUIT_NTF = 2003,
+    MSG_CS_MAP_MOVE_REQ = 2005,
+    MSG_GC_MAP_MOVE_NTF = 2006,
+    MSG_CS_MAP_STOP_RUN_NEW = 2007,
+    MSG_GC_MAP_STOP_RUN_NTF = 2008,
+    MSG_GC_MAP_MOVE_TO_POS_NTF = 2009,
+    MSG_GC_MAP_FORCE_SYN_POS = 2010,
+    MSG_GC_MAP_FORCE_STOP_WALK = 2011,
+    MSG_DOUBLE_CHANGE_ANGLES = 2012,
+    MSG_DOUBLE_MAP_REFRESH_OBJ = 2013,
+    MSG_GC_MAP_RECONNECT = 2014,
+    MSG_GC_MAP_JUMP_NTF = 2015,
+    MSG_GC_MAP_REVIVE_NTF = 2016,
+    MSG_GC_MAP_FILTER_NTF = 2017,
+    MSG_GC_MAP_SYNC_VALUES = 2018,
+    MSG_GC_MAP_HP_CHANGE_NEW_NTF = 2019,
+    MSG_GC_MAP_RELEASE_AOE_ALERT = 2020,
+    MSG_GC_MAP_RELEASE_AOE_NTF = 2021,
+    MSG_CS_MAP_TOUCH_POWDER_REQ = 2031,
+    MSG_GC_SELF_BUFF_INFO = 2040,
+    MSG_GC_MAP_BUFF_ADD_NTF = 2041,
+    MSG_GC_MAP_BUFF_REMOVE_NTF = 2042,
+    MSG_GC_MAP_BUFF_OVERLAP_NTF = 2043,
+    MSG_GC_MAP_BUFF_CHANGE_NTF = 2044,
+    MSG_GC_RAID_QUERY_TARGET_POS_RET = 2050,
+
+    // Answers to ControlUIProxy's skill requests 3450 (use) and 3455 (cancel).
+    MSG_GC_MAP_RELEASE_SKILL_NEW_NTF = 3451,
+    MSG_GC_MAP_CANCEL_SKILL_NTF = 3456,
+    MSG_GC_SKILL_RESET_CD_RET = 3460,
+}

@@ -1,0 +1,72 @@
+// Stands in for the game server: TCP on 127.0.0.1 with GameNetWork's framing; sends 1007 on connect, answers each request with its own payload.
+using System.Buffers.Binary;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+
+// Usage: GameServer [port]
+int port = args.Length > 0 ? int.Parse(args[0]) : 9101;
+// Request id -> the id the client listens on for its answer (OpCode pairs and ControlUIProxy's
+// 3450/3455); any other id comes back under itself.
+var replies = new Dictionary<ushort, ushort>
+{
+    [1101] = 1102, // MSG_CG_COMMON_OP -> MSG_GC_COMMON_OP
+    [2005] = 2006, // MSG_CS_MAP_MOVE_REQ -> MSG_GC_MAP_MOVE_NTF
+    [2007] = 2008, // MSG_CS_MAP_STOP_RUN_NEW -> MSG_GC_MAP_STOP_RUN_NTF
+    [3450] = 3451, // ReleaseSkillNewReq -> MSG_GC_MAP_RELEASE_SKILL_NEW_NTF
+    [3455] = 3456, // CancelSkillReq -> MSG_GC_MAP_CANCEL_SKILL_NTF
+};
+var listener = new TcpListener(IPAddress.Loopback, port);
+listener.Start();
+Console.WriteLine($"GameServer: 127.0.0.1:{port}");
+using var term = PosixSignalRegistration.Create(PosixSignal.SIGTERM, c => { c.Cancel = true; listener.Stop(); });
+Console.CancelKeyPress += (_, e) => { e.Cancel = true; listener.Stop(); };
+while (true)
+{
+    TcpClient client;
+    try { client = await listener.AcceptTcpClientAsync(); }
+    catch { break; }
+    _ = Task.Run(() => Serve(client));
+}
+Console.WriteLine("GameServer: stopped");
+
+async Task Serve(TcpClient client)
+{
+    var who = client.Client.RemoteEndPoint;
+    Console.WriteLine($"{who} connected");
+    using (client)
+    {
+        var s = client.GetStream();
+        try
+        {
+            await Send(s, who, 1007, []); // the gate that Cs_Send waits for
+            var head = new byte[10];
+            while (true)
+            {
+                // Header: ushort id, int length counting the header, int check (0xbc); little-endian.
+                await s.ReadExactlyAsync(head);
+                ushort id = BinaryPrimitives.ReadUInt16LittleEndian(head);
+                int len = BinaryPrimitives.ReadInt32LittleEndian(head.AsSpan(2));
+                int check = BinaryPrimitives.ReadInt32LittleEndian(head.AsSpan(6));
+                if (len < 10) throw new IOException($"bad length {len}");
+                var body = new byte[len - 10];
+                await s.ReadExactlyAsync(body);
+                Console.WriteLine($"{who} recv id={id} payload={body.Length} check=0x{check:x}");
+                await Send(s, who, replies.GetValueOrDefault(id, id), body);
+            }
+        }
+        catch (IOException e) { Console.WriteLine($"{who} {e.Message}"); }
+    }
+    Console.WriteLine($"{who} closed");
+}
+
+async Task Send(NetworkStream s, EndPoint who, ushort id, byte[] body)
+{
+    var frame = new byte[10 + body.Length];
+    BinaryPrimitives.WriteUInt16LittleEndian(frame, id);
+    BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(2), frame.Length);
+    BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(6), 0xbc);
+    body.CopyTo(frame, 10);
+    await s.WriteAsync(frame);
+    Console.WriteLine($"{who} send id={id} payload={body.Length}");
+}
