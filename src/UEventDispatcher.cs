@@ -6,7 +6,6 @@
  * map, and Clear drops every type at once.
  */
 using System.Collections.Generic;
-using UnityEngine;
 public class UEventDispatcher
 {
     /// <summary>
