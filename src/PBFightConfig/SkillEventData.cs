@@ -888,6 +888,38 @@ namespace PBFightConfig
             get { return _hitSound; }
             set { _hitSound = value; }
         }
+        private float _lifeTime;
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name = @"lifeTime", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float lifeTime
+        {
+            get { return _lifeTime; }
+            set { _lifeTime = value; }
+        }
+        private int _posType;
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name = @"posType", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int posType
+        {
+            get { return _posType; }
+            set { _posType = value; }
+        }
+        private float _offsetY;
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name = @"offsetY", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float offsetY
+        {
+            get { return _offsetY; }
+            set { _offsetY = value; }
+        }
+        private float _width;
+        [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name = @"width", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float width
+        {
+            get { return _width; }
+            set { _width = value; }
+        }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

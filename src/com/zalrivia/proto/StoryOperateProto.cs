@@ -107,6 +107,14 @@ namespace com.zalrivia.proto
             get { return _openUI; }
             set { _openUI = value; }
         }
+        private bool _closeMubu;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"closeMubu", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool closeMubu
+        {
+            get { return _closeMubu; }
+            set { _closeMubu = value; }
+        }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
