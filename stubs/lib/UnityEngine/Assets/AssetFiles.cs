@@ -143,8 +143,13 @@ namespace UnityEngine
         {
             Type t;
             if (s_Types.TryGetValue(name, out t)) return t;
-            foreach (Type x in typeof(Object).Assembly.GetTypes())
-                if (typeof(Component).IsAssignableFrom(x) && (x.FullName == name || x.Name == name)) { t = x; if (x.FullName == name) break; }
+            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type x in types)
+                    if (x != null && typeof(Component).IsAssignableFrom(x) && (x.FullName == name || (t == null && x.Name == name))) t = x;
+            }
             return s_Types[name] = t;
         }
 

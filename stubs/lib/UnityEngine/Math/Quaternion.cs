@@ -104,7 +104,7 @@ namespace UnityEngine
             }
             set { this = Euler(value); }
         }
-        static float Wrap(float a) { a %= 360f; if (a < 0f) a += 360f; return a >= 360f ? 0f : a; }
+        static float Wrap(float a) { a %= 360f; if (a < 0f) a += 360f; return a >= 360f ? 0f : a + 0f; }
         public void SetEulerAngles(Vector3 euler) { this = Euler(euler); }
         [Obsolete("Use eulerAngles")] public Vector3 ToEuler() { return eulerAngles * Mathf.Deg2Rad; }
 
