@@ -347,11 +347,30 @@ namespace LuaInterface
         // The value at stackPos as T, converted the way tolua's generic checks do.
         public static T CheckValue<T>(IntPtr L, int stackPos)
         {
-            if (LuaDLL.lua_type(L, stackPos) == LuaTypes.LUA_TFUNCTION && typeof(Delegate).IsAssignableFrom(typeof(T)))
-                return (T)(object)DelegateTraits<T>.Create(ToLuaFunction(L, stackPos));
-            if (typeof(T).IsArray && LuaDLL.lua_istable(L, stackPos))
-                return (T)(object)ArrayFromTable(L, stackPos, typeof(T).GetElementType());
-            return ChangeType<T>(ToVarObject(L, stackPos));
+            object o = ToValue(L, stackPos, typeof(T));
+            return o == null ? default(T) : (T)o;
+        }
+
+        internal static object ToValue(IntPtr L, int stackPos, Type type)
+        {
+            switch (LuaDLL.lua_type(L, stackPos))
+            {
+                case LuaTypes.LUA_TFUNCTION:
+                    if (!typeof(Delegate).IsAssignableFrom(type)) break;
+                    Type traits = typeof(DelegateTraits<>).MakeGenericType(type);
+                    try
+                    {
+                        return traits.GetMethod("Create", new Type[] { typeof(LuaFunction) }).Invoke(null, new object[] { ToLuaFunction(L, stackPos) });
+                    }
+                    catch (System.Reflection.TargetInvocationException e)
+                    {
+                        throw e.InnerException;
+                    }
+                case LuaTypes.LUA_TTABLE:
+                    if (type.IsArray) return ArrayFromTable(L, stackPos, type.GetElementType());
+                    break;
+            }
+            return ChangeType(ToVarObject(L, stackPos), type);
         }
 
         internal static T ChangeType<T>(object o)
@@ -373,12 +392,13 @@ namespace LuaInterface
         static Array ArrayFromTable(IntPtr L, int stackPos, Type elementType)
         {
             Lua lua = GetLua(L);
+            stackPos = lua.AbsIndex(stackPos);
             int count = (int)lua.RawLen(stackPos);
             Array array = Array.CreateInstance(elementType, count);
             for (int i = 0; i < count; i++)
             {
                 lua.RawGetInteger(stackPos, i + 1);
-                array.SetValue(ChangeType(ToVarObject(L, -1), elementType), i);
+                array.SetValue(ToValue(L, -1, elementType), i);
                 lua.Pop(1);
             }
             return array;
@@ -418,7 +438,7 @@ namespace LuaInterface
         {
             IList list = (IList)CheckObject(L, 1, typeof(IList));
             Type type = list.GetType().IsArray ? list.GetType().GetElementType() : typeof(object);
-            list[(int)LuaDLL.luaL_checknumber(L, 2)] = ChangeType(ToVarObject(L, 3), type);
+            list[(int)LuaDLL.luaL_checknumber(L, 2)] = ToValue(L, 3, type);
             return 0;
         }
     }
