@@ -37,6 +37,24 @@ public class LuaTests
     }
 
     [Fact]
+    public void ObjectsLeaveThePoolWhenLuaDropsThem()
+    {
+        using LuaState state = NewState();
+        List<int> list = new List<int> { 1, 2 };
+        state.DoString(@"
+            function churn(list, n)
+                for i = 1, n do LuaIteration.MoveNext(LuaIteration.CreateIteration(list)) end
+                collectgarbage() collectgarbage()
+                local it = LuaIteration.CreateIteration(list)
+                LuaIteration.MoveNext(it)
+                local _, second = LuaIteration.MoveNext(it)
+                return second
+            end");
+        Assert.Equal(2, state.GetFunction("churn").Invoke<List<int>, int, int>(list, 5000));
+        Assert.True(state.translator.objectsBackMap.Count < 100, state.translator.objectsBackMap.Count.ToString());
+    }
+
+    [Fact]
     public void BindingErrorsRaiseCatchableLuaErrors()
     {
         using LuaState state = NewState();

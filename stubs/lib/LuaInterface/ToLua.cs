@@ -132,10 +132,8 @@ namespace LuaInterface
                 }
                 lua.Pop(1);
             }
-            else
-            {
-                index = translator.AddObject(obj);
-            }
+            // A collected userdata whose __gc is still pending keeps its slot until then: a new one.
+            index = translator.AddObject(obj);
             IntPtr p = lua.NewUserData(8);
             Marshal.WriteInt32(p, UdataTag);
             Marshal.WriteInt32(p, 4, index);
