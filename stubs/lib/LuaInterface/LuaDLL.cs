@@ -119,15 +119,12 @@ namespace LuaInterface
             return new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", stackPos, expected, ToLua.TypeName(L, stackPos)));
         }
 
-        // tolua's error raisers: they leave the error marker and the message for the Lua-side
-        // wrapper (see LuaState) to raise, and return the count the callback returns.
+        // tolua's error raisers. The error is raised when the callback returns to Lua (see
+        // LuaState: a Lua error must not unwind through C#); the callback's own return is ignored.
         public static int luaL_throw(IntPtr L, string message)
         {
-            Lua lua = S(L);
-            LuaState state = LuaState.Get(L);
-            lua.RawGetInteger(LuaRegistry.Index, state.errRef);
-            lua_pushstring(L, message);
-            return 2;
+            ToLua.SetError(message);
+            return 0;
         }
 
         public static int toluaL_exception(IntPtr L, Exception e, object o = null, string msg = null)

@@ -70,8 +70,8 @@ namespace LuaInterface
         readonly Queue<int> deadRefs = new Queue<int>();
 
         // The runtime every bound class shares. C# callbacks never raise Lua errors themselves (a
-        // longjmp across managed frames is fatal): they return the ERR marker and a message, and
-        // `wrap` raises the error on the Lua side. A class table is the metatable of its
+        // longjmp across managed frames is fatal): ToLua's dispatcher returns the ERR marker and
+        // the message, and `wrap` raises the error on the Lua side. A class table is the metatable of its
         // instances; its own metatable `static` serves static members.
         const string Boot = @"
 local cs, ERR = {}, {}

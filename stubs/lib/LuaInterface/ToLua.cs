@@ -33,18 +33,32 @@ namespace LuaInterface
         static readonly Dictionary<LuaCSFunction, int> funcIds = new Dictionary<LuaCSFunction, int>();
         static readonly KeraLua.LuaFunction dispatch = Dispatch;
 
+        // The error a callback reported through luaL_throw/toluaL_exception, raised when it returns.
+        [ThreadStatic] static string pendingError;
+
+        internal static void SetError(string message) { pendingError = message; }
+
         static int Dispatch(IntPtr L)
         {
             LuaCSFunction func;
             lock (funcs) func = funcs[(int)GetLua(L).ToInteger(Lua.UpValueIndex(1))];
+            string outer = pendingError;
+            pendingError = null;
+            int n = 0;
             try
             {
-                return func(L);
+                n = func(L);
             }
             catch (Exception e)
             {
-                return LuaDLL.toluaL_exception(L, e);
+                LuaDLL.toluaL_exception(L, e);
             }
+            string error = pendingError;
+            pendingError = outer;
+            if (error == null) return n;
+            GetLua(L).RawGetInteger(LuaRegistry.Index, LuaState.Get(L).errRef);
+            LuaDLL.lua_pushstring(L, error);
+            return 2;
         }
 
         // wrap: go through the Lua-side wrapper that raises the errors callbacks report.
