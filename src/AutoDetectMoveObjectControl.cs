@@ -8,7 +8,6 @@
 using UnityEngine.Playables;
 using UnityEngine;
 using UnityEngine.Serialization;
-using DG.Tweening;
 
 public class AutoDetectMoveObjectControl : MonoBehaviour, IStoryPlotObjControl
 {

@@ -6,8 +6,6 @@
  * animation whose bones it hid, shows those bones again when the next animation plays, then hides
  * the bones listed for the new one.
  */
-using Spine;
-using Spine.Unity;
 using System.Collections.Generic;
 
 /// <summary>

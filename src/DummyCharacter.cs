@@ -7,7 +7,6 @@
  * hidden or the avatar update returns 31.
  */
 using System;
-using DG.Tweening;
 using UnityEngine;
 using ConfigData;
 

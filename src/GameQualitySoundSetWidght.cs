@@ -6,7 +6,6 @@
  * GvoiceMgr and refresh the label and bar. Toggle changes set the mute flag and save it to
  * LocalPrefs. The step buttons move a slider by 0.01 and then call the same change handler.
  */
-using DG.Tweening;
 using UnityEngine;
 
 public class GameQualitySoundSetWidght : MonoBehaviour

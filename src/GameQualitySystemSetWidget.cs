@@ -7,7 +7,6 @@
  * slider by a fixed step and then call the same handler the slider uses.
  */
 using UnityEngine;
-using SUIFW;
 using PureMVC;
 
 public class GameQualitySystemSetWidget : MonoBehaviour

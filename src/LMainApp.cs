@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using PureMVC.Interfaces;
 using PureMVC.Patterns;
 using Maths;
-using com.tencent.pandora;
 
 
 /// <summary>

@@ -7,7 +7,6 @@
  * leads to a quit prompt, otherwise the login scene loads. IsShowProgress decides what is visible
  * and sets showTip, which Update reads to rotate Lua tips every four seconds.
  */
-using com.ultrasdk.global;
 using com.tornevex.framework.Unit;
 using com.tornevex.framework.View;
 using com.tornevex.framework.Util;
@@ -21,7 +20,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Luncher;
-using GVPSDK;
 
 public class LoadingUI : MonoBehaviour
 {

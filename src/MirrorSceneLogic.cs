@@ -5,12 +5,10 @@
  */
 using map;
 using UnityEngine;
-using DG.Tweening;
 using Map;
 using ConfigData;
 using common.vo;
 using PureMVC;
-using Pathfinding;
 
 /// <summary>
 /// 镜像副本 独立场景

@@ -4,12 +4,10 @@
  */
 using map;
 using UnityEngine;
-using DG.Tweening;
 using Map;
 using ConfigData;
 using common.vo;
 using PureMVC;
-using Pathfinding;
 
 /// <summary>
 /// 镜像副本 碑文

@@ -7,13 +7,9 @@
  * only until the next call that writes them, so all use must stay on one thread.
  */
 using System.Collections.Generic;
-using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using UnityEngine.AI;
 using System;
 using UnityEngine;
-using DG.Tweening.Core.Enums;
 using UnityEngine.EventSystems;
 
 public class NavPathUtils

@@ -4,12 +4,10 @@
  */
 using map;
 using UnityEngine;
-using DG.Tweening;
 using Map;
 using ConfigData;
 using common.vo;
 using PureMVC;
-using Pathfinding;
 
 /// <summary>
 /// pvp副本 独立场景

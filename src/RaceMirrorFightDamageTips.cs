@@ -7,7 +7,6 @@
  * return the widget to the manager. ShowText must precede Go, which reads the tween type and drift
  * it sets.
  */
-using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 

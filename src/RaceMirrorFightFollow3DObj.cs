@@ -4,7 +4,6 @@
  * A followTarget, when set, overrides it every frame with its local position plus offset. The
  * rectangle is computed once, on first use.
  */
-using DG.Tweening;
 using UnityEngine;
 
 public class RaceMirrorFightFollow3DObj : MonoBehaviour

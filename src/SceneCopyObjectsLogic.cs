@@ -19,7 +19,6 @@ using PureMVC;
 using ConfigData;
 using Client;
 using Cs;
-using Pathfinding;
 using UIWindow.Windows;
 using Debug = solnofen.Debug;
 

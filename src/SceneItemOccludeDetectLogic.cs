@@ -7,7 +7,6 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
-using DG.Tweening;
 
 /// <summary>
 ///     丛林遮挡检测

@@ -10,7 +10,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using sollania.utils;
-using DG.Tweening;
 
 public class ScenePlayerEffLogic : SceneLogicPart
 {

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using sollania.utils;
 using System;
 using ConfigData;
-using hugula;
 
 /// <summary>
 /// 复活控制

@@ -6,7 +6,6 @@
  * set before the methods that read them.
  */
 using System;
-using DG.Tweening;
 using LuaInterface;
 using UnityEngine;
 

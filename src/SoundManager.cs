@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
-using SLua;
 
 public class SoundManager : MonoBehaviour, System.IDisposable
 {

@@ -2,7 +2,6 @@
  * A debug holder for per-role hit and add text, plus a frame-count and clock stamp helper.
  */
 using UnityEngine;
-using Thinking.ThinkingCSharp.Unity.Module.Entity.Update;
 
 /// <summary>
 /// 主要调试角色体积和碰撞范围,===端看显示效果

@@ -3,9 +3,7 @@
  * and destroys that child when the id is removed.
  */
 using UnityEngine;
-using Thinking.ThinkingCSharp.Unity.Module.Entity.Update;
 using System.Collections.Generic;
-using Thinking.ThinkingCSharp.Unity;
 
 /// <summary>
 /// 主要调试角色体积和碰撞范围,===端看显示效果

@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 using ConfigData;
-using DG.Tweening;
 using UnityEngine;
 
 /// <summary>

@@ -9,7 +9,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using System;
 using System.IO;
-using GVoice;
 using ConfigData;
 public class UpdateResManager : MonoBehaviour
 {
