@@ -4,7 +4,6 @@
  * string constants name the events sent through it. OnDestroy replaces the dispatcher, which drops
  * every listener registered on the old one, including those added in subclass constructors.
  */
-using MiniJSON;
 using UnityEngine;
 
 public class BaseSceneLogic

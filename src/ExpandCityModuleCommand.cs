@@ -2,7 +2,6 @@
  * Handles a PureMVC notification by fetching ExpandCityModuleProxy from the facade and reading the
  * notification's name and body.
  */
-using MiniJSON;
 using PureMVC;
 using UnityEngine;
 

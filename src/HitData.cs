@@ -5,7 +5,6 @@
  */
 using System.Collections.Generic;
 using UnityEngine;
-using CString;
 public class HitData
 {
     // 技能id
