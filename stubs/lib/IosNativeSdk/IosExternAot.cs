@@ -10,7 +10,8 @@ public static class IosExternAot
     public static readonly List<string> calls = new List<string>();
     public static readonly Dictionary<string, string> values = new Dictionary<string, string>();
     public static bool inited, logined, cameraGranted;
-    public static string userId, mainChannel = "", subChannel = "", appInfo = "", clipboard;
+    // The channel is "gm", the one the game itself falls back to without an SDK.
+    public static string userId, mainChannel = "gm", subChannel = "", appInfo = "", clipboard;
     public static int appId;
     static readonly Dictionary<string, IntPtr> cStrings = new Dictionary<string, IntPtr>();
 
