@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 namespace LuaInterface
 {
-    public class LuaObjectPool
+    public partial class LuaObjectPool
     {
         readonly List<object> list = new List<object>();
         readonly Stack<int> free = new Stack<int>();
@@ -40,7 +40,7 @@ namespace LuaInterface
         public int GetCount() { return list.Count; }
     }
 
-    public class ObjectTranslator
+    public partial class ObjectTranslator
     {
         // Same object, same slot: references by identity; enum values by value, so equal enum
         // values share one userdata and compare equal in Lua.

@@ -7,7 +7,7 @@ using KeraLua;
 
 namespace LuaInterface
 {
-    public static class ToLua
+    public static partial class ToLua
     {
         // A C# object in Lua is a userdata of 8 bytes: this tag, then its slot in ObjectTranslator.
         const int UdataTag = 0x746f6c75;
@@ -115,7 +115,7 @@ namespace LuaInterface
                 case LuaByteBuffer buffer: PushByteBuffer(L, buffer.buffer); return;
                 case LuaCSFunction func: PushFunction(L, func); return;
             }
-            PushObject(L, obj);
+            if (!PushUnityValue(L, obj)) PushObject(L, obj);
         }
 
         static void PushByteBuffer(IntPtr L, byte[] bytes)
@@ -127,7 +127,7 @@ namespace LuaInterface
         // Pushes obj as userdata, the same userdata every time while Lua still holds it.
         public static void PushObject(IntPtr L, object obj)
         {
-            if (obj == null)
+            if (IsNull(obj))
             {
                 LuaDLL.lua_pushnil(L);
                 return;
@@ -181,7 +181,8 @@ namespace LuaInterface
         {
             int index = GetUdataIndex(L, stackPos);
             if (index < 0) return null;
-            return LuaState.Get(L).translator.GetObject(index);
+            object obj = LuaState.Get(L).translator.GetObject(index);
+            return IsNull(obj) ? null : obj;
         }
 
         // Any Lua value as C#: numbers come back as double, as in tolua.
@@ -193,7 +194,7 @@ namespace LuaInterface
                 case LuaType.Number: return lua.ToNumber(stackPos);
                 case LuaType.String: return LuaDLL.lua_tostring(L, stackPos);
                 case LuaType.Boolean: return lua.ToBoolean(stackPos);
-                case LuaType.Table: return ToLuaTable(L, stackPos);
+                case LuaType.Table: return TableValue(L, stackPos) ?? ToLuaTable(L, stackPos);
                 case LuaType.Function: return ToLuaFunction(L, stackPos);
                 case LuaType.UserData: return ToObject(L, stackPos);
                 case LuaType.LightUserData: return lua.ToUserData(stackPos);
@@ -380,6 +381,10 @@ namespace LuaInterface
                     }
                 case LuaTypes.LUA_TTABLE:
                     if (type.IsArray) return ArrayFromTable(L, stackPos, type.GetElementType());
+                    if (IsUnityValue(type)) return FromLua(L, stackPos, type);
+                    break;
+                case LuaTypes.LUA_TNUMBER:
+                    if (type == typeof(UnityEngine.LayerMask)) return ToLayerMask(L, stackPos);
                     break;
             }
             return ChangeType(ToVarObject(L, stackPos), type);

@@ -48,10 +48,10 @@ namespace LuaInterface
                 case LuaType.None: return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
                 case LuaType.Number:
                     Type n = Nullable.GetUnderlyingType(t) ?? t;
-                    return t == typeof(object) || (n.IsPrimitive && n != typeof(bool) && n != typeof(IntPtr)) || n == typeof(decimal);
+                    return t == typeof(object) || (n.IsPrimitive && n != typeof(bool) && n != typeof(IntPtr)) || n == typeof(decimal) || n == typeof(UnityEngine.LayerMask);
                 case LuaType.String: return t == typeof(string) || t == typeof(object) || t == typeof(byte[]) || t == typeof(LuaByteBuffer);
                 case LuaType.Boolean: return t == typeof(bool) || t == typeof(bool?) || t == typeof(object);
-                case LuaType.Table: return t == typeof(LuaTable) || t == typeof(object) || t.IsArray;
+                case LuaType.Table: return t == typeof(LuaTable) || t == typeof(object) || t.IsArray || ToLua.IsUnityValue(Nullable.GetUnderlyingType(t) ?? t);
                 case LuaType.Function: return t == typeof(LuaFunction) || t == typeof(object) || typeof(Delegate).IsAssignableFrom(t);
                 case LuaType.LightUserData: return t == typeof(IntPtr) || t == typeof(object);
                 case LuaType.UserData:
