@@ -224,7 +224,7 @@ public class LuaTablePackWrap
             byteStream.Position = 0;
             // The escaping runs over the packed bytes. The raw stream is then cleared, since only
             // the encoded copy is pushed.
-            ByteUtil.ByteStream retStream = _encode(byteStream.GetBuffer());
+            ByteUtil.ByteStream retStream = _encode(byteStream.ToArray());
             retStream.Position = 0;
 
             byteStream.Clear();

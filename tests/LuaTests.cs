@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using LuaInterface;
 using Xunit;
@@ -84,5 +85,74 @@ public class LuaTests
         Assert.True(state.GetFunction("same").Invoke<EnumState, bool>(EnumState.State_Dizziness));
         state.DoString("assert(tostring(EnumState.State_Hiding) == 'State_Hiding')");
         Assert.Throws<LuaException>(() => state.DoString("EnumState.State_Hiding.x = 1"));
+    }
+
+    [Fact]
+    public void BitsPacksANestedTableAndUnpacksTheSameValues()
+    {
+        using LuaState state = NewState();
+        LuaTablePackWrap.Register(state);
+        state.DoString(@"
+            local function same(a, b)
+                for k, v in pairs(a) do
+                    if type(v) == 'table' then if not same(v, b[k]) then return false end
+                    elseif b[k] ~= v then return false end
+                end
+                for k in pairs(b) do if a[k] == nil then return false end end
+                return true
+            end
+            data = { 'one', a = 200, s = 'x=y\0\n', big = 70000, c = { d = true, [2] = 300, e = { f = 1.5, g = 4294967296 } } }
+            function roundtrip()
+                local packed, raw = bits.packtable(data), bits.packtableNoEncode(data)
+                assert(not packed:find('\0', 1, true) and raw:find('\0', 1, true))
+                return same(data, bits.unpacktable(packed)) and same(data, bits.unpacktableNoEncode(raw)), packed
+            end");
+        LuaFunction roundtrip = state.GetFunction("roundtrip");
+        roundtrip.BeginPCall();
+        roundtrip.PCall();
+        Assert.True(roundtrip.CheckBoolean());
+        byte[] packed = ToLua.CheckByteBuffer(state.L, -1);
+        roundtrip.EndPCall();
+
+        Hashtable t = LuaTablePackWrap.unpackForCSharp(packed);
+        Assert.Equal("one", t[1]);
+        Assert.Equal(200, t["a"]);
+        Assert.Equal("x=y\0\n", t["s"]);
+        Hashtable c = (Hashtable)t["c"];
+        Assert.Equal(true, c["d"]);
+        Assert.Equal(300, c[2]);
+        Assert.Equal(1.5f, ((Hashtable)c["e"])["f"]);
+        Assert.Equal(4294967296f, ((Hashtable)c["e"])["g"]);
+    }
+
+    [Fact]
+    public void BitsRejectsWhatItCannotPackOrRead()
+    {
+        using LuaState state = NewState();
+        LuaTablePackWrap.Register(state);
+        state.DoString(@"
+            local deep = {}
+            for i = 1, 25 do deep = { deep } end
+            assert(bits.packtable(deep) == nil)
+            assert(bits.packtable({ f = print }) == nil)
+            assert(bits.packtable(5) == nil)
+            local ok, err = pcall(bits.unpacktable, bits.packtable({ 1 }) .. 'junk')
+            assert(not ok and err:find('TypeEnd'), err)");
+    }
+
+    [Fact]
+    public void BoundClassConstructsAndReadsConstants()
+    {
+        using LuaState state = NewState();
+        state.BeginModule(null);
+        SearchPathTargetTypeWrap.Register(state);
+        state.EndModule();
+        state.DoString(@"
+            local o = SearchPathTargetType.New()
+            assert(SearchPathTargetType.MAP == 3 and o.NPC == 4)
+            assert(tostring(o) == 'SearchPathTargetType' and o == o)
+            assert(not pcall(SearchPathTargetType.New, 1))
+            result = o");
+        Assert.IsType<SearchPathTargetType>(state.GetTable("_G")["result"]);
     }
 }
