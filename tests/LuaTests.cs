@@ -155,4 +155,30 @@ public class LuaTests
             result = o");
         Assert.IsType<SearchPathTargetType>(state.GetTable("_G")["result"]);
     }
+
+    [Fact]
+    public void ScriptReadsAndAssignsFieldsOfABoundComponent()
+    {
+        using LuaState state = NewState();
+        state.BeginModule(null);
+        CameraAutoGyroWrap.Register(state);
+        AppFacadeWrap.Register(state);
+        state.EndModule();
+        state.Start();
+        CameraAutoGyro gyro = new UnityEngine.GameObject("gyro").AddComponent<CameraAutoGyro>();
+        state.DoString(@"
+            function tune(g, other)
+                local x = g.offPos.x
+                g.offPos = { x = x + 1, y = 2 }
+                g.backSpeed = g.backSpeed * 10
+                assert(g == g and g ~= other and tostring(g):find('gyro'))
+                assert(not pcall(function() g.noSuchField = 1 end))
+                return AppFacade.instance
+            end");
+        CameraAutoGyro other = new UnityEngine.GameObject("other").AddComponent<CameraAutoGyro>();
+        object facade = state.GetFunction("tune").Invoke<CameraAutoGyro, CameraAutoGyro, object>(gyro, other);
+        Assert.Equal(new UnityEngine.Vector2(21, 2), gyro.offPos);
+        Assert.Equal(0.5f, gyro.backSpeed, 4);
+        Assert.Same(AppFacade.instance, facade);
+    }
 }
