@@ -4,7 +4,7 @@ using LuaInterface;
 using Xunit;
 
 // The Lua bindings (J8) run through the tolua# stand-in over a real Lua 5.4 state.
-[Collection("lua")]
+[Collection("Engine")]
 public class LuaTests
 {
     static LuaState NewState()
