@@ -4,6 +4,10 @@ using System.Collections.Generic;
 using System.Text;
 using KeraLua;
 
+// tolua's NoToLua is also named outside LuaInterface (AutoFightRobot).
+[AttributeUsage(AttributeTargets.All)]
+public sealed class NoToLuaAttribute : Attribute { }
+
 namespace LuaInterface
 {
     public delegate int LuaCSFunction(IntPtr L);
