@@ -2,7 +2,6 @@
  * Sprite lookup by name, name lists optionally filtered by a match string, material, texture and
  * pixel size, a settable replacement atlas, and a References check against another atlas.
  */
-using ZalriviaLuaInterface;
 using System.Collections.Generic;
 using UnityEngine;
 
