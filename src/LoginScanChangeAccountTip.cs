@@ -3,7 +3,6 @@
  * and the close button from UIStorage and wires up closing; Close also sends a call through the
  * platform bridge when one exists.
  */
-using com.tornevex.framework.Unit;
 using UnityEngine;
 
 public class LoginScanChangeAccountTip : UITopWindow

@@ -9,7 +9,6 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
-using Renvoro;
 using LuaInterface;
 using PureMVC;
 

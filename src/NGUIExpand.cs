@@ -199,7 +199,7 @@ public static class NGUIExpand
     /// 获取指定索引字符的坐标
     /// </summary>
     /// <returns>The position at character index.</returns>
-    static public Vector3 GetPositionAtCharacterIndex(this UILabel label, int index, bool precise)
+    static public Vector3 GetPositionAtCharacterIndex(this UILabel label, int index, bool precise = true)
     {
         Vector3 pos = Vector4.zero;
 

@@ -5,7 +5,6 @@
 using System;
 using UnityEngine;
 using LuaInterface;
-using Framework;
 using System.Collections.Generic;
 
 /// <summary>

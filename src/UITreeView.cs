@@ -632,7 +632,7 @@ public class UITreeView : MonoBehaviour
     /// <summary>
     /// 添加一个节点
     /// </summary> 
-    public void AddNode(string parentKey, string childKey, object data, bool isLeafNode)
+    public void AddNode(string parentKey, string childKey, object data, bool isLeafNode = false)
     {
         // Deferred leaves with a parent key are only recorded: no row, key entry or layout change
         // until that parent is selected.
