@@ -26,8 +26,6 @@ public class BetterList<T>
 		buffer[size++] = item;
 	}
 
-	public bool Contains(T item) { return IndexOf(item) >= 0; }
-
 	public int IndexOf(T item)
 	{
 		for (int i = 0; i < size; ++i) if (EqualityComparer<T>.Default.Equals(buffer[i], item)) return i;
@@ -47,13 +45,6 @@ public class BetterList<T>
 		--size;
 		for (int i = index; i < size; ++i) buffer[i] = buffer[i + 1];
 		buffer[size] = default(T);
-	}
-
-	public T[] ToArray()
-	{
-		T[] a = new T[size];
-		if (size > 0) System.Array.Copy(buffer, a, size);
-		return a;
 	}
 
 	public void Sort(System.Comparison<T> comparer)

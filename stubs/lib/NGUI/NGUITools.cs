@@ -17,8 +17,7 @@ static public class NGUITools
 	static public bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
 	static public bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 
-	static public void SetActive(GameObject go, bool state) { SetActive(go, state, true); }
-	static public void SetActive(GameObject go, bool state, bool compatibilityMode)
+	static public void SetActive(GameObject go, bool state)
 	{
 		if (go == null) return;
 		go.SetActive(state);

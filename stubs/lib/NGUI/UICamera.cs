@@ -45,9 +45,7 @@ public class UICamera : MonoBehaviour
 	public class Touch
 	{
 		public int fingerId;
-		public TouchPhase phase = TouchPhase.Began;
 		public Vector2 position;
-		public int tapCount = 0;
 	}
 
 	static public BetterList<UICamera> list = new BetterList<UICamera>();

@@ -193,9 +193,6 @@ public class UIProgressBar : UIWidgetContainer
 
 	protected bool mIsDirty = false;
 
-	public UIWidget foregroundWidget { get { return mFG; } set { if (mFG != value) { mFG = value; mIsDirty = true; } } }
-	public UIWidget backgroundWidget { get { return mBG; } set { if (mBG != value) { mBG = value; mIsDirty = true; } } }
-
 	public float value
 	{
 		get

@@ -34,7 +34,6 @@ public class UIScrollView : MonoBehaviour
 	protected bool mCalculatedBounds = false;
 
 	public UIPanel panel { get { return mPanel; } }
-	public bool isDragging { get { return mPressed && mDragStarted; } }
 
 	// The widgets under the view, in the panel's space.
 	public virtual Bounds bounds

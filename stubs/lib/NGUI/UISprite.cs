@@ -237,9 +237,6 @@ public class UISpriteAnimation : MonoBehaviour
 	protected List<string> mSpriteNames = new List<string>();
 
 	public string namePrefix { get { return mPrefix; } set { if (mPrefix != value) { mPrefix = value; RebuildSpriteList(); } } }
-	public int framesPerSecond { get { return mFPS; } set { mFPS = value; } }
-	public bool loop { get { return mLoop; } set { mLoop = value; } }
-	public bool isPlaying { get { return mActive; } }
 
 	protected virtual void Start() { RebuildSpriteList(); }
 

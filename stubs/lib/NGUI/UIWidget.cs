@@ -76,11 +76,6 @@ public abstract class UIRect : MonoBehaviour
 		UpdateAnchors();
 	}
 
-	public void ResetAnchors()
-	{
-		leftAnchor.target = rightAnchor.target = bottomAnchor.target = topAnchor.target = null;
-	}
-
 	// The target's edges (left, top, right, bottom) in this rect's parent space.
 	protected Vector3[] GetSides(Transform target)
 	{
@@ -141,7 +136,6 @@ public class UIGeometry
 public class UIWidget : UIRect
 {
 	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
-	public enum AspectRatioSource { Free, BasedOnWidth, BasedOnHeight }
 
 	public delegate void OnDimensionsChanged();
 	public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, List<Vector3> verts, List<Vector2> uvs, List<Color> cols);
@@ -154,8 +148,6 @@ public class UIWidget : UIRect
 	[SerializeField] protected int mDepth = 0;
 
 	public bool autoResizeBoxCollider = false;
-	public AspectRatioSource keepAspectRatio = AspectRatioSource.Free;
-	public float aspectRatio = 1f;
 	public bool fillGeometry = true;
 
 	[System.NonSerialized] public UIPanel panel;
@@ -174,7 +166,6 @@ public class UIWidget : UIRect
 			value = Mathf.Max(value, minWidth);
 			if (mWidth == value) return;
 			mWidth = value;
-			if (keepAspectRatio == AspectRatioSource.BasedOnWidth) mHeight = Mathf.RoundToInt(mWidth / aspectRatio);
 			DimensionsChanged();
 		}
 	}
@@ -187,7 +178,6 @@ public class UIWidget : UIRect
 			value = Mathf.Max(value, minHeight);
 			if (mHeight == value) return;
 			mHeight = value;
-			if (keepAspectRatio == AspectRatioSource.BasedOnHeight) mWidth = Mathf.RoundToInt(mHeight * aspectRatio);
 			DimensionsChanged();
 		}
 	}
@@ -318,9 +308,6 @@ public class UIWidget : UIRect
 		}
 	}
 
-	public bool isVisible { get { return mIsVisible && finalAlpha > 0.001f && NGUITools.GetActive(this); } }
-	bool mIsVisible = true;
-
 	public virtual void MarkAsChanged()
 	{
 		mChanged = true;
@@ -426,20 +413,6 @@ public class UIWidget : UIRect
 	}
 
 	// Depth first, then material, as draw calls are ordered.
-	static public int FullCompareFunc(UIWidget left, UIWidget right)
-	{
-		int val = PanelCompareFunc(left, right);
-		return val == 0 ? CompareFunc(left, right) : val;
-	}
-
-	static public int PanelCompareFunc(UIWidget left, UIWidget right)
-	{
-		if (left.panel == right.panel) return 0;
-		if (left.panel == null) return -1;
-		if (right.panel == null) return 1;
-		return UIPanel.CompareFunc(left.panel, right.panel);
-	}
-
 	static public int CompareFunc(UIWidget left, UIWidget right)
 	{
 		if (left.mDepth < right.mDepth) return -1;
