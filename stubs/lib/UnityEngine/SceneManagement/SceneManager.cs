@@ -138,6 +138,7 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation UnloadSceneAsync(Scene scene)
         {
             if (!scene.isLoaded) return null;
+            if (sceneCount <= 1) { Debug.LogError("Unloading the last loaded scene " + scene.name + " is not supported."); return null; }
             return AsyncOperation.Next(new AsyncOperation(), () => Unload(scene));
         }
         public static AsyncOperation UnloadSceneAsync(Scene scene, UnloadSceneOptions options) { return UnloadSceneAsync(scene); }
