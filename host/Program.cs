@@ -31,7 +31,8 @@ static class Program
         Directory.CreateDirectory(Application.temporaryCachePath);
 
         // The launcher scene: a "UI Root" with its camera on the UI layer, the main camera, and the start object.
-        SceneManager.GetActiveScene().name = "Luncher";
+        Scene first = SceneManager.GetActiveScene();
+        first.name = "Luncher";
         int ui = LayerMask.NameToLayer("UI");
         GameObject uiRoot = new GameObject("UI Root") { layer = ui };
         Add(uiRoot, "UIRoot");
