@@ -89,6 +89,14 @@ public class UEventDispatcher
         DispatcherEvent(eventData);
     }
 
+    /// <summary>
+    /// An event that carries no data.
+    /// </summary>
+    public void DispatcherEvent(string eventType)
+    {
+        DispatcherEvent(eventType, null);
+    }
+
     public void DispatcherEvent(UEventData eventData)
     {
         List<EventCallBack> list = GetCallBackList(eventData.eventType, false);
