@@ -353,7 +353,7 @@ public class AssetVersion : MonoBehaviour {
     /// local version and new files get 0, which makes them stale. The result is saved immediately
     /// rather than through the countdown.
     /// </summary>
-    public void InitServer(ResouceVersion serverInfo, bool loaded) {
+    public void InitServer(ResouceVersion serverInfo, bool loaded = false) {
         if (local == null)
         {
             local = new ResouceVersion();

@@ -14,8 +14,6 @@ using UnityEngine;
 using System.IO;
 using PBFightConfig;
 using ProtoBuf;
-using UITool;
-using LuaInterface.Extends;
 //配置管理类
 public class ConfigManager
 {

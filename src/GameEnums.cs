@@ -175,4 +175,9 @@ public enum UpdateAssetState
     NO_NEED_UPDATE = 1,
     ERROR_DOWNLOAD = 2,
     FORCE_UPDATE = 3,
+    /// <summary>
+    /// The state initRes leaves when the server's list is read and files may need downloading:
+    /// the same value as NEED_UPDATE, which LoadingUI reads under this name.
+    /// </summary>
+    DOWNLOADING = NEED_UPDATE,
 }

@@ -10,15 +10,12 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using LuaInterface;
-using Logic;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
-using Maths;
 
 
+#if LMAINAPP_LANGUAGETYPE // a second copy of LanguageType, which GameEnums.cs holds: it stays out of the build
 /// <summary>
 /// Region choice; languageType turns a value into the matching lower-case string such as kr_kr,
 /// which also picks the launcher scene name.
@@ -58,6 +55,7 @@ public enum LanguageType
     /// </summary>
     ina_ina
 }
+#endif
 
 public class LMainApp : MonoBehaviour {
     public LanguageType languageArea = LanguageType.cn_cn;

@@ -7,12 +7,8 @@
  * leads to a quit prompt, otherwise the login scene loads. IsShowProgress decides what is visible
  * and sets showTip, which Update reads to rotate Lua tips every four seconds.
  */
-using com.tornevex.framework.Unit;
-using com.tornevex.framework.View;
-using com.tornevex.framework.Util;
 using com.tornevex.proto;
 using LuaInterface;
-using proto;
 using System;
 using System.IO;
 using System.Linq;

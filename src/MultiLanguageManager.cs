@@ -3,7 +3,6 @@
  */
 using LuaInterface;
 using System.Collections.Generic;
-using UITool;
 
 public class MultiLanguageManager
 {

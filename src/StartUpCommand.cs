@@ -6,13 +6,7 @@
  * the C# setup is finished when Lua starts.
  */
 using System.Collections.Generic;
-using Scripts.Modules.GameQualityModule;
-using Scripts.Modules.LoginModule;
-using Scripts.Modules.ModuleTest;
-using Scripts.Modules.TestModule;
-using DebugTool;
 using System.Collections;
-using Scripts.Modules.RoleSelectUIModule;
 
 /// <summary>
 /// 初始化框架的消息指令

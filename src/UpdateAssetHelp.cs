@@ -1,6 +1,4 @@
 using com.tornevex.proto;
-using com.tornevex.utils;
-using Debugger;
 using Luncher;
 using System;
 using System.Collections;
