@@ -240,10 +240,10 @@ namespace com.tornevex.proto
             get { return _localVersion; }
             set { _localVersion = value; }
         }
-        private long _size;
+        private int _size;
         [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name = @"size", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-        [global::System.ComponentModel.DefaultValue(default(long))]
-        public long size
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int size
         {
             get { return _size; }
             set { _size = value; }
