@@ -3,8 +3,6 @@
  * configured text and display time; the array order is id, content, time.
  */
 using UnityEngine;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
 
 public class AEvent_TalkDialog : AEvent_Base
 {

@@ -5,7 +5,6 @@
  * which Update then rescales by a progress rate. OnRemoveFromScene recovers both effects and
  * clears the references. Effect names come from the guide shape, with the circle as fallback.
  */
-using GamePlay;
 using UnityEngine;
 
 /// <summary>

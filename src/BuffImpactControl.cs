@@ -7,7 +7,6 @@
  * RecoverForEffect pair a level change with the matching effect action, and OnRemoveFromScene lets
  * every action release what it holds.
  */
-using DragonJoust;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

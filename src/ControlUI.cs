@@ -7,12 +7,11 @@
  * in two index-aligned lists, where list index i is button place i + 1.
  */
 using DG.Tweening;
-using PureMVC.Patterns;
+using PureMVC;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using LuaInterface;
-using PureMVC.Interfaces;
 
 /// <summary>
 /// Builds the joystick, the attack, target and mount buttons, and the skill slots, then reacts to

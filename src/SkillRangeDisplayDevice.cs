@@ -6,7 +6,6 @@
  * tracks.
  */
 using System.Collections.Generic;
-using UEventDispatcher;
 using UnityEngine;
 
 /// <summary>
