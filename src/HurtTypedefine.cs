@@ -15,6 +15,8 @@ public enum HURT_TYPE
     HURT_TYPE_PET_FIGHT = 97,   //萌宠战斗飘怨气值
     HURT_TYPE_ZHI_LIAO = 98,   //治疗飘血
     HURT_TYPE_EXP = 99,   //经验飘血
+    HERO_ON_MAIN = 100,   // RaceMirrorFightModule: attack unit 2 or below
+    DEMON_ON_MAIN = 101,   // RaceMirrorFightModule: attack unit above 2
 }
 
 public enum DamageTweenType {

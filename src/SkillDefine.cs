@@ -67,14 +67,6 @@ public enum SkillArrayPosType
     Minor2 = 3,
 }
 
-public enum SkillAttrValueType
-{
-    VALUE_TYPE_INT = 0,
-    VALUE_TYPE_FLOAT = 1,
-    VALUE_TYPE_STRING = 2,
-    VALUE_TYPE_VECTOR3 = 3,
-}
-
 public enum SkillGuideModelType
 {
     CUBE = 0,
@@ -86,6 +78,7 @@ public enum SkillGuideModelType
     SECTOR_120 = 2,
     RANGE = 3,
     NONE = 4,
+    QUAD = 5, // AoeAlertEffect's rectangle (width by height); outside the CUBE..RANGE models
 }
 
 public enum SkillGuideType
@@ -118,6 +111,7 @@ public enum SkillTargetType
     To_Target = 1,
     To_Position = 2,
     To_Direction = 3,
+    Self = To_Self, // the name ControlUICommand tests for To_Self skills
 }
 
 /// <summary>

@@ -213,6 +213,13 @@ namespace LuaInterface
 
         public T GetTable<T>(string key) { return ToLua.ChangeType<T>(Get(key)); }
 
+        // t[key] as text, or null when the field is nil.
+        public string GetStringField(string key)
+        {
+            object v = Get(key);
+            return v == null ? null : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public T RawGetIndex<T>(int index)
         {
             PushRef(luaState.L);
