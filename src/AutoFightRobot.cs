@@ -264,7 +264,7 @@ public class AutoFightRobot : BehaviourMediator
             FightCharacter firstEnemy = MainCityModule.instance.thingsContainer.SearchNearestEnemy();
             if (firstEnemy != null)
             {
-                SearchPathRobot.ins.SearchPathToMapPoint((int)GameDataManager.Inst.playerBaseData.mapId, firstEnemy.cacheTransform.position);
+                SearchPathRobot.ins.SearchPathToMapPoint((int)GameDataManager.Inst.playerBaseData.mapId, firstEnemy.cacheTransform.position, null);
                 IsServerAutoMoveTargetPos = false;
                 return;
             }

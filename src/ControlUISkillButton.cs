@@ -663,7 +663,7 @@ public class ControlUISkillButton : MonoBehaviour
         }
 
         // 不需要自动吸附
-        if (skillCfg.skillData.guideData.skillGuideType == SkillGuideTypeEnum.NONE)
+        if (skillCfg.skillData.guideData.skillGuideType == SkillGuideType.NONE)
         {
             OnTouchChangeShow(touchPos);
             return;

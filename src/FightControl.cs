@@ -148,7 +148,7 @@ public class FightControl
         Vector3 localPosition, Vector3 localEulerAngle, Vector3 localScale)
     {
         BindInfo newBindInfo = new BindInfo();
-        var tempObj = BattleTools.GetPointHelpObject();
+        var tempObj = BattleTools.GetPointHelpObject(null);
         tempObj.transform.position = pPosition;
         tempObj.transform.eulerAngles = pEulerAngle;
         tempObj.transform.localScale = pScale;
@@ -204,7 +204,7 @@ public class FightControl
         Vector3 pPosition, Vector3 pEulerAngle, Vector3 pScale,
         Vector3 localPosition, Vector3 localEulerAngle, Vector3 localScale)
     {
-        var tempObj = BattleTools.GetPointHelpObject();
+        var tempObj = BattleTools.GetPointHelpObject(null);
         tempObj.transform.position = pPosition;
         tempObj.transform.eulerAngles = pEulerAngle;
         tempObj.transform.localScale = pScale;
@@ -450,7 +450,7 @@ public class FightControl
         }
         // True when the id is in the proxy's cached view players or has a cached enter
         // notification.
-        var proxy = AppFacade.instance.GetProxy<MainCityModuleProxy>(MainCityModuleProxy.NAME);
+        var proxy = AppFacade.instance.GetProxy<MainCityModuleProxy>(MainCityModuleProxy.ProxyName);
         CCharacterInfo cacheInfo = null;
         proxy.cacheViewPlayers.TryGetValue(id, out cacheInfo);
         if (cacheInfo != null)

@@ -138,7 +138,7 @@ public class PlayerSkillData : DataBase
     /// 执行技能
     /// </summary>
     /// <param name="isNet">是否是cppDriver的回调函数</param>
-    public bool ExcuteSkill(int skillId, bool isNet, float addCDTime=0,float rate = 1)
+    public bool ExcuteSkill(int skillId, bool isNet = false, float addCDTime=0,float rate = 1)
     {
         // Unknown skill ids return false without touching any cooldown.
         if (skillItemDic.TryGetValue(skillId, out PlayerSkillItemData tempSkill))

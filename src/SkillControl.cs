@@ -456,7 +456,7 @@ public class SkillControl
         {
             if (BaseSceneLogic.sceneEventDispatcher.HasEventListener("SceneLogic_Event_MyHeroDoneUseSkill"))
             {
-                BaseSceneLogic.sceneEventDispatcher.DispatcherEvent("SceneLogic_Event_MyHeroDoneUseSkill");
+                BaseSceneLogic.sceneEventDispatcher.DispatcherEvent("SceneLogic_Event_MyHeroDoneUseSkill", null);
             }
 
             LuaFacade.SendNotification("EVENT_MY_HERO_DONE_USE_SKILL");

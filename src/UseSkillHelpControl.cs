@@ -428,7 +428,7 @@ public class UseSkillHelpControl
 
 	public void ShowTips(string str)
 	{
-		PopUpCenter.LuaChatTipUtilShowSysPopTip(str, hideBgMask: false);
+		PopUpCenter.LuaChatTipUtilShowSysPopTip(str, false);
 		Debug.Log(str);
 	}
 
@@ -558,11 +558,11 @@ public class UseSkillHelpControl
 				return false;
 			}
 		}
-		if (owner.skillControl.UseSkill(useSkillID, fightCharacter, dispatchFvMsg: false, pointTarget))
+		if (owner.skillControl.UseSkill(useSkillID, fightCharacter, false, pointTarget))
 		{
 			if (fightCharacter != null)
 			{
-				owner.LookAtPosition(fightCharacter.transform.localPosition, smooth: true);
+				owner.LookAtPosition(fightCharacter.transform.localPosition, true);
 			}
 			lastUseSkillId = useSkillID;
 			useSkillID = 0;
@@ -615,7 +615,7 @@ public class UseSkillHelpControl
 		FightCharacter fightCharacter = FightControl.FindTargetPlayer(owner.cacheTransform.position, BattleTools.searchTargetRangeBySkill, owner.info.id, focusTargetId);
 		if (fightCharacter == null)
 		{
-			PopUpCenter.LuaChatTipUtilShowSysPopTip(LuaConfigHelp.GetMsgTip("MSG_TIP_NO_SWITCH_TARGET"), hideBgMask: false);
+			PopUpCenter.LuaChatTipUtilShowSysPopTip(LuaConfigHelp.GetMsgTip("MSG_TIP_NO_SWITCH_TARGET"), false);
 		}
 		else
 		{
@@ -628,7 +628,7 @@ public class UseSkillHelpControl
 		FightCharacter fightCharacter = FightControl.FindTargetMonster(owner.cacheTransform.position, BattleTools.searchTargetRangeBySkill, owner.info.id, focusTargetId);
 		if (fightCharacter == null)
 		{
-			PopUpCenter.LuaChatTipUtilShowSysPopTip(LuaConfigHelp.GetMsgTip("MSG_TIP_NO_SWITCH_TARGET"), hideBgMask: false);
+			PopUpCenter.LuaChatTipUtilShowSysPopTip(LuaConfigHelp.GetMsgTip("MSG_TIP_NO_SWITCH_TARGET"), false);
 		}
 		else
 		{
