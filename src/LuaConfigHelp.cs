@@ -11,7 +11,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using LuaInterface;
-using Debugger;
 
 public static class LuaConfigHelp
 {

@@ -438,6 +438,7 @@ namespace LuaInterface
         }
 
         public static object[] CheckObjectArray(IntPtr L, int stackPos) { return CheckArray<object>(L, stackPos); }
+        public static T[] CheckObjectArray<T>(IntPtr L, int stackPos) { return CheckArray<T>(L, stackPos); }
         public static T[] ToObjectArray<T>(IntPtr L, int stackPos) { return CheckArray<T>(L, stackPos); }
         public static T[] CheckNumberArray<T>(IntPtr L, int stackPos) { return CheckArray<T>(L, stackPos); }
         public static T[] CheckStructArray<T>(IntPtr L, int stackPos) { return CheckArray<T>(L, stackPos); }

@@ -15,6 +15,9 @@ namespace LuaInterface
     public static class StackTraits<T>
     {
         public static Action<IntPtr, T> Push = null;
+        // Reads a value of T (a struct pushed as userdata): Check raises on a wrong type, To reads a slot already checked.
+        public static Func<IntPtr, int, T> Check = ToLua.CheckObject<T>;
+        public static Func<IntPtr, int, T> To = ToLua.CheckValue<T>;
     }
 
     public static class DelegateTraits<T>

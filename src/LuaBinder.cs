@@ -1,0 +1,43 @@
+/*
+ * Registers every *Wrap class of the build with a Lua state, each inside the module named after
+ * its class's namespace, so scripts reach the bindings by their C# names (ThinkingAnalytics.TDFirstEvent,
+ * com.tornevex.proto.ResouceVersion, AppFacade). LuaIterationWrap and LuaTablePackWrap are not
+ * listed: LuaMain registers them itself right after Bind. One line per Wrap, sorted.
+ */
+using System;
+using LuaInterface;
+
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        L.BeginModule(null);
+        Reg(L, AppFacadeWrap.Register);
+        Reg(L, CameraAutoGyroWrap.Register);
+        Reg(L, EncryptUtilWrap.Register);
+        Reg(L, EnumStateWrap.Register);
+        Reg(L, GameQualityItemWrap.Register);
+        Reg(L, LODMaterial_LevelWrap.Register);
+        Reg(L, LogEnableVarsWrap.Register);
+        Reg(L, NetWorkWrap.Register);
+        Reg(L, SearchPathTargetTypeWrap.Register);
+        Reg(L, ThinkingAnalytics_TDFirstEventWrap.Register, "ThinkingAnalytics");
+        Reg(L, ThinkingAnalytics_ThinkingAnalyticsEventWrap.Register, "ThinkingAnalytics");
+        Reg(L, ThinkingData_Analytics_TDAnalyticsWrap.Register, "ThinkingData.Analytics");
+        Reg(L, UnityEngine_RuntimePlatformWrap.Register, "UnityEngine");
+        Reg(L, Unity_AI_Navigation_NavMeshSurfaceWrap.Register, "Unity.AI.Navigation");
+        Reg(L, com_tornevex_proto_AppLoginServerInfoWrap.Register, "com.tornevex.proto");
+        Reg(L, com_tornevex_proto_ResouceVersionWrap.Register, "com.tornevex.proto");
+        Reg(L, com_zalrivia_proto_FaceInfoProtoWrap.Register, "com.zalrivia.proto");
+        L.EndModule();
+    }
+
+    // Opens the dotted module path under the global table, registers the Wrap there and closes the path.
+    static void Reg(LuaState L, Action<LuaState> register, string module = null)
+    {
+        string[] names = module == null ? new string[0] : module.Split('.');
+        foreach (string name in names) L.BeginModule(name);
+        register(L);
+        foreach (string name in names) L.EndModule();
+    }
+}
