@@ -503,6 +503,13 @@ public class UILabel : UIWidget
 		ProcessAndRequest();
 	}
 
+	// A label with a language key takes its text from the language table when it starts.
+	protected override void OnStart()
+	{
+		base.OnStart();
+		this.ForExpandStart();
+	}
+
 	public override void OnFill(List<Vector3> verts, List<Vector2> uvs, List<Color> cols)
 	{
 		if (!isValid || string.IsNullOrEmpty(mText)) return;
