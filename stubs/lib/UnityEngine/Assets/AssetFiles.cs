@@ -15,7 +15,7 @@
 //                                 (field, else property) with the inspector values the code looks up.
 //   Values: numbers, true/false, enum names, "quoted text", (x,y[,z[,w]]) vectors and colours, #RRGGBB[AA],
 //   @path (an object of the view) or @path:Type (its component), $name (an asset of the member's type from
-//   the same bundle), [a|b|...] arrays and lists, null.
+//   the same bundle), [a|b|...] arrays and lists, {field=value ...} a [Serializable] class, null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -161,8 +161,8 @@ namespace UnityEngine
             foreach (char ch in line)
             {
                 if (ch == '"' && (b.Length == 0 || b[b.Length - 1] != '\\')) quote = !quote;
-                else if (!quote && (ch == '(' || ch == '[')) depth++;
-                else if (!quote && (ch == ')' || ch == ']')) depth--;
+                else if (!quote && (ch == '(' || ch == '[' || ch == '{')) depth++;
+                else if (!quote && (ch == ')' || ch == ']' || ch == '}')) depth--;
                 if (char.IsWhiteSpace(ch) && !quote && depth == 0) { if (b.Length > 0) { res.Add(b.ToString()); b.Clear(); } }
                 else b.Append(ch);
             }
@@ -257,6 +257,18 @@ namespace UnityEngine
                     var found = sibling != null ? sibling(n) : (null, null);
                     return found.data != null ? AssetFiles.Read(found.key, found.data, t, sibling) : AssetFiles.Placeholder(t, Path.GetFileNameWithoutExtension(n));
                 }
+            }
+            if (s.StartsWith("{") && t.IsClass && t.IsDefined(typeof(SerializableAttribute), false))
+            {
+                object o = Activator.CreateInstance(t);
+                List<string> tok = Split(s.Substring(1, s.Length - 2));
+                tok.Insert(0, "");
+                foreach (KeyValuePair<string, string> kv in Pairs(tok))
+                {
+                    FieldInfo f = t.GetField(kv.Key);
+                    f.SetValue(o, Convert(kv.Value, f.FieldType, objects, sibling, assetName));
+                }
+                return o;
             }
             throw new ArgumentException("cannot read a " + t.Name + " from " + s);
         }
