@@ -5,8 +5,7 @@
  * empty click handlers. The lifecycle overrides call their base and log.
  */
 using UnityEngine;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
+using PureMVC;
 using System.Collections.Generic;
 
 public class TestMonoModule : UIWindow

@@ -3,8 +3,7 @@
  * SC_TEST_MESSAGE.
  */
 using UnityEngine;
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
+using PureMVC;
 
 public class TestMonoModuleCommand : SimpleCommand
 {

@@ -2,8 +2,7 @@
  * Simulates a server round trip under the name TestModuleProxy: sending only logs the data, then
  * immediately sends SC_TEST_MESSAGE with a fixed reply.
  */
-using PureMVC.Interfaces;
-using PureMVC.Patterns;
+using PureMVC;
 using UnityEngine;
 
 public class TestMonoModuleProxy : Proxy
