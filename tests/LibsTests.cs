@@ -43,3 +43,41 @@ public class LibsTests
         Assert.Null(util.tween);
     }
 }
+
+[Collection("Engine")]
+public class BridgeTests
+{
+    [Fact]
+    public void BridgeControlStartsThePlatformBridgeWithGameJsonAndHandsNativeCallbacksToLua()
+    {
+        string saved = Application.streamingAssetsPath;
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bridge-test");
+        System.IO.Directory.CreateDirectory(dir);
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "game.json"), "{\"sdk_url\":\"http://127.0.0.1:9/\"}");
+        Application.streamingAssetsPath = dir;
+        var go = new GameObject("bridge");
+        try
+        {
+            var control = go.AddComponent<PluginsBridge.BridgeControl>();
+            control.StartCoroutine(control.StartInit());
+            for (int i = 0; i < 100 && control.bridge?.getJsonConfig() == null; i++) EngineLoop.Frame(0.02f);
+            // UnityEditorDefine names iOS, so the iOS bridge answers through the native SDK stand-in.
+            Assert.IsType<PluginsBridge.IOSBrige>(control.bridge);
+            Assert.Equal("http://127.0.0.1:9/", control.bridge.getJsonConfig()["sdk_url"]);
+            Assert.Equal("gm", control.bridge.getMainChannel());
+
+            using var lua = new LuaMainState();
+            lua.Start();
+            lua.DoString("higame_sdk = {} function higame_sdk.on_sdk_callback(d) higame_sdk.got = d end");
+            control.OnIosPhotoPickBack(true, "p.jpg", false, 3, 4);
+            var got = (System.Collections.Hashtable)NGUIJson.jsonDecode((string)lua.GetTable("higame_sdk")["got"]);
+            Assert.Equal("OnIosPhotoPickBack", got["func"]);
+            Assert.Equal("p.jpg", ((System.Collections.ArrayList)got["args"])[1]);
+        }
+        finally
+        {
+            Application.streamingAssetsPath = saved;
+            Object.DestroyImmediate(go);
+        }
+    }
+}
