@@ -60,7 +60,8 @@ public class BridgeTests
         {
             var control = go.AddComponent<PluginsBridge.BridgeControl>();
             control.StartCoroutine(control.StartInit());
-            for (int i = 0; i < 100 && control.bridge?.getJsonConfig() == null; i++) EngineLoop.Frame(0.02f);
+            // The file is read on a worker thread, so frames go on for up to five seconds of real time.
+            for (int i = 0; i < 500 && control.bridge?.getJsonConfig() == null; i++) { System.Threading.Thread.Sleep(10); EngineLoop.Frame(0.02f); }
             // UnityEditorDefine names iOS, so the iOS bridge answers through the native SDK stand-in.
             Assert.IsType<PluginsBridge.IOSBrige>(control.bridge);
             Assert.Equal("http://127.0.0.1:9/", control.bridge.getJsonConfig()["sdk_url"]);
