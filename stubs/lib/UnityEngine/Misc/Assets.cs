@@ -115,7 +115,17 @@ namespace UnityEngine
         }
         public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size, fontNames = new[] { fontname } }; }
         public static Font CreateDynamicFontFromOSFont(string[] fontnames, int size) { return new Font(fontnames.Length > 0 ? fontnames[0] : "") { fontSize = size, fontNames = fontnames }; }
-        public static string[] GetOSInstalledFontNames() { return new string[0]; }
+        // The font files in the system's font folders, by name.
+        public static string[] GetOSInstalledFontNames()
+        {
+            SortedSet<string> names = new SortedSet<string>();
+            foreach (string dir in new[] { "/usr/share/fonts", "/usr/local/share/fonts", "/Library/Fonts", "/System/Library/Fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) })
+                if (!string.IsNullOrEmpty(dir) && System.IO.Directory.Exists(dir))
+                    foreach (string f in System.IO.Directory.GetFiles(dir, "*.*", System.IO.SearchOption.AllDirectories))
+                        if (f.EndsWith(".ttf", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".otf", StringComparison.OrdinalIgnoreCase) || f.EndsWith(".ttc", StringComparison.OrdinalIgnoreCase))
+                            names.Add(System.IO.Path.GetFileNameWithoutExtension(f));
+            return new List<string>(names).ToArray();
+        }
         internal static void RaiseRebuilt(Font f) { textureRebuilt?.Invoke(f); }
     }
 
