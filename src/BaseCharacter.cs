@@ -10,7 +10,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using LuaInterface;
-using GameMain;
 public class BaseCharacter : MonoBehaviour, IBaseThing
 {
 	public Dictionary<Type, BaseComControl> dicCom = new Dictionary<Type, BaseComControl>();

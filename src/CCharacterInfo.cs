@@ -6,7 +6,6 @@ using PBFightConfig;
 using System.Collections;
 using UnityEngine;
 using map;
-using Avatar;
 using ConfigData;
 
 /// <summary>

@@ -2,7 +2,6 @@
  * Plain data for one buff shown on a character, plus integer state codes in which dead and
  * waiting-to-revive are negative.
  */
-using GamePlay;
 using UnityEngine;
 using ConfigData;
 

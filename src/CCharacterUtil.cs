@@ -16,8 +16,6 @@ using LuaInterface;
 using map;
 using UnityEngine;
 using role;
-using role_operate;
-using sdata;
 
 public class CCharacterUtil
 {

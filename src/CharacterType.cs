@@ -62,6 +62,39 @@ public static class CharacterType
     public const int TombsStone_Boss_Home = 1013;
 
     /// <summary>
+    /// The names ThingsContainer sorts characters by. Where a caller shows the type they stand for
+    /// (players are 1, the type-12 buff object, the type-16 thrown bomb info, the client pet, jump
+    /// point, entrance, drop model and physic NPC above, type 23 read for transform_state), they
+    /// take that value; the others are client types of their own.
+    /// </summary>
+    public const int Hero = Player;
+    public const int otherPlayer = Player;
+    public const int Aoe = AOE_SUMMON;
+    public const int NpcPeople = Npc;
+    public const int Bufferline = BUFF;
+    public const int BombCharacter = AOE_THROW;
+    public const int Fort = FORT;
+    public const int AnimalMonster = TRANSFORMER;
+    public const int Pet = Pet_Client;
+    public const int JumpPos = Jump_Pos;
+    public const int Portal = Entrance;
+    public const int ClientDropItem = Drop_Item_Model_Client;
+    public const int NpcPhysic = Client_Npc_Physic;
+    public const int NpcMonster = 2001;
+    public const int NpcBuilding = 2002;
+    public const int Trap = 2003;
+    public const int Resource = 2004;
+    public const int Exp = 2005;
+    public const int Decoy = 2006;
+    public const int MonsterCamp = 2007;
+    public const int ClientMonsterCamp = 2008;
+    public const int ClientMonsterDropUid = 2009;
+    public const int ClientDropedItemOnDead = 2010;
+    public const int ClientDropedItemOnTaskMonsterDead = 2011;
+    public const int ClientLastAttackPlayerOnDead = 2012;
+    public const int ClientLastAttackPlayerOnTaskMonsterDead = 2013;
+
+    /// <summary>
     /// True only for 6, 8 and 9, so Client_Fight_Robot (1011) is not counted.
     /// </summary>
     public static bool IsRobotType(int t)

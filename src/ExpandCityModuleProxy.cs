@@ -2,7 +2,6 @@
  * PureMVC proxy registered under the name ExpandCityModuleProxy. Construction looks up the
  * GameNetWork instance for the normal socket.
  */
-using common.vo;
 using System.Security.Permissions;
 using PureMVC;
 using LuaInterface;

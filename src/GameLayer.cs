@@ -8,4 +8,6 @@ public class GameLayer
     public const int UI_LAYER = 8;
     public const int CHARACTER = 24;
     public const int HIDE = 31;
+    // The layer BaseCharacter.UpdateAvatarShow gives a hidden avatar.
+    public const int AVATAR_HIDE = 31;
 }

@@ -7,9 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
-using CMCommand.VOs.DataVOs;
 using UnityEngine;
-using CsPlatform;
 using LuaInterface;
 
 /// <summary>

@@ -44,7 +44,7 @@ public class MainCityModuleGroup : ModuleGroup
             );
 
         AppFacade.instance.RemoveProxy("ExpandCityModuleProxy");
-        AppFacade.instance.RemoveMultiCommand(typeof(ExpandCityModuleCommand));
+        AppFacade.instance.RemoveMultiCommand();
 
     }
 }

@@ -8,10 +8,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine.AI;
 using System;
-using solnofen;
 using PureMVC;
 using ConfigData;
-using Map;
 using UnityEngine;
 
 /// <summary>

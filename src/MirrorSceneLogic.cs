@@ -5,9 +5,7 @@
  */
 using map;
 using UnityEngine;
-using Map;
 using ConfigData;
-using common.vo;
 using PureMVC;
 
 /// <summary>

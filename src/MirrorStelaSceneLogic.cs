@@ -4,9 +4,7 @@
  */
 using map;
 using UnityEngine;
-using Map;
 using ConfigData;
-using common.vo;
 using PureMVC;
 
 /// <summary>

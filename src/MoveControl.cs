@@ -9,7 +9,6 @@
  * callbacks, and ends by reloading pathList from leftPathList.
  */
 using System.Collections.Generic;
-using Common;
 using LuaInterface;
 
 using UnityEngine;

@@ -6,7 +6,6 @@
  * rider bone's position and rotation onto this character each frame and switches between the move
  * and stand animations with the host. DisableShareRide releases control and restores the avatar.
  */
-using Common;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

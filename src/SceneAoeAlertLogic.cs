@@ -8,19 +8,9 @@
  */
 using System;
 using System.Collections.Generic;
-using Client;
 using ConfigData;
-using RenlaTec.Client.Loader;
-using solnofen;
-using SolnofenFx.Client.Core;
-using Map;
-using StageFx.Client.Logic;
-using UIWindow.Windows;
-using SolnofenFx.Util.Xml;
 using UnityEngine;
 using map;
-using GameClientProto;
-using Debugger;
 
 /// <summary>
 /// 场景 aoe

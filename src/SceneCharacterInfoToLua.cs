@@ -4,7 +4,6 @@
  * they fall back to AnimationModule and then StoryCityModule, and return null when nothing
  * matches. The typed helpers build on GetCharacter and cast its result.
  */
-using CMCommand.VOs.DataVOs;
 
 using UnityEngine;
 

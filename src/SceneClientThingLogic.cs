@@ -8,16 +8,8 @@
 using System;
 using System.Collections.Generic;
 using System.Security.Permissions;
-using Client;
 using ConfigData;
-using RenlaTec.Event.Client;
-using solnofen;
-using Map;
-using UIWindow.Windows;
 using UnityEngine;
-using Debug = solnofen.Debug;
-using GameClientProto;
-using UIWidgets;
 
 /// <summary>
 /// 客户端自有物件逻辑 天舟

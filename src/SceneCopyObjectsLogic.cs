@@ -3,24 +3,10 @@
  * one request helper that sends message 1427 with a null body on the normal game socket, using the
  * same GameNetWork instance the other parts look up.
  */
-using Client.Util;
-using solnofen;
-using Linedata;
 using map;
-using SolnofenFx.Client.Core;
-using SolnofenFx.Client.Core.UnityEventData;
-using SolnofenFx.Util;
-using RenlaTec.Client.Loader;
-using StageFx.Client.Logic;
 using UnityEngine;
-using RenlaTec.Event.Client;
-using RenlaTec.Event.Client.UnityEventData;
 using PureMVC;
 using ConfigData;
-using Client;
-using Cs;
-using UIWindow.Windows;
-using Debug = solnofen.Debug;
 
 //副本 对象 逻辑
 public class SceneCopyObjectsLogic : SceneLogicPart

@@ -6,16 +6,7 @@
  * one per half second.
  */
 using ConfigData;
-using Map;
 using UnityEngine;
-using RenlaTec.Client.Loader;
-using UIWindow.Windows;
-using Client;
-using RenlaTec.Event.Client;
-using solnofen;
-using UIWidgets;
-using GameClientProto;
-using SolnofenFx.Client.Core;
 
 /// <summary>
 /// 场景 对话

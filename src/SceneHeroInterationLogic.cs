@@ -9,28 +9,11 @@
  */
 using System;
 using System.Collections.Generic;
-using Client;
 using ConfigData;
-using solnofen;
-using SolnofenFx.Client.Core;
-using RenlaTec.Client.Audio;
-using RenlaTec.Event.Client;
-using RenlaTec.Event.Client.UnityEventData;
-using StageFx.Client.Logic;
-using UIWidgets;
 using UnityEngine;
 using map;
 using PureMVC;
-using common.vo;
-using SharedCharacterLogic;
-using Map;
-using RenlaTec.Client.Loader;
-using UIWindow.Windows;
-using SolnofenFx.Client.Core.DataDriven;
 using UnityEngine.EventSystems;
-using UIWindow.Windows.UI3D;
-using UIWindow.Windows.UI3D.DropableUI3D;
-using Cs;
 
 /// <summary>
 /// 英雄互动

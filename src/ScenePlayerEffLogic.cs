@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 using UnityEngine;
-using sollania.utils;
 
 public class ScenePlayerEffLogic : SceneLogicPart
 {

@@ -5,7 +5,6 @@
  * dispatcher's add and remove events.
  */
 using System.Collections.Generic;
-using sollania.utils;
 using System;
 using ConfigData;
 

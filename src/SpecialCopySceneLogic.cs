@@ -2,7 +2,6 @@
  * Scene logic for the challenge dungeon. Update, EnterScene, OnDestroy and notification handling
  * all forward to GameSceneLogic, so its behaviour is the base class's.
  */
-using sollania.utils;
 using ConfigData;
 using PureMVC;
 

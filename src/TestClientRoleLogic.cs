@@ -6,7 +6,6 @@
  */
 using System;
 using System.Collections.Generic;
-using sollania.utils;
 using ConfigData;
 using UnityEngine;
 

@@ -11,7 +11,6 @@
  * master's visibility.
  */
 using System.Collections.Generic;
-using Cross;
 using LuaInterface;
 using UnityEngine;
 using UnityEngine.Rendering;
