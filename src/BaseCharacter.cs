@@ -201,7 +201,7 @@ public class BaseCharacter : MonoBehaviour, IBaseThing
 			{
 				com = gameObject.AddComponent<T>();
 				dicCom[t] = com;
-				com.owner = this as IBaseThing;
+				com.owner = this;
 				com.Init();
 			}
 		}

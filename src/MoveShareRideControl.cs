@@ -72,7 +72,7 @@ public class MoveShareRideControl : BaseComControl
             }
         }
 
-        LuaInterface.LuaFacade.SendNotification("MAP_HERO_PLAY_PARTNER_RIDER_ID_CHANGE_FINISH");
+        LuaFacade.SendNotification("MAP_HERO_PLAY_PARTNER_RIDER_ID_CHANGE_FINISH");
     }
 
     private bool m_isForbitControl = false; 
