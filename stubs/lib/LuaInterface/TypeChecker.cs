@@ -15,6 +15,9 @@ namespace LuaInterface
     public static class StackTraits<T>
     {
         public static Action<IntPtr, T> Push = null;
+        // Reads a value of T (a struct pushed as userdata): Check raises on a wrong type, To reads a slot already checked.
+        public static Func<IntPtr, int, T> Check = ToLua.CheckObject<T>;
+        public static Func<IntPtr, int, T> To = ToLua.CheckValue<T>;
     }
 
     public static class DelegateTraits<T>
@@ -48,10 +51,10 @@ namespace LuaInterface
                 case LuaType.None: return !t.IsValueType || Nullable.GetUnderlyingType(t) != null;
                 case LuaType.Number:
                     Type n = Nullable.GetUnderlyingType(t) ?? t;
-                    return t == typeof(object) || (n.IsPrimitive && n != typeof(bool) && n != typeof(IntPtr)) || n == typeof(decimal);
+                    return t == typeof(object) || (n.IsPrimitive && n != typeof(bool) && n != typeof(IntPtr)) || n == typeof(decimal) || n == typeof(UnityEngine.LayerMask);
                 case LuaType.String: return t == typeof(string) || t == typeof(object) || t == typeof(byte[]) || t == typeof(LuaByteBuffer);
                 case LuaType.Boolean: return t == typeof(bool) || t == typeof(bool?) || t == typeof(object);
-                case LuaType.Table: return t == typeof(LuaTable) || t == typeof(object) || t.IsArray;
+                case LuaType.Table: return t == typeof(LuaTable) || t == typeof(object) || t.IsArray || ToLua.IsUnityValue(Nullable.GetUnderlyingType(t) ?? t);
                 case LuaType.Function: return t == typeof(LuaFunction) || t == typeof(object) || typeof(Delegate).IsAssignableFrom(t);
                 case LuaType.LightUserData: return t == typeof(IntPtr) || t == typeof(object);
                 case LuaType.UserData:
