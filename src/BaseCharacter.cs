@@ -10,7 +10,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using LuaInterface;
-using GameMain;
 public class BaseCharacter : MonoBehaviour, IBaseThing
 {
 	public Dictionary<Type, BaseComControl> dicCom = new Dictionary<Type, BaseComControl>();
@@ -202,7 +201,7 @@ public class BaseCharacter : MonoBehaviour, IBaseThing
 			{
 				com = gameObject.AddComponent<T>();
 				dicCom[t] = com;
-				com.owner = this as IBaseThing;
+				com.owner = this;
 				com.Init();
 			}
 		}
