@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using LuaInterface;
 using ThinkingAnalytics;
 using Xunit;
@@ -30,5 +32,50 @@ public class LuaSideTests
         use.EndPCall();
         Assert.Equal("role7!", ev.ExtraId);
         Assert.Equal(ThinkingAnalyticsEvent.Type.FIRST, ev.EventType);
+    }
+
+    [Fact]
+    public void MainScriptHearsWhatLuaFacadeSends()
+    {
+        new DataLua();
+        using LuaMainState state = new LuaMainState();
+        LuaBinder.Bind(state);
+        state.Start();
+        state.DoFile("Main.lua");
+        StringWriter console = new StringWriter();
+        TextWriter was = Console.Out;
+        Console.SetOut(console);
+        try
+        {
+            LuaFacade.SendNotification("START_UP");
+            state.GetFunction("Main.Start").Call(false);
+            state.DoString("Main.AddListener('PING', function(body, type) pong = (pong or '') .. body .. type end)");
+            LuaFacade.SendNotification("START_UP");
+            LuaFacade.SendNotification("PING", "a", "b");
+            state.GetFunction("Main.Dispose").Call();
+            LuaFacade.SendNotification("PING", "c", "d");
+        }
+        finally
+        {
+            Console.SetOut(was);
+        }
+        Assert.Equal(2, console.ToString().Split("Lua: START_UP").Length);
+        Assert.Equal("ab", state.GetTable("_G")["pong"]);
+    }
+
+    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
+    class DataLua : LuaFileUtils
+    {
+        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
+
+        static string Root(string from)
+        {
+            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+        }
+
+        public override byte[] ReadFile(string fileName)
+        {
+            return base.ReadFile(Path.Combine(dir, fileName));
+        }
     }
 }

@@ -129,6 +129,11 @@ cs.newclass = function(name, gc, tostr)
     __index = index, __newindex = newindex, __gc = gc, __tostring = tostr }, static)
 end
 function typeof(c) return rawget(c, '.type') end
+function print(...)
+  local t = table.pack(...)
+  for i = 1, t.n do t[i] = tostring(t[i]) end
+  cs.log(table.concat(t, '\t'))
+end
 return cs";
 
         public LuaState()
@@ -144,6 +149,7 @@ return cs";
             getRef = Field("get"); setRef = Field("set"); newClassRef = Field("newclass");
             ToLua.PushFunction(L, ToLua.IndexArray); lua.SetField(-2, "geti");
             ToLua.PushFunction(L, ToLua.NewIndexArray); lua.SetField(-2, "seti");
+            ToLua.PushFunction(L, Log); lua.SetField(-2, "log");
             lua.Pop(1);
             // The file loader: require finds modules through LuaFileUtils after package.preload.
             lua.GetGlobal("table"); lua.GetField(-1, "insert"); lua.GetGlobal("package"); lua.GetField(-1, "searchers");
@@ -514,6 +520,13 @@ return cs";
             LuaType type = lua.RawGetInteger(-1, index);
             lua.Pop(2);
             if (type == LuaType.Nil) state.translator.RemoveObject(index);
+            return 0;
+        }
+
+        // print, as in tolua: to the console through Debugger.Log, in order with the C# side's output.
+        static int Log(IntPtr L)
+        {
+            Debugger.Log(ToLua.CheckString(L, 1));
             return 0;
         }
 

@@ -1,0 +1,35 @@
+-- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
+-- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
+-- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
+require "Class"
+require "GameHeartbeat"
+require "AddLuaComponent"
+require "LuaModule"
+require "LuaPort"
+
+Main = { listeners = {} }
+
+function Main.Start(isDebug)
+  Main.isDebug = isDebug
+  LuaFacade.fnNotification = Main.OnNotification
+  Main.AddListener("START_UP", function() print("Lua: START_UP") end)
+  print("Lua: Main.Start")
+end
+
+function Main.AddListener(name, fn)
+  local list = Main.listeners[name] or {}
+  Main.listeners[name] = list
+  table.insert(list, fn)
+end
+
+function Main.OnNotification(name, body, type)
+  local list = Main.listeners[name]
+  if not list then return end
+  for _, fn in ipairs({ table.unpack(list) }) do fn(body, type, name) end
+end
+
+function Main.Dispose()
+  LuaFacade.fnNotification = nil
+  Main.listeners = {}
+  print("Lua: Main.Dispose")
+end
