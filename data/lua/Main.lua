@@ -1,11 +1,13 @@
 -- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
 -- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
 -- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
+-- On START_UP it connects to the game server (Net).
 require "Class"
 require "GameHeartbeat"
 require "AddLuaComponent"
 require "LuaModule"
 require "LuaPort"
+require "Net"
 
 Main = { listeners = {} }
 
@@ -13,6 +15,8 @@ function Main.Start(isDebug)
   Main.isDebug = isDebug
   LuaFacade.fnNotification = Main.OnNotification
   Main.AddListener("START_UP", function() print("Lua: START_UP") end)
+  -- After the start the client talks to the game server, once its socket is bound.
+  if GameNetWork then Main.AddListener("START_UP", Net.Connect) end
   print("Lua: Main.Start")
 end
 
