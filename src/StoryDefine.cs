@@ -43,6 +43,8 @@ public enum StoryDialogType
     DIALOG_WHITE_UI = 5,
     DIALOG_BLACK_UI = 6,
     DIALOG_BLINK_UI = 7,
+    // The above-head line NpcDialogNode sends to Lua is the bubble that dialogType 3 shows.
+    DIALOG_ABOVE_HEAD = 3,
 }
 
 public enum StoryDialogTypeChs

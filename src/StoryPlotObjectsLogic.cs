@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using sollania.utils;
 
 public class StoryPlotObjectsLogic : SceneLogicPart, IStoryPlotObjLogic
 {
