@@ -12,8 +12,10 @@ public class MultiLanguageManager
         if (MainCityModule.isEditorMode)
             return;
 
-        ConfigManager.GetConfigData_Dic<ConfigData.MutilLanguageInfo>();
+        Dictionary<int, object> rows = ConfigManager.GetConfigData_Dic<ConfigData.MutilLanguageInfo>();
         dicCache.Clear();
+        foreach (ConfigData.MutilLanguageInfo info in rows.Values)
+            dicCache[info.key] = info.strValue;
         UIMultiLanguage.dic = dicCache;
     }
     
