@@ -51,30 +51,30 @@ public class CCharacterInfo_Fight : CCharacterInfo
     public override int UpdateValueList(System.Collections.Hashtable list)
     {
         int func = base.UpdateValueList(list);
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("hp")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("hp")))
         {
             // The value passes through float before landing in a double, so hp keeps only float
             // precision, e.g. 16777217 is stored as 16777216.
             hp = (float)System.Convert.ToDouble(valueList[(int)EnumPlayerValueList.GetValueToId("hp")]);
             func |= 1;
         }
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("moveSpeed")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("moveSpeed")))
         {
             moveSpeed = (float)System.Convert.ToDouble(valueList[(int)EnumPlayerValueList.GetValueToId("moveSpeed")]);
             func |= 2;
         }
         // Only flagged; no transform value is stored.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("transform_state")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("transform_state")))
         {
             func |= 512;
         }
-        if (list.Contains(EnumPlayerValueList.GetValueToId("skin")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("skin")))
         {
             int skinLv = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("skin")]);
             skinID = skinLv;
             func |= 1024;
         }
-        if (list.Contains(EnumPlayerValueList.GetValueToId("invisible")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("invisible")))
         {
             func |= 2048;
         }

@@ -89,7 +89,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         // Starting from the base mask keeps the fight-level bits, e.g. an update holding both hp
         // and wingsSurfaceID returns 1 | 4 = 5.
         int func = base.UpdateValueList(list);
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("wingsSurfaceID")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("wingsSurfaceID")))
         {
             // The incoming list only says which keys changed; the value itself is read from
             // valueList, and the wing display id is chosen per job and sex.
@@ -98,7 +98,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
             func |= 4;
         }
 
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("developFashionSurfaceID")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("developFashionSurfaceID")))
         {
             int body = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("developFashionSurfaceID")]);
             // advancePro is read from the stored values even when this update does not contain it,
@@ -113,7 +113,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         // A plain dress only shows when no fashion body is set: with developFashionSurfaceID 0 and
         // dress_type_id 5 the body comes from 5, but with a fashion id stored the dress change is
         // ignored and bit 8 is not set here.
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("dress_type_id")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("dress_type_id")))
         {
             int developBody = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("developFashionSurfaceID")]);
             int advancePro = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("advancePro")]);
@@ -130,7 +130,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         // The weapon display id depends on three stored values, weapon_type_id,
         // equip_strong_master and advancePro, so a change to any of them runs this same lookup;
         // the fourth argument is always 0.
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("weapon_type_id")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("weapon_type_id")))
         {
             int weapon = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("weapon_type_id")]);
             int strongMa = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("equip_strong_master")]);
@@ -139,7 +139,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
             m_weapon = res;
             func |= 64;
         }
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("equip_strong_master")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("equip_strong_master")))
         {
             int weapon = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("weapon_type_id")]);
             int strongMa = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("equip_strong_master")]);
@@ -151,7 +151,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
 
         // advancePro feeds both lookups, so it recomputes the weapon and the body together; the
         // body here always comes from developFashionSurfaceID.
-        if (list.ContainsKey(EnumPlayerValueList.GetValueToId("advancePro")))
+        if (list.ContainsKey((int)EnumPlayerValueList.GetValueToId("advancePro")))
         {
             int weapon = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("weapon_type_id")]);
             int strongMa = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("equip_strong_master")]);
@@ -167,7 +167,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
 
         // Mounts are not stored here: bit 32 is set only when the display id looked up for this
         // character's id differs from m_mounts, which this method leaves unchanged.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("isOnMounts")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("isOnMounts")))
         {
             //坐骑的情况下首先判断一下是否有时装坐骑
             if (Config_AvatarCellInfo.CheckAndGetMountsDispId(id, false, 0, 0, 0) != m_mounts)
@@ -176,7 +176,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
             }
         }
 
-        if (list.Contains(EnumPlayerValueList.GetValueToId("developMountsSurfaceID")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("developMountsSurfaceID")))
         {
             //坐骑的情况下首先判断一下是否有时装坐骑
             if (Config_AvatarCellInfo.CheckAndGetMountsDispId(id, false, 0, 0, 0) != m_mounts)
@@ -187,7 +187,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
 
         // The masquerade mask takes priority over the hair surface: a mask change always sets
         // m_hair, even when the mask value is 0.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("masqueradeMask")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("masqueradeMask")))
         {
             int developHair = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("masqueradeMask")]);
             int hair = Config_AvatarCellInfo.CheckAndGetJobValidHairDispId(job, sex, developHair);
@@ -199,7 +199,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
 
         // A hair surface change applies only while no mask is worn, e.g. mask 0 and surface 12
         // sets hair from 12, while mask 7 leaves m_hair unchanged.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("developHairSurfaceID")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("developHairSurfaceID")))
         {
             int hair = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("masqueradeMask")]);
             if (hair == 0)
@@ -215,7 +215,7 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
 
         // Only the raw model id is recorded, into roleInfo rather than m_changeMmodelResId, and
         // bit 256 flags it.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("change_model_res_id")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("change_model_res_id")))
         {
             int changeId = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("change_model_res_id")]);
             roleInfo.change_model_res_id = (uint)changeId;
@@ -223,13 +223,13 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         }
         // The base class already sets bit 2048 for the same key, so this repeat does not change
         // the result.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("invisible")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("invisible")))
         {
             func |= 2048;
         }
 
         // Records this character's own id rather than the attribute's value.
-        if (list.Contains(EnumPlayerValueList.GetValueToId("partnerRiderID")))
+        if (list.Contains((int)EnumPlayerValueList.GetValueToId("partnerRiderID")))
         {
             m_partnerRider = this.id;
             func |= 4096;
