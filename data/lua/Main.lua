@@ -1,0 +1,39 @@
+-- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
+-- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
+-- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
+-- On START_UP it connects to the game server (Net).
+require "Class"
+require "GameHeartbeat"
+require "AddLuaComponent"
+require "LuaModule"
+require "LuaPort"
+require "Net"
+
+Main = { listeners = {} }
+
+function Main.Start(isDebug)
+  Main.isDebug = isDebug
+  LuaFacade.fnNotification = Main.OnNotification
+  Main.AddListener("START_UP", function() print("Lua: START_UP") end)
+  -- After the start the client talks to the game server, once its socket is bound.
+  if GameNetWork then Main.AddListener("START_UP", Net.Connect) end
+  print("Lua: Main.Start")
+end
+
+function Main.AddListener(name, fn)
+  local list = Main.listeners[name] or {}
+  Main.listeners[name] = list
+  table.insert(list, fn)
+end
+
+function Main.OnNotification(name, body, type)
+  local list = Main.listeners[name]
+  if not list then return end
+  for _, fn in ipairs({ table.unpack(list) }) do fn(body, type, name) end
+end
+
+function Main.Dispose()
+  LuaFacade.fnNotification = nil
+  Main.listeners = {}
+  print("Lua: Main.Dispose")
+end
