@@ -156,7 +156,9 @@ function LuaPort_GetSkillPostPoseCDTime(id) return Config.Value("skill", id, "po
 function LuaPort_GetSkillAutoFightWeight(id) return Config.Value("skill", id, "autoFightWeight") or 0 end
 function LuaPort_GetSkillIsAutoFight(id) return Config.Value("skill", id, "isAutoFight") == true end
 function LuaPort_GetSkillGongSu() return values.attackSpeed or 1 end
-function LuaPort_GetSkillCountBySkillID(id) return skills.counts and skills.counts[id] or 0 end
+-- Uses left of a limited skill; -1 for the rest (ControlUISkillButton hides a negative count, and
+-- PlayerSkillItemData refuses a cast at exactly 0).
+function LuaPort_GetSkillCountBySkillID(id) return skills.counts and skills.counts[id] or -1 end
 function LuaPort_GetSkillIsForbiddenBySkillID(id) return skills.forbidden[id] == true end
 function LuaPort_GetArraySkillList() return skills.petArray end
 function LuaPort_GetSkillArrayIndexBySkillID(id) return indexOf(skills.petArray, id) end
