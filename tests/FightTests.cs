@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using LuaInterface;
+using Xunit;
+
+// Skills and fighting (J20): the skill, AOE and buff configs read from the Lua config tables, the
+// timeline that plays a skill's act, cooldowns and the fight rules beneath them.
+[Collection("Engine")]
+public class FightTests : IClassFixture<FightTests.GameLua>
+{
+    readonly GameLua lua;
+
+    public FightTests(GameLua lua)
+    {
+        this.lua = lua;
+    }
+
+    [Fact]
+    public void AoeAndBuffConfigsFollowTheirTableRules()
+    {
+        lua.Run(@"
+            Config.tables.aoe = { [3050001] = { radius = 4, shapeGuide = true, objCount = { 2, 5 } }, [3050002] = { radius = 1 } }
+            Config.tables.buff = {
+                [1203000045] = { name = 'Burn', buffType = 2, addEffectIds = { 7, 8 } },
+                [1201000001] = { name = 'Mark', buffType = 9 } }");
+        // The larger of the objCount pair is the attack count; without objCount it stays 1.
+        Assert.Equal(5, AoeConfigUtil.GetAoeItemCfg(3050001).attackCount);
+        Assert.Equal(4f, AoeConfigUtil.GetAoeItemCfg(3050001).radius);
+        Assert.Equal(1, AoeConfigUtil.GetAoeItemCfg(3050002).attackCount);
+        // A missing row gives null and is not remembered: a row added later is found.
+        Assert.Null(AoeConfigUtil.GetAoeItemCfg(3050003));
+        lua.Run("Config.tables.aoe[3050003] = { width = 2 }");
+        Assert.Equal(2f, AoeConfigUtil.GetAoeItemCfg(3050003).width);
+
+        // The buff's kind comes from the id's digits above the millions (1203 % 100 = 3), and
+        // buffType 1 or 2 is helpful or harmful, anything else system.
+        BuffItemData burn = BuffConfigUtil.GetBuffData(1203000045);
+        Assert.Equal(BuffType.ShangHai_FanTan, burn.type);
+        Assert.Equal(BuffAffectType.AFFECT_HARMFUL, burn.affectType);
+        Assert.Equal(new[] { 7, 8 }, burn.startEffectIds);
+        Assert.Null(burn.endEffectIds);
+        Assert.Equal(BuffAffectType.AFFECT_SYSTEM, BuffConfigUtil.GetBuffData(1201000001).affectType);
+    }
+
+    // One Lua state with the scripts of data/lua (Main.lua's LuaPort and Config) for the class's
+    // tests, as the main state that LuaConfigHelp reaches through LuaPort.
+    public class GameLua : IDisposable
+    {
+        readonly LuaMainState state;
+
+        public GameLua()
+        {
+            new DataLua();
+            state = new LuaMainState();
+            LuaBinder.Bind(state);
+            state.Start();
+            state.DoFile("Main.lua");
+        }
+
+        public void Run(string chunk)
+        {
+            state.DoString(chunk);
+        }
+
+        public void Dispose()
+        {
+            state.Dispose();
+        }
+    }
+
+    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
+    class DataLua : LuaFileUtils
+    {
+        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
+
+        static string Root(string from)
+        {
+            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+        }
+
+        public override byte[] ReadFile(string fileName)
+        {
+            return base.ReadFile(Path.Combine(dir, fileName));
+        }
+    }
+}
