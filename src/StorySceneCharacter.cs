@@ -6,17 +6,6 @@
  */
 using UnityEngine;
 
-public interface IStorySceneNpcLogic
-{
-    bool isEnabled { get; }
-    bool activeInHierarchy { get; }
-    int instanceID { get; }
-    int animalId { get; }
-    bool Pause { set; get; }
-    void Handle_Skip();
-    void OnTrigger();
-}
-
 public class SceneGoAroundCharacter : MonoBehaviour , IStorySceneNpcLogic
 {
     public delegate bool NpcIsInMap();
