@@ -1,0 +1,4 @@
+-- Monsters by type id (CCharacterUtil.CreateViewFightRole): the body is monsterRes[resID].
+return {
+  [3001] = { resID = 3001, preResID = 3001, grade = 1 },
+}
