@@ -29,6 +29,8 @@ public static class LuaBinder
         Reg(L, UIDragRefreshWrap.Register);
         Reg(L, UIEventListenerWrap.Register);
         Reg(L, UIFilterDCWidgetWrap.Register);
+        Reg(L, UITabPanelWrap.Register);
+        Reg(L, UITextListWrap.Register);
         Reg(L, UnityEngine_RuntimePlatformWrap.Register, "UnityEngine");
         Reg(L, Unity_AI_Navigation_NavMeshSurfaceWrap.Register, "Unity.AI.Navigation");
         Reg(L, com_tornevex_proto_AppLoginServerInfoWrap.Register, "com.tornevex.proto");

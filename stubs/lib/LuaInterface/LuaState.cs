@@ -415,14 +415,12 @@ return cs";
             return reference;
         }
 
-        public int BeginClass(Type t, Type baseType, string name = null)
+        // The Wraps pass nothing, null or (System.Type)null after the base type: the class table takes t's name.
+        public int BeginClass(Type t, Type baseType, Type unused = null)
         {
-            if (name == null)
-            {
-                name = t.Name;
-                int tick = name.IndexOf('`');
-                if (tick >= 0) name = name.Substring(0, tick);
-            }
+            string name = t.Name;
+            int tick = name.IndexOf('`');
+            if (tick >= 0) name = name.Substring(0, tick);
             string full = FullName(name);
             int reference = NewClass(t, full);
             lua.PushCopy(-1);
