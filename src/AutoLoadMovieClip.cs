@@ -63,7 +63,7 @@ public class AutoLoadMovieClip : MonoBehaviour
             OnComplete();
             return;
         }
-        GameVars.loader.Load(new List<string>() { url }, OnComplete, OnIOError: OnIOError);
+        GameVars.loader.Load(new List<string>() { url }, OnComplete, fnLoadError: OnIOError);
     }
 
     private void OnIOError(List<string> urls)

@@ -17,6 +17,13 @@ using UnityEngine;
 /// </summary>
 public class AvatarCell
 {
+    // The slot numbers of AvatarCellType, as UIModelRenderBase names them.
+    public const int RIDING = AvatarCellType.mounts;
+    public const int WING = AvatarCellType.wing;
+    public const int WEAPON = AvatarCellType.weapon;
+    public const int HAIR = AvatarCellType.hair;
+    public const int HAT = AvatarCellType.hat;
+
     //武器  翅膀 飞行器 翅膀 尾巴 
     public int type;
     /// <summary>

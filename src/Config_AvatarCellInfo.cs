@@ -133,7 +133,7 @@ public class Config_AvatarCellInfo
         }
     }
 
-    public static int CheckAndGetJobValidWeaponDispId(int job, int sexType, int weaponItemCfgId,int weaponResID,int strongMaster,int advance)
+    public static int CheckAndGetJobValidWeaponDispId(int job, int sexType, int weaponItemCfgId,int weaponResID = 0,int strongMaster = 0,int advance = 0)
     {
         var dispId = LuaConfigHelp.GetAvatarDisplayId(3, weaponItemCfgId, sexType, job, weaponResID, strongMaster, advance);
         return dispId;
@@ -169,7 +169,7 @@ public class Config_AvatarCellInfo
         return dispId;
     }
 
-    public static int CheckAndGetJobValidClothDispId(int job, int sexType, int clothId,int advance)
+    public static int CheckAndGetJobValidClothDispId(int job, int sexType, int clothId,int advance = 0)
     {
         var dispId = LuaConfigHelp.GetAvatarDisplayId(6, clothId, sexType, job, 0, 0,advance );
         return dispId;

@@ -7,7 +7,6 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
-using GameResource;
 using ConfigData;
 
 public class EffectLogic 

@@ -8,7 +8,6 @@
 using System;
 using LuaInterface;
 using UnityEngine;
-using LuaHelper;
 
 public class EfStatus
 {

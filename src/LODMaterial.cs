@@ -10,14 +10,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum LODMaterial_Level
-{
-    low = 0,
-    medium,
-    high,
-    veryHigh
-}
-
 [RequireComponent(typeof(Renderer))]
 /// <summary>
 /// 支持单面材质 多面体材质

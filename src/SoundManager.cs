@@ -12,9 +12,17 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using System.IO;
+using LuaInterface;
 
 public class SoundManager : MonoBehaviour, System.IDisposable
 {
+    /// <summary>
+    /// Rows of the audioEffectMusic config that GetSoundUrlByTypeID reads by number.
+    /// </summary>
+    public enum ESETTINGTYPE
+    {
+        Walk = 1,   //行走音效
+    }
 
     private static SoundManager _ins;
     public Transform rootTrans { get { return this.gameObject.transform; } }
