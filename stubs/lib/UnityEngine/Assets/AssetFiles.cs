@@ -7,6 +7,8 @@
 //     .wav .ogg .mp3 -> AudioClip, .ttf .otf .fontsettings -> Font, .mesh .fbx .obj -> Mesh, .asset -> a
 //     ScriptableObject of the asked type: blank placeholders named after the entry;
 //   anything else (.txt .bytes .json .xml .lua ...) -> TextAsset of the bytes.
+//   An .asset, .controller or .anim entry holding text "Type member=value ..." is that object with
+//   those values (view values below), e.g. an AnimationData's controllers or a controller's clips.
 //   Asked for as another type (LoadAsset<T>), an entry gives a blank placeholder of T of that name.
 // View format, one line each ('#' starts a comment line):
 //   path [key=value ...]          an object, by its path from the root, parents before children;
@@ -37,6 +39,7 @@ namespace UnityEngine
                 GameObject root = View.Build(name, Encoding.UTF8.GetString(data), sibling);
                 return type.IsAssignableFrom(typeof(GameObject)) ? (Object)root : root.GetComponent(type);
             }
+            if (data.Length > 0 && (ext == ".asset" || ext == ".controller" || ext == ".anim")) return Described(name, Encoding.UTF8.GetString(data), sibling);
             Type natural = Natural(ext);
             Object o = Placeholder(type.IsAssignableFrom(natural) ? natural : type, name);
             if (o is Texture2D) ((Texture2D)o).LoadImage(data);
@@ -60,6 +63,21 @@ namespace UnityEngine
                 case ".asset": return typeof(ScriptableObject);
                 default: return typeof(TextAsset);
             }
+        }
+
+        // An .asset, .controller or .anim entry with text: "Type member=value ..." (view values), e.g.
+        // "AnimationData animatorControllers=[$Hero.controller]", "RuntimeAnimatorController
+        // animationClips=[$Stand.anim]", "AnimationClip length=0.8 isLooping=true".
+        static Object Described(string name, string text, Func<string, (string key, byte[] data)> sibling)
+        {
+            StringBuilder b = new StringBuilder();
+            foreach (string line in text.Replace("\r", "").Split('\n')) if (!line.TrimStart().StartsWith("#")) b.Append(line).Append(' ');
+            List<string> tok = View.Split(b.ToString());
+            Type t = View.Resolve(tok[0], typeof(Object));
+            Object o = typeof(ScriptableObject).IsAssignableFrom(t) ? ScriptableObject.CreateInstance(t) : (Object)Activator.CreateInstance(t, true);
+            o.name = name;
+            foreach (KeyValuePair<string, string> kv in View.Pairs(tok)) View.Set(o, kv.Key, kv.Value, null, sibling, name);
+            return o;
         }
 
         // A blank object of the asked type, named after the asset.
@@ -139,18 +157,20 @@ namespace UnityEngine
             return root;
         }
 
-        static Type Resolve(string name)
+        internal static Type Resolve(string name, Type kind = null)
         {
             Type t;
-            if (s_Types.TryGetValue(name, out t)) return t;
+            kind = kind ?? typeof(Component);
+            string key = kind == typeof(Component) ? name : kind.Name + ":" + name;
+            if (s_Types.TryGetValue(key, out t)) return t;
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] types;
                 try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types; }
                 foreach (Type x in types)
-                    if (x != null && typeof(Component).IsAssignableFrom(x) && (x.FullName == name || (t == null && x.Name == name))) t = x;
+                    if (x != null && kind.IsAssignableFrom(x) && (x.FullName == name || (t == null && x.Name == name))) t = x;
             }
-            return s_Types[name] = t;
+            return s_Types[key] = t;
         }
 
         internal static List<string> Split(string line)
@@ -169,7 +189,7 @@ namespace UnityEngine
             if (b.Length > 0) res.Add(b.ToString());
             return res;
         }
-        static List<KeyValuePair<string, string>> Pairs(List<string> tok)
+        internal static List<KeyValuePair<string, string>> Pairs(List<string> tok)
         {
             List<KeyValuePair<string, string>> l = new List<KeyValuePair<string, string>>();
             for (int i = 1; i < tok.Count; i++)
@@ -181,7 +201,7 @@ namespace UnityEngine
         }
         static string Unquote(string s) { return s.Length >= 2 && s[0] == '"' && s[s.Length - 1] == '"' ? s.Substring(1, s.Length - 2).Replace("\\\"", "\"").Replace("\\n", "\n") : s; }
 
-        static void Set(Component c, string member, string value, Dictionary<string, GameObject> objects, Func<string, (string key, byte[] data)> sibling, string assetName)
+        internal static void Set(Object c, string member, string value, Dictionary<string, GameObject> objects, Func<string, (string key, byte[] data)> sibling, string assetName)
         {
             const BindingFlags F = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             try
