@@ -56,7 +56,7 @@ public class Config_AvatarCellInfo
             cellInfo.scale = cell.scale;
             cellInfo.uiScale = cell.uiScale;
             cellInfo.body_Stand_guest = cell.body_Stand_guest;
-            cellInfo.body_move_guest = cell.body_Stand_guest;
+            cellInfo.body_move_guest = cell.body_move_guest;
             // Without a model id the entry gets no resUrl, aniId or thingList, only its effects.
             if (!string.IsNullOrEmpty(cell.modelId))
             {

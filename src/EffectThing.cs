@@ -139,7 +139,7 @@ public class EffectThing : UEffectMovie ,ICacheObject
 
         if (owner != null && owner.GetEffectLogic() != null)
         {
-            owner.GetEffectLogic().RemoveEffect(this);
+            owner.GetEffectLogic().RemoveEffect(this, false);
         }
 
         // Zero turns off following in LateUpdate.
