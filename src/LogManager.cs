@@ -28,6 +28,7 @@ public class LogManager : MonoBehaviour
 
     void Awake()
     {
+        Application.logMessageReceived += LogHandler;
     }
 
     void OnDestroy()
