@@ -24,7 +24,6 @@ namespace DG.Tweening
     public abstract class Tween
     {
         public object id, target;
-        public float timeScale = 1f;
         public TweenCallback onUpdate, onComplete, onKill;
         internal float duration, delay, delayElapsed, position;
         internal int loops = 1;
@@ -186,7 +185,7 @@ namespace DG.Tweening
         internal static void Update(UpdateType type, float deltaTime, float unscaledDeltaTime)
         {
             foreach (Tween t in tweens.ToArray())
-                if (t.updateType == type && !t.killed) t.Step((t.independentUpdate ? unscaledDeltaTime : deltaTime) * t.timeScale);
+                if (t.updateType == type && !t.killed) t.Step(t.independentUpdate ? unscaledDeltaTime : deltaTime);
         }
     }
 
