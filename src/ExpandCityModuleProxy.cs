@@ -16,7 +16,7 @@ public class ExpandCityModuleProxy : Proxy
     private MainCityModuleProxy mainProxy;
     public ExpandCityModuleProxy() : base(ProxyName)
     {
-        GameNetWork gameNetWork = GameNetWork.GetInstance(GameNetWork.SOCKET_NORMAL);
+        GameNetWork gameNetWork = GameNetWork.GetInstance(GameNetWork.NormalKey);
     }
 
     private void Handle_GAME_C_KICK_OUT_CAMP(UEventData eData)

@@ -590,14 +590,14 @@ public class FightCharacter : PhysicCharacter, IFightThing {
 	public void ImpactAllBuff(){
         CCharacterInfo_Fight info = this.GetInfo<CCharacterInfo_Fight>();
 		for(int i=0;i<info.effectBuffList.Count;i++){
-            buffImpactControl.ImpactForEffect((int)info.effectBuffList[i].buffTypeID);
+            buffImpactControl.ImpactForEffect((int)info.effectBuffList[i].buffTypeID, true);
 		}
 		if(isMain){
 			for(int i=0;i<info.headBuffList.Count;i++){
-                buffImpactControl.Impact((int)info.headBuffList[i].typeID);
+                buffImpactControl.Impact((int)info.headBuffList[i].typeID, true);
 			}
 			for(int i=0;i<info.fightBuffList.Count;i++){
-                buffImpactControl.Impact((int)info.fightBuffList[i].typeID);
+                buffImpactControl.Impact((int)info.fightBuffList[i].typeID, true);
             }
         }
 	}

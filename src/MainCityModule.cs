@@ -906,7 +906,7 @@ public class MainCityModule : MapSceneBase
         {
             AutoFightRobot.ins.IsServerAutoMoveTargetPos = true;
             Vector3 targetPos = new Vector3(data.pos.x, 0, data.pos.y);
-            SearchPathRobot.ins.SearchPathToMapPoint((int)GameDataManager.Inst.playerBaseData.mapId, targetPos);
+            SearchPathRobot.ins.SearchPathToMapPoint((int)GameDataManager.Inst.playerBaseData.mapId, targetPos, null);
         }
     }
 

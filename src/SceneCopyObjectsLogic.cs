@@ -35,7 +35,7 @@ public class SceneCopyObjectsLogic : SceneLogicPart
     /**请求raid注魔塔的当前可挑战的目标位置 */
     public void ReqRaidQueryTargetPos()
     {
-        var nw = GameNetWork.GetInstance(GameNetWork.SOCKET_NORMAL);
+        var nw = GameNetWork.GetInstance(GameNetWork.NormalKey);
         nw.Cs_Send(1427, null, true);
     }
 }
