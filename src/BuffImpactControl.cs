@@ -212,7 +212,7 @@ public class BuffImpactControl : BaseComControl
     /// Applies the level action for the buff's type, if it has one, raising that level by one. A
     /// missing owner or configuration makes the call do nothing.
     /// </summary>
-    public void Impact(int buffCfgId, bool isAdd)
+    public void Impact(int buffCfgId, bool isAdd = true)
     {
         FightCharacter fightCharacter = owner as FightCharacter;
         if (fightCharacter == null)
@@ -233,7 +233,7 @@ public class BuffImpactControl : BaseComControl
         }
     }
 
-    public void ImpactForEffect(int buffCfgId, bool isAdd)
+    public void ImpactForEffect(int buffCfgId, bool isAdd = true)
     {
         FightCharacter fightCharacter = owner as FightCharacter;
         if (fightCharacter == null)
