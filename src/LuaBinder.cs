@@ -13,6 +13,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         Reg(L, AppFacadeWrap.Register);
+        Reg(L, CCharacterInfo_FightWrap.Register);
         Reg(L, CameraAutoGyroWrap.Register);
         Reg(L, DebugTimeStepWrap.Register);
         Reg(L, EncryptUtilWrap.Register);
