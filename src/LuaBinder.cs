@@ -23,6 +23,7 @@ public static class LuaBinder
         Reg(L, LogEnableVarsWrap.Register);
         Reg(L, LuaFacadeWrap.Register);
         Reg(L, NetWorkWrap.Register);
+        Reg(L, PureMVC_FacadeWrap.Register, "PureMVC");
         Reg(L, SearchPathTargetTypeWrap.Register);
         Reg(L, ThinkingAnalytics_TDFirstEventWrap.Register, "ThinkingAnalytics");
         Reg(L, ThinkingAnalytics_ThinkingAnalyticsEventWrap.Register, "ThinkingAnalytics");

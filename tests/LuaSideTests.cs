@@ -35,13 +35,15 @@ public class LuaSideTests
     }
 
     [Fact]
-    public void MainScriptHearsWhatLuaFacadeSends()
+    public void NotificationsCrossBetweenCSharpAndTheMainScript()
     {
         new DataLua();
         using LuaMainState state = new LuaMainState();
         LuaBinder.Bind(state);
         state.Start();
         state.DoFile("Main.lua");
+        Listener listener = new Listener();
+        AppFacade.instance.RegisterMediator(listener);
         StringWriter console = new StringWriter();
         TextWriter was = Console.Out;
         Console.SetOut(console);
@@ -49,7 +51,9 @@ public class LuaSideTests
         {
             LuaFacade.SendNotification("START_UP");
             state.GetFunction("Main.Start").Call(false);
-            state.DoString("Main.AddListener('PING', function(body, type) pong = (pong or '') .. body .. type end)");
+            state.DoString(@"Main.AddListener('PING', function(body, type)
+                AppFacade.instance:SendNotification('LUA_PONG', { body = body }, type)
+            end)");
             LuaFacade.SendNotification("START_UP");
             LuaFacade.SendNotification("PING", "a", "b");
             state.GetFunction("Main.Dispose").Call();
@@ -58,9 +62,21 @@ public class LuaSideTests
         finally
         {
             Console.SetOut(was);
+            AppFacade.instance.RemoveMediator(listener.MediatorName);
         }
         Assert.Equal(2, console.ToString().Split("Lua: START_UP").Length);
-        Assert.Equal("ab", state.GetTable("_G")["pong"]);
+        Assert.Equal(new[] { "a|b" }, listener.heard);
+    }
+
+    class Listener : PureMVC.Mediator
+    {
+        public readonly System.Collections.Generic.List<string> heard = new System.Collections.Generic.List<string>();
+
+        public Listener() : base("LuaSideTests.Listener") { }
+
+        public override System.Collections.Generic.IList<string> ListNotificationInterests() { return new[] { "LUA_PONG" }; }
+
+        public override void HandleNotification(PureMVC.INotification n) { heard.Add(((LuaTable)n.Body)["body"] + "|" + n.Type); }
     }
 
     // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
