@@ -166,4 +166,20 @@ public class CCharacterInfo_Fight : CCharacterInfo
             }
         }
     }
+
+    /// <summary>
+    /// Object kinds a cutscene creates (AnimationModule): hero 1, pet 2 and npc 4 as the server's
+    /// world types; self_player 5 and the three kinds StoryCityModule builds as monsters (11 to 13)
+    /// as the story's object types.
+    /// </summary>
+    public enum EType
+    {
+        hero = 1,
+        pet = 2,
+        npc = 4,
+        self_player = 5,
+        elite = 11,
+        monster = 12,
+        boss = 13,
+    }
 }

@@ -543,7 +543,7 @@ public class SkeletonMovie : MonoBehaviour
 		tmpGo.transform.localScale = Vector3.one;
 		tmpGo.transform.localRotation = Quaternion.identity;
 		tmpGo.transform.localPosition = Vector3.zero;
-		tmpGo.transform.SetAllLayerCheck(this.gameObject.layer);
+		UITools.SetAllLayerCheck(tmpGo.transform, this.gameObject.layer);
 
 
         // Without animationId aniData stays null, so GetAnimationClip falls back to the

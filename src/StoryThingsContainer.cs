@@ -58,7 +58,7 @@ public class StoryThingsContainer
         thingContainer.transform.parent = sceneRoot.transform;
 
         CreateHeroPrefab();
-        AvatarControl avatarControl = AvatarControl.tmpRoot;
+        Transform avatarControl = AvatarControl.tmpRoot;
     }
 
     private void CreateHeroPrefab()
