@@ -13,6 +13,7 @@ public static class LuaBinder
     {
         L.BeginModule(null);
         Reg(L, AppFacadeWrap.Register);
+        Reg(L, CCharacterInfo_FightWrap.Register);
         Reg(L, CameraAutoGyroWrap.Register);
         Reg(L, DebugTimeStepWrap.Register);
         Reg(L, EncryptUtilWrap.Register);
@@ -22,6 +23,7 @@ public static class LuaBinder
         Reg(L, LogEnableVarsWrap.Register);
         Reg(L, LuaFacadeWrap.Register);
         Reg(L, NetWorkWrap.Register);
+        Reg(L, PureMVC_FacadeWrap.Register, "PureMVC");
         Reg(L, SearchPathTargetTypeWrap.Register);
         Reg(L, ThinkingAnalytics_TDFirstEventWrap.Register, "ThinkingAnalytics");
         Reg(L, ThinkingAnalytics_ThinkingAnalyticsEventWrap.Register, "ThinkingAnalytics");
