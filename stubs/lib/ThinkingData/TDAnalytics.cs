@@ -58,11 +58,11 @@ namespace ThinkingData.Analytics
         }
     }
 
+    /// <summary>The device's preset event properties: "#device_id" and "#os".</summary>
     public class TDPresetProperties
     {
-        public string DeviceId;
-        public string OS;
-        public int ScreenWidth, ScreenHeight;
+        public readonly Dictionary<string, object> properties;
+        public TDPresetProperties(Dictionary<string, object> properties) { this.properties = properties; }
     }
 
     /// <summary>One recorded event or user operation, as the SDK would have sent it.</summary>
@@ -236,7 +236,7 @@ namespace ThinkingData.Analytics
 
         public static TDPresetProperties GetPresetProperties(string appId = "")
         {
-            return new TDPresetProperties { DeviceId = GetDeviceId(), OS = SystemInfo.operatingSystem, ScreenWidth = Screen.width, ScreenHeight = Screen.height };
+            return new TDPresetProperties(new Dictionary<string, object> { { "#device_id", GetDeviceId() }, { "#os", SystemInfo.operatingSystem } });
         }
 
         public static void EnableThirdPartySharing(Utils.TDThirdPartyType shareType, Dictionary<string, object> properties = null, string appId = "")
