@@ -29,6 +29,7 @@ public class EditorSceneLogic : BaseSceneLogic
 				cCharacterInfo_Fight.pos = new Vector3(x, 0f, z);
 				cCharacterInfo_Fight.modelID = hero.modelId;
 				cCharacterInfo_Fight.anID = hero.aniId;
+				cCharacterInfo_Fight.heroTmpId = targetTempId;
 				cCharacterInfo_Fight.type = 1;
 				mainCity.thingsContainer.CreateNetRole(cCharacterInfo_Fight);
 			}
