@@ -80,9 +80,9 @@ public class LuaSideTests
     }
 
     // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
+    internal class DataLua : LuaFileUtils
     {
-        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
+        internal static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
 
         static string Root(string from)
         {
