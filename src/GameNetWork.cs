@@ -49,6 +49,7 @@ public class GameNetWork : NetWork
 
     public string key;
     public const string NormalKey = "SOCKET_NORMAL";
+    public const string SOCKET_NORMAL = NormalKey;
     private float m_curr_time;
 
     /// <summary>

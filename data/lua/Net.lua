@@ -34,3 +34,8 @@ end
 function Net.Send(msgId, bytes)
   Net.socket:Lua_SendByteBuffer(msgId, bytes)
 end
+
+-- ProtoMsgManager.HasLuaCallBack: the socket hands a message to Lua only when a handler waits for its id.
+function LuaPort_HasNetMsgCallBack(msgId)
+  return Net.handlers[msgId] ~= nil
+end

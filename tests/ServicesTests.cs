@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using LuaInterface;
+using map;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+// The game socket's project side (J9): GameNetWork over a real socket, driven by the engine's frame
+// loop; the peer is a listener of the test's own, speaking the server's framing.
+[Collection("Engine")]
+public class GameNetWorkTests
+{
+    static byte[] Frame(ushort id, byte[] payload)
+    {
+        var f = new byte[10 + payload.Length];
+        BitConverter.GetBytes(id).CopyTo(f, 0);
+        BitConverter.GetBytes(f.Length).CopyTo(f, 2);
+        BitConverter.GetBytes(0xbc).CopyTo(f, 6);
+        payload.CopyTo(f, 10);
+        return f;
+    }
+
+    static byte[] ReadFrame(NetworkStream s)
+    {
+        var head = new byte[10];
+        s.ReadExactly(head, 0, 10);
+        var f = new byte[BitConverter.ToInt32(head, 2)];
+        head.CopyTo(f, 0);
+        s.ReadExactly(f, 10, f.Length - 10);
+        return f;
+    }
+
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            EngineLoop.Frame(0.02f);
+            Thread.Sleep(5);
+        }
+    }
+
+    static byte[] Bytes(object pb)
+    {
+        var ms = new MemoryStream();
+        Serializer.Serialize(ms, pb);
+        return ms.ToArray();
+    }
+
+    [Fact]
+    public void CsSendWaitsFor1007AndRepliesReachTheListenerAsTheirType()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        ProtoMsgManager.Init();
+        GameNetWork net = GameNetWork.GetInstance("test-cs");
+        var got = new List<MoveNtf>();
+        net.AddCallBack((ushort)OpCode.MSG_GC_MAP_MOVE_NTF, e => got.Add((MoveNtf)((NetMsgData)e.data).data), typeof(MoveNtf));
+        net.Connect("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+        using (TcpClient peer = listener.AcceptTcpClient())
+        {
+            NetworkStream s = peer.GetStream();
+            s.ReadTimeout = 5000;
+            RunUntil(() => net.isConnected);
+            net.Cs_Send((int)OpCode.MSG_CS_MAP_MOVE_REQ, new MoveReq { playerID = 1 }); // before 1007: dropped
+
+            // 1007, a reply under its id and one under an id nobody listens for, in one write.
+            s.Write(Frame(1007, new byte[0])
+                .Concat(Frame((ushort)OpCode.MSG_GC_MAP_MOVE_NTF, Bytes(new MoveNtf { playerID = 7, returnCode = 3 })))
+                .Concat(Frame((ushort)OpCode.MSG_GC_MAP_STOP_RUN_NTF, new byte[] { 8, 1 })).ToArray());
+            RunUntil(() => got.Count == 1);
+            EngineLoop.Frames(3, 0.02f);
+            Assert.Single(got);
+            Assert.Equal(7u, got[0].playerID);
+            Assert.Equal(3u, got[0].returnCode);
+
+            net.Cs_Send((int)OpCode.MSG_CS_MAP_MOVE_REQ, new MoveReq { playerID = 7 });
+            EngineLoop.Frame(0.02f);
+            byte[] req = ReadFrame(s);
+            Assert.Equal((ushort)OpCode.MSG_CS_MAP_MOVE_REQ, BitConverter.ToUInt16(req, 0));
+            Assert.Equal(0xbc, BitConverter.ToInt32(req, 6));
+            Assert.Equal(7u, Serializer.Deserialize<MoveReq>(new MemoryStream(req, 10, req.Length - 10)).playerID);
+        }
+        net.Dispose();
+        listener.Stop();
+        UnityEngine.Object.Destroy(net.gameObject);
+    }
+
+    [Fact]
+    public void ScriptSendsAndGetsItsRepliesByIdAndHearsTheClose()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        new DataLua();
+        using LuaMainState state = new LuaMainState();
+        LuaBinder.Bind(state);
+        LuaTable g = state.GetTable("_G");
+        if (g["GameNetWork"] == null)
+        {
+            state.BeginModule(null);
+            GameNetWorkWrap.Register(state);
+            state.EndModule();
+        }
+        state.Start();
+        state.DoFile("Main.lua");
+        state.DoString(@"
+            Config.Get('server').gameServer = '127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + @"'
+            Main.AddListener('NET_CLOSED', function() closed = true end)
+            Net.On(1007, function() Net.Send(2005, '\8\7') end)
+            Net.On(2006, function(bytes, id) reply = id .. ':' .. #bytes .. ':' .. bytes:byte(2) end)
+            Net.Connect()");
+        using (TcpClient peer = listener.AcceptTcpClient())
+        {
+            NetworkStream s = peer.GetStream();
+            s.ReadTimeout = 5000;
+            s.Write(Frame(1007, new byte[0]));
+            RunUntil(() => peer.Available > 0);
+            byte[] req = ReadFrame(s);
+            Assert.Equal(2005, BitConverter.ToUInt16(req, 0));
+            Assert.Equal(new byte[] { 8, 7 }, req.Skip(10).ToArray());
+            // The reply, and one under an id the script has no handler for.
+            s.Write(Frame(2006, new byte[] { 8, 7 }).Concat(Frame(2008, new byte[] { 8, 1 })).ToArray());
+            RunUntil(() => g["reply"] != null);
+            Assert.Equal("2006:2:7", g["reply"]);
+        }
+        RunUntil(() => g["closed"] != null);
+        Assert.Equal(true, g["closed"]);
+        GameNetWork.GetInstance().Dispose();
+        listener.Stop();
+    }
+
+    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
+    class DataLua : LuaFileUtils
+    {
+        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
+
+        static string Root(string from)
+        {
+            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+        }
+
+        public override byte[] ReadFile(string fileName)
+        {
+            return base.ReadFile(Path.Combine(dir, fileName));
+        }
+    }
+}
