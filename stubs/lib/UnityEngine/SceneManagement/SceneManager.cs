@@ -162,7 +162,10 @@ namespace UnityEngine.SceneManagement
 
         static void Unload(Scene scene)
         {
-            foreach (GameObject go in scene.GetRootGameObjects()) go.DestroyNow();
+            foreach (GameObject go in scene.GetRootGameObjects())
+                // An object flagged DontSave is no part of the scene: it outlives the scene's unloading.
+                if ((go.hideFlags & HideFlags.DontSave) == HideFlags.DontSave) MoveToDontDestroy(go);
+                else go.DestroyNow();
             s_Scenes.Remove(scene.handle);
             if (s_ActiveHandle == scene.handle)
                 foreach (var kv in s_Scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded) { s_ActiveHandle = kv.Key; break; }
