@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using LuaInterface;
+using UnityEngine;
 using Xunit;
 
 // Skills and fighting (J20): the skill, AOE and buff configs read from the Lua config tables, the
@@ -40,6 +41,34 @@ public class FightTests : IClassFixture<FightTests.GameLua>
         Assert.Equal(new[] { 7, 8 }, burn.startEffectIds);
         Assert.Null(burn.endEffectIds);
         Assert.Equal(BuffAffectType.AFFECT_SYSTEM, BuffConfigUtil.GetBuffData(1201000001).affectType);
+    }
+
+    [Fact]
+    public void SkillRangeMeshesAreFlatFansAndQuadsAroundTheCaster()
+    {
+        // A circle is a closed fan: three segments a degree, every rim point at the radius around
+        // the offset centre, and the last triangle back onto the first rim point.
+        Vector3 at = new Vector3(4, 0, 2), off = new Vector3(0, 0.1f, 0);
+        Mesh circle = SkillHitRangeUtil.CreateCircle(at, 3, off);
+        Vector3[] v = circle.vertices;
+        int[] t = circle.triangles;
+        Assert.Equal(1081, v.Length);
+        Assert.Equal(at + off, v[0]);
+        for (int i = 1; i < v.Length; i++)
+            Assert.Equal(3f, Vector3.Distance(v[0], v[i]), 3);
+        Assert.Equal(new[] { 0, 1080, 1 }, t[^3..]);
+        // A 90 degree sector is centred on +Z before its turn: its first rim point is 45 degrees
+        // left of forward; a turn of 90 about the world origin carries centre and rim with it.
+        Vector3[] s = SkillHitRangeUtil.CreateSector(Vector3.zero, 2, 90, 0, Vector3.zero).vertices;
+        Assert.Equal(-Mathf.Sqrt(2), s[1].x, 3);
+        Assert.Equal(Mathf.Sqrt(2), s[1].z, 3);
+        Vector3[] turned = SkillHitRangeUtil.CreateSector(at, 2, 90, 90, Vector3.zero).vertices;
+        Assert.Equal(2f, turned[0].x, 3);
+        Assert.Equal(-4f, turned[0].z, 3);
+        // A rectangle runs l along +Z from the middle of its near edge, w wide; both triangles face up.
+        Mesh rect = SkillHitRangeUtil.CreateRectangle(at, 5, 2, 0, Vector3.zero);
+        Assert.Equal(new[] { new Vector3(3, 0, 7), new Vector3(3, 0, 2), new Vector3(5, 0, 2), new Vector3(5, 0, 7) }, rect.vertices);
+        Assert.Equal(new[] { 0, 3, 2, 2, 1, 0 }, rect.triangles);
     }
 
     // One Lua state with the scripts of data/lua (Main.lua's LuaPort and Config) for the class's
