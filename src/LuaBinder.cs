@@ -18,6 +18,7 @@ public static class LuaBinder
         Reg(L, DebugTimeStepWrap.Register);
         Reg(L, EncryptUtilWrap.Register);
         Reg(L, EnumStateWrap.Register);
+        Reg(L, GameNetWorkWrap.Register);
         Reg(L, GameQualityItemWrap.Register);
         Reg(L, LODMaterial_LevelWrap.Register);
         Reg(L, LogEnableVarsWrap.Register);

@@ -54,7 +54,6 @@ public class LuaSideTests
             state.DoString(@"Main.AddListener('PING', function(body, type)
                 AppFacade.instance:SendNotification('LUA_PONG', { body = body }, type)
             end)");
-            LuaFacade.SendNotification("START_UP");
             LuaFacade.SendNotification("PING", "a", "b");
             state.GetFunction("Main.Dispose").Call();
             LuaFacade.SendNotification("PING", "c", "d");
@@ -64,7 +63,8 @@ public class LuaSideTests
             Console.SetOut(was);
             AppFacade.instance.RemoveMediator(listener.MediatorName);
         }
-        Assert.Equal(2, console.ToString().Split("Lua: START_UP").Length);
+        Assert.DoesNotContain("Lua: START_UP", console.ToString());
+        Assert.Contains("Lua: Main.Start", console.ToString());
         Assert.Equal(new[] { "a|b" }, listener.heard);
     }
 
