@@ -150,3 +150,34 @@ public class GameNetWorkTests
         }
     }
 }
+
+// Player data helpers (J27): hashes and ciphers.
+public class HashAndCipherTests
+{
+    [Fact]
+    public void FileMd5IsLowercaseHexAsTheUgmNamesAre()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "abc");
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Helps.GetFileMD5(file));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void EncryptThenDecryptGivesTheInputBack()
+    {
+        byte[] input = System.Text.Encoding.UTF8.GetBytes("sixteen bytes!!!" + "and 5");
+        var buffer = new MemoryStream();
+        buffer.Write(input);
+        EncryptUtil.Encrypt(buffer);
+        Assert.Equal(24, buffer.Length);
+        Assert.NotEqual(input, buffer.ToArray().Take(input.Length).ToArray());
+        EncryptUtil.Decrypt(buffer);
+        Assert.Equal(input, buffer.ToArray().Take(input.Length).ToArray());
+        Assert.All(buffer.ToArray().Skip(input.Length), b => Assert.Equal(0, b));
+
+        string des = EncryptUtil.EncryptDES("role 0: hello");
+        Assert.Contains("@", des); // base64's '/' travels as '@'
+        Assert.Equal("role 0: hello", EncryptUtil.DecryptDES(des));
+    }
+}
