@@ -137,7 +137,7 @@ public class HttpPreDldFile : MonoBehaviour
             AssetVersion.instance.UpdateLocalMD5(fileVersion.fileName);
             Hashtable eventData = PrintDotGALMERIO.GetReportData(null);
             eventData.Add("custom_event_name", "load_loading");
-            PrintDotManager.ins.PrintGalriNexAction(EnumPrintDotActionType.CUSTOM_GAME_EVENT, eventData);
+            PrintDotManager.ins.PrintGALMERIOAction(EnumPrintDotActionType.CUSTOM_GAME_EVENT, eventData);
         }
     }
 

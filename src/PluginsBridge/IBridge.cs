@@ -15,6 +15,7 @@ namespace PluginsBridge
         string getValue(string key);
         string getMainChannel(string data = null);
         string getSubChannel(string data = null);
+        int getAppID(string data = null);
         void callOtherFunction(int functionType, string data);
         void submitExtendData(string data);
         void callBack(string data);

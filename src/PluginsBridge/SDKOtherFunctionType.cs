@@ -1,0 +1,10 @@
+/*
+ * The function numbers a bridge's callOtherFunction passes to the native SDK.
+ */
+namespace PluginsBridge
+{
+    public enum SDKOtherFunctionType
+    {
+        CopyText = 1,
+    }
+}
