@@ -96,7 +96,7 @@ public class GameNetWorkTests
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        new DataLua();
+        new ServicesDataLua();
         using LuaMainState state = new LuaMainState();
         LuaBinder.Bind(state);
         LuaTable g = state.GetTable("_G");
@@ -133,22 +133,6 @@ public class GameNetWorkTests
         GameNetWork.GetInstance().Dispose();
         listener.Stop();
     }
-
-    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
-    {
-        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
-
-        static string Root(string from)
-        {
-            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-        }
-
-        public override byte[] ReadFile(string fileName)
-        {
-            return base.ReadFile(Path.Combine(dir, fileName));
-        }
-    }
 }
 
 // Player data helpers (J27): hashes and ciphers.
@@ -179,5 +163,110 @@ public class HashAndCipherTests
         string des = EncryptUtil.EncryptDES("role 0: hello");
         Assert.Contains("@", des); // base64's '/' travels as '@'
         Assert.Equal("role 0: hello", EncryptUtil.DecryptDES(des));
+    }
+}
+
+// Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
+[Collection("Engine")]
+public class PlayerDataTests : IClassFixture<PlayerDataTests.GameLua>
+{
+    readonly GameLua lua;
+
+    public PlayerDataTests(GameLua lua)
+    {
+        this.lua = lua;
+    }
+
+    static byte[] Msg(string text)
+    {
+        return System.Text.Encoding.UTF8.GetBytes(text);
+    }
+
+    [Fact]
+    public void ChatHistoryKeepsTheNewestContactsAndMessagesAcrossARestart()
+    {
+        string was = Application.persistentDataPath;
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "services-chat-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            lua.Run("Config.tables.friendConfig = { privateChatSaveRoleCount = 2, privateChatSaveRoleMsgCount = 2 }");
+            var mgr = new FriendChatInfoMgr();
+            mgr.ReadProtoFromLocal(1001);
+            mgr.SendChatInfoSave(7, 5, new LuaByteBuffer(Msg("a")));
+            mgr.SendChatInfoSave(8, 2, new LuaByteBuffer(Msg("b")));
+            mgr.SendChatInfoSave(7, 9, new LuaByteBuffer(Msg("c")));
+            mgr.SendChatInfoSave(7, 10, new LuaByteBuffer(Msg("d"))); // 7 keeps its two newest: c, d
+            mgr.SendChatInfoSave(9, 11, new LuaByteBuffer(Msg("e"))); // a third contact: 8, chatted with longest ago, goes
+            mgr.SendChatInfoSave(9, 12, new LuaByteBuffer(Msg("f")));
+
+            // Another player's history is a file of its own.
+            var other = new FriendChatInfoMgr();
+            other.ReadProtoFromLocal(1002);
+            other.SendChatInfoSave(7, 1, new LuaByteBuffer(Msg("x")));
+
+            // After a restart the history comes back from the player's file.
+            LuaByteBuffer saved = new FriendChatInfoMgr().GetLocalChatLuaByteBufferData(1001);
+            var proto = Serializer.Deserialize<com.galmerio.proto.FriendChatSaveProto>(new MemoryStream(saved.buffer));
+            Assert.Equal(new uint[] { 7, 9 }, proto.infos.Select(i => i.tagetId));
+            Assert.Equal(new[] { "c", "d" }, proto.infos[0].chatList.Select(b => System.Text.Encoding.UTF8.GetString(b)));
+            Assert.Equal(new[] { "e", "f" }, proto.infos[1].chatList.Select(b => System.Text.Encoding.UTF8.GetString(b)));
+            Assert.Equal(12ul, proto.infos[1].lastChatT);
+        }
+        finally
+        {
+            if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
+            Application.persistentDataPath = was;
+        }
+    }
+
+    // One Lua state with the scripts of data/lua for the class's tests, as the main state that
+    // LuaConfigHelp reaches through LuaPort. LuaConfigHelp keeps the functions it looked up in
+    // statics: they are dropped at both ends so that they belong to this state alone.
+    public class GameLua : IDisposable
+    {
+        readonly LuaMainState state;
+
+        public GameLua()
+        {
+            ForgetLuaConfigHelp();
+            new ServicesDataLua();
+            state = new LuaMainState();
+            LuaBinder.Bind(state);
+            state.Start();
+            state.DoFile("Main.lua");
+        }
+
+        public void Run(string chunk)
+        {
+            state.DoString(chunk);
+        }
+
+        public void Dispose()
+        {
+            state.Dispose();
+            ForgetLuaConfigHelp();
+        }
+
+        static void ForgetLuaConfigHelp()
+        {
+            foreach (var f in typeof(LuaConfigHelp).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
+        }
+    }
+}
+
+// The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
+class ServicesDataLua : LuaFileUtils
+{
+    static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
+
+    static string Root(string from)
+    {
+        return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+    }
+
+    public override byte[] ReadFile(string fileName)
+    {
+        return base.ReadFile(Path.Combine(dir, fileName));
     }
 }

@@ -6,7 +6,7 @@ using KeraLua;
 
 namespace LuaInterface
 {
-    public class LuaByteBuffer
+    public struct LuaByteBuffer
     {
         public byte[] buffer;
 
