@@ -166,6 +166,26 @@ public class HashAndCipherTests
     }
 }
 
+// The word filter beneath StringFilterLogic (J27).
+public class WordFilterTests
+{
+    [Fact]
+    public void OverlappingWordsAreMaskedByTheLongestMatchAndCleanTextIsLeft()
+    {
+        var filter = new StringFilter();
+        filter.createFilterWords();
+        filter.insertFilterWords(new object[] { "ab" }, new object[] { "ab", "abc", "bcd", "cd" }, new object[] { "." }, new object[0]);
+        Assert.Equal("***de", filter.replaceFilterWords("abcde"));   // abc, not ab; the bcd it overlaps is not masked too
+        Assert.Equal("x***x", filter.replaceFilterWords("xbcdx"));   // a failed abc start rescans from b
+        Assert.Equal("*.* ok", filter.replaceFilterWords("a.b ok")); // a break-in mark inside a word
+        Assert.Equal("** dx**", filter.replaceFilterWords("ab dxcd")); // a second word masks only its own span
+        Assert.Equal("hello", filter.replaceFilterWords("hello"));
+        Assert.Equal("abc", filter.containsFilterWordsReturnFilterWords("xabcx"));
+        Assert.True(filter.containsFilterWords("xabx", null, true));
+        Assert.False(filter.containsFilterWords("xcdx", null, true)); // cd is a judged word, not a forbidden one
+    }
+}
+
 // Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<PlayerDataTests.GameLua>
