@@ -186,6 +186,43 @@ public class WordFilterTests
     }
 }
 
+// Platform and services (J28): the update archive unzip.
+public class UpdateToolsTests
+{
+    static byte[] Zip(params (string name, string text)[] entries)
+    {
+        var ms = new MemoryStream();
+        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(ms))
+        {
+            foreach (var (name, text) in entries)
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(name));
+                byte[] b = System.Text.Encoding.UTF8.GetBytes(text);
+                zip.Write(b, 0, b.Length);
+            }
+        }
+        return ms.ToArray();
+    }
+
+    [Fact]
+    public void UnzipWritesEntriesUnderTheFolderOnlyAndConfigsByName()
+    {
+        string root = Path.Combine(Path.GetTempPath(), "services-unzip-" + Guid.NewGuid().ToString("N"));
+        string outPath = Path.Combine(root, "res") + "/";
+        byte[] zip = Zip(("ui/a.txt", "A"), ("b.txt", "B"), ("../escape.txt", "X"), ("conf/界面.bytes", "C"));
+        UpdateTools.UnZipFile(zip, outPath);
+        Assert.Equal("A", File.ReadAllText(outPath + "ui/a.txt"));
+        Assert.Equal("B", File.ReadAllText(outPath + "b.txt"));
+        Assert.Equal("C", File.ReadAllText(outPath + "conf/界面.bytes"));
+        Assert.False(File.Exists(Path.Combine(root, "escape.txt")));
+
+        var conf = UpdateTools.UnPackConf(zip);
+        Assert.Equal("C", System.Text.Encoding.UTF8.GetString(conf["界面"]));
+        Assert.Equal("A", System.Text.Encoding.UTF8.GetString(conf["a"]));
+        Directory.Delete(root, true);
+    }
+}
+
 // Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<PlayerDataTests.GameLua>
