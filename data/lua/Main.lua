@@ -8,6 +8,7 @@ require "AddLuaComponent"
 require "LuaModule"
 require "LuaPort"
 require "Net"
+require "Report"
 
 Main = { listeners = {} }
 

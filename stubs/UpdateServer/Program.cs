@@ -1,4 +1,4 @@
-// Stands in for the update (resource) server: serves a folder (appVersion.dat, ver/<n>/version.dat, ver/<n>/<file>) over HTTP on 127.0.0.1.
+// Stands in for the update (resource) server: serves a folder (appVersion.dat, ver/<n>/version.dat, ver/<n>/<file>) over HTTP on 127.0.0.1, and logs the reports posted to it.
 using System.Net;
 using System.Runtime.InteropServices;
 
@@ -29,7 +29,14 @@ void Serve(HttpListenerContext ctx)
         // The path alone names the file: a query such as ?ver=123 is ignored, doubled slashes count as one.
         var parts = Uri.UnescapeDataString(req.Url.AbsolutePath).Split('/', StringSplitOptions.RemoveEmptyEntries);
         string file = Path.GetFullPath(Path.Combine(root, Path.Combine(parts)));
-        if (req.HttpMethod != "GET" && req.HttpMethod != "HEAD") res.StatusCode = 405;
+        // A POST is a report the client sends (error reports, milestones): it is logged and answered "ok".
+        if (req.HttpMethod == "POST")
+        {
+            string body = new StreamReader(req.InputStream).ReadToEnd();
+            Console.WriteLine($"POST {req.Url.PathAndQuery}: {body}");
+            res.OutputStream.Write("ok"u8);
+        }
+        else if (req.HttpMethod != "GET" && req.HttpMethod != "HEAD") res.StatusCode = 405;
         else if (!file.StartsWith(root + Path.DirectorySeparatorChar) || !File.Exists(file)) res.StatusCode = 404;
         else
         {
