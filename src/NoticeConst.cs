@@ -8,7 +8,6 @@
  * field rather than a const, so its value is read at run time and it cannot serve as a switch case
  * label.
  */
-using Scripts.Modules.TestModule;
 using UnityEngine;
 
 /// <summary>
