@@ -967,7 +967,7 @@ public class SingleAnimationLogic
     private void runNext(object data = null)
     {
         var node = storyProto.nodeList[nodeIndex];
-        int jumpNode = 0;
+        int jumpNode = -1;
         if (node.jumpNodeId > 0)
         {   
             jumpNode = GetNodeIndexByNodeId(node.jumpNodeId);
@@ -993,9 +993,9 @@ public class SingleAnimationLogic
             }
         }
 
-        // A target that was not found (-1) or was refused also ends up here and simply moves on to
-        // the next node.
-        if (jumpNode <= 0)
+        // No jump, a target that was not found (-1) or one that was refused moves on to the next
+        // node; a jump to the first node (index 0) is taken like any other.
+        if (jumpNode < 0)
         {
             nodeIndex++;
         }
