@@ -18,12 +18,16 @@ public static class LuaBinder
         Reg(L, DebugTimeStepWrap.Register);
         Reg(L, EncryptUtilWrap.Register);
         Reg(L, EnumStateWrap.Register);
+        Reg(L, FriendChatInfoMgrWrap.Register);
         Reg(L, GameNetWorkWrap.Register);
         Reg(L, GameQualityItemWrap.Register);
         Reg(L, LODMaterial_LevelWrap.Register);
         Reg(L, LogEnableVarsWrap.Register);
         Reg(L, LuaFacadeWrap.Register);
+        Reg(L, LuaUIEventListenerWrap.Register);
         Reg(L, NetWorkWrap.Register);
+        Reg(L, PluginsBridge_BridgeControlWrap.Register, "PluginsBridge");
+        Reg(L, PluginsBridge_WebGLBrigeWrap.Register, "PluginsBridge");
         Reg(L, PureMVC_FacadeWrap.Register, "PureMVC");
         Reg(L, SearchPathTargetTypeWrap.Register);
         Reg(L, ThinkingAnalytics_TDFirstEventWrap.Register, "ThinkingAnalytics");
