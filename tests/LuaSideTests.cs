@@ -68,6 +68,34 @@ public class LuaSideTests
         Assert.Equal(new[] { "a|b" }, listener.heard);
     }
 
+    [Fact]
+    public void LuaUIEventListenerRunsScriptHandlersAndReleasesThemWithItsObject()
+    {
+        LuaFacade.fnNotification = null;
+        using LuaState state = new LuaState();
+        LuaBinder.Bind(state);
+        state.Start();
+        UnityEngine.GameObject button = new UnityEngine.GameObject("button");
+        state.DoString(@"
+            log = {}
+            function bind(go)
+                LuaUIEventListener.AddEvent_OnClick(go, function(g) log[#log + 1] = 'click ' .. tostring(g == go) end, 'click.wav')
+                LuaUIEventListener.AddEvent_OnClick(go, function() log[#log + 1] = 'again' end)
+                LuaUIEventListener.AddEvent_OnPress(go, function(g, down) log[#log + 1] = 'press ' .. tostring(down) end)
+                LuaUIEventListener.GetListener(go).fnDestroy = function() log[#log + 1] = 'destroy' end
+            end");
+        state.GetFunction("bind").Call(button);
+        LuaUIEventListener listener = button.GetComponent<LuaUIEventListener>();
+        listener.onClick(button);
+        listener.onPress(button, false);
+        Assert.NotNull(button.GetComponent<UnityEngine.BoxCollider>());
+        Assert.Equal("", listener.m_soundUrl);
+        UnityEngine.Object.DestroyImmediate(button);
+        Assert.Equal(new object[] { "click true", "again", "press false", "destroy" }, state.GetTable("log").ToArray());
+        Assert.Null(listener.onClick);
+        Assert.Null(listener.fnDestroy);
+    }
+
     class Listener : PureMVC.Mediator
     {
         public readonly System.Collections.Generic.List<string> heard = new System.Collections.Generic.List<string>();
