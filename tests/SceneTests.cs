@@ -131,7 +131,7 @@ public class SceneTests : IClassFixture<SceneTests.SceneLua>
             DropCachedFunctions();
         }
 
-        static void DropCachedFunctions()
+        internal static void DropCachedFunctions()
         {
             foreach (FieldInfo f in typeof(LuaConfigHelp).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
