@@ -24,6 +24,24 @@ public class LibsTests
     }
 
     [Fact]
+    public void ClickScaleShrinksWhilePressedReturnsOnReleaseAndIgnoresPressesWhileDisabled()
+    {
+        var go = new GameObject("button");
+        var click = go.AddComponent<UIClickScale>();
+        go.SendMessage("OnPress", true);
+        EngineLoop.Frames(10, Step);
+        Assert.Equal(0.9f, go.transform.localScale.x, 3);
+        go.SendMessage("OnPress", false);
+        EngineLoop.Frames(15, Step);
+        Assert.Equal(1f, go.transform.localScale.x, 3);
+        click.enabled = false;
+        go.SendMessage("OnPress", true);
+        EngineLoop.Frames(10, Step);
+        Assert.Equal(1f, go.transform.localScale.x, 3);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
     public void KilledTweenStopsWithoutCompleting()
     {
         // TTweenMoveUtil drives AEvent_BezierMove: t goes 0 to 1, and its OnComplete drops the tween.
