@@ -24,6 +24,28 @@ public class LibsTests
     }
 
     [Fact]
+    public void SystemTipItemPopsThroughItsSequenceAndASecondStartKillsTheSlotMove()
+    {
+        var go = new GameObject("tip");
+        var item = go.AddComponent<SystemTipItem>();
+        item.selfWidget = go.AddComponent<UIWidget>();
+        // Scale 0.7 -> 1.3 in 0.15 s, then -> 1 in 0.05 s, one after the other.
+        item.SetStart();
+        EngineLoop.Frames(7, Step);
+        Assert.InRange(go.transform.localScale.x, 1.2f, 1.3f);
+        EngineLoop.Frames(10, Step);
+        Assert.Equal(1f, go.transform.localScale.x, 4);
+        // Slot 1 moves down to y 155; restarting kills that move and puts the tip back on top.
+        item.ToIndex(1);
+        EngineLoop.Frames(3, Step);
+        item.SetStart();
+        EngineLoop.Frames(20, Step);
+        Assert.Equal(188f, go.transform.localPosition.y, 4);
+        Assert.Equal(1f, go.transform.localScale.x, 4);
+        Object.DestroyImmediate(go);
+    }
+
+    [Fact]
     public void ClickScaleShrinksWhilePressedReturnsOnReleaseAndIgnoresPressesWhileDisabled()
     {
         var go = new GameObject("button");
