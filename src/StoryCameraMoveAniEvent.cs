@@ -1,19 +1,22 @@
 /*
- * Named move animations for story steps. Play loads the animation clip with that name, plays it on
- * the target's Animation component and returns a handle; Close stops that clip. A name with no clip
- * starts nothing and returns 0, the value callers keep for "no move started".
+ * Named move animations for story steps, kept as clips in the StoryAni bundle that the start loads.
+ * Play plays the clip with that name on the target's Animation component and returns a handle;
+ * Close stops that clip. A name with no clip starts nothing and returns 0, the value callers keep
+ * for "no move started".
  */
 using System.Collections.Generic;
 using UnityEngine;
 
 public static class StoryCameraMoveAniEvent
 {
+    private const string bundleName = "StoryAni/StoryAni.unity3d";
     private static int s_lastId = 0;
     private static Dictionary<int, KeyValuePair<Animation, string>> s_plays = new Dictionary<int, KeyValuePair<Animation, string>>();
 
     public static int Play(string aniName, Transform target)
     {
-        AnimationClip clip = Resources.Load<AnimationClip>(aniName);
+        AssetBundle bundle = GameVars.loader.GetData_Obj(bundleName) as AssetBundle;
+        AnimationClip clip = bundle != null ? bundle.LoadAsset<AnimationClip>(aniName) : null;
         if (clip == null)
         {
             Debug.LogWarning("[StoryCameraMoveAniEvent] no move animation named " + aniName);
