@@ -71,6 +71,48 @@ public class FightTests : IClassFixture<FightTests.GameLua>
         Assert.Equal(new[] { 0, 3, 2, 2, 1, 0 }, rect.triangles);
     }
 
+    [Fact]
+    public void SkillXmlReadsEachEventByItsTemplate()
+    {
+        // The editor's form of skill 201000001's act: node templates, then the skill's sections.
+        var nodes = SkillConfigXmlParseUtil.ParseNodeData(@"<root>
+            <node name='PlayAnimation'><attr name='startTime' type='float'/><attr name='actName' type='string' default='Stand'/><attr name='playMode' type='int' toggle='true:1,false:0'/></node>
+            <node name='AddEffect'><attr name='startTime' type='float'/><attr name='effectName' type='string'/><attr name='seatType' type='int'/>
+                <childNode name='bindInfo' minCount='1' maxCount='1'><attr name='position' type='vector3' default='0,1,0'/></childNode></node>
+            <node name='PlaySound'><attr name='startTime' type='float'/><childNode name='sound' minCount='1' maxCount='4'><attr name='name' type='string'/></childNode></node>
+            <node name='Hit'><attr name='startTime' type='float'/></node></root>");
+        var skills = SkillDataXmlParaseUtil.ParseXml(@"<root>
+            <skill id='201000001' des='Slash' cancelReleaseTime='0.5'>
+              <section id='1' totalTime='0.8'>
+                <PlayAnimation startTime='0' actName='Skill01'/>
+                <AddEffect seatType='2' effectName='EF_Skill@Skill01' startTime='0'/>
+                <PlaySound startTime='0.1'><sound name='PlayerSkill/Skill01'/></PlaySound>
+                <Shout startTime='0.2'/>
+                <Hit startTime='0.3'/>
+              </section>
+              <trigger><event_trigger id='7'><Hit startTime='0'/></event_trigger></trigger>
+            </skill>
+            <skill des='no id'><section id='1'/></skill></root>", nodes);
+
+        // The skill without an id is dropped, and so is the event with no template.
+        SkillConfigData skill = Assert.Single(skills).Value;
+        Assert.Equal(201000001, skill.m_id);
+        Assert.Equal(0.5f, skill.m_cancelReleaseTime);
+        SkillSectionData section = Assert.Single(skill.m_listSectionData);
+        Assert.Equal(0.8f, section.m_totalTime);
+        Assert.Equal(new[] { "PlayAnimation", "AddEffect", "PlaySound", "Hit" }, section.m_listNodeData.ConvertAll(n => n.NodeName));
+        // Values come typed and in template order; a missing attribute keeps its default, and a
+        // missing child is filled up to its minimum count.
+        Assert.Equal(new object[] { 0f, "Skill01", 0 }, section.m_listNodeData[0].m_listAttrValue.ConvertAll(a => a.m_value));
+        SkillNodeValueData effect = section.m_listNodeData[1];
+        Assert.Equal(new object[] { 0f, "EF_Skill@Skill01", 2 }, effect.m_listAttrValue.ConvertAll(a => a.m_value));
+        Assert.Equal(new Vector3(0, 1, 0), Assert.Single(effect.m_listChildNode).m_listAttrValue[0].m_value);
+        Assert.Equal("PlayerSkill/Skill01", Assert.Single(section.m_listNodeData[2].m_listChildNode).m_listAttrValue[0].m_value);
+        SkillTriggerData trigger = Assert.Single(skill.m_listTriggerData);
+        Assert.Equal(7, trigger.m_id);
+        Assert.Equal("Hit", Assert.Single(trigger.m_listNodeData).NodeName);
+    }
+
     // One Lua state with the scripts of data/lua (Main.lua's LuaPort and Config) for the class's
     // tests, as the main state that LuaConfigHelp reaches through LuaPort.
     public class GameLua : IDisposable
