@@ -4,8 +4,9 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// Skills and fighting (J20): the skill, AOE and buff configs read from the Lua config tables, the
-// timeline that plays a skill's act, cooldowns and the fight rules beneath them.
+// Skills and fighting (J20): the AOE and buff configs read from the Lua config tables, the skill
+// range meshes and the skill XML. The tests that need the launch cycle wait in FightTests.cs.wait,
+// which replaces this file when the cycle joins the build.
 [Collection("Engine")]
 public class FightTests : IClassFixture<FightTests.GameLua>
 {
