@@ -1,12 +1,15 @@
 using System;
 using System.IO;
+using System.Reflection;
 using LuaInterface;
+using PBFightConfig;
 using UnityEngine;
 using Xunit;
 
-// Skills and fighting (J20): the AOE and buff configs read from the Lua config tables, the skill
-// range meshes and the skill XML. The tests that need the launch cycle wait in FightTests.cs.wait,
-// which replaces this file when the cycle joins the build.
+// Skills and fighting (J20): the timeline that plays a skill's act, cooldowns, the skill, AOE and
+// buff configs read from the Lua config tables, condition groups, the skill range meshes and the
+// skill XML. The main-city tests (a cast through ControlUICommand, auto fight, damage numbers)
+// wait in FightTests.cs.wait for the editor start of the scene tests.
 [Collection("Engine")]
 public class FightTests : IClassFixture<FightTests.GameLua>
 {
@@ -42,6 +45,155 @@ public class FightTests : IClassFixture<FightTests.GameLua>
         Assert.Equal(new[] { 7, 8 }, burn.startEffectIds);
         Assert.Null(burn.endEffectIds);
         Assert.Equal(BuffAffectType.AFFECT_SYSTEM, BuffConfigUtil.GetBuffData(1201000001).affectType);
+    }
+
+    [Fact]
+    public void TimelinePlaysASectionsEventsByStartTimeAndEndsPastItsLimit()
+    {
+        int rate = Application.targetFrameRate;
+        Application.targetFrameRate = 50;
+        try
+        {
+            // Three combo windows due at 0, 0.03 and 0.07 in a section limited to 0.11; each one
+            // adds its key to the act's combo list when it starts.
+            PBSkillSectionData section = new PBSkillSectionData { totalTime = 0.11f };
+            foreach (var (at, key) in new[] { (0f, 1), (0.03f, 2), (0.07f, 3) })
+                section.eventList.Add(new PBSkillEventData { eventType = (int)ActionEventType.COMBO_INPUT, startTime = at, data_ComboInput = new EData_ComboInput { keyID = key } });
+            PBSkillActInfo act = new PBSkillActInfo { skillId = 1 };
+            act.sectionList.Add(section);
+            ActionTimeLine line = new ActionTimeLine { skActData = act };
+            int finished = 0;
+            line.fnSkillFinish = () => finished++;
+
+            // The step is 0.02 s at 50 frames a second; time-zero events start with the section.
+            line.Start();
+            Assert.Equal(new[] { 1 }, Keys(line));
+            line.Update(0.02f);
+            Assert.Equal(new[] { 1 }, Keys(line));
+            line.Update(0.02f);
+            Assert.Equal(new[] { 1, 2 }, Keys(line));
+            line.Update(0.05f);
+            Assert.Equal(new[] { 1, 2, 3 }, Keys(line));
+            line.Update(0.01f);
+            Assert.Equal(0, finished);
+            // At 0.12 the limit has passed: the only section ends, the act finishes and its data is cleared.
+            line.Update(0.02f);
+            Assert.Equal(1, finished);
+            Assert.Empty(line.shareActData.comboList);
+        }
+        finally
+        {
+            Application.targetFrameRate = rate;
+        }
+    }
+
+    static int[] Keys(ActionTimeLine line)
+    {
+        return line.shareActData.comboList.ConvertAll(c => c.keyID).ToArray();
+    }
+
+    [Fact]
+    public void CooldownLeftIsTheSkillsCdLessTheTimeSinceItsLaunch()
+    {
+        lua.Run(@"
+            Config.Get('skill')[201000011] = { cd = 2 }
+            Config.Get('skill')[101000011] = { cd = 4 }
+            PlayerData.values.attackSpeed = 0.5");
+        bool editor = MainCityModule.isEditorMode;
+        MainCityModule.isEditorMode = false;
+        try
+        {
+            // Another player's cooldown comes from the skill table: 2 s, 0.5 s after launch 1.5 s are left.
+            uint other = GameDataManager.Inst.playerBaseData.userId + 7;
+            ColdControl.ActiveCDForUid(other, 201000011);
+            EngineLoop.Frames(25, 0.02f);
+            Assert.Equal(1.5f, ColdControl.GetCDTime(other, 201000011), 3);
+            Assert.True(ColdControl.isCdForSkill(other, 201000011));
+            // The player's own normal attack runs at the attack speed: 4 s at 0.5 is 2 s.
+            uint self = GameDataManager.Inst.playerBaseData.userId;
+            GameDataManager.Inst.playerSkillData.AddSkillItem(101000011);
+            ColdControl.ActiveCDForUid(self, 101000011);
+            EngineLoop.Frames(25, 0.02f);
+            Assert.Equal(1f, ColdControl.GetCDTime(other, 201000011), 3);
+            Assert.Equal(1.5f, ColdControl.GetCDTime(self, 101000011), 3);
+            // Once run out a cooldown reads 0, and in the editor no skill is ever cooling down.
+            EngineLoop.Frames(60, 0.02f);
+            Assert.Equal(0f, ColdControl.GetCDTime(other, 201000011));
+            Assert.False(ColdControl.isCdForSkill(other, 201000011));
+            Assert.Equal(0.3f, ColdControl.GetCDTime(self, 101000011), 3);
+            MainCityModule.isEditorMode = true;
+            Assert.False(ColdControl.isCdForSkill(self, 101000011));
+        }
+        finally
+        {
+            MainCityModule.isEditorMode = editor;
+        }
+    }
+
+    [Fact]
+    public void SharedCooldownRefusesLocalCastsUntilItEndsAndOnlyServerCastsStartIt()
+    {
+        lua.Run(@"
+            local skill = Config.Get('skill')
+            skill[201000021] = { cd = 3, postPoseCd = 0.5, skillBtnIndex = 1 }
+            skill[201000022] = { skillBtnIndex = 2 }
+            skill[201000023] = { skillBtnIndex = 3 }
+            PlayerData.skills.petArray = { 201000023 }");
+        bool editor = MainCityModule.isEditorMode;
+        MainCityModule.isEditorMode = false;
+        try
+        {
+            PlayerSkillData skills = GameDataManager.Inst.playerSkillData;
+            foreach (int id in new[] { 201000021, 201000022, 201000023 })
+                skills.AddSkillItem(id);
+            // A local check passes and starts nothing.
+            Assert.True(skills.ExcuteSkill(201000021));
+            Assert.False(skills.isSkilling);
+            Assert.True(skills.ExcuteSkill(201000021));
+            // The server's cast starts the skill's own cooldown and the shared one: 0.5 s at rate
+            // 0.8 plus 0.2 s added, 0.6 s.
+            Assert.True(skills.ExcuteSkill(201000021, true, 0.2f, 0.8f));
+            Assert.True(skills.isSkilling);
+            Assert.False(skills.ExcuteSkill(201000022));
+            Assert.True(skills.ExcuteSkill(201000023));
+            EngineLoop.Frames(25, 0.02f);
+            Assert.False(skills.ExcuteSkill(201000022));
+            EngineLoop.Frames(10, 0.02f);
+            Assert.False(skills.isSkilling);
+            Assert.True(skills.ExcuteSkill(201000022));
+            Assert.False(skills.ExcuteSkill(201000021));
+            Assert.False(skills.ExcuteSkill(201000029));
+        }
+        finally
+        {
+            MainCityModule.isEditorMode = editor;
+        }
+    }
+
+    [Fact]
+    public void ConditionGroupsCombineTheirConditionsInOrderAndStopEarly()
+    {
+        // OR of two 0.75 s cycles (the unknown type 7 is dropped): the first passes on its first
+        // check, so the second is not asked until the first fails.
+        PGroupCondition or = new PGroupCondition { conditionCombType = (int)ConditionCombType_EM.OR };
+        foreach (int type in new[] { 2, 7, 2 })
+            or.conditionList.Add(new PCondition { type = type, param1 = 0.75f });
+        ConditionGroup group = new ConditionGroup();
+        group.FillData(or);
+        Assert.Equal(2, group.conditionList.Count);
+        bool[] got = new bool[4];
+        for (int i = 0; i < got.Length; i++) got[i] = group.IsOk(null, 0.25f);
+        Assert.Equal(new[] { true, true, true, false }, got);
+
+        // AND fails at the first failing condition; with none it passes.
+        PGroupCondition and = new PGroupCondition { conditionCombType = (int)ConditionCombType_EM.AND };
+        and.conditionList.Add(new PCondition { type = (int)ConditionType_EM.CycleTime, param1 = 0.75f });
+        and.conditionList.Add(new PCondition { type = (int)ConditionType_EM.CycleTime, param1 = 0.25f });
+        group.FillData(and);
+        for (int i = 0; i < 3; i++) got[i] = group.IsOk(null, 0.25f);
+        Assert.Equal(new[] { true, false, true }, got[..3]);
+        group.FillData(new PGroupCondition { conditionCombType = (int)ConditionCombType_EM.OR });
+        Assert.True(group.IsOk(null, 0.25f));
     }
 
     [Fact]
@@ -115,13 +267,15 @@ public class FightTests : IClassFixture<FightTests.GameLua>
     }
 
     // One Lua state with the scripts of data/lua (Main.lua's LuaPort and Config) for the class's
-    // tests, as the main state that LuaConfigHelp reaches through LuaPort.
+    // tests, as the main state. The Lua functions that LuaConfigHelp, LuaPort and the player's
+    // skill data keep from another state are dropped when it starts and when it ends.
     public class GameLua : IDisposable
     {
         readonly LuaMainState state;
 
         public GameLua()
         {
+            DropCachedFunctions();
             new DataLua();
             state = new LuaMainState();
             LuaBinder.Bind(state);
@@ -137,6 +291,16 @@ public class FightTests : IClassFixture<FightTests.GameLua>
         public void Dispose()
         {
             state.Dispose();
+            DropCachedFunctions();
+        }
+
+        static void DropCachedFunctions()
+        {
+            foreach (FieldInfo f in typeof(LuaConfigHelp).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
+            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
+            ((System.Collections.IDictionary)typeof(LuaPort).GetField("luaFuncDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         }
     }
 
