@@ -125,4 +125,47 @@ public class NguiTests
             if (r.GetData() != null) rows[r.GetData()] = r.transform.position;
         return rows;
     }
+
+    [Fact]
+    public void TabPanelShowsTheClickedTabsContentUnlessItsCheckRefuses()
+    {
+        var root = new GameObject("tabs");
+        root.SetActive(false);
+        var toggles = new GameObject("toggles").transform;
+        var contents = new GameObject("contents").transform;
+        toggles.SetParent(root.transform);
+        contents.SetParent(root.transform);
+        for (int i = 0; i < 3; i++)
+        {
+            new GameObject("tab" + i).AddComponent<UIToggle>().transform.SetParent(toggles);
+            new GameObject("content" + i).transform.SetParent(contents);
+        }
+        var panel = root.AddComponent<UITabPanel>();
+        panel.rootToggle = toggles;
+        panel.rootContent = contents;
+        root.SetActive(true);
+        EngineLoop.Frames(1, Step);
+        panel.selectedIndex = 1;
+        int changes = 0;
+        EventDelegate.Add(panel.onChange, () => { changes++; Assert.Same(panel, UITabPanel.current); });
+        panel.RegCheckFunc(index => index != 2);
+
+        UICamera.Notify(toggles.GetChild(2).gameObject, "OnClick", null);
+        Assert.Equal(new[] { false, true, false }, Shown(contents));
+        Assert.Equal(0, changes);
+
+        UICamera.Notify(toggles.GetChild(0).gameObject, "OnClick", null);
+        Assert.Equal(new[] { true, false, false }, Shown(contents));
+        Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(panel.tabButtons, t => t.value));
+        Assert.Equal(0, panel.selectedIndex);
+        Assert.Equal(1, changes);
+        Object.DestroyImmediate(root);
+    }
+
+    static bool[] Shown(Transform contents)
+    {
+        var shown = new bool[contents.childCount];
+        for (int i = 0; i < shown.Length; i++) shown[i] = contents.GetChild(i).gameObject.activeSelf;
+        return shown;
+    }
 }
