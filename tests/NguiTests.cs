@@ -150,11 +150,11 @@ public class NguiTests
         EventDelegate.Add(panel.onChange, () => { changes++; Assert.Same(panel, UITabPanel.current); });
         panel.RegCheckFunc(index => index != 2);
 
-        UICamera.Notify(toggles.GetChild(2).gameObject, "OnClick", null);
+        toggles.GetChild(2).SendMessage("OnClick");
         Assert.Equal(new[] { false, true, false }, Shown(contents));
         Assert.Equal(0, changes);
 
-        UICamera.Notify(toggles.GetChild(0).gameObject, "OnClick", null);
+        toggles.GetChild(0).SendMessage("OnClick");
         Assert.Equal(new[] { true, false, false }, Shown(contents));
         Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(panel.tabButtons, t => t.value));
         Assert.Equal(0, panel.selectedIndex);
