@@ -34,28 +34,34 @@ public class LuaSideCycleTests
         AssetVersion.instance.Init(null, versions);
         GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
         GameVars.loader.BaseUrl = "file://" + dir;
+        // LuaMain reports its OnDisable and OnDestroy; the report names the app's version.
+        if (GameVars.updateAssetHelp == null) GameVars.updateAssetHelp = new GameObject("update").AddComponent<UpdateAssetHelp>();
 
         StringWriter console = new StringWriter();
         TextWriter was = Console.Out;
         Console.SetOut(console);
-        LuaMain main;
+        LuaMain main = new GameObject("LuaMain").AddComponent<LuaMain>();
         try
         {
-            main = new GameObject("LuaMain").AddComponent<LuaMain>();
             Frames(() => main.isStart);
             LuaFacade.SendNotification("START_UP");
             Frames(() => Convert.ToInt32(LuaMainState.instance.GetTable("GameHeartbeat")["frame"]) > 2);
+            Assert.True(main.isStart);
+            // The loader served each script once and kept none: a second read finds nothing.
+            Assert.Null(LuaFileUtils.Instance.ReadFile("Main.lua"));
+            Assert.False(GameVars.loader.IsLoadedData("Lua.txt"));
         }
         finally
         {
+            // Going, LuaMain runs Main.Dispose and closes the state, which stops being the main one.
+            UnityEngine.Object.DestroyImmediate(main.gameObject);
             Console.SetOut(was);
         }
-        Assert.True(main.isStart);
         Assert.Contains("Lua: Main.Start", console.ToString());
         Assert.Contains("Lua: START_UP", console.ToString());
-        // The loader served each script once and kept none: a second read finds nothing.
-        Assert.Null(LuaFileUtils.Instance.ReadFile("Main.lua"));
-        Assert.False(GameVars.loader.IsLoadedData("Lua.txt"));
+        Assert.Contains("Lua: Main.Dispose", console.ToString());
+        Assert.Null(LuaMainState.instance);
+        Assert.Null(LuaFacade.fnNotification);
     }
 
     [Fact]
