@@ -96,6 +96,35 @@ public class LuaSideTests
         Assert.Null(listener.fnDestroy);
     }
 
+    [Fact]
+    public void AddLuaComponentBindsAScriptObjectToItsGameObject()
+    {
+        new DataLua();
+        using LuaState state = new LuaState();
+        LuaBinder.Bind(state);
+        state.Start();
+        state.DoFile("Main.lua");
+        state.DoString(@"
+            local Counter = class('Counter')
+            package.loaded.Counter = Counter
+            function Counter:ctor(go) self.events = {} end
+            for _, m in ipairs({ 'Start', 'OnEnable', 'OnDisable', 'OnDestroy' }) do
+                Counter[m] = function(self) self.events[#self.events + 1] = m end
+            end");
+        UnityEngine.GameObject go = new UnityEngine.GameObject("counted");
+        LuaTable obj = state.GetFunction("AddLuaComponent").Invoke<UnityEngine.GameObject, string, LuaTable>(go, "Counter");
+        LuaBehaviourProxy proxy = go.GetComponent<LuaBehaviourProxy>();
+        Assert.Equal("Counter", proxy.luaClass);
+        Assert.Same(go, obj["gameObject"]);
+        LuaTable events = (LuaTable)obj["events"];
+        UnityEngine.EngineLoop.Frame(0.02f);
+        go.SetActive(false);
+        go.SetActive(true);
+        UnityEngine.Object.DestroyImmediate(go);
+        Assert.Equal(new object[] { "Start", "OnDisable", "OnEnable", "OnDisable", "OnDestroy" }, events.ToArray());
+        Assert.Null(proxy.fnStart);
+    }
+
     class Listener : PureMVC.Mediator
     {
         public readonly System.Collections.Generic.List<string> heard = new System.Collections.Generic.List<string>();
