@@ -35,6 +35,36 @@ public class LuaSideTests
     }
 
     [Fact]
+    public void LuaBinderBindsEveryWrapOfTheBuild()
+    {
+        using LuaState state = new LuaState();
+        LuaBinder.Bind(state);
+        state.Start();
+        // A Wrap named A_B_CWrap binds C in module A.B, or A_B_C, or B_C in module A.
+        state.DoString(@"
+            function bound(name)
+                local parts = {}
+                for p in name:gmatch('[^_]+') do parts[#parts + 1] = p end
+                for i = 0, #parts - 1 do
+                    local t = _G
+                    for j = 1, i do t = type(t) == 'table' and rawget(t, parts[j]) or nil end
+                    if type(t) == 'table' and type(rawget(t, table.concat(parts, '_', i + 1))) == 'table' then return true end
+                end
+                return false
+            end");
+        LuaFunction bound = state.GetFunction("bound");
+        System.Collections.Generic.List<string> missing = new System.Collections.Generic.List<string>();
+        foreach (Type t in typeof(LuaBinder).Assembly.GetTypes())
+        {
+            if (!t.Name.EndsWith("Wrap") || t.GetMethod("Register", new[] { typeof(LuaState) }) == null) continue;
+            // LuaMain registers these two itself, after Bind.
+            if (t == typeof(LuaIterationWrap) || t == typeof(LuaTablePackWrap)) continue;
+            if (!bound.Invoke<string, bool>(t.Name.Substring(0, t.Name.Length - 4))) missing.Add(t.Name);
+        }
+        Assert.Empty(missing);
+    }
+
+    [Fact]
     public void NotificationsCrossBetweenCSharpAndTheMainScript()
     {
         new DataLua();
