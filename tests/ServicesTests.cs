@@ -225,11 +225,11 @@ public class UpdateToolsTests
 
 // Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
 [Collection("Engine")]
-public class PlayerDataTests : IClassFixture<PlayerDataTests.GameLua>
+public class PlayerDataTests : IClassFixture<ServicesLua>
 {
-    readonly GameLua lua;
+    readonly ServicesLua lua;
 
-    public PlayerDataTests(GameLua lua)
+    public PlayerDataTests(ServicesLua lua)
     {
         this.lua = lua;
     }
@@ -275,40 +275,179 @@ public class PlayerDataTests : IClassFixture<PlayerDataTests.GameLua>
             Application.persistentDataPath = was;
         }
     }
+}
 
-    // One Lua state with the scripts of data/lua for the class's tests, as the main state that
-    // LuaConfigHelp reaches through LuaPort. LuaConfigHelp keeps the functions it looked up in
-    // statics: they are dropped at both ends so that they belong to this state alone.
-    public class GameLua : IDisposable
+// Settings (J16): quality presets kept in LocalPrefs, and the settings window on the shipped data.
+[Collection("Engine")]
+public class SettingsTests : IClassFixture<ServicesLua>
+{
+    const float Step = 0.02f;
+
+    public SettingsTests(ServicesLua lua) { }
+
+    static string Res(string path)
     {
-        readonly LuaMainState state;
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
+        return Path.Combine(dir, "data", "res", path);
+    }
 
-        public GameLua()
-        {
-            ForgetLuaConfigHelp();
-            new ServicesDataLua();
-            state = new LuaMainState();
-            LuaBinder.Bind(state);
-            state.Start();
-            state.DoFile("Main.lua");
-        }
+    // A bundle source folder packed as the build packs it.
+    static byte[] Zip(string folder)
+    {
+        var ms = new MemoryStream();
+        using (var z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+            foreach (string f in Directory.GetFiles(folder))
+                using (var s = z.CreateEntry(Path.GetFileName(f)).Open())
+                    s.Write(File.ReadAllBytes(f));
+        return ms.ToArray();
+    }
 
-        public void Run(string chunk)
-        {
-            state.DoString(chunk);
-        }
+    static void Loaded(string url, object asset) { GameVars.loader.GetDataCache()[url.ToLower()] = asset; }
 
-        public void Dispose()
-        {
-            state.Dispose();
-            ForgetLuaConfigHelp();
-        }
+    // A fresh store for LocalPrefs; a "restart" reads it back from its file.
+    static string FreshPrefs()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "services-prefs-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir;
+        return dir;
+    }
 
-        static void ForgetLuaConfigHelp()
+    [Fact]
+    public void SettingsWindowOpensOnTheCurrentPresetAndAppliesAnother()
+    {
+        string was = Application.persistentDataPath, dir = FreshPrefs();
+        GameObject city = null;
+        try
         {
-            foreach (var f in typeof(LuaConfigHelp).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
-                if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
+            if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
+            Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
+            var views = new AssetContainer();
+            views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
+            Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
+            ConfigManager.LoadCfgForEditor();
+            ModuleManager.instance.Init();
+            GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
+            MainView.Create();
+            ModuleWorkMediator.Init();
+            GameQualityManager.InitManager();
+            GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
+            // The window belongs to the main city: it shows the city's player count.
+            if (AppFacade.instance.GetProxy<MainCityModuleProxy>("MainCityModuleProxy") == null) new MainCityModuleGroup().Init();
+            city = new GameObject("MainCityModule");
+            city.AddComponent<MainCityModule>();
+
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Open, null, true));
+            EngineLoop.Frames(2, Step);
+            UIWindow win = PopUpCenter.GetWinByName("GameQualitySetUI");
+            Assert.IsType<GameQualitySetUI>(win);
+            var system = win.GetComponentInChildren<GameQualitySystemSetWidget>();
+            Assert.True(system.gameObject.activeInHierarchy);
+            Assert.Equal(1, system.m_tabPanel.selectedIndex);
+            Assert.True(system.m_btnOutLine.value);
+
+            // The lowest preset, chosen on its tab: the manager limits its items and the outline goes.
+            system.m_tabPanel.tabButtons[0].value = true;
+            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, GameQualityManager.ins.quality);
+            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, LocalPrefs.GetInt("Game_Quality_Value"));
+            Assert.Equal(0, QualitySettings.GetQualityLevel());
+            Assert.False(system.m_btnOutLine.value);
+
+            UIEventListener.Get(win.transform.Find("Button_Close").gameObject).onClick(null);
+            EngineLoop.Frames(1, Step);
+            Assert.Null(PopUpCenter.GetWinByName("GameQualitySetUI"));
         }
+        finally
+        {
+            if (city != null) UnityEngine.Object.DestroyImmediate(city);
+            MainCityModule.instance = null;
+            if (GameVars.uiRoot != null) UnityEngine.Object.DestroyImmediate(GameVars.uiRoot.gameObject);
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void QualityPresetsMapToMinMidAndMaxAndSurviveARestart()
+    {
+        string was = Application.persistentDataPath, dir = FreshPrefs();
+        try
+        {
+            GameQualityManager.InitManager();
+            GameQualityManager q = GameQualityManager.ins;
+            q.SetQuality(GameQualityType.QUALITY_TYPE_MIN, QualitySetType.LOGIN_TYPE);
+            Assert.Equal(0f, q.GetQualityItemParam(GameQualityItem.QUALITY_ITEM_QUALITY));
+            Assert.Equal(0, QualitySettings.GetQualityLevel());
+            Assert.True(q.GetIsLimitItem(GameQualityItem.QUALITY_ITEM_SHADOW));
+            Assert.True(q.GetIsLimitItem(GameQualityItem.QUALITY_ITEM_LIMIT_HDR));
+            Assert.False(q.GetIsLimitItem(GameQualityItem.QUALITY_ITEM_MONSTER));
+            Assert.Equal("Low", q.GetQualityName(q.quality));
+
+            q.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
+            Assert.Equal(1f, q.GetQualityItemParam(GameQualityItem.QUALITY_ITEM_QUALITY));
+            Assert.Equal(1, QualitySettings.GetQualityLevel());
+            Assert.False(q.GetIsLimitItem(GameQualityItem.QUALITY_ITEM_SHADOW));
+            Assert.Equal("Medium", q.GetQualityName(q.quality));
+
+            q.SetQuality(GameQualityType.QUALITY_TYPE_MAX, QualitySetType.LOGIN_TYPE);
+            Assert.Equal(2f, q.GetQualityItemParam(GameQualityItem.QUALITY_ITEM_QUALITY));
+            Assert.Equal(2, QualitySettings.GetQualityLevel());
+            Assert.Equal("High", q.GetQualityName(GameQualityType.QUALITY_TYPE_MAX));
+
+            // One item limited by hand on top of the minimum preset, then a restart.
+            q.SetQuality(GameQualityType.QUALITY_TYPE_MIN, QualitySetType.LOGIN_TYPE);
+            q.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
+            LocalPrefs.Save();
+            Application.persistentDataPath = dir + "-elsewhere";
+            Application.persistentDataPath = dir;
+            var again = new GameQualityManager();
+            again.Init();
+            Assert.False(again.NeedAutoSet);
+            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN + (int)GameQualityItem.QUALITY_ITEM_MONSTER, again.quality);
+            Assert.Equal(0f, again.GetQualityItemParam(GameQualityItem.QUALITY_ITEM_QUALITY));
+        }
+        finally
+        {
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
+// One Lua state with the scripts of data/lua for the class's tests, as the main state that
+// LuaConfigHelp reaches through LuaPort. LuaConfigHelp, PopUpCenter and others keep the functions
+// they looked up in statics: they are dropped at both ends so that they belong to this state alone.
+public class ServicesLua : IDisposable
+{
+    readonly LuaMainState state;
+
+    public ServicesLua()
+    {
+        ForgetLuaFunctions();
+        new ServicesDataLua();
+        state = new LuaMainState();
+        LuaBinder.Bind(state);
+        state.Start();
+        state.DoFile("Main.lua");
+    }
+
+    public void Run(string chunk)
+    {
+        state.DoString(chunk);
+    }
+
+    public void Dispose()
+    {
+        state.Dispose();
+        ForgetLuaFunctions();
+    }
+
+    static void ForgetLuaFunctions()
+    {
+        foreach (Type t in typeof(LuaConfigHelp).Assembly.GetTypes())
+            if (!t.ContainsGenericParameters)
+                foreach (var f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                    if (f.FieldType == typeof(LuaFunction) && !f.IsInitOnly && !f.IsLiteral) f.SetValue(null, null);
     }
 }
 
