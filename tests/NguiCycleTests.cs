@@ -148,7 +148,12 @@ public class NguiCycleTests
     {
         string saved = Application.dataPath;
         Application.dataPath = Res("..");
-        LogManager log = GameVars.getCommonObj().AddComponent<LogManager>();
+        // The common object holds one LogManager once the game has started.
+        LogManager log = GameVars.getCommonObj().GetComponent<LogManager>();
+        bool added = log == null;
+        if (added) log = GameVars.getCommonObj().AddComponent<LogManager>();
+        log.Clear();
+        foreach (LogWindow w in Object.FindObjectsOfType<LogWindow>()) Object.DestroyImmediate(w.gameObject);
         Debug.LogError("first");
         Debug.LogError("second");
         Debug.Log("not shown");
@@ -167,7 +172,7 @@ public class NguiCycleTests
         EngineLoop.Frames(1, Step);
         Assert.Empty(Object.FindObjectsOfType<LogWindow>());
         Assert.False(UICamera.ignoreAllEvents);
-        Object.DestroyImmediate(log);
+        if (added) Object.DestroyImmediate(log);
         Application.dataPath = saved;
     }
 }
