@@ -219,7 +219,7 @@ namespace UnityEngine
         public CollisionFlags collisionFlags { get; private set; }
         public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), new Vector3(radius * 2, Mathf.Max(height, radius * 2), radius * 2)); } }
 
-        // Moves the transform by the motion, stopped by the non-trigger colliders in the way (no sliding).
+        // Moves the transform by the motion, stopped by the non-trigger colliders in the way; the rest slides along the surface hit.
         public CollisionFlags Move(Vector3 motion)
         {
             Vector3 start = transform.position;
@@ -232,9 +232,15 @@ namespace UnityEngine
                 if (Physics.RaycastExcept(this, new Ray(from, motion), out hit, len + radius))
                 {
                     float allowed = Mathf.Max(0f, hit.distance - radius);
+                    Vector3 rest = motion;
                     motion = motion / len * Mathf.Min(len, allowed);
                     flags = hit.normal.y > 0.5f ? CollisionFlags.Below : hit.normal.y < -0.5f ? CollisionFlags.Above : CollisionFlags.Sides;
                     if (hit.m_Collider != null) Report(hit, motion, len);
+                    // What is left of the motion slides along the surface hit when nothing else is in the way.
+                    rest -= motion;
+                    rest -= hit.normal * Vector3.Dot(rest, hit.normal);
+                    RaycastHit next;
+                    if (rest.magnitude >= minMoveDistance && !Physics.RaycastExcept(this, new Ray(from + motion, rest), out next, rest.magnitude + radius)) motion += rest;
                 }
                 transform.position = start + motion;
             }
