@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using com.zalrivia.proto;
+using LuaInterface;
 using PureMVC;
 using UnityEngine;
 using Xunit;
@@ -144,6 +145,25 @@ public class StoryTests
             Assert.False(again.GetStoryHasTrigger(new List<int> { 3, 8 }));
             Assert.True(again.GetStoryHasTrigger((List<int>)null));
             Assert.False(again.GetStoryHasTrigger(0));
+
+            // Scripts ask the same through StoryModuleLogicWrap; isRuning is theirs to read only.
+            using LuaState state = new LuaState();
+            LuaBinder.Bind(state);
+            state.Start();
+            state.DoString(@"function seen()
+                local s = StoryModuleLogic.New()
+                return s:GetOldStoryId(), s:GetStoryHasTrigger(3), s:GetStoryHasTrigger(8), s.isRuning,
+                    pcall(function() s.isRuning = true end)
+            end");
+            LuaFunction seen = state.GetFunction("seen");
+            seen.BeginPCall();
+            seen.PCall();
+            Assert.Equal(7, seen.CheckNumber());
+            Assert.True(seen.CheckBoolean());
+            Assert.False(seen.CheckBoolean());
+            Assert.False(seen.CheckBoolean());
+            Assert.False(seen.CheckBoolean());
+            seen.EndPCall();
         }
         finally
         {
