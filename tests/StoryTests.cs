@@ -308,4 +308,39 @@ public class StoryTests
             GameVars.mainCamera = was;
         }
     }
+
+    [Fact]
+    public void TheCameraAnimatorTweensTheFollowDistanceAndResetPutsBackTheFirstOne()
+    {
+        Ticks();
+        GameObject camGo = new GameObject("StoryTestTweenCamera");
+        GameObject target = new GameObject("StoryTestTweenTarget");
+        try
+        {
+            CameraController controller = camGo.AddComponent<CameraController>();
+            controller.SetFollowTarget(target.transform);
+            EngineLoop.Frame(Step);
+            CameraAnimator animator = camGo.AddComponent<CameraAnimator>();
+            animator.StartTween(8, 0.5f);
+            Seconds(0.25f);
+            Assert.InRange(controller.GetFollowDistance(), 9f, 16f);
+            Assert.False(controller.isTweenZoom);
+            Seconds(0.4f);
+            Assert.Equal(8f, controller.GetFollowDistance(), 3);
+            // A second tween keeps the distance saved before the first; the reset goes back to it
+            // and lets the controller ease its zoom again.
+            animator.StartTween(6, 0.2f);
+            Seconds(0.4f);
+            Assert.Equal(6f, controller.GetFollowDistance(), 3);
+            CameraAnimator.Reset();
+            Assert.Equal(17f, controller.GetFollowDistance(), 3);
+            Assert.True(controller.isTweenZoom);
+            Assert.False(animator.isChangeCamera);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(camGo);
+            UnityEngine.Object.DestroyImmediate(target);
+        }
+    }
 }
