@@ -316,20 +316,29 @@ public class SettingsTests : IClassFixture<ServicesLua>
     [Fact]
     public void SettingsWindowOpensOnTheCurrentPresetAndAppliesAnother()
     {
-        string was = Application.persistentDataPath, dir = FreshPrefs();
+        string was = Application.persistentDataPath, wasData = Application.dataPath, dir = FreshPrefs();
+        Application.dataPath = Res("..");
         GameObject city = null;
         try
         {
             if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
             Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
-            var views = new AssetContainer();
-            views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
-            Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
+            if (!GameVars.loader.GetDataCache().ContainsKey("ui/common.unity3d"))
+                Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
+            foreach (string bundle in new[] { "UI/ModuleUI/GameQualitySetUI.bundle.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" })
+            {
+                if (GameVars.loader.GetDataCache().ContainsKey(bundle.ToLower())) continue;
+                var views = new AssetContainer();
+                views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res(bundle))).LoadAllAssets(typeof(GameObject)));
+                Loaded(bundle, views);
+            }
             ConfigManager.LoadCfgForEditor();
             ModuleManager.instance.Init();
             GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
             MainView.Create();
             ModuleWorkMediator.Init();
+            GvoiceMgr.Create();
+            if (GameVars.tickUtils == null) GameVars.tickUtils = GameVars.getCommonObj().AddComponent<TickUtils>();
             GameQualityManager.InitManager();
             GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
             // The window belongs to the main city: it shows the city's player count.
@@ -337,6 +346,9 @@ public class SettingsTests : IClassFixture<ServicesLua>
             city = new GameObject("MainCityModule");
             city.AddComponent<MainCityModule>();
 
+            var failures = new List<string>();
+            Application.LogCallback fail = (msg, stack, type) => { if (type == LogType.Exception) failures.Add(msg + stack); };
+            Application.logMessageReceived += fail;
             AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Open, null, true));
             EngineLoop.Frames(2, Step);
             UIWindow win = PopUpCenter.GetWinByName("GameQualitySetUI");
@@ -353,9 +365,24 @@ public class SettingsTests : IClassFixture<ServicesLua>
             Assert.Equal(0, QualitySettings.GetQualityLevel());
             Assert.False(system.m_btnOutLine.value);
 
+            // The sound and display pages start on their tabs with the managers' values.
+            var pages = (UITabPanel)win.GetComponent<UIStorage>().GetObject("TabPanel");
+            pages.tabButtons[1].value = true;
+            EngineLoop.Frames(1, Step);
+            Assert.False(system.gameObject.activeInHierarchy);
+            Assert.Equal(!SoundManager.ins.sceneMute, win.GetComponentInChildren<GameQualitySoundSetWidght>().m_btnBGMChoice.value);
+            GameQualityManager.ins.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
+            pages.tabButtons[2].value = true;
+            EngineLoop.Frames(1, Step);
+            var display = win.GetComponentInChildren<GameQualityCellSetWidght>();
+            Assert.True(display.m_btnNormalMonster.value);
+            Assert.False(display.m_btnOtherPlayer.value);
+
             UIEventListener.Get(win.transform.Find("Button_Close").gameObject).onClick(null);
             EngineLoop.Frames(1, Step);
+            Application.logMessageReceived -= fail;
             Assert.Null(PopUpCenter.GetWinByName("GameQualitySetUI"));
+            Assert.Empty(failures);
         }
         finally
         {
@@ -363,6 +390,7 @@ public class SettingsTests : IClassFixture<ServicesLua>
             MainCityModule.instance = null;
             if (GameVars.uiRoot != null) UnityEngine.Object.DestroyImmediate(GameVars.uiRoot.gameObject);
             Application.persistentDataPath = was;
+            Application.dataPath = wasData;
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
     }
