@@ -240,6 +240,40 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     }
 
     [Fact]
+    public void PlayerChangesCopyTheLooksAndSkillsFromLuaIntoTheHerosInfo()
+    {
+        lua.Run(@"
+            Config.tables.aspectDisplay = { [6] = { [3001] = { [311] = 601 } }, [3] = { [4001] = { displayId = 301 } }, [10] = { [7] = { [311] = 1007 } } }
+            Config.tables.skillUpgradeBase = { [2010] = { [1] = { skill = 201000001 } } }
+            for k, v in pairs({ developFashionSurfaceID = 3001, advancePro = 0, weapon_type_id = 4001, equip_strong_master = 0,
+                                masqueradeMask = 0, developHairSurfaceID = 7, wingsSurfaceID = 5, moveSpeed = 6.5 }) do PlayerData.Set(k, v) end
+            player = { m_skillMgr = { upgradeInfos = { ids = { 2010 }, levels = { 1 } }, replaceSkillTypeIDs = {} } }");
+        if (!AppFacade.instance.HasCommand("SELF_PLAYER_ADVANCE_PRO_CHANGE")) new GameDataManagerGroup().Init();
+        var was = MainCityModuleProxy.heroInfo;
+        var hero = new CCharacterInfo_Fight_Hero { job = 31, sex = 1 };
+        MainCityModuleProxy.heroInfo = hero;
+        try
+        {
+            AppFacade.instance.SendNotification("SELF_PLAYER_ADVANCE_PRO_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_HAIR_SURFACE_ID_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_WINGS_SURFACE_ID_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_MOVE_SPEED_CHANGE");
+            Assert.Equal(601, hero.m_body);     // the fashion's display id for job 31, sex 1
+            Assert.Equal(301, hero.m_weapon);
+            Assert.Equal(1007, hero.m_hair);
+            Assert.Equal(5, hero.m_wing);
+            Assert.Equal(6.5f, hero.moveSpeed);
+
+            AppFacade.instance.SendNotification("SELF_PLAYER_REPLACE_SKILL", lua.Table("player"));
+            Assert.NotNull(GameDataManager.Inst.playerSkillData.GetSkillItem(201000001));
+        }
+        finally
+        {
+            MainCityModuleProxy.heroInfo = was;
+        }
+    }
+
+    [Fact]
     public void ChatHistoryKeepsTheNewestContactsAndMessagesAcrossARestart()
     {
         string was = Application.persistentDataPath;
@@ -462,6 +496,11 @@ public class ServicesLua : IDisposable
     public void Run(string chunk)
     {
         state.DoString(chunk);
+    }
+
+    public LuaTable Table(string name)
+    {
+        return state.GetTable(name);
     }
 
     public void Dispose()
