@@ -476,6 +476,146 @@ public class SettingsTests : IClassFixture<ServicesLua>
     }
 }
 
+// Reports (J11): error reports, milestones and analytics go to receivers on this machine.
+[Collection("Engine")]
+public class ReportTests : IClassFixture<ServicesLua>
+{
+    public ReportTests(ServicesLua lua) { }
+
+    // An HTTP receiver on this machine that keeps each posted body by path.
+    class Receiver : IDisposable
+    {
+        readonly HttpListener http = new HttpListener();
+        public readonly string url;
+        public readonly System.Collections.Concurrent.ConcurrentQueue<(string path, string body)> posts = new System.Collections.Concurrent.ConcurrentQueue<(string, string)>();
+
+        public Receiver()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            url = "http://127.0.0.1:" + port + "/";
+            http.Prefixes.Add(url);
+            http.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = http.GetContext();
+                        posts.Enqueue((ctx.Request.Url.AbsolutePath, new StreamReader(ctx.Request.InputStream).ReadToEnd()));
+                        ctx.Response.OutputStream.Write(System.Text.Encoding.UTF8.GetBytes("ok"));
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { http.Close(); }
+    }
+
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            EngineLoop.Frame(0.02f);
+            Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void ErrorReportsArePostedOnceEachToTheSetAddress()
+    {
+        string url = HttpPostDingDingRobot.DingDingRobotURL, errorUrl = HttpPostDingDingRobot.DingDingRobotErrorURL;
+        var updates = new GameObject("updates");
+        if (GameVars.updateAssetHelp == null) GameVars.updateAssetHelp = updates.AddComponent<UpdateAssetHelp>();
+        using var receiver = new Receiver();
+        HttpPostDingDingRobot.DingDingRobotURL = HttpPostDingDingRobot.DingDingRobotErrorURL = receiver.url + "report";
+        HttpPostDingDingRobot robot = HttpPostDingDingRobot.CreatePost();
+        try
+        {
+            for (int i = 0; i < 2; i++) Debug.LogError("boom at the gate"); // the same report again is not sent
+            Debug.LogError("PlayAudioSound, the clip is missing"); // sound errors are not reported
+            RunUntil(() => receiver.posts.Count >= 1);
+            EngineLoop.Frames(10, 0.02f);
+            var (path, body) = Assert.Single(receiver.posts);
+            Assert.Equal("/report", path);
+            var report = (System.Collections.Hashtable)NGUIJson.jsonDecode(body);
+            Assert.Equal("text", report["msgtype"]);
+            Assert.Contains("boom at the gate", (string)((System.Collections.Hashtable)report["text"])["content"]);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(robot.gameObject);
+            UnityEngine.Object.DestroyImmediate(updates);
+            HttpPostDingDingRobot.DingDingRobotURL = url;
+            HttpPostDingDingRobot.DingDingRobotErrorURL = errorUrl;
+        }
+    }
+
+    [Fact]
+    public void MilestonesGoToTheSdkAddressTheBridgeAndTheAnalyticsOncePerType()
+    {
+        string was = Application.persistentDataPath, dir = Path.Combine(Path.GetTempPath(), "services-dots-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir; // a new player: no "old.user" yet
+        bool sdk = GameVersion.isUseSdkLogin, varsSdk = GameVars.isUseSdkLogin, shuShu = GameVersion.isOpenShuShu;
+        string channel = IosExternAot.mainChannel, appInfo = IosExternAot.appInfo;
+        using var receiver = new Receiver();
+        var go = new GameObject("bridge");
+        try
+        {
+            GameVersion.isUseSdkLogin = GameVars.isUseSdkLogin = GameVersion.isOpenShuShu = true;
+            IosExternAot.appInfo = "{\"sdk_type\":\"ios\",\"app_version\":\"1\"}";
+            var control = go.AddComponent<PluginsBridge.BridgeControl>();
+            control.bridge = new PluginsBridge.IOSBrige();
+            control.bridge.setConfigJson("{\"sdk_url\":\"" + receiver.url + "sdk/\",\"app_id\":\"7\",\"main_channel\":\"gm\"}");
+
+            // A milestone posted to the SDK's address from game.json.
+            PrintDotGALMERIO.PrintDot(EnumPrintDotType.START_GAME);
+            RunUntil(() => receiver.posts.Count >= 1);
+            var (path, form) = Assert.Single(receiver.posts);
+            Assert.Equal("/sdk/dot", path);
+            Assert.Contains("data_type=100", form);
+            Assert.Contains("sdk_type=ios", form);
+            Assert.Contains("app_id=7", form);
+
+            // Milestones reach the analytics once per type.
+            var dots = new PrintDotManager();
+            int before = ThinkingData.Analytics.TDAnalytics.flushed.Count(r => r.name == "start_init_lua");
+            dots.PrintDot(EnumPrintDotType.START_INIT_LUA);
+            dots.PrintDot(EnumPrintDotType.START_INIT_LUA);
+            Assert.Equal(before + 1, ThinkingData.Analytics.TDAnalytics.flushed.Count(r => r.name == "start_init_lua"));
+
+            // A role action goes to the SDK through the bridge, for the channel it is meant for.
+            IosExternAot.mainChannel = "xc-tw";
+            System.Collections.Hashtable data = PrintDotGALMERIO.GetReportData();
+            data.Add("custom_event_name", "load_loading");
+            int calls = IosExternAot.calls.Count;
+            dots.PrintXCAction(EnumPrintDotActionType.CUSTOM_GAME_EVENT, data);
+            string submitted = Assert.Single(IosExternAot.calls.Skip(calls));
+            Assert.StartsWith("SubmitExtendData(", submitted);
+            var action = (System.Collections.Hashtable)NGUIJson.jsonDecode(submitted.Substring(17, submitted.Length - 18));
+            Assert.Equal(24.0, Convert.ToDouble(action["data_type"]));
+            Assert.Equal("load_loading", action["custom_event_name"]);
+            Assert.Equal("1", action["role_level"]);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            GameVersion.isUseSdkLogin = sdk;
+            GameVars.isUseSdkLogin = varsSdk;
+            GameVersion.isOpenShuShu = shuShu;
+            IosExternAot.mainChannel = channel;
+            IosExternAot.appInfo = appInfo;
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
 // One Lua state with the scripts of data/lua for the class's tests, as the main state that
 // LuaConfigHelp reaches through LuaPort. LuaConfigHelp, PopUpCenter and others keep the functions
 // they looked up in statics: they are dropped at both ends so that they belong to this state alone.
