@@ -476,6 +476,53 @@ public class SettingsTests : IClassFixture<ServicesLua>
     }
 }
 
+// Platform services (J28): pictures from the storage stand-in through QCloudControl's caches.
+[Collection("Engine")]
+public class PictureStorageTests
+{
+    [Fact]
+    public void PictureIsFetchedFromStorageOnceThenServedFromItsCaches()
+    {
+        string was = Application.persistentDataPath, dir = Path.Combine(Path.GetTempPath(), "services-pictures-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir;
+        try
+        {
+            QCloudManager.Init("services-bucket", "id", "key", "local", "", false);
+            string key = "photo/" + Guid.NewGuid().ToString("N") + ".png";
+            string stored = Path.Combine(COSXML.CosXmlServer.storeRoot, QCloudManager.bucketId, key);
+            Directory.CreateDirectory(Path.GetDirectoryName(stored));
+            File.WriteAllBytes(stored, new Texture2D(3, 2).EncodeToPNG());
+
+            Texture got = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => got = t);
+            for (int i = 0; i < 300 && got == null; i++) { EngineLoop.Frame(0.02f); Thread.Sleep(5); }
+            Assert.NotNull(got);
+            Assert.Equal(3, got.width);
+            Assert.Equal(2, got.height);
+            Assert.True(File.Exists(Path.Combine(dir, key))); // kept on disk under its key
+
+            // Once fetched the picture comes from memory at once, without storage.
+            File.Delete(stored);
+            Texture again = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => again = t);
+            Assert.Same(got, again);
+            // With memory cleared it is read back from the file.
+            QCloudControl.ins.ClearAllTexture();
+            again = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => again = t);
+            for (int i = 0; i < 100 && again == null; i++) { EngineLoop.Frame(0.02f); Thread.Sleep(5); }
+            Assert.NotNull(again);
+            Assert.NotSame(got, again);
+            Assert.Equal(3, again.width);
+        }
+        finally
+        {
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
 // Reports (J11): error reports, milestones and analytics go to receivers on this machine.
 [Collection("Engine")]
 public class ReportTests : IClassFixture<ServicesLua>
