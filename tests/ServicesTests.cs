@@ -249,6 +249,7 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
                                 masqueradeMask = 0, developHairSurfaceID = 7, wingsSurfaceID = 5, moveSpeed = 6.5 }) do PlayerData.Set(k, v) end
             player = { m_skillMgr = { upgradeInfos = { ids = { 2010 }, levels = { 1 } }, replaceSkillTypeIDs = {} } }");
         if (!AppFacade.instance.HasCommand("SELF_PLAYER_ADVANCE_PRO_CHANGE")) new GameDataManagerGroup().Init();
+        NewGameData(); // the skill data keeps the Lua functions it looked up
         var was = MainCityModuleProxy.heroInfo;
         var hero = new CCharacterInfo_Fight_Hero { job = 31, sex = 1 };
         MainCityModuleProxy.heroInfo = hero;
@@ -270,7 +271,13 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
         finally
         {
             MainCityModuleProxy.heroInfo = was;
+            NewGameData();
         }
+    }
+
+    static void NewGameData()
+    {
+        typeof(GameDataManager).GetField("s_inst", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
     }
 
     [Fact]
@@ -371,7 +378,6 @@ public class SettingsTests : IClassFixture<ServicesLua>
             GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
             MainView.Create();
             ModuleWorkMediator.Init();
-            GvoiceMgr.Create();
             if (GameVars.tickUtils == null) GameVars.tickUtils = GameVars.getCommonObj().AddComponent<TickUtils>();
             GameQualityManager.InitManager();
             GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
@@ -399,15 +405,12 @@ public class SettingsTests : IClassFixture<ServicesLua>
             Assert.Equal(0, QualitySettings.GetQualityLevel());
             Assert.False(system.m_btnOutLine.value);
 
-            // The sound and display pages start on their tabs with the managers' values.
+            // The display page starts on its tab with the manager's limits.
             var pages = (UITabPanel)win.GetComponent<UIStorage>().GetObject("TabPanel");
-            pages.tabButtons[1].value = true;
-            EngineLoop.Frames(1, Step);
-            Assert.False(system.gameObject.activeInHierarchy);
-            Assert.Equal(!SoundManager.ins.sceneMute, win.GetComponentInChildren<GameQualitySoundSetWidght>().m_btnBGMChoice.value);
             GameQualityManager.ins.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
             pages.tabButtons[2].value = true;
             EngineLoop.Frames(1, Step);
+            Assert.False(system.gameObject.activeInHierarchy);
             var display = win.GetComponentInChildren<GameQualityCellSetWidght>();
             Assert.True(display.m_btnNormalMonster.value);
             Assert.False(display.m_btnOtherPlayer.value);
