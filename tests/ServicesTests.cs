@@ -281,6 +281,19 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     }
 
     [Fact]
+    public void ScriptsMaskTheListedWordsAndLeaveCleanTextAlone()
+    {
+        lua.Run(@"
+            Services.LoadFilterWords()
+            local f = StringFilterLogic.ins
+            masked, clean, marked = f:replaceFilterWords('a s-c-a-m here'), f:replaceFilterWords('all clear'), f:containsFilterWords('the scammer', false, false)");
+        LuaTable g = lua.Table("_G");
+        Assert.Equal("a *-*-*-* here", g["masked"]);
+        Assert.Equal("all clear", g["clean"]);
+        Assert.Equal(true, g["marked"]);
+    }
+
+    [Fact]
     public void ChatHistoryKeepsTheNewestContactsAndMessagesAcrossARestart()
     {
         string was = Application.persistentDataPath;

@@ -8,7 +8,7 @@ require "AddLuaComponent"
 require "LuaModule"
 require "LuaPort"
 require "Net"
-require "Report"
+require "Services"
 
 Main = { listeners = {} }
 
