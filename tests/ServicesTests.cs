@@ -492,10 +492,36 @@ public class SettingsTests : IClassFixture<ServicesLua>
     }
 }
 
-// Platform services (J28): pictures from the storage stand-in through QCloudControl's caches.
+// Platform and services (J28): pictures from the storage stand-in through QCloudControl's caches,
+// the re-skinned package told by the SDK's app id.
 [Collection("Engine")]
-public class PictureStorageTests
+public class PlatformTests
 {
+    [Fact]
+    public void OnlyTheSdkPackageWithItsAppIdIsTheReskinnedOne()
+    {
+        bool sdk = GameVars.isUseSdkLogin;
+        int appId = IosExternAot.appId;
+        var go = new GameObject("bridge");
+        try
+        {
+            go.AddComponent<PluginsBridge.BridgeControl>().bridge = new PluginsBridge.IOSBrige();
+            IosExternAot.appId = 5100000;
+            GameVars.isUseSdkLogin = false;
+            Assert.Null(MajiaPackage.GetMajiaLoadingTextureName());
+            GameVars.isUseSdkLogin = true;
+            Assert.Equal("mqw-cn_loading_1_majia", MajiaPackage.GetMajiaLoadingTextureName());
+            IosExternAot.appId = 5100001;
+            Assert.False(MajiaPackage.IsMajiaPackage());
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            GameVars.isUseSdkLogin = sdk;
+            IosExternAot.appId = appId;
+        }
+    }
+
     [Fact]
     public void PictureIsFetchedFromStorageOnceThenServedFromItsCaches()
     {
