@@ -370,8 +370,7 @@ public class SettingsTests : IClassFixture<ServicesLua>
     [Fact]
     public void SettingsWindowOpensOnTheCurrentPresetAndAppliesAnother()
     {
-        string was = Application.persistentDataPath, wasData = Application.dataPath, dir = FreshPrefs();
-        Application.dataPath = Res("..");
+        string was = Application.persistentDataPath, dir = FreshPrefs();
         GameObject city = null;
         try
         {
@@ -379,25 +378,25 @@ public class SettingsTests : IClassFixture<ServicesLua>
             Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
             if (!GameVars.loader.GetDataCache().ContainsKey("ui/common.unity3d"))
                 Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
-            foreach (string bundle in new[] { "UI/ModuleUI/GameQualitySetUI.bundle.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" })
+            if (!GameVars.loader.GetDataCache().ContainsKey("ui/moduleui/gamequalitysetui.bundle.unity3d"))
             {
-                if (GameVars.loader.GetDataCache().ContainsKey(bundle.ToLower())) continue;
                 var views = new AssetContainer();
-                views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res(bundle))).LoadAllAssets(typeof(GameObject)));
-                Loaded(bundle, views);
+                views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
+                Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
             }
             ConfigManager.LoadCfgForEditor();
             ModuleManager.instance.Init();
             GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
             MainView.Create();
             ModuleWorkMediator.Init();
-            if (GameVars.tickUtils == null) GameVars.tickUtils = GameVars.getCommonObj().AddComponent<TickUtils>();
             GameQualityManager.InitManager();
             GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
-            // The window belongs to the main city: it shows the city's player count.
-            if (AppFacade.instance.GetProxy<MainCityModuleProxy>("MainCityModuleProxy") == null) new MainCityModuleGroup().Init();
+            // The window belongs to the main city: it shows the city's player count (a city that is
+            // not started, with the container the window reads).
             city = new GameObject("MainCityModule");
-            city.AddComponent<MainCityModule>();
+            city.SetActive(false);
+            MainCityModule.instance = city.AddComponent<MainCityModule>();
+            MainCityModule.instance.thingsContainer = new ThingsContainer();
 
             var failures = new List<string>();
             Application.LogCallback fail = (msg, stack, type) => { if (type == LogType.Exception) failures.Add(msg + stack); };
@@ -440,7 +439,6 @@ public class SettingsTests : IClassFixture<ServicesLua>
             MainCityModule.instance = null;
             if (GameVars.uiRoot != null) UnityEngine.Object.DestroyImmediate(GameVars.uiRoot.gameObject);
             Application.persistentDataPath = was;
-            Application.dataPath = wasData;
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
     }
