@@ -100,12 +100,6 @@ public class GameNetWorkTests
         using LuaMainState state = new LuaMainState();
         LuaBinder.Bind(state);
         LuaTable g = state.GetTable("_G");
-        if (g["GameNetWork"] == null)
-        {
-            state.BeginModule(null);
-            GameNetWorkWrap.Register(state);
-            state.EndModule();
-        }
         state.Start();
         state.DoFile("Main.lua");
         state.DoString(@"
@@ -223,7 +217,8 @@ public class UpdateToolsTests
     }
 }
 
-// Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
+// Player data (J27) with the scripts of data/lua as the main Lua state: the hero's looks and skills,
+// the word filter and the friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<ServicesLua>
 {
