@@ -100,12 +100,6 @@ public class GameNetWorkTests
         using LuaMainState state = new LuaMainState();
         LuaBinder.Bind(state);
         LuaTable g = state.GetTable("_G");
-        if (g["GameNetWork"] == null)
-        {
-            state.BeginModule(null);
-            GameNetWorkWrap.Register(state);
-            state.EndModule();
-        }
         state.Start();
         state.DoFile("Main.lua");
         state.DoString(@"
@@ -223,7 +217,8 @@ public class UpdateToolsTests
     }
 }
 
-// Player data (J27) with the scripts of data/lua as the main Lua state: the friend chat history.
+// Player data (J27) with the scripts of data/lua as the main Lua state: the hero's looks and skills,
+// the word filter and the friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<ServicesLua>
 {
@@ -237,6 +232,60 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     static byte[] Msg(string text)
     {
         return System.Text.Encoding.UTF8.GetBytes(text);
+    }
+
+    [Fact]
+    public void PlayerChangesCopyTheLooksAndSkillsFromLuaIntoTheHerosInfo()
+    {
+        lua.Run(@"
+            Config.tables.aspectDisplay = { [6] = { [3001] = { [311] = 601 } }, [3] = { [4001] = { displayId = 301 } }, [10] = { [7] = { [311] = 1007 } } }
+            Config.tables.skillUpgradeBase = { [2010] = { [1] = { skill = 201000001 } } }
+            for k, v in pairs({ developFashionSurfaceID = 3001, advancePro = 0, weapon_type_id = 4001, equip_strong_master = 0,
+                                masqueradeMask = 0, developHairSurfaceID = 7, wingsSurfaceID = 5, moveSpeed = 6.5 }) do PlayerData.Set(k, v) end
+            player = { m_skillMgr = { upgradeInfos = { ids = { 2010 }, levels = { 1 } }, replaceSkillTypeIDs = {} } }");
+        if (!AppFacade.instance.HasCommand("SELF_PLAYER_ADVANCE_PRO_CHANGE")) new GameDataManagerGroup().Init();
+        NewGameData(); // the skill data keeps the Lua functions it looked up
+        var was = MainCityModuleProxy.heroInfo;
+        var hero = new CCharacterInfo_Fight_Hero { job = 31, sex = 1 };
+        MainCityModuleProxy.heroInfo = hero;
+        try
+        {
+            AppFacade.instance.SendNotification("SELF_PLAYER_ADVANCE_PRO_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_HAIR_SURFACE_ID_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_WINGS_SURFACE_ID_CHANGE");
+            AppFacade.instance.SendNotification("SELF_PLAYER_MOVE_SPEED_CHANGE");
+            Assert.Equal(601, hero.m_body);     // the fashion's display id for job 31, sex 1
+            Assert.Equal(301, hero.m_weapon);
+            Assert.Equal(1007, hero.m_hair);
+            Assert.Equal(5, hero.m_wing);
+            Assert.Equal(6.5f, hero.moveSpeed);
+
+            AppFacade.instance.SendNotification("SELF_PLAYER_REPLACE_SKILL", lua.Table("player"));
+            Assert.NotNull(GameDataManager.Inst.playerSkillData.GetSkillItem(201000001));
+        }
+        finally
+        {
+            MainCityModuleProxy.heroInfo = was;
+            NewGameData();
+        }
+    }
+
+    static void NewGameData()
+    {
+        typeof(GameDataManager).GetField("s_inst", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+    }
+
+    [Fact]
+    public void ScriptsMaskTheListedWordsAndLeaveCleanTextAlone()
+    {
+        lua.Run(@"
+            Services.LoadFilterWords()
+            local f = StringFilterLogic.ins
+            masked, clean, marked = f:replaceFilterWords('a s-c-a-m here'), f:replaceFilterWords('all clear'), f:containsFilterWords('the scammer', false, false)");
+        LuaTable g = lua.Table("_G");
+        Assert.Equal("a *-*-*-* here", g["masked"]);
+        Assert.Equal("all clear", g["clean"]);
+        Assert.Equal(true, g["marked"]);
     }
 
     [Fact]
@@ -322,9 +371,14 @@ public class SettingsTests : IClassFixture<ServicesLua>
         {
             if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
             Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
-            var views = new AssetContainer();
-            views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
-            Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
+            if (!GameVars.loader.GetDataCache().ContainsKey("ui/common.unity3d"))
+                Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
+            if (!GameVars.loader.GetDataCache().ContainsKey("ui/moduleui/gamequalitysetui.bundle.unity3d"))
+            {
+                var views = new AssetContainer();
+                views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
+                Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
+            }
             ConfigManager.LoadCfgForEditor();
             ModuleManager.instance.Init();
             GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
@@ -332,11 +386,16 @@ public class SettingsTests : IClassFixture<ServicesLua>
             ModuleWorkMediator.Init();
             GameQualityManager.InitManager();
             GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
-            // The window belongs to the main city: it shows the city's player count.
-            if (AppFacade.instance.GetProxy<MainCityModuleProxy>("MainCityModuleProxy") == null) new MainCityModuleGroup().Init();
+            // The window belongs to the main city: it shows the city's player count (a city that is
+            // not started, with the container the window reads).
             city = new GameObject("MainCityModule");
-            city.AddComponent<MainCityModule>();
+            city.SetActive(false);
+            MainCityModule.instance = city.AddComponent<MainCityModule>();
+            MainCityModule.instance.thingsContainer = new ThingsContainer();
 
+            var failures = new List<string>();
+            Application.LogCallback fail = (msg, stack, type) => { if (type == LogType.Exception) failures.Add(msg + stack); };
+            Application.logMessageReceived += fail;
             AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Open, null, true));
             EngineLoop.Frames(2, Step);
             UIWindow win = PopUpCenter.GetWinByName("GameQualitySetUI");
@@ -353,9 +412,21 @@ public class SettingsTests : IClassFixture<ServicesLua>
             Assert.Equal(0, QualitySettings.GetQualityLevel());
             Assert.False(system.m_btnOutLine.value);
 
+            // The display page starts on its tab with the manager's limits.
+            var pages = (UITabPanel)win.GetComponent<UIStorage>().GetObject("TabPanel");
+            GameQualityManager.ins.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
+            pages.tabButtons[2].value = true;
+            EngineLoop.Frames(1, Step);
+            Assert.False(system.gameObject.activeInHierarchy);
+            var display = win.GetComponentInChildren<GameQualityCellSetWidght>();
+            Assert.True(display.m_btnNormalMonster.value);
+            Assert.False(display.m_btnOtherPlayer.value);
+
             UIEventListener.Get(win.transform.Find("Button_Close").gameObject).onClick(null);
             EngineLoop.Frames(1, Step);
+            Application.logMessageReceived -= fail;
             Assert.Null(PopUpCenter.GetWinByName("GameQualitySetUI"));
+            Assert.Empty(failures);
         }
         finally
         {
@@ -414,6 +485,219 @@ public class SettingsTests : IClassFixture<ServicesLua>
     }
 }
 
+// Platform and services (J28): pictures from the storage stand-in through QCloudControl's caches,
+// the re-skinned package told by the SDK's app id.
+[Collection("Engine")]
+public class PlatformTests
+{
+    [Fact]
+    public void OnlyTheSdkPackageWithItsAppIdIsTheReskinnedOne()
+    {
+        bool sdk = GameVars.isUseSdkLogin;
+        int appId = IosExternAot.appId;
+        var go = new GameObject("bridge");
+        try
+        {
+            go.AddComponent<PluginsBridge.BridgeControl>().bridge = new PluginsBridge.IOSBrige();
+            IosExternAot.appId = 5100000;
+            GameVars.isUseSdkLogin = false;
+            Assert.Null(MajiaPackage.GetMajiaLoadingTextureName());
+            GameVars.isUseSdkLogin = true;
+            Assert.Equal("mqw-cn_loading_1_majia", MajiaPackage.GetMajiaLoadingTextureName());
+            IosExternAot.appId = 5100001;
+            Assert.False(MajiaPackage.IsMajiaPackage());
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            GameVars.isUseSdkLogin = sdk;
+            IosExternAot.appId = appId;
+        }
+    }
+
+    [Fact]
+    public void PictureIsFetchedFromStorageOnceThenServedFromItsCaches()
+    {
+        string was = Application.persistentDataPath, dir = Path.Combine(Path.GetTempPath(), "services-pictures-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir;
+        try
+        {
+            QCloudManager.Init("services-bucket", "id", "key", "local", "", false);
+            string key = "photo/" + Guid.NewGuid().ToString("N") + ".png";
+            string stored = Path.Combine(COSXML.CosXmlServer.storeRoot, QCloudManager.bucketId, key);
+            Directory.CreateDirectory(Path.GetDirectoryName(stored));
+            File.WriteAllBytes(stored, new Texture2D(3, 2).EncodeToPNG());
+
+            Texture got = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => got = t);
+            for (int i = 0; i < 300 && got == null; i++) { EngineLoop.Frame(0.02f); Thread.Sleep(5); }
+            Assert.NotNull(got);
+            Assert.Equal(3, got.width);
+            Assert.Equal(2, got.height);
+            Assert.True(File.Exists(Path.Combine(dir, key))); // kept on disk under its key
+
+            // Once fetched the picture comes from memory at once, without storage.
+            File.Delete(stored);
+            Texture again = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => again = t);
+            Assert.Same(got, again);
+            // With memory cleared it is read back from the file.
+            QCloudControl.ins.ClearAllTexture();
+            again = null;
+            QCloudControl.ins.GetPicture(key, (t, k, r) => again = t);
+            for (int i = 0; i < 100 && again == null; i++) { EngineLoop.Frame(0.02f); Thread.Sleep(5); }
+            Assert.NotNull(again);
+            Assert.NotSame(got, again);
+            Assert.Equal(3, again.width);
+        }
+        finally
+        {
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
+// Reports (J11): error reports, milestones and analytics go to receivers on this machine.
+[Collection("Engine")]
+public class ReportTests : IClassFixture<ServicesLua>
+{
+    public ReportTests(ServicesLua lua) { }
+
+    // An HTTP receiver on this machine that keeps each posted body by path.
+    class Receiver : IDisposable
+    {
+        readonly HttpListener http = new HttpListener();
+        public readonly string url;
+        public readonly System.Collections.Concurrent.ConcurrentQueue<(string path, string body)> posts = new System.Collections.Concurrent.ConcurrentQueue<(string, string)>();
+
+        public Receiver()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            url = "http://127.0.0.1:" + port + "/";
+            http.Prefixes.Add(url);
+            http.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = http.GetContext();
+                        posts.Enqueue((ctx.Request.Url.AbsolutePath, new StreamReader(ctx.Request.InputStream).ReadToEnd()));
+                        ctx.Response.OutputStream.Write(System.Text.Encoding.UTF8.GetBytes("ok"));
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() { http.Close(); }
+    }
+
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+        {
+            EngineLoop.Frame(0.02f);
+            Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void ErrorReportsArePostedOnceEachToTheSetAddress()
+    {
+        string url = HttpPostDingDingRobot.DingDingRobotURL, errorUrl = HttpPostDingDingRobot.DingDingRobotErrorURL;
+        var updates = new GameObject("updates");
+        if (GameVars.updateAssetHelp == null) GameVars.updateAssetHelp = updates.AddComponent<UpdateAssetHelp>();
+        using var receiver = new Receiver();
+        HttpPostDingDingRobot.DingDingRobotURL = HttpPostDingDingRobot.DingDingRobotErrorURL = receiver.url + "report";
+        HttpPostDingDingRobot robot = HttpPostDingDingRobot.CreatePost();
+        try
+        {
+            for (int i = 0; i < 2; i++) Debug.LogError("boom at the gate"); // the same report again is not sent
+            Debug.LogError("PlayAudioSound, the clip is missing"); // sound errors are not reported
+            RunUntil(() => receiver.posts.Count >= 1);
+            EngineLoop.Frames(10, 0.02f);
+            var (path, body) = Assert.Single(receiver.posts);
+            Assert.Equal("/report", path);
+            var report = (System.Collections.Hashtable)NGUIJson.jsonDecode(body);
+            Assert.Equal("text", report["msgtype"]);
+            Assert.Contains("boom at the gate", (string)((System.Collections.Hashtable)report["text"])["content"]);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(robot.gameObject);
+            UnityEngine.Object.DestroyImmediate(updates);
+            HttpPostDingDingRobot.DingDingRobotURL = url;
+            HttpPostDingDingRobot.DingDingRobotErrorURL = errorUrl;
+        }
+    }
+
+    [Fact]
+    public void MilestonesGoToTheSdkAddressTheBridgeAndTheAnalyticsOncePerType()
+    {
+        string was = Application.persistentDataPath, dir = Path.Combine(Path.GetTempPath(), "services-dots-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = dir; // a new player: no "old.user" yet
+        bool sdk = GameVersion.isUseSdkLogin, varsSdk = GameVars.isUseSdkLogin, shuShu = GameVersion.isOpenShuShu;
+        string channel = IosExternAot.mainChannel, appInfo = IosExternAot.appInfo;
+        using var receiver = new Receiver();
+        var go = new GameObject("bridge");
+        try
+        {
+            GameVersion.isUseSdkLogin = GameVars.isUseSdkLogin = GameVersion.isOpenShuShu = true;
+            IosExternAot.appInfo = "{\"sdk_type\":\"ios\",\"app_version\":\"1\"}";
+            var control = go.AddComponent<PluginsBridge.BridgeControl>();
+            control.bridge = new PluginsBridge.IOSBrige();
+            control.bridge.setConfigJson("{\"sdk_url\":\"" + receiver.url + "sdk/\",\"app_id\":\"7\",\"main_channel\":\"gm\"}");
+
+            // A milestone posted to the SDK's address from game.json.
+            PrintDotGALMERIO.PrintDot(EnumPrintDotType.START_GAME);
+            RunUntil(() => receiver.posts.Count >= 1);
+            var (path, form) = Assert.Single(receiver.posts);
+            Assert.Equal("/sdk/dot", path);
+            Assert.Contains("data_type=100", form);
+            Assert.Contains("sdk_type=ios", form);
+            Assert.Contains("app_id=7", form);
+
+            // Milestones reach the analytics once per type.
+            var dots = new PrintDotManager();
+            int before = ThinkingData.Analytics.TDAnalytics.flushed.Count(r => r.name == "start_init_lua");
+            dots.PrintDot(EnumPrintDotType.START_INIT_LUA);
+            dots.PrintDot(EnumPrintDotType.START_INIT_LUA);
+            Assert.Equal(before + 1, ThinkingData.Analytics.TDAnalytics.flushed.Count(r => r.name == "start_init_lua"));
+
+            // A role action goes to the SDK through the bridge, for the channel it is meant for.
+            IosExternAot.mainChannel = "xc-tw";
+            System.Collections.Hashtable data = PrintDotGALMERIO.GetReportData();
+            data.Add("custom_event_name", "load_loading");
+            int calls = IosExternAot.calls.Count;
+            dots.PrintXCAction(EnumPrintDotActionType.CUSTOM_GAME_EVENT, data);
+            string submitted = Assert.Single(IosExternAot.calls.Skip(calls));
+            Assert.StartsWith("SubmitExtendData(", submitted);
+            var action = (System.Collections.Hashtable)NGUIJson.jsonDecode(submitted.Substring(17, submitted.Length - 18));
+            Assert.Equal(24.0, Convert.ToDouble(action["data_type"]));
+            Assert.Equal("load_loading", action["custom_event_name"]);
+            Assert.Equal("1", action["role_level"]);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            GameVersion.isUseSdkLogin = sdk;
+            GameVars.isUseSdkLogin = varsSdk;
+            GameVersion.isOpenShuShu = shuShu;
+            IosExternAot.mainChannel = channel;
+            IosExternAot.appInfo = appInfo;
+            Application.persistentDataPath = was;
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+}
+
 // One Lua state with the scripts of data/lua for the class's tests, as the main state that
 // LuaConfigHelp reaches through LuaPort. LuaConfigHelp, PopUpCenter and others keep the functions
 // they looked up in statics: they are dropped at both ends so that they belong to this state alone.
@@ -434,6 +718,11 @@ public class ServicesLua : IDisposable
     public void Run(string chunk)
     {
         state.DoString(chunk);
+    }
+
+    public LuaTable Table(string name)
+    {
+        return state.GetTable(name);
     }
 
     public void Dispose()
