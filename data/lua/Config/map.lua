@@ -11,6 +11,11 @@ return {
       [1] = { pos = { 20, 0, 20 }, radius = 2, angle = 90, heroTempId = 9, noAction = false,
               path = { { linkPos = { 26, 0, 20 }, speed = 10, actionId = 1 } } },
     },
+    -- The monsters placed on the map, as the monster editor exports them (MonsterEditorPanel).
+    monsters = {
+      { monsterID = 3002, resID = 3002, pos = { 16.00, 8.00 }, dir = 180.00 },
+      { monsterID = 3001, resID = 3001, pos = { 14.00, 12.00 }, dir = 90.00 },
+    },
   },
   [10001] = {
     mapName = "city02", mapRes = "city02", sceneId = 10, enterPos = { x = 5, y = 5 },
