@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Reflection;
 using LoadUtil;
 using LuaInterface;
@@ -231,6 +230,228 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         panel.leftSearchInput.value = "";
     }
 
+    [Fact]
+    public void PetCatchBallFollowsItsCurveThenFallsAndMissesOutOfReach()
+    {
+        Vector3 gravity = Physics.gravity;
+        var root = new GameObject("PetCatch");
+        var ballGo = new GameObject("Ball");
+        ballGo.transform.SetParent(root.transform, false);
+        PetCatchParabola catcher = root.AddComponent<PetCatchParabola>();
+        catcher.parabolaBall = ballGo.AddComponent<PetCatchParabolaBall>();
+        var results = new List<KeyValuePair<bool, Vector3>>();
+        catcher.SetBallUrl("EF_Skill@Skill01", "EF_Skill@Skill01", null, (hit, at) => results.Add(new KeyValuePair<bool, Vector3>(hit, at)));
+        catcher.ResetBall();
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(new Vector3(0, -25, 0), Physics.gravity);
+        PetCatchParabolaBall ball = catcher.gravityBall;
+        Rigidbody body = ball.GetComponent<Rigidbody>();
+        Assert.True(body.isKinematic);
+
+        // A curve throw 20 ahead, its control point 5 up: one step of the curve a frame, gravity
+        // after the last; out there, more than 15 from its start, the throw ends as a miss.
+        catcher.CurveMove(Vector3.up, new Vector3(0, 0, 20));
+        Assert.False(body.useGravity);
+        EngineLoop.Frames(15, Step);
+        Assert.InRange(ball.transform.position.y, 2f, 2.6f);
+        Assert.InRange(ball.transform.position.z, 4f, 6f);
+        Assert.Empty(results);
+        EngineLoop.Frames(14, Step);
+        Assert.True(body.useGravity);
+        Assert.InRange(ball.transform.position.z, 17f, 19f);
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(new List<KeyValuePair<bool, Vector3>> { new KeyValuePair<bool, Vector3>(false, Vector3.zero) }, results);
+        Assert.False(ball.gameObject.activeSelf);
+        Assert.Equal(Vector3.zero, ball.transform.localPosition);
+        Assert.True(body.isKinematic);
+
+        // A thrown ball: the harder the throw, the stronger the gravity; the old gravity is back
+        // once the catcher goes.
+        ball.gameObject.SetActive(true);
+        catcher.AddForce(Vector3.forward, 75);
+        Assert.Equal(-18.5f, Physics.gravity.y, 3);
+        Assert.False(body.isKinematic);
+        Assert.True(body.useGravity);
+        Assert.True(body.velocity.z > 1f);
+        catcher.AddForce(Vector3.forward, 150);
+        Assert.Equal(-25f, Physics.gravity.y, 3);
+        UnityEngine.Object.Destroy(root);
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(gravity, Physics.gravity);
+    }
+
+    [Fact]
+    public void WishPoolBallArcsToItsTargetAndCallsBackOnceAtTheEnd()
+    {
+        var go = new GameObject("WishPool");
+        WishPoolGoldBall pool = go.AddComponent<WishPoolGoldBall>();
+        pool.goldBall = new GameObject("GoldBall");
+        int ended = 0;
+        pool.SetCallBack(() => ended++);
+        pool.StartMove(Vector3.up, new Vector3(10, 0, 0));
+        // Halfway along, the ball is up by the control point's pull: (1-t)t·2·5 at t near 0.5.
+        EngineLoop.Frames(15, Step);
+        Assert.InRange(pool.goldBall.transform.position.y, 2.3f, 2.6f);
+        Assert.InRange(pool.goldBall.transform.position.x, 2f, 3f);
+        Assert.Equal(0, ended);
+        EngineLoop.Frames(14, Step);
+        Assert.Equal(1, ended);
+        Assert.InRange(pool.goldBall.transform.position.x, 8.5f, 9.5f);
+        EngineLoop.Frames(10, Step);
+        Assert.Equal(1, ended);
+        // A second throw starts again from the ball's place.
+        pool.StartMove(Vector3.up, new Vector3(0, 0, 0));
+        EngineLoop.Frames(29, Step);
+        Assert.Equal(2, ended);
+        Assert.InRange(pool.goldBall.transform.position.x, 0f, 1f);
+        UnityEngine.Object.Destroy(go);
+        UnityEngine.Object.Destroy(pool.goldBall);
+    }
+
+    [Fact]
+    public void TakePhotoCapturesTheSceneAndInterfaceToAFileAndTellsTheScript()
+    {
+        lua.DoString("photos = {} Main.AddListener('TAKE_PHOTO_SUCCESS', function(p) table.insert(photos, p) end)");
+        var go = new GameObject("TakePhoto");
+        TakePhotoModuleUI photo = go.AddComponent<TakePhotoModuleUI>();
+        Assert.Same(photo, TakePhotoModuleUI.ins);
+        File.Delete(TakePhotoModuleUI.photoPath);
+        photo.OnClickTakePhoto();
+        // The capture cameras under the main and interface cameras render only around the capture.
+        Camera scene = GameVars.mainCamera.transform.Find("sceneCamera").GetComponent<Camera>();
+        Camera ui = GameVars.uiCamera.transform.Find("uiCamera").GetComponent<Camera>();
+        Assert.True(scene.enabled && ui.enabled);
+        Assert.NotNull(scene.targetTexture);
+        Assert.Equal(-100f, scene.depth);
+        Assert.Equal(-99f, ui.depth);
+        EngineLoop.Frames(3, Step);
+        Assert.False(scene.enabled || ui.enabled);
+        Texture2D picture = TakePhotoModuleUI.picture;
+        Assert.Equal(Screen.width, picture.width);
+        Assert.Equal(Screen.height, picture.height);
+        Assert.Equal(1, lua.GetTable("photos").Length);
+        byte[] saved = File.ReadAllBytes(TakePhotoModuleUI.photoPath);
+        var back = new Texture2D(2, 2);
+        Assert.True(back.LoadImage(saved));
+        Assert.Equal(Screen.width, back.width);
+        // A second capture replaces the picture; closing drops the cameras and the picture.
+        photo.OnClickTakePhoto();
+        EngineLoop.Frames(3, Step);
+        Assert.NotSame(picture, TakePhotoModuleUI.picture);
+        Assert.True(picture == null);
+        Assert.Equal(2, lua.GetTable("photos").Length);
+        photo.CloseTakePhotoUI();
+        Assert.Null(GameVars.mainCamera.transform.Find("sceneCamera"));
+        Assert.Null(GameVars.uiCamera.transform.Find("uiCamera"));
+        Assert.Null(TakePhotoModuleUI.picture);
+        UnityEngine.Object.Destroy(go);
+    }
+
+    [Fact]
+    public void StoryVideoPlaysThePackagedFileAndClosesAtItsEndOrOnItsCloseButton()
+    {
+        var skips = new List<string>();
+        AppFacade.instance.RegisterMediator(new Heard("STORY_SKIP_CURR_STORY_TO_CS", skips));
+        // The story's video node opens the window with the video's name; it plays to its end.
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("StoryVideoPlayerUI", ModuleParams.act_Open, "Story01"));
+        RunUntil(() => ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        VideoPlayerOf("StoryVideoPlayerUI", out UnityEngine.Video.VideoPlayer player);
+        Assert.Equal(Path.Combine(Application.streamingAssetsPath, AssetVersion.instance.GetMd5Name("StoryMovie/Story01.mp4")), player.url);
+        Assert.EndsWith(".ugm", player.url);
+        Assert.Same(GameVars.uiCamera, player.targetCamera);
+        RunUntil(() => !ModuleManager.instance.HasModule("StoryVideoPlayerUI"), 30);
+        Assert.False(ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        Assert.Empty(skips);
+
+        // Skipped: the close button shows on the third click on the background and asks the story
+        // to skip.
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("StoryVideoPlayerUI", ModuleParams.act_Open, "Story01"));
+        RunUntil(() => ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        UIStorage storage = ModuleManager.instance.GetModule("StoryVideoPlayerUI").GetComponent<UIStorage>();
+        GameObject close = (GameObject)storage.GetObject("Button_Close"), bg = (GameObject)storage.GetObject("Sprite_BgMid");
+        UICamera.Notify(bg, "OnClick", null);
+        UICamera.Notify(bg, "OnClick", null);
+        Assert.False(close.activeSelf);
+        UICamera.Notify(bg, "OnClick", null);
+        Assert.True(close.activeSelf);
+        UICamera.Notify(close, "OnClick", null);
+        RunUntil(() => !ModuleManager.instance.HasModule("StoryVideoPlayerUI"), 30);
+        Assert.False(ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        Assert.Equal(new List<string> { "STORY_SKIP_CURR_STORY_TO_CS" }, skips);
+        AppFacade.instance.RemoveMediator(Heard.NAME);
+    }
+
+    static void VideoPlayerOf(string module, out UnityEngine.Video.VideoPlayer player)
+    {
+        UIStorage storage = ModuleManager.instance.GetModule(module).GetComponent<UIStorage>();
+        player = ((GameObject)storage.GetObject("Video_Player")).GetComponent<UnityEngine.Video.VideoPlayer>();
+    }
+
+    [Fact]
+    public void LoginVideoLoopsTheScriptsVideoCoveringTheScreenAndHidesWithoutOne()
+    {
+        var go = new GameObject("LoginVideo");
+        go.SetActive(false);
+        var player = go.AddComponent<UnityEngine.Video.VideoPlayer>();
+        player.source = UnityEngine.Video.VideoSource.Url;
+        player.playOnAwake = false;
+        var textureGo = NGUITools.AddChild(go);
+        UITexture texture = textureGo.AddComponent<UITexture>();
+        texture.width = 1334;
+        texture.height = 750;
+        LoginWindowVideoPlayer video = go.AddComponent<LoginWindowVideoPlayer>();
+        video.videoPlayer = player;
+        video.uiTexture = texture;
+        go.SetActive(true);
+        // The script names the video: the packaged file plays in a loop into the widget's texture.
+        Assert.Equal(Path.Combine(Application.streamingAssetsPath, AssetVersion.instance.GetMd5Name("StoryMovie/Login01.mp4")), player.url);
+        Assert.Same(player.targetTexture, texture.mainTexture);
+        Assert.Equal(1334, player.targetTexture.width);
+        // Scaled, in its aspect, to cover the screen in interface units.
+        float high = GameVars.uiRoot.activeHeight, wide = high * Screen.width / Screen.height;
+        Assert.True(texture.height >= high - 1 && texture.width >= wide - 1);
+        Assert.True(Mathf.Abs(texture.height - high) <= 1 || Mathf.Abs(texture.width - wide) <= 1);
+        Assert.Equal(1334f / 750, (float)texture.width / texture.height, 2);
+        RunUntil(() => player.isPlaying, 10);
+        Assert.True(player.isPlaying);
+        Assert.True(player.isLooping);
+        EngineLoop.Frames(5, Step);
+        Assert.True(player.isPlaying);
+        go.SetActive(false);
+        Assert.False(player.isPlaying);
+
+        // A video the package lacks, or none, hides the widget.
+        lua.DoString("Config.Get('global').loginVideo.value = 'Missing'");
+        go.SetActive(true);
+        Assert.False(textureGo.activeSelf);
+        textureGo.SetActive(true);
+        go.SetActive(false);
+        lua.DoString("Config.Get('global').loginVideo.value = ''");
+        go.SetActive(true);
+        Assert.False(textureGo.activeSelf);
+        lua.DoString("Config.Get('global').loginVideo.value = 'Login01'");
+        UnityEngine.Object.Destroy(go);
+        EngineLoop.Frames(1, Step);
+    }
+
+    // A mediator that keeps the names of the notifications it hears.
+    class Heard : PureMVC.Mediator
+    {
+        public new const string NAME = "ToolsTestsHeard";
+        readonly string name;
+        readonly List<string> heard;
+
+        public Heard(string name, List<string> heard) : base(NAME)
+        {
+            this.name = name;
+            this.heard = heard;
+        }
+
+        public override System.Collections.Generic.IList<string> ListNotificationInterests() { return new List<string> { name }; }
+
+        public override void HandleNotification(PureMVC.INotification notification) { heard.Add(notification.Name); }
+    }
+
     // Runs frames until the loads a test waits for (file reads on worker threads) are done.
     static void RunUntil(Func<bool> done, int n = 300)
     {
@@ -259,6 +480,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
 
         public void Dispose()
         {
+            Res.Done();
             state.GetFunction("Main.Dispose").Call();
             state.Dispose();
             DropLuaCaches();
@@ -290,34 +512,34 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         }
     }
 
-    // The launcher's objects, the game's loader over the bundles of data/res (packed by name into a
-    // scratch folder), the config tables of data/res/Conf and the module system.
+    // The launcher's objects, the game's loader over the package in data/ (resources by their md5
+    // names, as the start finds them through the version list), the config tables, the module system
+    // and the city.
     static class Res
     {
         static bool ready;
         public static readonly string root = Root(AppContext.BaseDirectory);
         static readonly string dir = Path.Combine(Path.GetTempPath(), "tools-tests-" + Environment.ProcessId);
+        static string baseUrl;
+        static MainCityModuleGroup city;
 
         public static void Ready()
         {
             if (ready) return;
             ready = true;
-            string res = Path.Combine(root, "data", "res");
-            Directory.CreateDirectory(dir);
             Application.dataPath = Path.Combine(root, "data");
             Application.streamingAssetsPath = Application.dataPath;
             Application.persistentDataPath = Path.Combine(dir, "persistent");
             Application.temporaryCachePath = Path.Combine(dir, "cache");
             GameVars.localCacheAssetPath = Application.persistentDataPath + "/Assets/";
             Directory.CreateDirectory(GameVars.localCacheAssetPath);
-            foreach (string d in Directory.GetDirectories(res, "*.unity3d", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(dir, Path.GetRelativePath(res, d));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                if (!File.Exists(to)) ZipFile.CreateFromDirectory(d, to);
-            }
+            GameVars.fileStr = "file://";
+            GameVars.streamingAssetUrl = "file://" + Application.streamingAssetsPath + "/";
+            using (FileStream list = File.OpenRead(Path.Combine(root, "data", "version.dat")))
+                AssetVersion.instance.Init(ProtoBuf.Serializer.Deserialize<com.tornevex.proto.ResouceVersion>(list), null);
             if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
-            GameVars.loader.BaseUrl = "file://" + dir + "/";
+            baseUrl = GameVars.loader.BaseUrl;
+            GameVars.loader.BaseUrl = GameVars.streamingAssetUrl;
             if (GameVars.tickUtils == null) GameVars.tickUtils = new GameObject("tick").AddComponent<TickUtils>();
             if (GameVars.uiRoot == null)
             {
@@ -332,21 +554,42 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
                 GameVars.mainCamera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
             if (MainView.ins == null) MainView.Create();
             ModuleWorkMediator.Init();
-            GameVars.loader.Load(new List<string> { "UI/Common.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" });
-            RunUntil(() => GameVars.loader.IsLoadedData("UI/ModuleUI/SceneUI.bundle.unity3d") && GameVars.loader.IsLoadedData("UI/Common.unity3d"));
-            MemoryStream pack = new MemoryStream();
-            ZipFile.CreateFromDirectory(Path.Combine(res, "Conf", "data.txt"), pack);
-            GameVars.loader.GetDataCache()[ConfigManager.configFileName.ToLower()] = pack.ToArray();
+            var common = new List<string> { ConfigManager.configFileName, "UI/Common.unity3d", "Shader/S_Common.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" };
+            GameVars.loader.Load(common);
+            RunUntil(() => GameVars.loader.IsLoadedUrls(common));
+            ShaderManager.instance.ReadyShaders();
             ConfigManager.ReadyConfig();
             GameQualityManager.InitManager();
             // The city the mini-games run in, and its player.
             if (MainCityModuleProxy.heroInfo == null) MainCityModuleProxy.heroInfo = new CCharacterInfo_Fight_Hero { id = 99999 };
             if (MainCityModule.instance == null)
             {
-                new MainCityModuleGroup().Init();
+                city = new MainCityModuleGroup();
+                city.Init();
                 AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MainCityModule", ModuleParams.act_Open));
                 RunUntil(() => MainCityModule.instance != null);
             }
+        }
+
+        // The modules these tests opened close, their effects go, and the loader and version list go
+        // back to how the tests before these left them.
+        public static void Done()
+        {
+            if (!ready) return;
+            var opened = new List<string> { "RaceMirrorFightModule", "MonsterEditorPanel" };
+            if (city != null) opened.Add("MainCityModule");
+            foreach (string module in opened)
+                if (ModuleManager.instance.HasModule(module))
+                    AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
+            EngineLoop.Frames(1, Step);
+            if (city != null)
+            {
+                city.Dispose();
+                MainCityModuleProxy.heroInfo = null;
+            }
+            EffectManager.ins.ClearAllCacheEffect();
+            AssetVersion.instance.Init(null, null);
+            GameVars.loader.BaseUrl = baseUrl;
         }
 
         static string Root(string from)
