@@ -1,0 +1,600 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using LoadUtil;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// Mini-games and tools (J26) on the shipped data: the race mirror fight, the monster editor's
+// export, pet catching, the wish-pool ball, photo capture and the video players, driven through the
+// engine stand-in's frame loop.
+[Collection("Engine")]
+public class ToolsTests : IClassFixture<ToolsTests.GameLua>
+{
+    const float Step = 1f / 30;
+    readonly LuaMainState lua;
+
+    public ToolsTests(GameLua game)
+    {
+        lua = game.state;
+        Res.Ready();
+    }
+
+    // The race module as its script opens it, cleared of an earlier race.
+    RaceMirrorFightModule OpenRace()
+    {
+        lua.DoString("RaceCharacterUtil.OnOpenRaceMirrorFightModule()");
+        RunUntil(() => RaceMirrorFightModule.ins != null);
+        Assert.NotNull(RaceMirrorFightModule.ins);
+        // The race window's panels for hit numbers and coins, as its script hands them over.
+        if (RaceMirrorFightModule.ins.uiHurtPanel == null)
+            RaceCharacterUtil.OnInitRaceMirrorFightDamageTips(NGUITools.AddChild(GameVars.uiRoot.gameObject), NGUITools.AddChild(GameVars.uiRoot.gameObject), new Vector3(0, 300, 0));
+        RaceCharacterUtil.OnClearAll(false);
+        RaceMirrorFightModule.ins.MonsterAttackTimeDic.Clear();
+        return RaceMirrorFightModule.ins;
+    }
+
+    [Fact]
+    public void RaceMirrorFightResolvesAttacksUntilAMonsterDiesAndRespawns()
+    {
+        RaceMirrorFightModule race = OpenRace();
+        // A main role and a monster, each fighting on its own with the script's skill list.
+        lua.DoString(@"
+            RaceCharacterUtil.OnSetReCreateMonsterInfo(3001, 201000001)
+            local hero = RaceCharacterUtil.OnCreateHeroNetRole(RaceCharacterUtil.CreateRaceRole(3001, { x = -100.4, y = -100, z = -106.9 }), true)
+            local monster = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(3001, { x = -100.4, y = -100, z = -104 }))
+            RaceCharacterUtil.OnAddRaceAutoFightControl(hero, { 201000001 })
+            RaceCharacterUtil.OnAddRaceAutoFightControl(monster, { 201000001 })");
+        DummyCharacter hero = null, monster = null;
+        foreach (DummyCharacter c in race.thingsContainer.mainRoleDic.Values) hero = c;
+        foreach (BaseCharacter c in race.thingsContainer.dicCharacters.Values)
+            if (c != hero) monster = (DummyCharacter)c;
+        Assert.True(hero.isMain);
+        Assert.NotNull(monster.GetComponent<RaceAutoFightControl>());
+        CCharacterInfo_Fight heroInfo = (CCharacterInfo_Fight)hero.info, first = (CCharacterInfo_Fight)monster.info;
+        // One main role: the monster dies in 3 or 4 hits.
+        Assert.InRange(race.MonsterAttackTimeDic[first.id], 3, 4);
+
+        RunUntil(() => race.thingsContainer.GetCharacter(first.id) == null, 1500);
+        Assert.True(first.hp <= 0);
+        // Its replacement: a new monster of the same kind, fighting with the default skill; the
+        // monster's own hits never lowered the main role's hp.
+        Assert.Equal(2, race.thingsContainer.dicCharacters.Count);
+        DummyCharacter next = null;
+        foreach (BaseCharacter c in race.thingsContainer.dicCharacters.Values)
+            if (c != hero) next = (DummyCharacter)c;
+        Assert.NotEqual(first.id, next.info.id);
+        Assert.InRange(next.info.id, RaceCharacterUtil.MonsterIdStart, RaceCharacterUtil.MonsterIdEnd);
+        Assert.Equal(3001, next.info.tmpId);
+        Assert.Equal(10000, ((CCharacterInfo_Fight)next.info).maxHp);
+        Assert.Equal(new List<int> { 201000001 }, next.GetComponent<RaceAutoFightControl>().skillIdList);
+        Assert.True(race.MonsterAttackTimeDic.ContainsKey(next.info.id));
+        Assert.Equal(10000, heroInfo.hp);
+        Assert.False(hero.isDead);
+    }
+
+    [Fact]
+    public void RaceDamageIsTheTargetsMaxHpOverTheMonstersValueAndOnlyMainHitsLowerHp()
+    {
+        RaceMirrorFightModule race = OpenRace();
+        // Three main roles: a monster made after them takes 5 to 7 hits; its value is kept.
+        var heroes = new List<DummyCharacter>();
+        for (int i = 0; i < 3; i++)
+            heroes.Add(RaceCharacterUtil.OnCreateHeroNetRole(RaceCharacterUtil.CreateRaceRole(3001, new Vector3(-101 + i, -100, -106.9f)), true));
+        DummyCharacter monster = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(3001, new Vector3(-100.4f, -100, -104f)));
+        Assert.InRange(race.MonsterAttackTimeDic[monster.info.id], 5, 7);
+        // A monster made with no main role takes one hit.
+        RaceCharacterUtil.OnClearAll(false);
+        Assert.Empty(race.thingsContainer.mainRoleDic);
+        DummyCharacter alone = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(3001, new Vector3(-100.4f, -100, -104f)));
+        Assert.Equal(1, race.MonsterAttackTimeDic[alone.info.id]);
+
+        DummyCharacter hero = RaceCharacterUtil.OnCreateHeroNetRole(RaceCharacterUtil.CreateRaceRole(3001, new Vector3(-100.4f, -100, -106.9f)), true);
+        monster = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(3001, new Vector3(-100.4f, -100, -104f)));
+        CCharacterInfo_Fight m = (CCharacterInfo_Fight)monster.info, h = (CCharacterInfo_Fight)hero.info;
+        race.MonsterAttackTimeDic[m.id] = 4;
+        // A main hit: max hp 10000 over 4, times 1 to 1.5.
+        for (int i = 0; i < 20; i++)
+        {
+            m.hp = 10000;
+            race.OnMonsterBeAttack(monster, hero, true);
+            Assert.InRange(10000 - m.hp, 2500, 3750);
+        }
+        // The damage follows the target's max hp.
+        m.maxHp = 1000;
+        m.hp = 1000;
+        race.OnMonsterBeAttack(monster, hero, true);
+        Assert.InRange(1000 - m.hp, 250, 375);
+        // The monster's hits on a main role take the monster's value but leave the role's hp.
+        race.OnMonsterBeAttack(hero, monster, false);
+        Assert.Equal(10000, h.hp);
+        // A monster with no value takes nothing.
+        race.MonsterAttackTimeDic.Remove(m.id);
+        m.hp = 1000;
+        race.OnMonsterBeAttack(monster, hero, true);
+        Assert.Equal(1000, m.hp);
+    }
+
+    [Fact]
+    public void RaceMonsterOutOfRangeWalksInsideItsSkillRangeBeforeItAttacks()
+    {
+        RaceMirrorFightModule race = OpenRace();
+        DummyCharacter hero = RaceCharacterUtil.OnCreateHeroNetRole(RaceCharacterUtil.CreateRaceRole(3001, new Vector3(-100.4f, -100, -106.9f)), true);
+        DummyCharacter monster = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(3001, new Vector3(-100.4f, -100, -96.9f)));
+        race.MonsterAttackTimeDic[monster.info.id] = 1000;
+        lua.DoString("raceSkills = { 201000001 }");
+        RaceCharacterUtil.OnAddRaceAutoFightControl(monster, lua.GetTable("raceSkills"));
+        CCharacterInfo_Fight h = (CCharacterInfo_Fight)hero.info;
+        // 10 apart with a skill of range 3: it runs to 1.8 short of the role, then hits it.
+        RunUntil(() => monster.skillControl.isRuning, 600);
+        Assert.True(monster.skillControl.isRuning);
+        float dis = BattleTools.GetDistanceFor2D(hero.transform.position, monster.transform.position);
+        Assert.InRange(dis, 1.5f, 3f);
+        Assert.Equal(10000, h.hp);
+    }
+
+    // The monster editor opened before the city enters map 10000, as its scene logic hands the
+    // entered map to it.
+    MonsterEditorPanel OpenMonsterEditor()
+    {
+        if (MonsterEditorPanel.ins == null)
+        {
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MonsterEditorPanel", ModuleParams.act_Open));
+            RunUntil(() => MonsterEditorPanel.ins != null);
+        }
+        MonsterEditorPanel panel = MonsterEditorPanel.ins;
+        Assert.Same(panel, EditorSceneLogic.moduleWindow);
+        foreach (uint id in new List<uint>(panel.monsterDic.Keys)) panel.RemoveOldMonster(panel.monsterDic[id]);
+        MainCityModule.instance.mapId = 10000;
+        EditorSceneLogic.moduleWindow.EnterScene(0f, 0f);
+        EngineLoop.Frames(2, Step);
+        return panel;
+    }
+
+    static List<int> Ids(UIListView list)
+    {
+        var ids = new List<int>();
+        foreach (object d in list.dataList) ids.Add(((MonsterInfo)d).monsterId);
+        return ids;
+    }
+
+    [Fact]
+    public void MonsterEditorPlacesTheMapsMonstersAndExportsThemAsLuaRows()
+    {
+        MonsterEditorPanel panel = OpenMonsterEditor();
+        // Every monster kind on the right by id; the map's monsters placed in the city, on the left.
+        Assert.Equal(new List<int> { 3001, 3002 }, Ids(panel.listView));
+        Assert.Equal(new List<int> { 3002, 3001 }, Ids(panel.mapListView));
+        Assert.Equal(2, panel.monsterDic.Count);
+        foreach (KeyValuePair<uint, MonsterInfo> placed in panel.monsterDic)
+        {
+            BaseCharacter c = MainCityModule.instance.thingsContainer.GetCharacter(placed.Key);
+            Assert.NotNull(c);
+            Assert.Equal(placed.Value.info.pos.x, c.transform.position.x, 3);
+        }
+
+        // The export: rows sorted by kind, each kind under its name, with the facing.
+        Directory.CreateDirectory("Assets/ExternalEditor/MonsterEditor/Pass");
+        UICamera.Notify(panel.btnShow, "OnClick", null);
+        EngineLoop.Frames(1, Step);
+        MonsterInfoExportWidget export = panel.exportWidget;
+        Assert.True(export.gameObject.activeSelf);
+        export.exportDir.value = true;
+        UICamera.Notify(export.btnExport, "OnClick", null);
+        string rows = "-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00},dir = 90.00},\n"
+            + "-- Boss\n{monsterID = 3002, resID = 3002, pos={16.00,8.00},dir = 180.00},\n";
+        Assert.Equal(rows, export.inputArea.value.Replace("\r", ""));
+        Assert.Equal(rows, File.ReadAllText("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt").Replace("\r", ""));
+        // They read back as the map's monsters.
+        lua.DoString("exported = {\n" + rows + "}");
+        LuaTable back = lua.GetTable("exported");
+        Assert.Equal(3001, Convert.ToInt32(((LuaTable)back[1])["monsterID"]));
+        Assert.Equal(16.0, Convert.ToDouble(((LuaTable)((LuaTable)back[2])["pos"])[1]));
+        Assert.Equal(180.0, Convert.ToDouble(((LuaTable)back[2])["dir"]));
+        // Without the facing.
+        export.exportDir.value = false;
+        UICamera.Notify(export.btnExport, "OnClick", null);
+        Assert.StartsWith("-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00}},\n", export.inputArea.value.Replace("\r", ""));
+    }
+
+    [Fact]
+    public void MonsterEditorSearchMatchesIdPrefixesLevelsOrNameLetters()
+    {
+        MonsterEditorPanel panel = OpenMonsterEditor();
+        var found = new Dictionary<string, List<int>>();
+        foreach (string q in new[] { "3002", "300", "12", "nt", "t n", "" })
+        {
+            panel.rightSearchInput.value = q;
+            panel.UpdateRightSearchList();
+            found[q] = Ids(panel.listView);
+        }
+        // Four digits or more: ids starting so; fewer: the level; else each letter (spaces dropped)
+        // found anywhere in "l.<level><name><id>".
+        Assert.Equal(new List<int> { 3002 }, found["3002"]);
+        Assert.Empty(found["300"]);
+        Assert.Equal(new List<int> { 3002 }, found["12"]);
+        Assert.Equal(new List<int> { 3001 }, found["nt"]);
+        Assert.Equal(new List<int> { 3001 }, found["t n"]);
+        Assert.Equal(new List<int> { 3001, 3002 }, found[""]);
+        // The placed monsters' list searches the same way; a removed one is gone from the search.
+        panel.leftSearchInput.value = "1";
+        panel.UpdateLeftSearchList();
+        Assert.Equal(new List<int> { 3001 }, Ids(panel.mapListView));
+        MonsterInfo first = (MonsterInfo)panel.mapListView.dataList[0];
+        panel.RemoveOldMonster(first);
+        panel.UpdateLeftSearchList();
+        Assert.Empty(panel.mapListView.dataList);
+        Assert.Null(MainCityModule.instance.thingsContainer.GetCharacter(first.info.id));
+        panel.leftSearchInput.value = "";
+    }
+
+    [Fact]
+    public void PetCatchBallFollowsItsCurveThenFallsAndMissesOutOfReach()
+    {
+        Vector3 gravity = Physics.gravity;
+        var root = new GameObject("PetCatch");
+        var ballGo = new GameObject("Ball");
+        ballGo.transform.SetParent(root.transform, false);
+        PetCatchParabola catcher = root.AddComponent<PetCatchParabola>();
+        catcher.parabolaBall = ballGo.AddComponent<PetCatchParabolaBall>();
+        var results = new List<KeyValuePair<bool, Vector3>>();
+        catcher.SetBallUrl("EF_Skill@Skill01", "EF_Skill@Skill01", null, (hit, at) => results.Add(new KeyValuePair<bool, Vector3>(hit, at)));
+        catcher.ResetBall();
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(new Vector3(0, -25, 0), Physics.gravity);
+        PetCatchParabolaBall ball = catcher.gravityBall;
+        Rigidbody body = ball.GetComponent<Rigidbody>();
+        Assert.True(body.isKinematic);
+
+        // A curve throw 20 ahead, its control point 5 up: one step of the curve a frame, gravity
+        // after the last; out there, more than 15 from its start, the throw ends as a miss.
+        catcher.CurveMove(Vector3.up, new Vector3(0, 0, 20));
+        Assert.False(body.useGravity);
+        EngineLoop.Frames(15, Step);
+        Assert.InRange(ball.transform.position.y, 2f, 2.6f);
+        Assert.InRange(ball.transform.position.z, 4f, 6f);
+        Assert.Empty(results);
+        EngineLoop.Frames(14, Step);
+        Assert.True(body.useGravity);
+        Assert.InRange(ball.transform.position.z, 17f, 19f);
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(new List<KeyValuePair<bool, Vector3>> { new KeyValuePair<bool, Vector3>(false, Vector3.zero) }, results);
+        Assert.False(ball.gameObject.activeSelf);
+        Assert.Equal(Vector3.zero, ball.transform.localPosition);
+        Assert.True(body.isKinematic);
+
+        // A thrown ball: the harder the throw, the stronger the gravity; the old gravity is back
+        // once the catcher goes.
+        ball.gameObject.SetActive(true);
+        catcher.AddForce(Vector3.forward, 75);
+        Assert.Equal(-18.5f, Physics.gravity.y, 3);
+        Assert.False(body.isKinematic);
+        Assert.True(body.useGravity);
+        Assert.True(body.velocity.z > 1f);
+        catcher.AddForce(Vector3.forward, 150);
+        Assert.Equal(-25f, Physics.gravity.y, 3);
+        UnityEngine.Object.Destroy(root);
+        EngineLoop.Frames(1, Step);
+        Assert.Equal(gravity, Physics.gravity);
+    }
+
+    [Fact]
+    public void WishPoolBallArcsToItsTargetAndCallsBackOnceAtTheEnd()
+    {
+        var go = new GameObject("WishPool");
+        WishPoolGoldBall pool = go.AddComponent<WishPoolGoldBall>();
+        pool.goldBall = new GameObject("GoldBall");
+        int ended = 0;
+        pool.SetCallBack(() => ended++);
+        pool.StartMove(Vector3.up, new Vector3(10, 0, 0));
+        // Halfway along, the ball is up by the control point's pull: (1-t)t·2·5 at t near 0.5.
+        EngineLoop.Frames(15, Step);
+        Assert.InRange(pool.goldBall.transform.position.y, 2.3f, 2.6f);
+        Assert.InRange(pool.goldBall.transform.position.x, 2f, 3f);
+        Assert.Equal(0, ended);
+        EngineLoop.Frames(14, Step);
+        Assert.Equal(1, ended);
+        Assert.InRange(pool.goldBall.transform.position.x, 8.5f, 9.5f);
+        EngineLoop.Frames(10, Step);
+        Assert.Equal(1, ended);
+        // A second throw starts again from the ball's place.
+        pool.StartMove(Vector3.up, new Vector3(0, 0, 0));
+        EngineLoop.Frames(29, Step);
+        Assert.Equal(2, ended);
+        Assert.InRange(pool.goldBall.transform.position.x, 0f, 1f);
+        UnityEngine.Object.Destroy(go);
+        UnityEngine.Object.Destroy(pool.goldBall);
+    }
+
+    [Fact]
+    public void TakePhotoCapturesTheSceneAndInterfaceToAFileAndTellsTheScript()
+    {
+        lua.DoString("photos = {} Main.AddListener('TAKE_PHOTO_SUCCESS', function(p) table.insert(photos, p) end)");
+        var go = new GameObject("TakePhoto");
+        TakePhotoModuleUI photo = go.AddComponent<TakePhotoModuleUI>();
+        Assert.Same(photo, TakePhotoModuleUI.ins);
+        File.Delete(TakePhotoModuleUI.photoPath);
+        photo.OnClickTakePhoto();
+        // The capture cameras under the main and interface cameras render only around the capture.
+        Camera scene = GameVars.mainCamera.transform.Find("sceneCamera").GetComponent<Camera>();
+        Camera ui = GameVars.uiCamera.transform.Find("uiCamera").GetComponent<Camera>();
+        Assert.True(scene.enabled && ui.enabled);
+        Assert.NotNull(scene.targetTexture);
+        Assert.Equal(-100f, scene.depth);
+        Assert.Equal(-99f, ui.depth);
+        EngineLoop.Frames(3, Step);
+        Assert.False(scene.enabled || ui.enabled);
+        Texture2D picture = TakePhotoModuleUI.picture;
+        Assert.Equal(Screen.width, picture.width);
+        Assert.Equal(Screen.height, picture.height);
+        Assert.Equal(1, lua.GetTable("photos").Length);
+        byte[] saved = File.ReadAllBytes(TakePhotoModuleUI.photoPath);
+        var back = new Texture2D(2, 2);
+        Assert.True(back.LoadImage(saved));
+        Assert.Equal(Screen.width, back.width);
+        // A second capture replaces the picture; closing drops the cameras and the picture.
+        photo.OnClickTakePhoto();
+        EngineLoop.Frames(3, Step);
+        Assert.NotSame(picture, TakePhotoModuleUI.picture);
+        Assert.True(picture == null);
+        Assert.Equal(2, lua.GetTable("photos").Length);
+        photo.CloseTakePhotoUI();
+        Assert.Null(GameVars.mainCamera.transform.Find("sceneCamera"));
+        Assert.Null(GameVars.uiCamera.transform.Find("uiCamera"));
+        Assert.Null(TakePhotoModuleUI.picture);
+        UnityEngine.Object.Destroy(go);
+    }
+
+    [Fact]
+    public void StoryVideoPlaysThePackagedFileAndClosesAtItsEndOrOnItsCloseButton()
+    {
+        var skips = new List<string>();
+        AppFacade.instance.RegisterMediator(new Heard("STORY_SKIP_CURR_STORY_TO_CS", skips));
+        // The story's video node opens the window with the video's name; it plays to its end.
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("StoryVideoPlayerUI", ModuleParams.act_Open, "Story01"));
+        RunUntil(() => ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        VideoPlayerOf("StoryVideoPlayerUI", out UnityEngine.Video.VideoPlayer player);
+        Assert.Equal(Path.Combine(Application.streamingAssetsPath, AssetVersion.instance.GetMd5Name("StoryMovie/Story01.mp4")), player.url);
+        Assert.EndsWith(".ugm", player.url);
+        Assert.Same(GameVars.uiCamera, player.targetCamera);
+        RunUntil(() => !ModuleManager.instance.HasModule("StoryVideoPlayerUI"), 30);
+        Assert.False(ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        Assert.Empty(skips);
+
+        // Skipped: the close button shows on the third click on the background and asks the story
+        // to skip.
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("StoryVideoPlayerUI", ModuleParams.act_Open, "Story01"));
+        RunUntil(() => ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        UIStorage storage = ModuleManager.instance.GetModule("StoryVideoPlayerUI").GetComponent<UIStorage>();
+        GameObject close = (GameObject)storage.GetObject("Button_Close"), bg = (GameObject)storage.GetObject("Sprite_BgMid");
+        UICamera.Notify(bg, "OnClick", null);
+        UICamera.Notify(bg, "OnClick", null);
+        Assert.False(close.activeSelf);
+        UICamera.Notify(bg, "OnClick", null);
+        Assert.True(close.activeSelf);
+        UICamera.Notify(close, "OnClick", null);
+        RunUntil(() => !ModuleManager.instance.HasModule("StoryVideoPlayerUI"), 30);
+        Assert.False(ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        Assert.Equal(new List<string> { "STORY_SKIP_CURR_STORY_TO_CS" }, skips);
+        AppFacade.instance.RemoveMediator(Heard.NAME);
+    }
+
+    static void VideoPlayerOf(string module, out UnityEngine.Video.VideoPlayer player)
+    {
+        UIStorage storage = ModuleManager.instance.GetModule(module).GetComponent<UIStorage>();
+        player = ((GameObject)storage.GetObject("Video_Player")).GetComponent<UnityEngine.Video.VideoPlayer>();
+    }
+
+    [Fact]
+    public void LoginVideoLoopsTheScriptsVideoCoveringTheScreenAndHidesWithoutOne()
+    {
+        var go = new GameObject("LoginVideo");
+        go.SetActive(false);
+        var player = go.AddComponent<UnityEngine.Video.VideoPlayer>();
+        player.source = UnityEngine.Video.VideoSource.Url;
+        player.playOnAwake = false;
+        var textureGo = NGUITools.AddChild(go);
+        UITexture texture = textureGo.AddComponent<UITexture>();
+        texture.width = 1334;
+        texture.height = 750;
+        LoginWindowVideoPlayer video = go.AddComponent<LoginWindowVideoPlayer>();
+        video.videoPlayer = player;
+        video.uiTexture = texture;
+        go.SetActive(true);
+        // The script names the video: the packaged file plays in a loop into the widget's texture.
+        Assert.Equal(Path.Combine(Application.streamingAssetsPath, AssetVersion.instance.GetMd5Name("StoryMovie/Login01.mp4")), player.url);
+        Assert.Same(player.targetTexture, texture.mainTexture);
+        Assert.Equal(1334, player.targetTexture.width);
+        // Scaled, in its aspect, to cover the screen in interface units.
+        float high = GameVars.uiRoot.activeHeight, wide = high * Screen.width / Screen.height;
+        Assert.True(texture.height >= high - 1 && texture.width >= wide - 1);
+        Assert.True(Mathf.Abs(texture.height - high) <= 1 || Mathf.Abs(texture.width - wide) <= 1);
+        Assert.Equal(1334f / 750, (float)texture.width / texture.height, 2);
+        RunUntil(() => player.isPlaying, 10);
+        Assert.True(player.isPlaying);
+        Assert.True(player.isLooping);
+        EngineLoop.Frames(5, Step);
+        Assert.True(player.isPlaying);
+        go.SetActive(false);
+        Assert.False(player.isPlaying);
+
+        // A video the package lacks, or none, hides the widget.
+        lua.DoString("Config.Get('global').loginVideo.value = 'Missing'");
+        go.SetActive(true);
+        Assert.False(textureGo.activeSelf);
+        textureGo.SetActive(true);
+        go.SetActive(false);
+        lua.DoString("Config.Get('global').loginVideo.value = ''");
+        go.SetActive(true);
+        Assert.False(textureGo.activeSelf);
+        lua.DoString("Config.Get('global').loginVideo.value = 'Login01'");
+        UnityEngine.Object.Destroy(go);
+        EngineLoop.Frames(1, Step);
+    }
+
+    // A mediator that keeps the names of the notifications it hears.
+    class Heard : PureMVC.Mediator
+    {
+        public new const string NAME = "ToolsTestsHeard";
+        readonly string name;
+        readonly List<string> heard;
+
+        public Heard(string name, List<string> heard) : base(NAME)
+        {
+            this.name = name;
+            this.heard = heard;
+        }
+
+        public override System.Collections.Generic.IList<string> ListNotificationInterests() { return new List<string> { name }; }
+
+        public override void HandleNotification(PureMVC.INotification notification) { heard.Add(notification.Name); }
+    }
+
+    // Runs frames until the loads a test waits for (file reads on worker threads) are done.
+    static void RunUntil(Func<bool> done, int n = 300)
+    {
+        for (int i = 0; i < n && !done(); i++)
+        {
+            EngineLoop.Frame(Step);
+            System.Threading.Thread.Sleep(2);
+        }
+    }
+
+    // One main Lua state with the scripts of data/lua: LuaConfigHelp and LuaPort reach it.
+    public class GameLua : IDisposable
+    {
+        public readonly LuaMainState state;
+
+        public GameLua()
+        {
+            DropLuaCaches();
+            new DataLua();
+            state = new LuaMainState();
+            LuaBinder.Bind(state);
+            state.Start();
+            state.DoFile("Main.lua");
+            state.GetFunction("Main.Start").Call(false);
+        }
+
+        public void Dispose()
+        {
+            Res.Done();
+            state.GetFunction("Main.Dispose").Call();
+            state.Dispose();
+            DropLuaCaches();
+        }
+
+        // The game keeps the Lua functions it looks up in static fields and in the player's skill
+        // data for its one main state; the quality settings a map load makes go with the class too.
+        static void DropLuaCaches()
+        {
+            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
+            typeof(GameQualityManager).GetField("_ins", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            foreach (Type t in typeof(LuaConfigHelp).Assembly.GetTypes())
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!t.ContainsGenericParameters && !f.IsInitOnly && !f.IsLiteral)
+                    {
+                        if (typeof(LuaBaseRef).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);
+                        else if (f.FieldType == typeof(Dictionary<string, LuaFunction>)) ((Dictionary<string, LuaFunction>)f.GetValue(null))?.Clear();
+                    }
+        }
+    }
+
+    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
+    class DataLua : LuaFileUtils
+    {
+        public override byte[] ReadFile(string fileName)
+        {
+            return base.ReadFile(Path.Combine(Res.root, "data", "lua", fileName));
+        }
+    }
+
+    // The launcher's objects, the game's loader over the package in data/ (resources by their md5
+    // names, as the start finds them through the version list), the config tables, the module system
+    // and the city.
+    static class Res
+    {
+        static bool ready;
+        public static readonly string root = Root(AppContext.BaseDirectory);
+        static readonly string dir = Path.Combine(Path.GetTempPath(), "tools-tests-" + Environment.ProcessId);
+        static string baseUrl;
+        static MainCityModuleGroup city;
+
+        public static void Ready()
+        {
+            if (ready) return;
+            ready = true;
+            Application.dataPath = Path.Combine(root, "data");
+            Application.streamingAssetsPath = Application.dataPath;
+            Application.persistentDataPath = Path.Combine(dir, "persistent");
+            Application.temporaryCachePath = Path.Combine(dir, "cache");
+            GameVars.localCacheAssetPath = Application.persistentDataPath + "/Assets/";
+            Directory.CreateDirectory(GameVars.localCacheAssetPath);
+            GameVars.fileStr = "file://";
+            GameVars.streamingAssetUrl = "file://" + Application.streamingAssetsPath + "/";
+            using (FileStream list = File.OpenRead(Path.Combine(root, "data", "version.dat")))
+                AssetVersion.instance.Init(ProtoBuf.Serializer.Deserialize<com.tornevex.proto.ResouceVersion>(list), null);
+            if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
+            baseUrl = GameVars.loader.BaseUrl;
+            GameVars.loader.BaseUrl = GameVars.streamingAssetUrl;
+            if (GameVars.tickUtils == null) GameVars.tickUtils = new GameObject("tick").AddComponent<TickUtils>();
+            if (GameVars.uiRoot == null)
+            {
+                GameObject uiRoot = new GameObject("UI Root") { layer = LayerMask.NameToLayer("UI") };
+                GameVars.uiRoot = uiRoot.AddComponent<UIRoot>();
+                GameObject uiCamera = new GameObject("Camera") { layer = uiRoot.layer };
+                uiCamera.transform.SetParent(uiRoot.transform, false);
+                GameVars.uiCamera = uiCamera.AddComponent<Camera>();
+                GameVars.uiCamera.orthographic = true;
+            }
+            if (GameVars.mainCamera == null)
+                GameVars.mainCamera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+            if (MainView.ins == null) MainView.Create();
+            ModuleWorkMediator.Init();
+            var common = new List<string> { ConfigManager.configFileName, "UI/Common.unity3d", "Shader/S_Common.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" };
+            GameVars.loader.Load(common);
+            RunUntil(() => GameVars.loader.IsLoadedUrls(common));
+            ShaderManager.instance.ReadyShaders();
+            ConfigManager.ReadyConfig();
+            GameQualityManager.InitManager();
+            // The city the mini-games run in, and its player.
+            if (MainCityModuleProxy.heroInfo == null) MainCityModuleProxy.heroInfo = new CCharacterInfo_Fight_Hero { id = 99999 };
+            if (MainCityModule.instance == null)
+            {
+                city = new MainCityModuleGroup();
+                city.Init();
+                AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MainCityModule", ModuleParams.act_Open));
+                RunUntil(() => MainCityModule.instance != null);
+            }
+        }
+
+        // The modules these tests opened close, their effects go, and the loader and version list go
+        // back to how the tests before these left them.
+        public static void Done()
+        {
+            if (!ready) return;
+            var opened = new List<string> { "RaceMirrorFightModule", "MonsterEditorPanel" };
+            if (city != null) opened.Add("MainCityModule");
+            foreach (string module in opened)
+                if (ModuleManager.instance.HasModule(module))
+                    AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
+            EngineLoop.Frames(1, Step);
+            if (city != null)
+            {
+                city.Dispose();
+                MainCityModuleProxy.heroInfo = null;
+            }
+            EffectManager.ins.ClearAllCacheEffect();
+            AssetVersion.instance.Init(null, null);
+            GameVars.loader.BaseUrl = baseUrl;
+        }
+
+        static string Root(string from)
+        {
+            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+        }
+    }
+}
