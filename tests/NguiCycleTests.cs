@@ -36,6 +36,7 @@ public class NguiCycleTests
     {
         if (shipped) return;
         shipped = true;
+        AssetBundle.UnloadAllAssetBundles(false); // another test may have opened one of these bundles
         if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
         Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
         Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
