@@ -1,0 +1,267 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using com.tornevex.proto;
+using LoadUtil;
+using UnityEngine;
+using Xunit;
+
+// The launch chain's asset jobs: hot update (J4), asset loading (J5) and config tables (J6), each
+// on a local cache folder of its own; the update server is a listener of the test's own.
+[Collection("Engine")]
+public class LaunchTests : IDisposable
+{
+    readonly string cache = Path.Combine(Path.GetTempPath(), "launch-" + Guid.NewGuid().ToString("N")) + "/";
+    readonly string savedCache = GameVars.localCacheAssetPath, savedFileStr = GameVars.fileStr, savedRoot = HttpHelp.rootUrl;
+
+    public LaunchTests()
+    {
+        Directory.CreateDirectory(cache);
+        GameVars.localCacheAssetPath = cache;
+        GameVars.fileStr = "file://";
+    }
+
+    public void Dispose()
+    {
+        AssetVersion.instance.Init(null, null);
+        GameVars.localCacheAssetPath = savedCache;
+        GameVars.fileStr = savedFileStr;
+        HttpHelp.rootUrl = savedRoot;
+        Directory.Delete(cache, true);
+    }
+
+    // An update server: each path answers its replies in turn (the last one repeats); it notes what is asked.
+    class Server : IDisposable
+    {
+        readonly HttpListener http = new HttpListener();
+        readonly Dictionary<string, Queue<byte[]>> files = new Dictionary<string, Queue<byte[]>>();
+        public readonly string url;
+        public readonly ConcurrentQueue<string> asked = new ConcurrentQueue<string>();
+
+        public Server()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            http.Prefixes.Add(url + "/");
+            http.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext ctx = http.GetContext();
+                        asked.Enqueue(ctx.Request.Url.AbsolutePath);
+                        byte[] body = null;
+                        lock (files)
+                            if (files.TryGetValue(ctx.Request.Url.AbsolutePath, out Queue<byte[]> replies))
+                                body = replies.Count > 1 ? replies.Dequeue() : replies.Peek();
+                        if (body == null) ctx.Response.StatusCode = 404;
+                        else ctx.Response.OutputStream.Write(body);
+                        ctx.Response.Close();
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Serve(string path, params byte[][] replies) { lock (files) files[path] = new Queue<byte[]>(replies); }
+        public void Dispose() { http.Close(); }
+    }
+
+    static FileVersion Entry(string name, byte[] bytes, int version, int localVersion)
+    {
+        string md5 = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLower();
+        return new FileVersion { fileName = name, fileMD5Name = md5 + ".ugm", version = version, localVersion = localVersion, size = bytes.Length };
+    }
+
+    static byte[] Proto<T>(T message)
+    {
+        var ms = new MemoryStream();
+        ProtoBuf.Serializer.Serialize(ms, message);
+        return ms.ToArray();
+    }
+
+    ResouceVersion Saved()
+    {
+        using FileStream f = File.OpenRead(cache + UpdateAssetHelp.versionFileName);
+        return ProtoBuf.Serializer.Deserialize<ResouceVersion>(f);
+    }
+
+    static void RunUntil(Func<bool> done)
+    {
+        for (int i = 0; i < 500 && !done(); i++)
+        {
+            EngineLoop.Frame(0.02f);
+            Thread.Sleep(2);
+        }
+    }
+
+    [Fact]
+    public void ServerListMergesIntoTheLocalOneKeepingDroppingAndMarkingStaleFiles()
+    {
+        byte[] b = Encoding.UTF8.GetBytes("b");
+        var package = new ResouceVersion { version = 1 };
+        package.versionFiles.Add(Entry("packageOnly", b, 1, 1));
+        var local = new ResouceVersion { version = 1 };
+        foreach (string name in new[] { "kept", "changed", "gone" }) local.versionFiles.Add(Entry(name, b, 1, 1));
+        AssetVersion.instance.Init(package, local); // a saved local list wins over the package's
+        Assert.Null(AssetVersion.instance.GetServerFileInfo("packageOnly"));
+
+        var server = new ResouceVersion { version = 2 };
+        server.versionFiles.Add(Entry("kept", b, 1, 0));
+        server.versionFiles.Add(Entry("changed", b, 2, 0));
+        server.versionFiles.Add(Entry("new", b, 2, 0));
+        AssetVersion.instance.InitServer(server);
+        Assert.False(AssetVersion.instance.IsAssetNeedUpdate("kept"));
+        Assert.True(AssetVersion.instance.IsAssetNeedUpdate("changed"));
+        Assert.True(AssetVersion.instance.IsAssetNeedUpdate("new"));
+        Assert.Null(AssetVersion.instance.GetServerFileInfo("gone"));
+        // The merged list is saved at once, with each file's local version.
+        ResouceVersion saved = Saved();
+        Assert.Equal(2, saved.version);
+        Assert.Equal(new[] { "changed:1", "kept:1", "new:0" }, saved.versionFiles.Select(f => f.fileName + ":" + f.localVersion).OrderBy(s => s));
+
+        // A file marked current is saved ten frames later.
+        Assert.True(AssetVersion.instance.UpdateLocalMD5("changed"));
+        EngineLoop.Frames(10, 0.02f);
+        Assert.Equal(2, Saved().versionFiles.Single(f => f.fileName == "changed").localVersion);
+    }
+
+    [Fact]
+    public void DownloadWhoseMd5DoesNotMatchIsFetchedAgainThenStoredAndRecorded()
+    {
+        byte[] good = Encoding.UTF8.GetBytes("the new config"), bad = Encoding.UTF8.GetBytes("cut short");
+        FileVersion file = Entry("localGameConfig.txt", good, 2, 1);
+        var list = new ResouceVersion { version = 2 };
+        list.versionFiles.Add(file);
+        AssetVersion.instance.Init(null, list);
+        using var server = new Server();
+        string path = "/ver/2/" + file.fileMD5Name;
+        server.Serve(path, bad, good);
+        HttpHelp.rootUrl = server.url;
+
+        var reports = new List<string>();
+        HttpDldFile.instance.Load("localGameConfig.txt", reports.Add, (key, error) => reports.Add("error " + error));
+        RunUntil(() => reports.Count > 0);
+        Assert.Equal(new[] { "localGameConfig.txt" }, reports);
+        Assert.Equal(new[] { path, path }, server.asked);
+        Assert.Equal(good, File.ReadAllBytes(cache + file.fileMD5Name));
+        Assert.False(File.Exists(cache + file.fileMD5Name + "_TMP"));
+        Assert.False(AssetVersion.instance.IsAssetNeedUpdate("localGameConfig.txt"));
+        // The version list is saved within HttpDldFile's interval.
+        EngineLoop.Frames(10, 0.02f);
+        EngineLoop.Frame(HttpDldFile.VersionSaveInterval + 0.1f);
+        Assert.Equal(2, Saved().versionFiles.Single().localVersion);
+    }
+
+    [Fact]
+    public void ResourceCheckReadsTheServersVersionsAndCountsOnlyTheChangedFiles()
+    {
+        using var server = new Server();
+        byte[] same = Encoding.UTF8.GetBytes("same"), changed = Encoding.UTF8.GetBytes("changed text");
+        var package = new ResouceVersion { version = 1 };
+        package.versionFiles.Add(Entry("same.txt", same, 1, 1));
+        package.versionFiles.Add(Entry("changed.txt", Encoding.UTF8.GetBytes("old"), 1, 1));
+        var onServer = new ResouceVersion { version = 2 };
+        onServer.versionFiles.Add(Entry("same.txt", same, 1, 0));
+        onServer.versionFiles.Add(Entry("changed.txt", changed, 2, 0));
+        server.Serve("/" + UpdateAssetHelp.versionDataFileName, Proto(new AppVersion { version = 2, forceUpdateKey = "1", remoteResUrl = server.url }));
+        server.Serve("/ver/2/" + UpdateAssetHelp.versionFileName, Proto(onServer));
+
+        var help = new GameObject("update").AddComponent<UpdateAssetHelp>();
+        help.Init();
+        help.streamAssetData = new AppVersion { version = 1, forceUpdateKey = "1", remoteResUrl = server.url };
+        help.streamAsset = package;
+        AssetVersion.instance.Init(package, null);
+        bool ended = false;
+        IEnumerator Check()
+        {
+            yield return help.initRes();
+            ended = true;
+        }
+        help.StartCoroutine(Check());
+        RunUntil(() => ended);
+        Assert.True(ended);
+        Assert.Equal(UpdateAssetState.NEED_UPDATE, help.resRemoteState);
+        Assert.Equal(changed.Length, help.checkUpdate());
+        Assert.Equal(2, help.server.version);
+        UnityEngine.Object.DestroyImmediate(help.gameObject);
+    }
+
+    // A bundle of one text asset, in the local cache under its listed name.
+    FileVersion CachedBundle(string url, string text)
+    {
+        var ms = new MemoryStream();
+        using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+        using (var s = new StreamWriter(zip.CreateEntry("Hero.txt").Open()))
+            s.Write(text);
+        FileVersion entry = Entry(url, ms.ToArray(), 1, 1);
+        File.WriteAllBytes(cache + entry.fileMD5Name, ms.ToArray());
+        return entry;
+    }
+
+    [Fact]
+    public void LoaderKeepsALoadedBundleUntilAssetsManagerClearsItsPath()
+    {
+        string url = "LaunchTest/Hero.unity3d", kept = "LaunchTest/Kept.unity3d";
+        var list = new ResouceVersion { version = 1 };
+        list.versionFiles.Add(CachedBundle(url, "hero " + Guid.NewGuid()));
+        list.versionFiles.Add(CachedBundle(kept, "kept " + Guid.NewGuid()));
+        AssetVersion.instance.Init(null, list);
+        if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
+
+        int done = 0;
+        GameVars.loader.Load(url, () => done++);
+        GameVars.loader.Load(kept, () => done++, isManuallyGC: true);
+        RunUntil(() => done == 2);
+        AssetBundle bundle = GameVars.loader.GetData_Obj<AssetBundle>(url);
+        Assert.StartsWith("hero ", AssetsManager.LoadtFromBundle<TextAsset>(url, "Hero").text);
+        // Asked again, in any case, it comes from the cache at once.
+        GameVars.loader.Load(url.ToLower(), () => done++);
+        Assert.Equal(3, done);
+        Assert.Same(bundle, GameVars.loader.GetData_Obj<AssetBundle>(url));
+
+        // Clearing the folder unloads the bundle; the one its caller destroys itself stays.
+        AssetsManager.ClearAssetsByPath(new List<string> { "LaunchTest/" });
+        Assert.False(GameVars.loader.IsLoadedData(url));
+        Assert.True(bundle == null);
+        Assert.True(GameVars.loader.IsLoadedData(kept));
+        Assert.True(GameVars.loader.DisposeData(kept, true));
+    }
+
+    [Fact]
+    public void ConfigManagerGivesTheRowOfAnIdFromTheDecodedTables()
+    {
+        // The shipped config package, listed in data/version.dat and loaded from data/ as the start loads it.
+        string data = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(data, "Game.csproj"))) data = Path.GetDirectoryName(data);
+        data = Path.Combine(data, "data") + "/";
+        using (FileStream f = File.OpenRead(data + UpdateAssetHelp.versionFileName))
+            AssetVersion.instance.Init(ProtoBuf.Serializer.Deserialize<ResouceVersion>(f), null);
+        if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
+        string baseUrl = GameVars.loader.BaseUrl;
+        GameVars.loader.BaseUrl = "file://" + data;
+        bool loaded = false;
+        GameVars.loader.Load(ConfigManager.configFileName, () => loaded = true);
+        RunUntil(() => loaded);
+        GameVars.loader.BaseUrl = baseUrl;
+
+        ConfigManager.ReadyConfig();
+        Assert.False(GameVars.loader.IsLoadedData(ConfigManager.configFileName)); // the package is let go once read
+        Assert.Equal("Marker", ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(9).name);
+        // Skill actions are keyed by their skill id.
+        Assert.Equal(201000001, ConfigManager.GetConfigData_ItemById<PBFightConfig.PBSkillActInfo>(201000001).skillId);
+        Assert.Null(ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(404));
+    }
+}
