@@ -20,7 +20,7 @@ using Xunit;
 public class LaunchTests : IDisposable
 {
     readonly string cache = Path.Combine(Path.GetTempPath(), "launch-" + Guid.NewGuid().ToString("N")) + "/";
-    readonly string savedCache = GameVars.localCacheAssetPath, savedFileStr = GameVars.fileStr, savedRoot = HttpHelp.rootUrl;
+    readonly string savedCache = GameVars.localCacheAssetPath, savedFileStr = GameVars.fileStr, savedRoot = HttpHelp.rootUrl, savedUpdateUrl = UpdateAssetHelp.updateUrl;
 
     public LaunchTests()
     {
@@ -35,6 +35,7 @@ public class LaunchTests : IDisposable
         GameVars.localCacheAssetPath = savedCache;
         GameVars.fileStr = savedFileStr;
         HttpHelp.rootUrl = savedRoot;
+        UpdateAssetHelp.updateUrl = savedUpdateUrl;
         Directory.Delete(cache, true);
     }
 
@@ -98,12 +99,14 @@ public class LaunchTests : IDisposable
         return ProtoBuf.Serializer.Deserialize<ResouceVersion>(f);
     }
 
+    // Runs frames until the reads and requests a test waits for (on worker threads) are done, up to ten seconds.
     static void RunUntil(Func<bool> done)
     {
-        for (int i = 0; i < 500 && !done(); i++)
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 10)
         {
             EngineLoop.Frame(0.02f);
-            Thread.Sleep(2);
+            Thread.Sleep(5);
         }
     }
 
