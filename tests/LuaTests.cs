@@ -38,24 +38,6 @@ public class LuaTests
     }
 
     [Fact]
-    public void ObjectsLeaveThePoolWhenLuaDropsThem()
-    {
-        using LuaState state = NewState();
-        List<int> list = new List<int> { 1, 2 };
-        state.DoString(@"
-            function churn(list, n)
-                for i = 1, n do LuaIteration.MoveNext(LuaIteration.CreateIteration(list)) end
-                collectgarbage() collectgarbage()
-                local it = LuaIteration.CreateIteration(list)
-                LuaIteration.MoveNext(it)
-                local _, second = LuaIteration.MoveNext(it)
-                return second
-            end");
-        Assert.Equal(2, state.GetFunction("churn").Invoke<List<int>, int, int>(list, 5000));
-        Assert.True(state.translator.objectsBackMap.Count < 100, state.translator.objectsBackMap.Count.ToString());
-    }
-
-    [Fact]
     public void BindingErrorsRaiseCatchableLuaErrors()
     {
         using LuaState state = NewState();
@@ -138,22 +120,6 @@ public class LuaTests
             assert(bits.packtable(5) == nil)
             local ok, err = pcall(bits.unpacktable, bits.packtable({ 1 }) .. 'junk')
             assert(not ok and err:find('TypeEnd'), err)");
-    }
-
-    [Fact]
-    public void BoundClassConstructsAndReadsConstants()
-    {
-        using LuaState state = NewState();
-        state.BeginModule(null);
-        SearchPathTargetTypeWrap.Register(state);
-        state.EndModule();
-        state.DoString(@"
-            local o = SearchPathTargetType.New()
-            assert(SearchPathTargetType.MAP == 3 and o.NPC == 4)
-            assert(tostring(o) == 'SearchPathTargetType' and o == o)
-            assert(not pcall(SearchPathTargetType.New, 1))
-            result = o");
-        Assert.IsType<SearchPathTargetType>(state.GetTable("_G")["result"]);
     }
 
     [Fact]

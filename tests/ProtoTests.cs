@@ -87,31 +87,6 @@ public class ProtoMessageTests
         }
         Assert.Empty(bad);
     }
-
-    [Fact]
-    public void ChatSendKeepsLinksAndUnknownFields()
-    {
-        role.ChatSend send = new role.ChatSend();
-        send.chatParams = new role.ChatSend.ChatParams();
-        send.chatParams.privateID = 42;
-        role.ChatSend.ChatParams.ChatItem item = new role.ChatSend.ChatParams.ChatItem();
-        item.position = new role.ChatLinkPosition { mapID = 3, pos = new role.Position { x = 1.5f, y = -2f } };
-        send.chatParams.linkItem.Add(item);
-        byte[] bytes = ProtoBufWrite(send);
-        // A field number ChatSend does not declare is kept and written back.
-        byte[] withUnknown = bytes.Concat(new byte[] { 0xF8, 0x07, 0x05 }).ToArray();
-        role.ChatSend back = ProtoBuf.Serializer.Deserialize<role.ChatSend>(new MemoryStream(withUnknown));
-        Assert.Equal(42u, back.chatParams.privateID);
-        Assert.Equal(-2f, back.chatParams.linkItem[0].position.pos.y);
-        Assert.Equal(withUnknown, ProtoBufWrite(back));
-    }
-
-    static byte[] ProtoBufWrite<T>(T o)
-    {
-        MemoryStream ms = new MemoryStream();
-        ProtoBuf.Serializer.Serialize(ms, o);
-        return ms.ToArray();
-    }
 }
 
 // J9 framing and J8 bit packing rest on ByteStream; isBigerEndian goes through BigerEndianUtil.

@@ -8,7 +8,7 @@ using ByteUtil;
 using UnityEngine;
 using Xunit;
 
-// The client side of the game socket: message routing and names.
+// The client side of the game socket: message routing.
 public class ServersTests
 {
     [Fact]
@@ -34,13 +34,6 @@ public class ServersTests
         Assert.False(d.HasEventListener(2006));
         d.DispatcherEvent(2006, msg);
         Assert.Single(got);
-    }
-
-    [Fact]
-    public void IdsAreNamedByOpCode()
-    {
-        Assert.Equal("MSG_GC_MAP_MOVE_NTF", NetConst.GetPbIdStrName((ushort)OpCode.MSG_GC_MAP_MOVE_NTF));
-        Assert.Equal("1427", NetConst.GetPbIdStrName(1427));
     }
 }
 

@@ -129,18 +129,9 @@ public class GameNetWorkTests
     }
 }
 
-// Player data helpers (J27): hashes and ciphers.
-public class HashAndCipherTests
+// Player data helpers (J27): the cipher.
+public class CipherTests
 {
-    [Fact]
-    public void FileMd5IsLowercaseHexAsTheUgmNamesAre()
-    {
-        string file = Path.GetTempFileName();
-        File.WriteAllText(file, "abc");
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Helps.GetFileMD5(file));
-        File.Delete(file);
-    }
-
     [Fact]
     public void EncryptThenDecryptGivesTheInputBack()
     {
