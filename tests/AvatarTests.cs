@@ -287,7 +287,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         public GameLua()
         {
             DropLuaCaches();
-            new DataLua();
+            new LuaSideTests.DataLua();
             state = new LuaMainState();
             LuaBinder.Bind(state);
             state.Start();
@@ -314,15 +314,6 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
                         if (typeof(LuaBaseRef).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);
                         else if (f.FieldType == typeof(Dictionary<string, LuaFunction>)) ((Dictionary<string, LuaFunction>)f.GetValue(null))?.Clear();
                     }
-        }
-    }
-
-    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
-    {
-        public override byte[] ReadFile(string fileName)
-        {
-            return base.ReadFile(Path.Combine(Res.root, "data", "lua", fileName));
         }
     }
 

@@ -96,7 +96,7 @@ public class GameNetWorkTests
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        new ServicesDataLua();
+        new LuaSideTests.DataLua();
         using LuaMainState state = new LuaMainState();
         LuaBinder.Bind(state);
         LuaTable g = state.GetTable("_G");
@@ -699,7 +699,7 @@ public class ServicesLua : IDisposable
     public ServicesLua()
     {
         ForgetLuaFunctions();
-        new ServicesDataLua();
+        new LuaSideTests.DataLua();
         state = new LuaMainState();
         LuaBinder.Bind(state);
         state.Start();
@@ -728,21 +728,5 @@ public class ServicesLua : IDisposable
             if (!t.ContainsGenericParameters)
                 foreach (var f in t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
                     if (f.FieldType == typeof(LuaFunction) && !f.IsInitOnly && !f.IsLiteral) f.SetValue(null, null);
-    }
-}
-
-// The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-class ServicesDataLua : LuaFileUtils
-{
-    static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
-
-    static string Root(string from)
-    {
-        return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-    }
-
-    public override byte[] ReadFile(string fileName)
-    {
-        return base.ReadFile(Path.Combine(dir, fileName));
     }
 }

@@ -470,7 +470,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         public GameLua()
         {
             DropLuaCaches();
-            new DataLua();
+            new LuaSideTests.DataLua();
             state = new LuaMainState();
             LuaBinder.Bind(state);
             state.Start();
@@ -500,15 +500,6 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
                         if (typeof(LuaBaseRef).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);
                         else if (f.FieldType == typeof(Dictionary<string, LuaFunction>)) ((Dictionary<string, LuaFunction>)f.GetValue(null))?.Clear();
                     }
-        }
-    }
-
-    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
-    {
-        public override byte[] ReadFile(string fileName)
-        {
-            return base.ReadFile(Path.Combine(Res.root, "data", "lua", fileName));
         }
     }
 

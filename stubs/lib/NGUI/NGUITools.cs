@@ -43,15 +43,7 @@ static public class NGUITools
 	static public GameObject AddChild(GameObject parent, bool undo)
 	{
 		GameObject go = new GameObject();
-		if (parent != null)
-		{
-			Transform t = go.transform;
-			t.SetParent(parent.transform, false);
-			t.localPosition = Vector3.zero;
-			t.localRotation = Quaternion.identity;
-			t.localScale = Vector3.one;
-			go.layer = parent.layer;
-		}
+		Attach(go, parent);
 		return go;
 	}
 
@@ -61,17 +53,21 @@ static public class NGUITools
 		if (go != null)
 		{
 			go.name = prefab.name;
-			if (parent != null)
-			{
-				Transform t = go.transform;
-				t.SetParent(parent.transform, false);
-				t.localPosition = Vector3.zero;
-				t.localRotation = Quaternion.identity;
-				t.localScale = Vector3.one;
-				go.layer = parent.layer;
-			}
+			Attach(go, parent);
 		}
 		return go;
+	}
+
+	// Puts a new child at its parent's origin, on the parent's layer.
+	static void Attach(GameObject go, GameObject parent)
+	{
+		if (parent == null) return;
+		Transform t = go.transform;
+		t.SetParent(parent.transform, false);
+		t.localPosition = Vector3.zero;
+		t.localRotation = Quaternion.identity;
+		t.localScale = Vector3.one;
+		go.layer = parent.layer;
 	}
 
 	static public T AddChild<T>(GameObject parent) where T : Component
