@@ -279,7 +279,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
     }
 
     // One main Lua state with the scripts of data/lua for the class's tests: LuaConfigHelp and LuaPort
-    // reach it, and LuaFacade's notifications arrive in Main.
+    // reach it, and LuaFacade's notifications arrive in Main. ToolsTests uses it too.
     public class GameLua : IDisposable
     {
         public readonly LuaMainState state;
@@ -295,7 +295,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
             state.GetFunction("Main.Start").Call(false);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             state.GetFunction("Main.Dispose").Call();
             state.Dispose();
@@ -303,10 +303,14 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         }
 
         // The game keeps the Lua functions it looks up in static fields (LuaConfigHelp, PopUpCenter,
-        // LuaPort's pool) for its one main state; a test's state is dropped with its class, so are
-        // they, before and after.
+        // LuaPort's pool) and in the player's skill data for its one main state; a test's state is
+        // dropped with its class, so are they, before and after, and the quality settings a map
+        // load makes.
         static void DropLuaCaches()
         {
+            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
+            typeof(GameQualityManager).GetField("_ins", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             foreach (Type t in typeof(LuaConfigHelp).Assembly.GetTypes())
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     if (!t.ContainsGenericParameters && !f.IsInitOnly && !f.IsLiteral)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using LoadUtil;
 using LuaInterface;
 using UnityEngine;
@@ -462,44 +461,13 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         }
     }
 
-    // One main Lua state with the scripts of data/lua: LuaConfigHelp and LuaPort reach it.
-    public class GameLua : IDisposable
+    // AvatarTests' main Lua state; going, it first closes what Res opened.
+    public class GameLua : AvatarTests.GameLua
     {
-        public readonly LuaMainState state;
-
-        public GameLua()
-        {
-            DropLuaCaches();
-            new LuaSideTests.DataLua();
-            state = new LuaMainState();
-            LuaBinder.Bind(state);
-            state.Start();
-            state.DoFile("Main.lua");
-            state.GetFunction("Main.Start").Call(false);
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             Res.Done();
-            state.GetFunction("Main.Dispose").Call();
-            state.Dispose();
-            DropLuaCaches();
-        }
-
-        // The game keeps the Lua functions it looks up in static fields and in the player's skill
-        // data for its one main state; the quality settings a map load makes go with the class too.
-        static void DropLuaCaches()
-        {
-            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
-            typeof(GameQualityManager).GetField("_ins", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            foreach (Type t in typeof(LuaConfigHelp).Assembly.GetTypes())
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                    if (!t.ContainsGenericParameters && !f.IsInitOnly && !f.IsLiteral)
-                    {
-                        if (typeof(LuaBaseRef).IsAssignableFrom(f.FieldType)) f.SetValue(null, null);
-                        else if (f.FieldType == typeof(Dictionary<string, LuaFunction>)) ((Dictionary<string, LuaFunction>)f.GetValue(null))?.Clear();
-                    }
+            base.Dispose();
         }
     }
 
