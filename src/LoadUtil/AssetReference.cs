@@ -50,7 +50,7 @@ namespace LoadUtil
         {
             if (data == null && weakRef != null)
             {
-                SwitchWaitGC(true);
+                SwitchWaitGC(false);
             }
             return data;
         }
