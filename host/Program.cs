@@ -30,6 +30,10 @@ static class Program
         Directory.CreateDirectory(Application.persistentDataPath);
         Directory.CreateDirectory(Application.temporaryCachePath);
 
+        // MainApp and MainCityEditorMode are the builds without the resource check: their loaders read
+        // StreamingAssets by plain name.
+        if (start != "LMainApp") GameVersion.isHotUpdate = false;
+
         // The launcher scene: a "UI Root" with its camera on the UI layer, the main camera, and the start object.
         Scene first = SceneManager.GetActiveScene();
         first.name = "Luncher";
