@@ -1,9 +1,9 @@
 /*
  * Runs the C# part of startup when START_UP fires. It keeps the shared asset bundles, creates the
  * game modules, sets up quality and sound, and loads the UI atlases, then hands START_UP on to
- * Lua. The work runs as a coroutine on LMainApp.Instatce so it can span frames, with loading
- * progress reported as 0.76 and then 0.77. The command unregisters itself before notifying Lua, so
- * the C# setup is finished when Lua starts.
+ * Lua. The work runs as a coroutine on GameVars.loader, which every start has, so it can span
+ * frames, with loading progress reported as 0.76 and then 0.77. The command unregisters itself
+ * before notifying Lua, so the C# setup is finished when Lua starts.
  */
 using System.Collections.Generic;
 using System.Collections;
@@ -20,7 +20,7 @@ public class StartUpCommand : PureMVC.SimpleCommand
     public override void Execute(PureMVC.INotification notification)
     {
 
-        LMainApp.Instatce.StartCoroutine(ExecuteCoroutine());
+        GameVars.loader.StartCoroutine(ExecuteCoroutine());
     }
 
     public IEnumerator ExecuteCoroutine()
