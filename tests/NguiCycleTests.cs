@@ -36,12 +36,12 @@ public class NguiCycleTests
     {
         if (shipped) return;
         shipped = true;
-        AssetBundle.UnloadAllAssetBundles(false); // another test may have opened one of these bundles
         if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
         Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
         Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
         foreach (string dir in System.IO.Directory.GetDirectories(Res("UI/ModuleUI"), "*.bundle.unity3d"))
         {
+            if (GameVars.loader.GetDataCache().ContainsKey(("UI/ModuleUI/" + System.IO.Path.GetFileName(dir)).ToLower())) continue; // another test opened it
             var views = new AssetContainer();
             views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(dir)).LoadAllAssets(typeof(GameObject)));
             Loaded("UI/ModuleUI/" + System.IO.Path.GetFileName(dir), views);
