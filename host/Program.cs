@@ -34,7 +34,8 @@ static class Program
         // StreamingAssets by plain name.
         if (start != "LMainApp") GameVersion.isHotUpdate = false;
 
-        // The launcher scene: a "UI Root" with its camera on the UI layer, the main camera, and the start object.
+        // The launcher scene: a "UI Root" with its camera on the UI layer, the start object, and the main
+        // camera under it, which keeps it across scene loads (the start object is DontDestroyOnLoad).
         Scene first = SceneManager.GetActiveScene();
         first.name = "Luncher";
         int ui = LayerMask.NameToLayer("UI");
@@ -51,10 +52,12 @@ static class Program
         uc.cullingMask = 1 << ui;
         uc.depth = 1f;
         Add(uiCamera, "UICamera");
+        GameObject app = new GameObject(start);
         GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
+        main.transform.SetParent(app.transform, false);
         main.AddComponent<Camera>();
         main.AddComponent<AudioListener>();
-        Add(new GameObject(start), start);
+        Add(app, start);
 
         // The frame loop at a fixed step, kept to real time.
         Stopwatch clock = Stopwatch.StartNew();

@@ -2,8 +2,8 @@
  * Boots the main city straight from the editor with a locally built test hero, skipping login.
  * Start sets up core services, registers the START_UP command and loads the base asset bundles.
  * The loader's callback OnComplete then builds the hero info. GameStartLoader's callback
- * LoadComplete sends START_UP, adds MainCityModule, loads the map and places the hero at the map's
- * entry point.
+ * LoadComplete sends START_UP, sets up the quality settings, adds MainCityModule, loads the map and
+ * places the hero at the map's entry point.
  */
 using System;
 using System.Collections.Generic;
@@ -81,6 +81,8 @@ public class MainCityEditorMode : MonoBehaviour
 
 
 		AppFacade.instance.SendNotification("START_UP");
+		// No login runs here to set up the quality settings, which the map's characters read.
+		GameQualityManager.InitManager();
 
 		MainCityModule main = gameObject.AddComponent<MainCityModule>();
 		main.CreateLogic();
