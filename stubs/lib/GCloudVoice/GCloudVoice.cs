@@ -20,7 +20,6 @@ namespace gcloud_voice
     {
         GV_ON_APPLYKEY_COMPLETE = 1,
         GV_ON_UPLOAD_RECORD_DONE = 2,
-        GV_ON_UPLOAD_RECORD_ERROR = 3,
         GV_ON_DOWNLOAD_RECORD_DONE = 4,
         GV_ON_DOWNLOAD_RECORD_ERROR = 5,
         GV_ON_PLAYFILE_DONE = 6,

@@ -37,8 +37,6 @@ namespace LuaInterface
             get { return reference > 0 && luaState != null && luaState.L != IntPtr.Zero; }
         }
 
-        public int GetReference() { return reference; }
-
         public void AddRef() { ++count; }
 
         public virtual void Dispose()
@@ -115,7 +113,6 @@ namespace LuaInterface
         public double CheckNumber() { return LuaDLL.luaL_checknumber(luaState.L, argPos++); }
         public bool CheckBoolean() { return LuaDLL.luaL_checkboolean(luaState.L, argPos++); }
         public string CheckString() { return ToLua.CheckString(luaState.L, argPos++); }
-        public LuaTable CheckLuaTable() { return ToLua.CheckLuaTable(luaState.L, argPos++); }
 
         void Run(params object[] args)
         {
@@ -139,11 +136,6 @@ namespace LuaInterface
         public void Call<T1>(T1 a1) { Run(a1); }
         public void Call<T1, T2>(T1 a1, T2 a2) { Run(a1, a2); }
         public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3) { Run(a1, a2, a3); }
-        public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4) { Run(a1, a2, a3, a4); }
-        public void Call<T1, T2, T3, T4, T5>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5) { Run(a1, a2, a3, a4, a5); }
-        public void Call<T1, T2, T3, T4, T5, T6>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6) { Run(a1, a2, a3, a4, a5, a6); }
-        public void Call<T1, T2, T3, T4, T5, T6, T7>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7) { Run(a1, a2, a3, a4, a5, a6, a7); }
-        public void Call<T1, T2, T3, T4, T5, T6, T7, T8>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8) { Run(a1, a2, a3, a4, a5, a6, a7, a8); }
 
         public R Invoke<R>() { return Ret<R>(); }
         public R Invoke<T1, R>(T1 a1) { return Ret<R>(a1); }

@@ -36,14 +36,13 @@ namespace LuaInterface
 
     public enum LuaTypes
     {
-        LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TLIGHTUSERDATA = 2, LUA_TNUMBER = 3,
-        LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7, LUA_TTHREAD = 8,
+        LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TNUMBER = 3,
+        LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7,
     }
 
     public enum LuaGCOptions
     {
-        LUA_GCSTOP = 0, LUA_GCRESTART = 1, LUA_GCCOLLECT = 2, LUA_GCCOUNT = 3, LUA_GCCOUNTB = 4,
-        LUA_GCSTEP = 5, LUA_GCSETPAUSE = 6, LUA_GCSETSTEPMUL = 7,
+        LUA_GCCOLLECT = 2, LUA_GCCOUNT = 3,
     }
 
     public class LuaException : Exception
@@ -175,7 +174,6 @@ return cs";
             return state;
         }
 
-        public static ObjectTranslator GetTranslator(IntPtr L) { return Get(L).translator; }
 
         public void Start()
         {
@@ -245,12 +243,6 @@ return cs";
             lua.SetTop(top);
         }
 
-        public void Require(string fileName)
-        {
-            int top = lua.GetTop();
-            RequirePush(fileName);
-            lua.SetTop(top);
-        }
 
         public T Require<T>(string fileName)
         {
@@ -341,11 +333,6 @@ return cs";
             if (state != null) state.Collect();
         }
 
-        public void CheckTop()
-        {
-            int top = lua.GetTop();
-            if (top != 0) Debugger.LogWarning("Lua stack top is " + top);
-        }
 
         public void Dispose()
         {

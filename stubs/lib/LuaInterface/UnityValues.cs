@@ -104,8 +104,6 @@ namespace LuaInterface
 
         public static Vector3 ToVector3(IntPtr L, int stackPos) { return (Vector3)FromLua(L, stackPos, typeof(Vector3)); }
         public static Vector2 ToVector2(IntPtr L, int stackPos) { return (Vector2)FromLua(L, stackPos, typeof(Vector2)); }
-        public static Vector4 ToVector4(IntPtr L, int stackPos) { return (Vector4)FromLua(L, stackPos, typeof(Vector4)); }
-        public static Quaternion ToQuaternion(IntPtr L, int stackPos) { return (Quaternion)FromLua(L, stackPos, typeof(Quaternion)); }
         public static Color ToColor(IntPtr L, int stackPos) { return (Color)FromLua(L, stackPos, typeof(Color)); }
         public static LayerMask ToLayerMask(IntPtr L, int stackPos) { return (LayerMask)FromLua(L, stackPos, typeof(LayerMask)); }
     }

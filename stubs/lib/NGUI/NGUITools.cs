@@ -17,12 +17,6 @@ static public class NGUITools
 	static public bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
 	static public bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 
-	static public void SetActive(GameObject go, bool state)
-	{
-		if (go == null) return;
-		go.SetActive(state);
-	}
-
 	// The camera that draws the layer, preferring a UICamera's camera.
 	static public Camera FindCameraForLayer(int layer)
 	{
@@ -129,14 +123,6 @@ static public class NGUITools
 			child.SetParent(null);
 			Object.Destroy(child.gameObject);
 		}
-	}
-
-	static public void Destroy(Object obj)
-	{
-		if (!obj) return;
-		if (obj is Transform) obj = ((Transform)obj).gameObject;
-		if (obj is GameObject) ((GameObject)obj).transform.SetParent(null);
-		Object.Destroy(obj);
 	}
 
 	static public void SetLayer(GameObject go, int layer)

@@ -44,7 +44,6 @@ public class UICamera : MonoBehaviour
 	// A touch as a platform reports it.
 	public class Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 	}
 

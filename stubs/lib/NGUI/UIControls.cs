@@ -181,7 +181,6 @@ public class UIProgressBar : UIWidgetContainer
 
 	static public UIProgressBar current;
 
-	public OnDragFinished onDragFinished;
 	public Transform thumb;
 	public List<EventDelegate> onChange = new List<EventDelegate>();
 	public int numberOfSteps = 0;
@@ -346,7 +345,6 @@ public class UIPopupList : UIWidgetContainer
 		itemData.Clear();
 	}
 
-	public void AddItem(string text) { AddItem(text, null); }
 	public void AddItem(string text, object data)
 	{
 		items.Add(text);

@@ -357,8 +357,6 @@ public class UIGrid : UIWidgetContainer
 
 	protected bool mReposition = false;
 
-	public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
-
 	public List<Transform> GetChildList()
 	{
 		Transform myTrans = transform;
@@ -414,8 +412,6 @@ public class UITable : UIWidgetContainer
 	public OnReposition onReposition;
 
 	protected bool mReposition = false;
-
-	public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
 
 	protected virtual void Start() { Reposition(); }
 	protected virtual void LateUpdate() { if (mReposition) Reposition(); }

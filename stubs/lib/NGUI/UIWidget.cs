@@ -65,16 +65,6 @@ public abstract class UIRect : MonoBehaviour
 		topAnchor.Set(t, 1f, 0);
 		UpdateAnchors();
 	}
-	public void SetAnchor(GameObject go) { SetAnchor(go == null ? null : go.transform); }
-	public void SetAnchor(GameObject go, int left, int bottom, int right, int top)
-	{
-		Transform t = go == null ? null : go.transform;
-		leftAnchor.Set(t, 0f, left);
-		rightAnchor.Set(t, 1f, right);
-		bottomAnchor.Set(t, 0f, bottom);
-		topAnchor.Set(t, 1f, top);
-		UpdateAnchors();
-	}
 
 	// The target's edges (left, top, right, bottom) in this rect's parent space.
 	protected Vector3[] GetSides(Transform target)

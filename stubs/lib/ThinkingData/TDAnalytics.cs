@@ -12,7 +12,7 @@ namespace ThinkingData.Analytics
     public enum TDNetworkType { DEFAULT, WIFI, ALL }
     public enum TDTrackStatus { NORMAL, PAUSE, STOP, SAVE_ONLY }
     [Flags]
-    public enum TDAutoTrackEventType { None = 0, AppStart = 1, AppEnd = 2, AppCrash = 4, AppInstall = 8, AppSceneLoad = 16, AppSceneUnload = 32 }
+    public enum TDAutoTrackEventType { None = 0, AppStart = 1, AppEnd = 2, AppInstall = 8 }
 
     public interface TDDynamicSuperPropertiesHandler
     {

@@ -5,10 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
+    public enum PlayMode { StopSameLayer = 0 }
 
     public class TrackedReference
     {
@@ -27,10 +24,8 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
         public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
         public float time { get { Advance(); return m_Time; } set { m_Time = value; m_Last = Time.time; } }
-        public float normalizedTime { get { return length > 0 ? time / length : 0f; } set { time = value * length; } }
         internal void Advance()
         {
             if (m_Playing && m_Last >= 0f && m_Owner != null && m_Owner.isActiveAndEnabled) m_Time += (Time.time - m_Last) * speed;
@@ -46,21 +41,14 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
 
         public AnimationState this[string name] { get { return m_States.Find(s => s.name == name); } }
-        public int GetClipCount() { return m_States.Count; }
-        public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
         public void AddClip(AnimationClip clip, string newName)
         {
             RemoveClip(newName);
             m_States.Add(new AnimationState { clip = clip, name = newName, m_Owner = this, wrapMode = clip != null ? clip.wrapMode : WrapMode.Default });
         }
-        public void AddClip(AnimationClip clip, string newName, int firstFrame, int lastFrame) { AddClip(clip, newName); }
         public void RemoveClip(string clipName) { m_States.RemoveAll(s => s.name == clipName); }
-        public void RemoveClip(AnimationClip clip) { m_States.RemoveAll(s => s.clip == clip); }
 
         public bool isPlaying { get { foreach (AnimationState s in m_States) { s.Advance(); if (s.m_Playing) return true; } return false; } }
         public bool IsPlaying(string name) { AnimationState s = this[name]; if (s == null) return false; s.Advance(); return s.m_Playing; }
@@ -80,15 +68,8 @@ namespace UnityEngine
         public void CrossFade(string animation) { Play(animation); }
         public void CrossFade(string animation, float fadeLength) { Play(animation); }
         public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-        public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { AnimationState s = this[animation]; if (s != null) { s.weight = targetWeight; s.enabled = true; } }
-        public AnimationState PlayQueued(string animation, QueueMode queue = QueueMode.CompleteOthers, PlayMode mode = PlayMode.StopSameLayer) { Play(animation, mode); return this[animation]; }
-        public AnimationState CrossFadeQueued(string animation, float fadeLength = 0.3f, QueueMode queue = QueueMode.CompleteOthers, PlayMode mode = PlayMode.StopSameLayer) { return PlayQueued(animation, queue, mode); }
         public void Stop() { foreach (AnimationState s in m_States) { s.m_Playing = false; s.m_Time = 0f; } }
         public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.m_Playing = false; s.m_Time = 0f; } }
-        public void Rewind() { foreach (AnimationState s in m_States) s.m_Time = 0f; }
-        public void Rewind(string name) { AnimationState s = this[name]; if (s != null) s.m_Time = 0f; }
-        public void Sample() { }
-        public void SyncLayer(int layer) { }
         public IEnumerator GetEnumerator() { return m_States.GetEnumerator(); }
 
         internal override void OnActivated() { if (m_Enabled && playAutomatically && clip != null && !isPlaying) Play(); }

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, IT = 10, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21, XMA = 22, VAG = 23, AUDIOQUEUE = 24 }
-    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
+    public enum AudioType { MPEG = 13, OGGVORBIS = 14, WAV = 20 }
+    public enum AudioRolloffMode { Linear = 1, Custom = 2 }
     public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
-    public enum AudioClipLoadType { DecompressOnLoad = 0, CompressedInMemory = 1, Streaming = 2 }
-    public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1, Dynamic = 2 }
 
     public sealed class AudioClip : Object
     {
@@ -20,13 +18,8 @@ namespace UnityEngine
         public int samples { get; private set; }
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
-        public bool preloadAudioData { get { return true; } }
-        public bool loadInBackground { get { return false; } }
-        public AudioClipLoadType loadType { get { return AudioClipLoadType.DecompressOnLoad; } }
         public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
         public bool LoadAudioData() { return true; }
-        public bool UnloadAudioData() { return true; }
-        public bool GetData(float[] data, int offsetSamples) { Array.Copy(m_Data, Math.Min(offsetSamples * channels, m_Data.Length), data, 0, Math.Max(0, Math.Min(data.Length, m_Data.Length - offsetSamples * channels))); return true; }
         public bool SetData(float[] data, int offsetSamples) { Array.Copy(data, 0, m_Data, offsetSamples * channels, Math.Min(data.Length, m_Data.Length - offsetSamples * channels)); return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) { return Create(name, lengthSamples, channels, frequency, stream, null, null); }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback) { return Create(name, lengthSamples, channels, frequency, stream, pcmreadercallback, null); }
@@ -59,8 +52,6 @@ namespace UnityEngine
     public sealed class AudioListener : AudioBehaviour
     {
         public static float volume { get; set; } = 1f;
-        public static bool pause { get; set; }
-        public AudioVelocityUpdateMode velocityUpdateMode { get; set; }
     }
 
     public sealed class AudioSource : AudioBehaviour
@@ -73,21 +64,12 @@ namespace UnityEngine
         public bool loop { get; set; }
         public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
-        public int priority { get; set; } = 128;
         public float spatialBlend { get; set; }
         public float spread { get; set; }
         public float dopplerLevel { get; set; } = 1f;
-        public float panStereo { get; set; }
-        public float reverbZoneMix { get; set; } = 1f;
         public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
         public AudioRolloffMode rolloffMode { get; set; }
-        public bool bypassEffects { get; set; }
-        public bool bypassListenerEffects { get; set; }
-        public bool bypassReverbZones { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public AudioVelocityUpdateMode velocityUpdateMode { get; set; }
 
         // Playing lasts the clip's length (or forever when looping), measured in unscaled time.
         public bool isPlaying
@@ -105,39 +87,13 @@ namespace UnityEngine
             get { if (!isPlaying) return m_Offset; float t = (Time.unscaledTime - m_Start) * Mathf.Abs(pitch) + m_Offset; return clip.length > 0 ? t % clip.length : 0f; }
             set { m_Offset = value; if (m_Start >= 0f) m_Start = Time.unscaledTime; }
         }
-        public int timeSamples { get { return clip != null ? (int)(time * clip.frequency) : 0; } set { if (clip != null) time = (float)value / clip.frequency; } }
         public void Play() { if (clip != null) { m_Start = Time.unscaledTime; } }
         public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { Play(); }
-        public void PlayScheduled(double time) { Play(); }
-        public void PlayOneShot(AudioClip clip) { }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_Start = -1f; m_Offset = 0f; }
-        public void Pause() { m_Offset = time; m_Start = -1f; }
-        public void UnPause() { if (clip != null && m_Start < 0f) m_Start = Time.unscaledTime; }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) { }
-        public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
-        public void GetSpectrumData(float[] samples, int channel, FFTWindow window) { Array.Clear(samples, 0, samples.Length); }
 
         internal override void OnActivated() { if (m_Enabled && playOnAwake && !isPlaying) Play(); }
         internal override void OnDeactivated() { Stop(); }
-    }
-    public enum FFTWindow { Rectangular = 0, Triangle = 1, Hamming = 2, Hanning = 3, Blackman = 4, BlackmanHarris = 5 }
-
-    public sealed class AudioSettings
-    {
-        public static int outputSampleRate { get; set; } = 48000;
-        public static double dspTime { get { return Time.unscaledTime; } }
-    }
-
-    public static class Microphone
-    {
-        public static string[] devices { get { return new string[0]; } }
-        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
-        public static void End(string deviceName) { }
-        public static bool IsRecording(string deviceName) { return false; }
-        public static int GetPosition(string deviceName) { return 0; }
     }
 }
 
@@ -146,13 +102,9 @@ namespace UnityEngine.Audio
     public class AudioMixer : Object
     {
         readonly Dictionary<string, float> m_Params = new Dictionary<string, float>();
-        public AudioMixerGroup outputAudioMixerGroup { get; set; }
         public bool SetFloat(string name, float value) { m_Params[name] = value; return true; }
         public bool GetFloat(string name, out float value) { return m_Params.TryGetValue(name, out value); }
-        public bool ClearFloat(string name) { return m_Params.Remove(name); }
         public AudioMixerGroup[] FindMatchingGroups(string subPath) { return new AudioMixerGroup[0]; }
-        public AudioMixerSnapshot FindSnapshot(string name) { return new AudioMixerSnapshot { name = name }; }
     }
-    public class AudioMixerGroup : Object { public AudioMixer audioMixer { get; set; } }
-    public class AudioMixerSnapshot : Object { public void TransitionTo(float timeToReach) { } }
+    public class AudioMixerGroup : Object { }
 }

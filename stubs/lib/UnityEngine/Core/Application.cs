@@ -11,16 +11,14 @@ namespace UnityEngine
         EmbeddedLinuxArm64 = 39, EmbeddedLinuxArm32 = 40, EmbeddedLinuxX64 = 41, EmbeddedLinuxX86 = 42, LinuxServer = 43, WindowsServer = 44,
         OSXServer = 45, QNXArm32 = 46, QNXArm64 = 47, QNXX64 = 48, QNXX86 = 49, VisionOS = 50,
     }
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
-    public enum StackTraceLogType { None = 0, ScriptOnly = 1, Full = 2 }
-    public enum ApplicationMemoryUsage { Unknown = 0, Low = 1, Medium = 2, High = 3, Critical = 4 }
+    public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
+    public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
+    public enum ApplicationMemoryUsage { Low = 1, Medium = 2, High = 3 }
     public struct ApplicationMemoryUsageChange
     {
         public ApplicationMemoryUsage memoryUsage { get; private set; }
         public ApplicationMemoryUsageChange(ApplicationMemoryUsage usage) { memoryUsage = usage; }
     }
-    public enum SystemLanguage { Chinese = 6, English = 10, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
 
     public static class Application
     {
@@ -31,11 +29,8 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        public static event LowMemoryCallback lowMemory;
-        public static event MemoryUsageChangedCallback memoryUsageChanged;
         public static event Action quitting;
         public static event Func<bool> wantsToQuit;
-        public static event Action<bool> focusChanged;
 
         // Paths are set by the host before the first frame.
         public static string dataPath { get; set; } = "";
@@ -44,20 +39,12 @@ namespace UnityEngine
         public static string temporaryCachePath { get; set; } = "";
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.ChineseSimplified;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
         public static bool isPlaying { get { return true; } }
         public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isFocused { get { return true; } }
         public static string version { get; set; } = "1.0";
-        public static string identifier { get; set; } = "";
-        public static string productName { get; set; } = "";
-        public static string companyName { get; set; } = "";
-        public static string unityVersion { get { return "2019.4.0f1"; } }
-        public static string absoluteURL { get { return ""; } }
         // True once Quit was called; the host stops running frames.
         public static bool isQuitting { get; private set; }
 
@@ -72,21 +59,11 @@ namespace UnityEngine
             if (persistentDataPath != "") PlayerPrefs.Save();
         }
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback delegateMethod) { return false; }
-        public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) { }
-        public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             logMessageReceived?.Invoke(condition, stackTrace, type);
             logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
         }
-        // Lets the host tell scripts about low memory.
-        public static void RaiseLowMemory()
-        {
-            lowMemory?.Invoke();
-            memoryUsageChanged?.Invoke(new ApplicationMemoryUsageChange(ApplicationMemoryUsage.Critical));
-        }
-        internal static void RaiseFocus(bool f) { focusChanged?.Invoke(f); }
     }
 }

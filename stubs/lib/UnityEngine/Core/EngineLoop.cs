@@ -156,10 +156,6 @@ namespace UnityEngine
         {
             s_Invokes.RemoveAll(i => (object)i.owner == owner && (method == null || i.method == method));
         }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return s_Invokes.Exists(i => (object)i.owner == owner && (method == null || i.method == method));
-        }
         static void RunInvokes()
         {
             foreach (Invocation i in s_Invokes.ToArray())

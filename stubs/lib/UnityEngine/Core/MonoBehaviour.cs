@@ -11,8 +11,6 @@ namespace UnityEngine
         internal bool m_Awoken, m_OnEnableCalled, m_Started;
         internal Messages.Set m_Msgs;
 
-        public bool useGUILayout { get; set; }
-        public bool runInEditMode { get; set; }
         public static void print(object message) { Debug.Log(message); }
 
         internal override void OnAttached()
@@ -72,22 +70,12 @@ namespace UnityEngine
             if (!IsAlive(m_GameObject) || !m_GameObject.activeInHierarchy) return null;
             return EngineLoop.StartRoutine(this, e, methodName);
         }
-        [Obsolete] public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
         public void StopCoroutine(IEnumerator routine) { if (routine != null) EngineLoop.StopRoutines(this, r => r.m_Root == routine); }
         public void StopCoroutine(Coroutine routine) { if (routine != null) EngineLoop.StopRoutines(this, r => r == routine); }
         public void StopCoroutine(string methodName) { EngineLoop.StopRoutines(this, r => r.m_MethodName == methodName); }
         public void StopAllCoroutines() { EngineLoop.StopRoutines(this, null); }
 
         public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            if (repeatRate <= 0f) throw new UnityException("Invoke repeat rate has to be larger than 0.00001F");
-            EngineLoop.AddInvoke(this, methodName, time, repeatRate);
-        }
-        public void CancelInvoke() { EngineLoop.CancelInvokes(this, null); }
-        public void CancelInvoke(string methodName) { EngineLoop.CancelInvokes(this, methodName); }
-        public bool IsInvoking() { return EngineLoop.IsInvoking(this, null); }
-        public bool IsInvoking(string methodName) { return EngineLoop.IsInvoking(this, methodName); }
     }
 
     // Finds and calls script messages by name, as Unity does; exceptions are logged, not thrown.

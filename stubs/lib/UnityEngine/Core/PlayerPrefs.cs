@@ -5,8 +5,6 @@ using System.Text;
 
 namespace UnityEngine
 {
-    public class PlayerPrefsException : System.Exception { public PlayerPrefsException(string error) : base(error) { } }
-
     public class PlayerPrefs
     {
         static Dictionary<string, object> s_Values;

@@ -11,17 +11,13 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 1f / 3f;
-        public static int captureFramerate { get; set; }
         public static bool inFixedTimeStep { get; internal set; }
         public static float time { get { return inFixedTimeStep ? s_FixedTime : s_Time; } }
         public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : s_Delta; } }
-        public static float smoothDeltaTime { get { return s_Delta; } }
         public static float unscaledTime { get { return s_Unscaled; } }
         public static float unscaledDeltaTime { get { return s_UnscaledDelta; } }
-        public static float fixedTime { get { return s_FixedTime; } }
         public static float fixedUnscaledDeltaTime { get { return fixedDeltaTime; } }
         public static float realtimeSinceStartup { get { return (float)s_Real; } }
-        public static double realtimeSinceStartupAsDouble { get { return s_Real; } }
         public static float timeSinceLevelLoad { get { return s_Time - s_LevelLoad; } }
         public static int frameCount { get { return s_Frame; } }
 

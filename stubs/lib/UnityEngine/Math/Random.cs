@@ -17,16 +17,6 @@ namespace UnityEngine
         {
             get { while (true) { Vector2 v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); if (v.sqrMagnitude <= 1f) return v; } }
         }
-        public static Vector3 insideUnitSphere
-        {
-            get { while (true) { Vector3 v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); if (v.sqrMagnitude <= 1f) return v; } }
-        }
-        public static Vector3 onUnitSphere
-        {
-            get { while (true) { Vector3 v = insideUnitSphere; if (v.sqrMagnitude > 1e-6f) return v.normalized; } }
-        }
         public static Quaternion rotation { get { return Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f)); } }
-        public static Quaternion rotationUniform { get { return rotation; } }
-        public static Color ColorHSV() { return Color.HSVToRGB(value, value, value); }
     }
 }

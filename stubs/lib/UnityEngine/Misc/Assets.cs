@@ -13,7 +13,6 @@ namespace UnityEngine
         internal TextAsset(byte[] bytes, string name) { m_Bytes = bytes; this.name = name; }
         public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
         public byte[] bytes { get { return m_Bytes; } }
-        public long dataSize { get { return m_Bytes.Length; } }
         public override string ToString() { return text; }
     }
 
@@ -27,29 +26,21 @@ namespace UnityEngine
             return o;
         }
         public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-        public static ScriptableObject CreateInstance(string className)
-        {
-            foreach (Type t in typeof(ScriptableObject).Assembly.GetTypes()) if (t.Name == className && typeof(ScriptableObject).IsAssignableFrom(t)) return CreateInstance(t);
-            return null;
-        }
         static void MethodInfoCall(object o, string name)
         {
             System.Reflection.MethodInfo m = o.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (m != null) Messages.Call(o, m, null);
         }
-        public void SetDirty() { }
     }
 
     public sealed class Sprite : Object
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Rect textureRect { get { return rect; } }
         public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
         public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0)); } }
-        public Texture2D associatedAlphaSplitTexture { get { return null; } }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero); }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) { return Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero); }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
@@ -66,35 +57,23 @@ namespace UnityEngine
         public int advance { get; set; }
         public int glyphWidth { get; set; }
         public int glyphHeight { get; set; }
-        public int bearing { get; set; }
         public int minX { get; set; }
         public int maxX { get; set; }
         public int minY { get; set; }
         public int maxY { get; set; }
-        public Vector2 uvBottomLeft { get; set; }
-        public Vector2 uvBottomRight { get; set; }
-        public Vector2 uvTopLeft { get; set; }
-        public Vector2 uvTopRight { get; set; }
     }
 
     // A font holds no glyph images: each character is given a plain box of the requested size.
     public sealed class Font : Object
     {
-        public static event Action<Font> textureRebuilt;
         readonly Dictionary<long, CharacterInfo> m_Chars = new Dictionary<long, CharacterInfo>();
         public Font() { }
         public Font(string name) { this.name = name; }
         public Material material { get; set; }
         public string[] fontNames { get; set; } = new string[0];
-        public bool dynamic { get { return true; } }
         public int fontSize { get; set; } = 16;
-        public int ascent { get { return fontSize; } }
-        public int lineHeight { get { return fontSize + fontSize / 4; } }
-        public CharacterInfo[] characterInfo { get { return new List<CharacterInfo>(m_Chars.Values).ToArray(); } set { m_Chars.Clear(); foreach (CharacterInfo c in value) m_Chars[Key((char)c.index, c.size, c.style)] = c; } }
         static long Key(char c, int size, FontStyle style) { return ((long)c << 32) | ((long)size << 8) | (long)style; }
         public bool HasCharacter(char c) { return true; }
-        public void RequestCharactersInTexture(string characters) { RequestCharactersInTexture(characters, 0, FontStyle.Normal); }
-        public void RequestCharactersInTexture(string characters, int size) { RequestCharactersInTexture(characters, size, FontStyle.Normal); }
         public void RequestCharactersInTexture(string characters, int size, FontStyle style)
         {
             if (size == 0) size = fontSize;
@@ -106,15 +85,12 @@ namespace UnityEngine
                 m_Chars[k] = new CharacterInfo { index = ch, size = size, style = style, advance = ch == ' ' ? size / 3 : w, glyphWidth = w, glyphHeight = size, minX = 0, maxX = w, minY = -size / 5, maxY = size - size / 5 };
             }
         }
-        public bool GetCharacterInfo(char ch, out CharacterInfo info) { return GetCharacterInfo(ch, out info, 0, FontStyle.Normal); }
-        public bool GetCharacterInfo(char ch, out CharacterInfo info, int size) { return GetCharacterInfo(ch, out info, size, FontStyle.Normal); }
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
         {
             if (size == 0) size = fontSize;
             return m_Chars.TryGetValue(Key(ch, size, style), out info);
         }
         public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size, fontNames = new[] { fontname } }; }
-        public static Font CreateDynamicFontFromOSFont(string[] fontnames, int size) { return new Font(fontnames.Length > 0 ? fontnames[0] : "") { fontSize = size, fontNames = fontnames }; }
         // The font files in the system's font folders, by name.
         public static string[] GetOSInstalledFontNames()
         {
@@ -126,10 +102,9 @@ namespace UnityEngine
                             names.Add(System.IO.Path.GetFileNameWithoutExtension(f));
             return new List<string>(names).ToArray();
         }
-        internal static void RaiseRebuilt(Font f) { textureRebuilt?.Invoke(f); }
     }
 
-    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
+    public enum WrapMode { Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
 
     public struct Keyframe
     {
@@ -137,7 +112,6 @@ namespace UnityEngine
         public float value { get; set; }
         public float inTangent { get; set; }
         public float outTangent { get; set; }
-        public int tangentMode { get; set; }
         public Keyframe(float time, float value) : this() { this.time = time; this.value = value; }
         public Keyframe(float time, float value, float inTangent, float outTangent) : this() { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
@@ -150,21 +124,9 @@ namespace UnityEngine
         public AnimationCurve() { }
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
         public Keyframe[] keys { get { return m_Keys.ToArray(); } set { m_Keys = new List<Keyframe>(value ?? new Keyframe[0]); m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); } }
-        public Keyframe this[int index] { get { return m_Keys[index]; } }
         public int length { get { return m_Keys.Count; } }
         public WrapMode preWrapMode { get; set; } = WrapMode.ClampForever;
         public WrapMode postWrapMode { get; set; } = WrapMode.ClampForever;
-        public int AddKey(float time, float value) { return AddKey(new Keyframe(time, value)); }
-        public int AddKey(Keyframe key)
-        {
-            int i = m_Keys.FindIndex(k => k.time >= key.time);
-            if (i >= 0 && m_Keys[i].time == key.time) return -1;
-            if (i < 0) i = m_Keys.Count;
-            m_Keys.Insert(i, key);
-            return i;
-        }
-        public int MoveKey(int index, Keyframe key) { m_Keys.RemoveAt(index); return AddKey(key); }
-        public void RemoveKey(int index) { m_Keys.RemoveAt(index); }
         public float Evaluate(float time)
         {
             int n = m_Keys.Count;
@@ -186,47 +148,6 @@ namespace UnityEngine
             if (float.IsInfinity(a.outTangent) || float.IsInfinity(b.inTangent)) return a.value;
             float t = (time - a.time) / dt, t2 = t * t, t3 = t2 * t;
             return (2 * t3 - 3 * t2 + 1) * a.value + (t3 - 2 * t2 + t) * dt * a.outTangent + (-2 * t3 + 3 * t2) * b.value + (t3 - t2) * dt * b.inTangent;
-        }
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float tangent = timeStart == timeEnd ? 0 : (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0, tangent), new Keyframe(timeEnd, valueEnd, tangent, 0));
-        }
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0, 0), new Keyframe(timeEnd, valueEnd, 0, 0));
-        }
-        public static AnimationCurve Constant(float timeStart, float timeEnd, float value)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, value, 0, 0), new Keyframe(timeEnd, value, 0, 0));
-        }
-    }
-
-    public struct GradientColorKey { public Color color; public float time; public GradientColorKey(Color col, float time) { color = col; this.time = time; } }
-    public struct GradientAlphaKey { public float alpha; public float time; public GradientAlphaKey(float alpha, float time) { this.alpha = alpha; this.time = time; } }
-    public enum GradientMode { Blend = 0, Fixed = 1 }
-
-    [Serializable]
-    public class Gradient
-    {
-        public GradientColorKey[] colorKeys { get; set; } = { new GradientColorKey(Color.white, 0), new GradientColorKey(Color.white, 1) };
-        public GradientAlphaKey[] alphaKeys { get; set; } = { new GradientAlphaKey(1, 0), new GradientAlphaKey(1, 1) };
-        public GradientMode mode { get; set; }
-        public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys) { this.colorKeys = colorKeys; this.alphaKeys = alphaKeys; }
-        public Color Evaluate(float time)
-        {
-            Color c = Blend(colorKeys, k => k.time, k => k.color, time, Color.white, Color.Lerp);
-            c.a = Blend(alphaKeys, k => k.time, k => k.alpha, time, 1f, Mathf.Lerp);
-            return c;
-        }
-        T Blend<K, T>(K[] keys, Func<K, float> t, Func<K, T> v, float time, T def, Func<T, T, float, T> lerp)
-        {
-            if (keys == null || keys.Length == 0) return def;
-            if (time <= t(keys[0])) return v(keys[0]);
-            for (int i = 1; i < keys.Length; i++)
-                if (time <= t(keys[i]))
-                    return mode == GradientMode.Fixed ? v(keys[i]) : lerp(v(keys[i - 1]), v(keys[i]), (time - t(keys[i - 1])) / (t(keys[i]) - t(keys[i - 1])));
-            return v(keys[keys.Length - 1]);
         }
     }
 }

@@ -11,11 +11,9 @@ namespace UnityEngine.Networking
         volatile bool m_Done;
         protected string m_Error;
 
-        public bool isDone { get { return m_Done; } }
         public string error { get { return m_Error; } }
         public byte[] data { get { return GetData(); } }
         public string text { get { return GetText(); } }
-        public byte[] nativeData { get { return GetData(); } }
 
         protected virtual byte[] GetData() { lock (m_Buffer) return m_Buffer.ToArray(); }
         protected virtual string GetText()
@@ -26,7 +24,6 @@ namespace UnityEngine.Networking
         }
         protected virtual bool ReceiveData(byte[] data, int dataLength) { lock (m_Buffer) m_Buffer.Write(data, 0, dataLength); return true; }
         protected virtual void CompleteContent() { }
-        protected virtual float GetProgress() { return m_Done ? 1f : 0f; }
         // Called on the worker thread for each block, then on the frame loop once the transfer ends.
         internal void Receive(byte[] data, int n) { ReceiveData(data, n); }
         internal virtual void Complete(UnityWebRequest request, bool ok) { if (ok) CompleteContent(); m_Done = true; }
@@ -42,7 +39,6 @@ namespace UnityEngine.Networking
 
     public sealed class DownloadHandlerBuffer : DownloadHandler
     {
-        public static string GetContent(UnityWebRequest www) { return GetCheckedDownloader<DownloadHandlerBuffer>(www).text; }
     }
 
     // Writes straight to a file; the bytes are not kept in memory.
@@ -52,7 +48,6 @@ namespace UnityEngine.Networking
         FileStream m_File;
         public bool removeFileOnAbort { get; set; }
         public DownloadHandlerFile(string path) { m_Path = path; }
-        public DownloadHandlerFile(string path, bool append) { m_Path = path; m_Append = append; }
         readonly bool m_Append;
         protected override bool ReceiveData(byte[] data, int dataLength)
         {
@@ -94,9 +89,6 @@ namespace UnityEngine.Networking
         AudioClip m_Clip;
         readonly string m_Url;
         public DownloadHandlerAudioClip(string url, AudioType audioType) { m_Url = url; }
-        public DownloadHandlerAudioClip(Uri uri, AudioType audioType) { m_Url = uri.AbsoluteUri; }
-        public bool streamAudio { get; set; }
-        public bool compressed { get; set; }
         public AudioClip audioClip { get { return m_Clip; } }
         protected override void CompleteContent() { m_Clip = AudioClip.FromBytes(Path.GetFileNameWithoutExtension(m_Url ?? ""), data); }
         public static AudioClip GetContent(UnityWebRequest www) { return GetCheckedDownloader<DownloadHandlerAudioClip>(www).audioClip; }
@@ -106,8 +98,6 @@ namespace UnityEngine.Networking
     {
         AssetBundle m_Bundle;
         public DownloadHandlerAssetBundle(string url, uint crc) { }
-        public DownloadHandlerAssetBundle(string url, uint version, uint crc) { }
-        public DownloadHandlerAssetBundle(string url, Hash128 hash, uint crc) { }
         public AssetBundle assetBundle { get { return m_Bundle; } }
         protected override void CompleteContent()
         {
@@ -117,22 +107,5 @@ namespace UnityEngine.Networking
         protected override byte[] GetData() { throw new NotSupportedException("Raw data access is not supported for asset bundles"); }
         protected override string GetText() { throw new NotSupportedException("String access is not supported for asset bundles"); }
         public static AssetBundle GetContent(UnityWebRequest www) { return GetCheckedDownloader<DownloadHandlerAssetBundle>(www).assetBundle; }
-    }
-
-    public static class UnityWebRequestTexture
-    {
-        public static UnityWebRequest GetTexture(string uri) { return GetTexture(uri, false); }
-        public static UnityWebRequest GetTexture(string uri, bool nonReadable) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerTexture(!nonReadable), null); }
-    }
-    public static class UnityWebRequestAssetBundle
-    {
-        public static UnityWebRequest GetAssetBundle(string uri) { return GetAssetBundle(uri, 0); }
-        public static UnityWebRequest GetAssetBundle(string uri, uint crc) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAssetBundle(uri, crc), null); }
-        public static UnityWebRequest GetAssetBundle(string uri, uint version, uint crc) { return GetAssetBundle(uri, crc); }
-        public static UnityWebRequest GetAssetBundle(string uri, Hash128 hash, uint crc) { return GetAssetBundle(uri, crc); }
-    }
-    public static class UnityWebRequestMultimedia
-    {
-        public static UnityWebRequest GetAudioClip(string uri, AudioType audioType) { return new UnityWebRequest(uri, UnityWebRequest.kHttpVerbGET, new DownloadHandlerAudioClip(uri, audioType), null); }
     }
 }

@@ -17,7 +17,7 @@ namespace UnityEngine.Networking
     public class UnityWebRequest : IDisposable
     {
         public const string kHttpVerbGET = "GET", kHttpVerbHEAD = "HEAD", kHttpVerbPOST = "POST", kHttpVerbPUT = "PUT", kHttpVerbCREATE = "CREATE", kHttpVerbDELETE = "DELETE";
-        public enum Result { InProgress = 0, Success = 1, ConnectionError = 2, ProtocolError = 3, DataProcessingError = 4 }
+        public enum Result { InProgress = 0, Success = 1, ConnectionError = 2, ProtocolError = 3 }
 
         static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = Validate }) { Timeout = Timeout.InfiniteTimeSpan };
         [ThreadStatic] static UnityWebRequest t_Current;
@@ -32,25 +32,19 @@ namespace UnityEngine.Networking
 
         public UnityWebRequest() { method = kHttpVerbGET; }
         public UnityWebRequest(string url) : this() { this.url = url; }
-        public UnityWebRequest(Uri uri) : this(uri.AbsoluteUri) { }
         public UnityWebRequest(string url, string method) { this.url = url; this.method = method; }
         public UnityWebRequest(string url, string method, DownloadHandler downloadHandler, UploadHandler uploadHandler)
         { this.url = url; this.method = method; this.downloadHandler = downloadHandler; this.uploadHandler = uploadHandler; }
 
         public string url { get; set; }
-        public Uri uri { get { return new Uri(url); } set { url = value.AbsoluteUri; } }
         public string method { get; set; }
         public int timeout { get; set; }
-        public int redirectLimit { get; set; } = 32;
-        public bool chunkedTransfer { get; set; }
-        public bool useHttpContinue { get; set; } = true;
         public DownloadHandler downloadHandler { get; set; }
         public UploadHandler uploadHandler { get; set; }
         public CertificateHandler certificateHandler { get; set; }
         public bool disposeDownloadHandlerOnDispose { get; set; } = true;
         public bool disposeUploadHandlerOnDispose { get; set; } = true;
         public bool disposeCertificateHandlerOnDispose { get; set; } = true;
-        public bool isModifiable { get { return m_Op == null; } }
         public bool isDone { get { return m_Op != null && m_Op.isDone; } }
         public long responseCode { get; private set; }
         public string error { get { return isDone ? m_Error : null; } }
@@ -58,7 +52,6 @@ namespace UnityEngine.Networking
         [Obsolete] public bool isNetworkError { get { return result == Result.ConnectionError; } }
         [Obsolete] public bool isHttpError { get { return result == Result.ProtocolError; } }
         public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_Downloaded); } }
-        public ulong uploadedBytes { get { return (ulong)Interlocked.Read(ref m_Uploaded); } }
         public float downloadProgress
         {
             get
@@ -69,17 +62,8 @@ namespace UnityEngine.Networking
                 return exp > 0 ? Mathf.Clamp01((float)downloadedBytes / exp * 0.99f) : 0f;
             }
         }
-        public float uploadProgress { get { return m_Op == null ? -1f : isDone || uploadHandler == null ? 1f : uploadHandler.data.Length == 0 ? 1f : (float)uploadedBytes / uploadHandler.data.Length; } }
 
         public void SetRequestHeader(string name, string value) { m_RequestHeaders[name] = value; }
-        public string GetRequestHeader(string name) { string v; return m_RequestHeaders.TryGetValue(name, out v) ? v : null; }
-        public string GetResponseHeader(string name)
-        {
-            if (m_ResponseHeaders == null) return null;
-            foreach (var kv in m_ResponseHeaders) if (string.Equals(kv.Key, name, StringComparison.OrdinalIgnoreCase)) return kv.Value;
-            return null;
-        }
-        public Dictionary<string, string> GetResponseHeaders() { return m_ResponseHeaders; }
 
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
@@ -202,10 +186,7 @@ namespace UnityEngine.Networking
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
         public static UnityWebRequest Get(Uri uri) { return Get(uri.AbsoluteUri); }
-        public static UnityWebRequest Delete(string uri) { return new UnityWebRequest(uri, kHttpVerbDELETE); }
         public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
-        public static UnityWebRequest Put(string uri, byte[] bodyData) { return new UnityWebRequest(uri, kHttpVerbPUT, new DownloadHandlerBuffer(), new UploadHandlerRaw(bodyData)); }
-        public static UnityWebRequest Put(string uri, string bodyData) { return Put(uri, Encoding.UTF8.GetBytes(bodyData)); }
         public static UnityWebRequest Post(string uri, string postData) { return PostWwwForm(uri, postData); }
         public static UnityWebRequest PostWwwForm(string uri, string form)
         {
@@ -234,9 +215,6 @@ namespace UnityEngine.Networking
         }
         public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
         public static string EscapeURL(string s, Encoding e) { return s == null ? null : WWWTranscoder.Escape(s, e); }
-        public static string UnEscapeURL(string s) { return s == null ? null : Uri.UnescapeDataString(s.Replace('+', ' ')); }
-        public static string UnEscapeURL(string s, Encoding e) { return UnEscapeURL(s); }
-        public static void ClearCookieCache() { }
     }
 
     internal static class WWWTranscoder
@@ -270,5 +248,4 @@ namespace UnityEngine.Networking
         public void Dispose() { }
     }
     public sealed class UploadHandlerRaw : UploadHandler { public UploadHandlerRaw(byte[] data) { m_Data = data ?? new byte[0]; } }
-    public sealed class UploadHandlerFile : UploadHandler { public UploadHandlerFile(string filePath) { m_Data = File.ReadAllBytes(filePath); } }
 }

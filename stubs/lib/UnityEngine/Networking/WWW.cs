@@ -16,14 +16,6 @@ namespace UnityEngine
 
         public void AddField(string fieldName, string value) { AddField(fieldName, value, Encoding.UTF8); }
         public void AddField(string fieldName, string value, Encoding e) { Add(fieldName, e.GetBytes(value ?? ""), null, "text/plain; charset=\"utf-8\""); }
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-        public void AddBinaryData(string fieldName, byte[] contents) { AddBinaryData(fieldName, contents, null, null); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) { AddBinaryData(fieldName, contents, fileName, null); }
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType)
-        {
-            m_Multipart = true;
-            Add(fieldName, contents, fileName ?? fieldName + ".dat", mimeType ?? "application/octet-stream");
-        }
         void Add(string n, byte[] v, string f, string t) { m_Names.Add(n); m_Values.Add(v); m_Files.Add(f); m_Types.Add(t); }
 
         public Dictionary<string, string> headers
@@ -60,45 +52,21 @@ namespace UnityEngine
     {
         readonly UnityWebRequest m_Request;
         public WWW(string url) : this(url, (byte[])null, null) { }
-        public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             m_Request = new UnityWebRequest(url, postData == null ? UnityWebRequest.kHttpVerbGET : UnityWebRequest.kHttpVerbPOST, new DownloadHandlerBuffer(), postData == null ? null : new UploadHandlerRaw(postData));
             if (headers != null) foreach (var kv in headers) m_Request.SetRequestHeader(kv.Key, kv.Value);
             m_Request.SendWebRequest();
         }
-        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-        public static string EscapeURL(string s) { return UnityWebRequest.EscapeURL(s); }
-        public static string UnEscapeURL(string s) { return UnityWebRequest.UnEscapeURL(s); }
 
         public override bool keepWaiting { get { return !m_Request.isDone; } }
         public bool isDone { get { return m_Request.isDone; } }
         public float progress { get { float p = m_Request.downloadProgress; return p < 0 ? 0 : p; } }
-        public float uploadProgress { get { return m_Request.uploadProgress; } }
-        public int bytesDownloaded { get { return (int)m_Request.downloadedBytes; } }
         public string url { get { return m_Request.url; } }
         public string error { get { return m_Request.error; } }
-        public Dictionary<string, string> responseHeaders { get { return m_Request.GetResponseHeaders() ?? new Dictionary<string, string>(); } }
         public byte[] bytes { get { return isDone && error == null ? m_Request.downloadHandler.data : new byte[0]; } }
         public string text { get { return isDone && error == null ? m_Request.downloadHandler.text : ""; } }
         public Texture2D texture { get { Texture2D t = new Texture2D(2, 2); t.LoadImage(bytes); return t; } }
-        public Texture2D textureNonReadable { get { return texture; } }
-        public AssetBundle assetBundle { get { return isDone && error == null ? AssetBundle.LoadFromMemory(bytes) : null; } }
-        public AudioClip GetAudioClip() { return AudioClip.FromBytes(Path.GetFileNameWithoutExtension(url), bytes); }
-        public AudioClip GetAudioClip(bool threeD) { return GetAudioClip(); }
-        public AudioClip GetAudioClip(bool threeD, bool stream) { return GetAudioClip(); }
-        public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType) { return GetAudioClip(); }
-        public void LoadImageIntoTexture(Texture2D texture) { texture.LoadImage(bytes); }
         public void Dispose() { m_Request.Dispose(); }
-    }
-
-    public static class Caching
-    {
-        public static bool compressionEnabled { get; set; } = true;
-        public static bool ready { get { return true; } }
-        public static bool ClearCache() { return true; }
-        public static bool IsVersionCached(string url, int version) { return false; }
     }
 }

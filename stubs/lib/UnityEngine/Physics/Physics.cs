@@ -4,22 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
-    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-    [Flags] public enum RigidbodyConstraints { None = 0, FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8, FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126 }
-    public enum RigidbodyInterpolation { None = 0, Interpolate = 1, Extrapolate = 2 }
-    public enum CollisionDetectionMode { Discrete = 0, Continuous = 1, ContinuousDynamic = 2, ContinuousSpeculative = 3 }
-    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
-    public enum PhysicMaterialCombine { Average = 0, Minimum = 2, Multiply = 1, Maximum = 3 }
-
-    public class PhysicMaterial : Object
-    {
-        public float dynamicFriction { get; set; } = 0.6f;
-        public float staticFriction { get; set; } = 0.6f;
-        public float bounciness { get; set; }
-        public PhysicMaterialCombine frictionCombine { get; set; }
-        public PhysicMaterialCombine bounceCombine { get; set; }
-    }
+    public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1 }
+    public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1 }
+    [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
     public struct RaycastHit
     {
@@ -27,22 +14,14 @@ namespace UnityEngine
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
         public float distance { get; set; }
-        public Vector3 barycentricCoordinate { get; set; }
-        public int triangleIndex { get { return -1; } }
-        public Vector2 textureCoord { get { return Vector2.zero; } }
-        public Vector2 lightmapCoord { get { return Vector2.zero; } }
         public Collider collider { get { return m_Collider; } }
         public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
-        public Rigidbody rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
     }
 
     public struct ContactPoint
     {
         public Vector3 point { get; set; }
         public Vector3 normal { get; set; }
-        public Collider thisCollider { get; set; }
-        public Collider otherCollider { get; set; }
-        public float separation { get; set; }
     }
 
     public class Collision
@@ -51,22 +30,15 @@ namespace UnityEngine
         internal ContactPoint[] m_Contacts = new ContactPoint[0];
         public Collider collider { get { return m_Collider; } }
         public GameObject gameObject { get { return m_Collider != null ? m_Collider.gameObject : null; } }
-        public Transform transform { get { return m_Collider != null ? m_Collider.transform : null; } }
-        public Rigidbody rigidbody { get { return m_Collider != null ? m_Collider.attachedRigidbody : null; } }
         public Vector3 relativeVelocity { get; internal set; }
-        public Vector3 impulse { get; internal set; }
         public ContactPoint[] contacts { get { return m_Contacts; } }
-        public int contactCount { get { return m_Contacts.Length; } }
-        public ContactPoint GetContact(int index) { return m_Contacts[index]; }
     }
 
     public class ControllerColliderHit
     {
         public CharacterController controller { get; internal set; }
         public Collider collider { get; internal set; }
-        public Rigidbody rigidbody { get { return collider != null ? collider.attachedRigidbody : null; } }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
         public Vector3 point { get; internal set; }
         public Vector3 normal { get; internal set; }
         public Vector3 moveDirection { get; internal set; }
@@ -78,15 +50,10 @@ namespace UnityEngine
         internal static readonly List<Collider> s_All = new List<Collider>();
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public float contactOffset { get; set; } = 0.01f;
-        public PhysicMaterial material { get; set; }
-        public PhysicMaterial sharedMaterial { get { return material; } set { material = value; } }
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
         internal bool Live { get { return enabled && gameObject.activeInHierarchy; } }
 
         public Vector3 ClosestPoint(Vector3 position) { return bounds.ClosestPoint(position); }
-        public Vector3 ClosestPointOnBounds(Vector3 position) { return bounds.ClosestPoint(position); }
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = new RaycastHit();
@@ -166,54 +133,14 @@ namespace UnityEngine
         }
     }
 
-    public class MeshCollider : Collider
-    {
-        public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
-        public override Bounds bounds
-        {
-            get
-            {
-                if (sharedMesh == null) return base.bounds;
-                Bounds lb = sharedMesh.bounds;
-                Matrix4x4 m = transform.localToWorldMatrix;
-                Bounds b = new Bounds(m.MultiplyPoint3x4(lb.center), Vector3.zero);
-                for (int i = 0; i < 8; i++) b.Encapsulate(m.MultiplyPoint3x4(lb.center + Vector3.Scale(lb.extents, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1))));
-                return b;
-            }
-        }
-        // Ray against the mesh triangles.
-        internal override bool Intersect(Ray ray, out float distance)
-        {
-            distance = float.MaxValue;
-            if (sharedMesh == null) return false;
-            Vector3[] v = sharedMesh.vertices;
-            int[] t = sharedMesh.triangles;
-            Matrix4x4 m = transform.localToWorldMatrix;
-            bool hit = false;
-            for (int i = 0; i + 2 < t.Length; i += 3)
-            {
-                float d;
-                if (Shapes.RayTriangle(ray, m.MultiplyPoint3x4(v[t[i]]), m.MultiplyPoint3x4(v[t[i + 1]]), m.MultiplyPoint3x4(v[t[i + 2]]), out d) && d < distance) { distance = d; hit = true; }
-            }
-            return hit;
-        }
-    }
-
-    public class TerrainCollider : Collider { }
-    public class WheelCollider : Collider { public float radius { get; set; } = 0.5f; }
 
     public class CharacterController : Collider
     {
         public float height { get; set; } = 2f;
         public float radius { get; set; } = 0.5f;
         public Vector3 center { get; set; }
-        public float slopeLimit { get; set; } = 45f;
-        public float stepOffset { get; set; } = 0.3f;
         public float skinWidth { get; set; } = 0.08f;
         public float minMoveDistance { get; set; } = 0.001f;
-        public bool detectCollisions { get; set; } = true;
-        public bool enableOverlapRecovery { get; set; } = true;
         public bool isGrounded { get { return (collisionFlags & CollisionFlags.Below) != 0; } }
         public Vector3 velocity { get; private set; }
         public CollisionFlags collisionFlags { get; private set; }
@@ -252,36 +179,17 @@ namespace UnityEngine
         {
             gameObject.SendMessage("OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hit.m_Collider, point = hit.point, normal = hit.normal, moveDirection = dir.normalized, moveLength = len }, SendMessageOptions.DontRequireReceiver);
         }
-        public bool SimpleMove(Vector3 speed)
-        {
-            Move(new Vector3(speed.x, 0, speed.z) * Time.deltaTime + Physics.gravity * Time.deltaTime * Time.deltaTime);
-            return isGrounded;
-        }
     }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1f;
-        public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
         public bool useGravity { get; set; } = true;
         public bool isKinematic { get; set; }
-        public bool freezeRotation { get; set; }
-        public bool detectCollisions { get; set; } = true;
-        public RigidbodyConstraints constraints { get; set; }
-        public RigidbodyInterpolation interpolation { get; set; }
-        public CollisionDetectionMode collisionDetectionMode { get; set; }
-        public Vector3 centerOfMass { get; set; }
-        public float maxAngularVelocity { get; set; } = 7f;
-        public float sleepThreshold { get; set; } = 0.005f;
         bool m_Sleeping;
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public void MovePosition(Vector3 position) { transform.position = position; }
-        public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-        public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddForce(Vector3 force, ForceMode mode)
         {
             if (isKinematic) return;
@@ -294,13 +202,7 @@ namespace UnityEngine
                 default: velocity += force; break;
             }
         }
-        public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
-        public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(force), mode); }
-        public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
-        public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius) { }
         public bool IsSleeping() { return m_Sleeping; }
-        public void Sleep() { m_Sleeping = true; }
-        public void WakeUp() { m_Sleeping = false; }
     }
 
     // Ray tests against shapes.
@@ -317,22 +219,6 @@ namespace UnityEngine
             if (t < 0) return false;
             distance = q <= 0 ? 0 : t;
             return true;
-        }
-        internal static bool RayTriangle(Ray ray, Vector3 a, Vector3 b, Vector3 c, out float distance)
-        {
-            distance = 0;
-            Vector3 e1 = b - a, e2 = c - a, p = Vector3.Cross(ray.direction, e2);
-            float det = Vector3.Dot(e1, p);
-            if (Mathf.Abs(det) < 1e-8f) return false;
-            float inv = 1f / det;
-            Vector3 s = ray.origin - a;
-            float u = Vector3.Dot(s, p) * inv;
-            if (u < 0 || u > 1) return false;
-            Vector3 q = Vector3.Cross(s, e1);
-            float v = Vector3.Dot(ray.direction, q) * inv;
-            if (v < 0 || u + v > 1) return false;
-            distance = Vector3.Dot(e2, q) * inv;
-            return distance >= 0;
         }
     }
 }

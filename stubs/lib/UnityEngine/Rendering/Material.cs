@@ -10,14 +10,9 @@ namespace UnityEngine
         static readonly List<string> s_Names = new List<string>();
         static readonly Dictionary<string, int> s_Ids = new Dictionary<string, int>();
         internal static readonly Properties s_Globals = new Properties();
-        static readonly HashSet<string> s_GlobalKeywords = new HashSet<string>();
 
-        public static int globalMaximumLOD { get; set; } = int.MaxValue;
-        public static int globalRenderPipeline { get; set; }
-        public int maximumLOD { get; set; } = int.MaxValue;
         public int renderQueue { get; internal set; } = 2000;
         public bool isSupported { get { return true; } }
-        public int passCount { get { return 1; } }
 
         // Shaders are not shipped: a blank shader stands in for each name asked for.
         public static Shader Find(string name)
@@ -34,32 +29,12 @@ namespace UnityEngine
             return id;
         }
         internal static string NameOf(int id) { return id >= 0 && id < s_Names.Count ? s_Names[id] : "#" + id; }
-        public int FindPropertyIndex(string propertyName) { return PropertyToID(propertyName); }
 
         public static void SetGlobalFloat(string name, float value) { s_Globals.Set(name, value); }
-        public static void SetGlobalFloat(int nameID, float value) { s_Globals.Set(NameOf(nameID), value); }
-        public static void SetGlobalInt(string name, int value) { s_Globals.Set(name, (float)value); }
-        public static void SetGlobalInt(int nameID, int value) { s_Globals.Set(NameOf(nameID), (float)value); }
         public static void SetGlobalColor(string name, Color value) { s_Globals.Set(name, value); }
-        public static void SetGlobalColor(int nameID, Color value) { s_Globals.Set(NameOf(nameID), value); }
         public static void SetGlobalVector(string name, Vector4 value) { s_Globals.Set(name, value); }
-        public static void SetGlobalVector(int nameID, Vector4 value) { s_Globals.Set(NameOf(nameID), value); }
         public static void SetGlobalMatrix(string name, Matrix4x4 value) { s_Globals.Set(name, value); }
-        public static void SetGlobalMatrix(int nameID, Matrix4x4 value) { s_Globals.Set(NameOf(nameID), value); }
         public static void SetGlobalTexture(string name, Texture value) { s_Globals.Set(name, value); }
-        public static void SetGlobalTexture(int nameID, Texture value) { s_Globals.Set(NameOf(nameID), value); }
-        public static void SetGlobalFloatArray(string name, float[] values) { s_Globals.Set(name, values); }
-        public static void SetGlobalVectorArray(string name, Vector4[] values) { s_Globals.Set(name, values); }
-        public static float GetGlobalFloat(string name) { return s_Globals.Get(name, 0f); }
-        public static int GetGlobalInt(string name) { return (int)s_Globals.Get(name, 0f); }
-        public static Color GetGlobalColor(string name) { return s_Globals.Get(name, new Color(0, 0, 0, 0)); }
-        public static Vector4 GetGlobalVector(string name) { return s_Globals.Get(name, Vector4.zero); }
-        public static Matrix4x4 GetGlobalMatrix(string name) { return s_Globals.Get(name, Matrix4x4.identity); }
-        public static Texture GetGlobalTexture(string name) { return s_Globals.Get<Texture>(name, null); }
-        public static void EnableKeyword(string keyword) { s_GlobalKeywords.Add(keyword); }
-        public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }
-        public static bool IsKeywordEnabled(string keyword) { return s_GlobalKeywords.Contains(keyword); }
-        public static void WarmupAllShaders() { }
     }
 
     // Named shader property values.
@@ -68,7 +43,6 @@ namespace UnityEngine
         internal Dictionary<string, object> m_Values = new Dictionary<string, object>();
         public void Set(string name, object value) { m_Values[name] = value; }
         public T Get<T>(string name, T def) { object v; return m_Values.TryGetValue(name, out v) && v is T ? (T)v : def; }
-        public bool Has(string name) { return m_Values.ContainsKey(name); }
         public Properties Copy() { return new Properties { m_Values = new Dictionary<string, object>(m_Values) }; }
     }
 
@@ -99,14 +73,8 @@ namespace UnityEngine
         public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
         public int renderQueue { get { return m_RenderQueue >= 0 ? m_RenderQueue : m_Shader != null ? m_Shader.renderQueue : 2000; } set { m_RenderQueue = value; } }
         public bool enableInstancing { get; set; }
-        public bool doubleSidedGI { get; set; }
-        public MaterialGlobalIlluminationFlags globalIlluminationFlags { get; set; }
-        public int passCount { get { return 1; } }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Vector2 mainTextureOffset { get { return GetTextureOffset("_MainTex"); } set { SetTextureOffset("_MainTex", value); } }
-        public Vector2 mainTextureScale { get { return GetTextureScale("_MainTex"); } set { SetTextureScale("_MainTex", value); } }
-        public string[] shaderKeywords { get { return new List<string>(m_Keywords).ToArray(); } set { m_Keywords = new HashSet<string>(value ?? new string[0]); } }
 
         // A blank shader has every property the code asks about.
         public bool HasProperty(string name) { return !string.IsNullOrEmpty(name) && m_Shader != null; }
@@ -125,42 +93,14 @@ namespace UnityEngine
         public Color GetColor(int nameID) { return GetColor(Shader.NameOf(nameID)); }
         public void SetVector(string name, Vector4 value) { m_Props.Set(name, value); }
         public void SetVector(int nameID, Vector4 value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public Vector4 GetVector(string name) { return m_Props.Get(name, Vector4.zero); }
-        public Vector4 GetVector(int nameID) { return GetVector(Shader.NameOf(nameID)); }
         public void SetMatrix(string name, Matrix4x4 value) { m_Props.Set(name, value); }
-        public void SetMatrix(int nameID, Matrix4x4 value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public Matrix4x4 GetMatrix(string name) { return m_Props.Get(name, Matrix4x4.identity); }
         public void SetTexture(string name, Texture value) { m_Props.Set(name, value); }
         public void SetTexture(int nameID, Texture value) { m_Props.Set(Shader.NameOf(nameID), value); }
         public Texture GetTexture(string name) { return m_Props.Get<Texture>(name, null); }
         public Texture GetTexture(int nameID) { return GetTexture(Shader.NameOf(nameID)); }
-        public void SetTextureOffset(string name, Vector2 value) { m_Props.Set(name + "_ST.offset", value); }
-        public Vector2 GetTextureOffset(string name) { return m_Props.Get(name + "_ST.offset", Vector2.zero); }
-        public void SetTextureScale(string name, Vector2 value) { m_Props.Set(name + "_ST.scale", value); }
-        public Vector2 GetTextureScale(string name) { return m_Props.Get(name + "_ST.scale", Vector2.one); }
-        public void SetFloatArray(string name, float[] values) { m_Props.Set(name, values); }
-        public void SetFloatArray(string name, List<float> values) { m_Props.Set(name, values.ToArray()); }
         public void SetVectorArray(string name, Vector4[] values) { m_Props.Set(name, values); }
-        public void SetVectorArray(string name, List<Vector4> values) { m_Props.Set(name, values.ToArray()); }
-        public void SetVectorArray(int nameID, Vector4[] values) { m_Props.Set(Shader.NameOf(nameID), values); }
-        public void SetColorArray(string name, Color[] values) { m_Props.Set(name, values); }
-        public void SetMatrixArray(string name, Matrix4x4[] values) { m_Props.Set(name, values); }
-        public float[] GetFloatArray(string name) { return m_Props.Get<float[]>(name, null); }
-        public Vector4[] GetVectorArray(string name) { return m_Props.Get<Vector4[]>(name, null); }
-        public string[] GetTexturePropertyNames()
-        {
-            List<string> l = new List<string>();
-            foreach (KeyValuePair<string, object> kv in m_Props.m_Values) if (kv.Value is Texture) l.Add(kv.Key);
-            return l.ToArray();
-        }
         public void EnableKeyword(string keyword) { m_Keywords.Add(keyword); }
         public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
-        public bool IsKeywordEnabled(string keyword) { return m_Keywords.Contains(keyword); }
-        public void SetOverrideTag(string tag, string val) { m_Tags[tag] = val; }
-        public string GetTag(string tag, bool searchFallbacks) { return GetTag(tag, searchFallbacks, ""); }
-        public string GetTag(string tag, bool searchFallbacks, string defaultValue) { string v; return m_Tags.TryGetValue(tag, out v) ? v : defaultValue; }
-        public void SetShaderPassEnabled(string passName, bool enabled) { m_Tags["pass:" + passName] = enabled ? "1" : "0"; }
-        public bool SetPass(int pass) { return true; }
         public void CopyPropertiesFromMaterial(Material mat)
         {
             m_Props = mat.m_Props.Copy();
@@ -183,25 +123,13 @@ namespace UnityEngine
     public sealed class MaterialPropertyBlock
     {
         internal Properties m_Props = new Properties();
-        public bool isEmpty { get { return m_Props.m_Values.Count == 0; } }
         public void Clear() { m_Props.m_Values.Clear(); }
         public void SetFloat(string name, float value) { m_Props.Set(name, value); }
         public void SetFloat(int nameID, float value) { m_Props.Set(Shader.NameOf(nameID), value); }
         public void SetInt(string name, int value) { m_Props.Set(name, (float)value); }
         public void SetColor(string name, Color value) { m_Props.Set(name, value); }
         public void SetColor(int nameID, Color value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public void SetVector(string name, Vector4 value) { m_Props.Set(name, value); }
-        public void SetVector(int nameID, Vector4 value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public void SetMatrix(string name, Matrix4x4 value) { m_Props.Set(name, value); }
-        public void SetTexture(string name, Texture value) { m_Props.Set(name, value); }
-        public void SetTexture(int nameID, Texture value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public void SetFloatArray(string name, float[] values) { m_Props.Set(name, values); }
-        public void SetVectorArray(string name, Vector4[] values) { m_Props.Set(name, values); }
         public float GetFloat(string name) { return m_Props.Get(name, 0f); }
         public float GetFloat(int nameID) { return m_Props.Get(Shader.NameOf(nameID), 0f); }
-        public Color GetColor(string name) { return m_Props.Get(name, new Color(0, 0, 0, 0)); }
-        public Vector4 GetVector(string name) { return m_Props.Get(name, Vector4.zero); }
-        public Vector4 GetVector(int nameID) { return m_Props.Get(Shader.NameOf(nameID), Vector4.zero); }
-        public Texture GetTexture(string name) { return m_Props.Get<Texture>(name, null); }
     }
 }

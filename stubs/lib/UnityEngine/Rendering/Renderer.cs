@@ -29,26 +29,9 @@ namespace UnityEngine
         MaterialPropertyBlock m_Block;
 
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
-        public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
         public bool receiveShadows { get; set; } = true;
-        public bool allowOcclusionWhenDynamic { get; set; } = true;
-        public MotionVectorGenerationMode motionVectorGenerationMode { get; set; }
-        public LightProbeUsage lightProbeUsage { get; set; } = LightProbeUsage.BlendProbes;
-        public ReflectionProbeUsage reflectionProbeUsage { get; set; } = ReflectionProbeUsage.BlendProbes;
-        public Transform probeAnchor { get; set; }
-        public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public int rendererPriority { get; set; }
-        public uint renderingLayerMask { get; set; } = 1;
         public int lightmapIndex { get; set; } = -1;
-        public int realtimeLightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
-        public Vector4 realtimeLightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
-        public bool isPartOfStaticBatch { get { return false; } }
-        public Matrix4x4 localToWorldMatrix { get { return transform.localToWorldMatrix; } }
-        public Matrix4x4 worldToLocalMatrix { get { return transform.worldToLocalMatrix; } }
 
         // World bounds of the mesh on this object (or of a point at its position).
         public virtual Bounds bounds
@@ -87,35 +70,17 @@ namespace UnityEngine
             }
             m_Owned[i] = true;
         }
-        public void GetSharedMaterials(List<Material> m) { m.Clear(); m.AddRange(m_Materials); }
-        public void GetMaterials(List<Material> m) { m.Clear(); m.AddRange(materials); }
         public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties == null ? null : new MaterialPropertyBlock { m_Props = properties.m_Props.Copy() }; }
-        public void SetPropertyBlock(MaterialPropertyBlock properties, int materialIndex) { SetPropertyBlock(properties); }
-        public void GetPropertyBlock(MaterialPropertyBlock dest)
-        {
-            dest.Clear();
-            if (m_Block != null) dest.m_Props = m_Block.m_Props.Copy();
-        }
-        public bool HasPropertyBlock() { return m_Block != null && !m_Block.isEmpty; }
     }
 
     public class MeshRenderer : Renderer
     {
-        public Mesh additionalVertexStreams { get; set; }
     }
 
     public class SkinnedMeshRenderer : Renderer
     {
-        public Mesh sharedMesh { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
-        public Transform rootBone { get; set; }
         public SkinQuality quality { get; set; }
-        public bool updateWhenOffscreen { get; set; }
-        public bool skinnedMotionVectors { get; set; }
-        public Bounds localBounds { get; set; }
-        public void BakeMesh(Mesh mesh) { if (sharedMesh != null) { mesh.Clear(); mesh.vertices = sharedMesh.vertices; mesh.triangles = sharedMesh.triangles; mesh.uv = sharedMesh.uv; } }
-        public float GetBlendShapeWeight(int index) { return 0f; }
-        public void SetBlendShapeWeight(int index, float value) { }
     }
 
     public sealed class LineRenderer : Renderer
@@ -123,23 +88,12 @@ namespace UnityEngine
         List<Vector3> m_Positions = new List<Vector3>();
         public int positionCount { get { return m_Positions.Count; } set { while (m_Positions.Count < value) m_Positions.Add(Vector3.zero); if (value < m_Positions.Count) m_Positions.RemoveRange(value, m_Positions.Count - value); } }
         public void SetPosition(int index, Vector3 position) { m_Positions[index] = position; }
-        public Vector3 GetPosition(int index) { return m_Positions[index]; }
-        public void SetPositions(Vector3[] positions) { m_Positions = new List<Vector3>(positions); }
-        public int GetPositions(Vector3[] positions) { int n = Math.Min(positions.Length, m_Positions.Count); m_Positions.CopyTo(0, positions, 0, n); return n; }
         [Obsolete] public void SetVertexCount(int count) { positionCount = count; }
         public float startWidth { get; set; } = 1f;
         public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public AnimationCurve widthCurve { get; set; }
         public Color startColor { get; set; } = Color.white;
         public Color endColor { get; set; } = Color.white;
-        public Gradient colorGradient { get; set; }
-        public bool useWorldSpace { get; set; } = true;
         public bool loop { get; set; }
-        public int numCapVertices { get; set; }
-        public int numCornerVertices { get; set; }
-        public LineTextureMode textureMode { get; set; }
-        public LineAlignment alignment { get; set; }
         [Obsolete] public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         [Obsolete] public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
     }
@@ -147,54 +101,6 @@ namespace UnityEngine
     public sealed class TrailRenderer : Renderer
     {
         public float time { get; set; } = 5f;
-        public float startWidth { get; set; } = 1f;
-        public float endWidth { get; set; } = 1f;
-        public float widthMultiplier { get; set; } = 1f;
-        public Color startColor { get; set; } = Color.white;
-        public Color endColor { get; set; } = Color.white;
-        public bool emitting { get; set; } = true;
-        public bool autodestruct { get; set; }
-        public float minVertexDistance { get; set; } = 0.1f;
-        public int positionCount { get { return 0; } }
         public void Clear() { }
-    }
-
-    public sealed class SpriteRenderer : Renderer
-    {
-        public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
-        public SpriteDrawMode drawMode { get; set; }
-        public Vector2 size { get; set; }
-    }
-
-    public sealed class BillboardRenderer : Renderer { }
-
-    public class LODGroup : Component
-    {
-        LOD[] m_LODs = new LOD[0];
-        public bool enabled { get; set; } = true;
-        public Vector3 localReferencePoint { get; set; }
-        public float size { get; set; } = 1f;
-        public int lodCount { get { return m_LODs.Length; } }
-        public LODFadeMode fadeMode { get; set; }
-        public bool animateCrossFading { get; set; }
-        public LOD[] GetLODs() { return (LOD[])m_LODs.Clone(); }
-        public void SetLODs(LOD[] lods) { m_LODs = (LOD[])lods.Clone(); }
-        public void RecalculateBounds() { }
-        public void ForceLOD(int index) { }
-        public static float crossFadeAnimationDuration { get; set; } = 0.5f;
-    }
-
-    public struct LOD
-    {
-        public float screenRelativeTransitionHeight;
-        public float fadeTransitionWidth;
-        public Renderer[] renderers;
-        public LOD(float screenRelativeTransitionHeight, Renderer[] renderers)
-        {
-            this.screenRelativeTransitionHeight = screenRelativeTransitionHeight; this.renderers = renderers; fadeTransitionWidth = 0f;
-        }
     }
 }

@@ -12,25 +12,15 @@ namespace UnityEngine
         public virtual int height { get { return m_Height; } set { m_Height = value; } }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
-        public TextureWrapMode wrapModeU { get { return wrapMode; } set { wrapMode = value; } }
-        public TextureWrapMode wrapModeV { get { return wrapMode; } set { wrapMode = value; } }
         public int anisoLevel { get; set; } = 1;
-        public float mipMapBias { get; set; }
         public virtual int mipmapCount { get { return 1; } }
-        public virtual bool isReadable { get { return true; } }
         public Rendering.TextureDimension dimension { get; protected set; } = Rendering.TextureDimension.Tex2D;
-        public Vector2 texelSize { get { return new Vector2(m_Width == 0 ? 0 : 1f / m_Width, m_Height == 0 ? 0 : 1f / m_Height); } }
-        public IntPtr GetNativeTexturePtr() { return new IntPtr(GetInstanceID()); }
-        public static int masterTextureLimit { get; set; }
-        public static AnisotropicFiltering anisotropicFiltering { get; set; }
         public uint updateCount { get; protected set; }
-        public void IncrementUpdateCount() { updateCount++; }
     }
 
     public sealed class Texture2D : Texture
     {
         Color32[] m_Pixels;
-        static Texture2D s_White, s_Black;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true, false) { }
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height, textureFormat, mipChain, false) { }
@@ -39,14 +29,10 @@ namespace UnityEngine
             m_Width = width; m_Height = height; format = textureFormat; m_Mips = mipChain;
             m_Pixels = new Color32[Math.Max(0, width * height)];
         }
-        public Texture2D(int width, int height, GraphicsFormat format, Experimental.Rendering.TextureCreationFlags flags) : this(width, height, TextureFormat.RGBA32, false, false) { }
         bool m_Mips;
 
         public TextureFormat format { get; private set; }
         public override int mipmapCount { get { return m_Mips ? 1 + (int)Math.Floor(Math.Log(Math.Max(1, Math.Max(m_Width, m_Height)), 2)) : 1; } }
-        public bool alphaIsTransparency { get; set; }
-        public static Texture2D whiteTexture { get { if (!s_White) { s_White = new Texture2D(4, 4) { name = "UnityWhite" }; s_White.Fill(Color.white); } return s_White; } }
-        public static Texture2D blackTexture { get { if (!s_Black) { s_Black = new Texture2D(4, 4) { name = "UnityBlack" }; s_Black.Fill(Color.black); } return s_Black; } }
         void Fill(Color c) { Color32 c32 = c; for (int i = 0; i < m_Pixels.Length; i++) m_Pixels[i] = c32; }
 
         public Color GetPixel(int x, int y)
@@ -65,28 +51,9 @@ namespace UnityEngine
         }
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_Width && y < m_Height) m_Pixels[y * m_Width + x] = color; }
         public Color[] GetPixels() { return Array.ConvertAll(m_Pixels, c => (Color)c); }
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            Color[] r = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = GetPixel(x + i, y + j);
-            return r;
-        }
-        public Color32[] GetPixels32() { return (Color32[])m_Pixels.Clone(); }
         public void SetPixels(Color[] colors) { for (int i = 0; i < m_Pixels.Length && i < colors.Length; i++) m_Pixels[i] = colors[i]; }
-        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
-        {
-            for (int j = 0; j < blockHeight; j++) for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
-        }
-        public void SetPixels32(Color32[] colors) { for (int i = 0; i < m_Pixels.Length && i < colors.Length; i++) m_Pixels[i] = colors[i]; }
         public void Apply() { updateCount++; }
-        public void Apply(bool updateMipmaps) { updateCount++; }
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { updateCount++; }
         public bool Resize(int width, int height) { m_Width = width; m_Height = height; m_Pixels = new Color32[width * height]; return true; }
-        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap) { this.format = format; return Resize(width, height); }
-        public bool Reinitialize(int width, int height) { return Resize(width, height); }
-        public void Compress(bool highQuality) { }
-        public byte[] GetRawTextureData() { byte[] b = new byte[m_Pixels.Length * 4]; for (int i = 0; i < m_Pixels.Length; i++) { b[i * 4] = m_Pixels[i].r; b[i * 4 + 1] = m_Pixels[i].g; b[i * 4 + 2] = m_Pixels[i].b; b[i * 4 + 3] = m_Pixels[i].a; } return b; }
-        public void LoadRawTextureData(byte[] data) { for (int i = 0; i < m_Pixels.Length && i * 4 + 3 < data.Length; i++) m_Pixels[i] = new Color32(data[i * 4], data[i * 4 + 1], data[i * 4 + 2], data[i * 4 + 3]); }
         // Reads back pixels from the active render target: nothing is drawn, so they stay as they are.
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
@@ -166,39 +133,12 @@ namespace UnityEngine
 
     public static class ImageConversion
     {
-        public static byte[] EncodeToPNG(Texture2D tex) { return tex.EncodeToPNG(); }
         public static byte[] EncodeToJPG(Texture2D tex) { return tex.EncodeToJPG(); }
-        public static byte[] EncodeToJPG(Texture2D tex, int quality) { return tex.EncodeToJPG(quality); }
-        public static bool LoadImage(Texture2D tex, byte[] data) { return tex.LoadImage(data); }
     }
 
     public sealed class Cubemap : Texture
     {
         public Cubemap(int width, TextureFormat format, bool mipmap) { m_Width = m_Height = width; dimension = Rendering.TextureDimension.Cube; }
-    }
-
-    public sealed class Texture3D : Texture
-    {
-        public Texture3D(int width, int height, int depth, TextureFormat format, bool mipChain) { m_Width = width; m_Height = height; this.depth = depth; dimension = Rendering.TextureDimension.Tex3D; }
-        public int depth { get; private set; }
-        public void SetPixels(Color[] colors) { }
-        public void Apply() { }
-    }
-
-    public enum RenderTextureMemoryless { None = 0, Color = 1, Depth = 2, MSAA = 4 }
-
-    public struct RenderTextureDescriptor
-    {
-        public int width { get; set; }
-        public int height { get; set; }
-        public int depthBufferBits { get; set; }
-        public RenderTextureFormat colorFormat { get; set; }
-        public int msaaSamples { get; set; }
-        public bool useMipMap { get; set; }
-        public bool sRGB { get; set; }
-        public RenderTextureDescriptor(int width, int height) : this(width, height, RenderTextureFormat.Default, 0) { }
-        public RenderTextureDescriptor(int width, int height, RenderTextureFormat colorFormat, int depthBufferBits) : this()
-        { this.width = width; this.height = height; this.colorFormat = colorFormat; this.depthBufferBits = depthBufferBits; msaaSamples = 1; }
     }
 
     public class RenderTexture : Texture
@@ -209,9 +149,6 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default) { }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { m_Width = width; m_Height = height; this.depth = depth; this.format = format; antiAliasing = 1; }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
-        public RenderTexture(int width, int height, int depth, GraphicsFormat format) : this(width, height, depth, RenderTextureFormat.Default) { graphicsFormat = format; }
-        public RenderTexture(RenderTextureDescriptor desc) : this(desc.width, desc.height, desc.depthBufferBits, desc.colorFormat) { antiAliasing = desc.msaaSamples; }
-        public RenderTexture(RenderTexture textureToCopy) : this(textureToCopy.width, textureToCopy.height, textureToCopy.depth, textureToCopy.format) { }
 
         public static RenderTexture active { get; set; }
         public int depth { get; set; }
@@ -219,25 +156,10 @@ namespace UnityEngine
         public GraphicsFormat graphicsFormat { get; set; }
         public int antiAliasing { get; set; }
         public bool useMipMap { get; set; }
-        public bool autoGenerateMips { get; set; } = true;
-        public bool enableRandomWrite { get; set; }
-        public bool sRGB { get { return false; } }
-        public bool isPowerOfTwo { get; set; }
-        public RenderTextureMemoryless memorylessMode { get; set; }
-        public RenderTextureDescriptor descriptor { get { return new RenderTextureDescriptor(m_Width, m_Height, format, depth) { msaaSamples = antiAliasing }; } }
         public bool Create() { m_Created = true; return true; }
         public void Release() { m_Created = false; }
-        public bool IsCreated() { return m_Created; }
-        public void DiscardContents() { }
-        public void DiscardContents(bool discardColor, bool discardDepth) { }
-        public void MarkRestoreExpected() { }
-        public void GenerateMips() { }
 
-        // Temporary textures are pooled by size and format, as in Unity.
-        public static RenderTexture GetTemporary(int width, int height) { return GetTemporary(width, height, 0, RenderTextureFormat.Default); }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return GetTemporary(width, height, depthBuffer, format, RenderTextureReadWrite.Default, 1); }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite) { return GetTemporary(width, height, depthBuffer, format, readWrite, 1); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite, int antiAliasing)
         {
             RenderTexture rt = s_Free.Find(t => t && t.m_Width == width && t.m_Height == height && t.depth == depthBuffer && t.format == format && t.antiAliasing == antiAliasing);
@@ -247,12 +169,10 @@ namespace UnityEngine
             return rt;
         }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, GraphicsFormat format) { RenderTexture rt = GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default); rt.graphicsFormat = format; return rt; }
-        public static RenderTexture GetTemporary(RenderTextureDescriptor desc) { return GetTemporary(desc.width, desc.height, desc.depthBufferBits, desc.colorFormat, RenderTextureReadWrite.Default, Math.Max(1, desc.msaaSamples)); }
         public static void ReleaseTemporary(RenderTexture temp) { if (temp && !s_Free.Contains(temp)) s_Free.Add(temp); }
     }
 }
 
 namespace UnityEngine.Experimental.Rendering
 {
-    [System.Flags] public enum TextureCreationFlags { None = 0, MipChain = 1, Crunch = 64 }
 }

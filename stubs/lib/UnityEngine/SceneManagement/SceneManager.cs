@@ -6,14 +6,6 @@ using UnityEngine.Events;
 namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
-    public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
-    public enum LocalPhysicsMode { None = 0, Physics2D = 1, Physics3D = 2 }
-    public struct LoadSceneParameters
-    {
-        public LoadSceneMode loadSceneMode { get; set; }
-        public LocalPhysicsMode localPhysicsMode { get; set; }
-        public LoadSceneParameters(LoadSceneMode mode) { loadSceneMode = mode; localPhysicsMode = LocalPhysicsMode.None; }
-    }
 
     public struct Scene : IEquatable<Scene>
     {
@@ -23,17 +15,13 @@ namespace UnityEngine.SceneManagement
         public int handle { get { return m_Handle; } }
         public string name { get { return rec == null ? null : rec.name; } set { if (rec != null) rec.name = value; } }
         public string path { get { return rec == null ? null : rec.path; } }
-        public int buildIndex { get { return rec == null ? -1 : rec.buildIndex; } }
         public bool isLoaded { get { return rec != null && rec.loaded; } }
-        public bool isDirty { get { return false; } }
         public bool IsValid() { return rec != null; }
-        public int rootCount { get { return GetRootGameObjects().Length; } }
         public GameObject[] GetRootGameObjects()
         {
             int h = m_Handle;
             return GameObject.s_All.FindAll(g => (object)g.transform.m_Parent == null && g.m_SceneHandle == h).ToArray();
         }
-        public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(GetRootGameObjects()); }
         public static bool operator ==(Scene lhs, Scene rhs) { return lhs.m_Handle == rhs.m_Handle; }
         public static bool operator !=(Scene lhs, Scene rhs) { return lhs.m_Handle != rhs.m_Handle; }
         public override bool Equals(object other) { return other is Scene && this == (Scene)other; }
@@ -43,7 +31,7 @@ namespace UnityEngine.SceneManagement
 
     public class SceneManager
     {
-        internal class Record { public string name, path; public int buildIndex = -1; public bool loaded = true; }
+        internal class Record { public string name, path; public bool loaded = true; }
         internal static readonly Dictionary<int, Record> s_Scenes = new Dictionary<int, Record>();
         internal const int DontDestroyHandle = -1;
         internal static int s_ActiveHandle = 1;
@@ -57,66 +45,19 @@ namespace UnityEngine.SceneManagement
 
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static event UnityAction<Scene> sceneUnloaded;
-        public static event UnityAction<Scene, Scene> activeSceneChanged;
 
         public static int sceneCount { get { int n = 0; foreach (var kv in s_Scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded) n++; return n; } }
-        public static int sceneCountInBuildSettings { get { return 0; } }
         public static Scene GetActiveScene() { return new Scene(s_ActiveHandle); }
-        public static bool SetActiveScene(Scene scene)
-        {
-            if (!scene.isLoaded || scene.handle == DontDestroyHandle) return false;
-            Scene old = GetActiveScene();
-            s_ActiveHandle = scene.handle;
-            if (old != scene) activeSceneChanged?.Invoke(old, scene);
-            return true;
-        }
-        public static Scene GetSceneAt(int index)
-        {
-            foreach (var kv in s_Scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded && index-- == 0) return new Scene(kv.Key);
-            throw new ArgumentException("Invalid scene index");
-        }
         public static Scene GetSceneByName(string name)
         {
             foreach (var kv in s_Scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded && (kv.Value.name == name || kv.Value.path == name)) return new Scene(kv.Key);
             return new Scene(0);
         }
-        public static Scene GetSceneByBuildIndex(int buildIndex)
-        {
-            foreach (var kv in s_Scenes) if (kv.Key != DontDestroyHandle && kv.Value.loaded && kv.Value.buildIndex == buildIndex) return new Scene(kv.Key);
-            return new Scene(0);
-        }
-        public static Scene CreateScene(string sceneName)
-        {
-            int h = s_NextHandle++;
-            s_Scenes[h] = new Record { name = sceneName, path = "" };
-            return new Scene(h);
-        }
-        public static void MoveGameObjectToScene(GameObject go, Scene scene)
-        {
-            if ((object)go.transform.m_Parent != null) throw new ArgumentException("Gameobject is not a root in a scene");
-            go.m_SceneHandle = scene.handle;
-        }
         internal static void MoveToDontDestroy(GameObject root) { root.m_SceneHandle = DontDestroyHandle; }
-        internal static int RootIndex(GameObject go)
-        {
-            int i = 0;
-            foreach (GameObject g in GameObject.s_All)
-            {
-                if (g == go) return i;
-                if ((object)g.transform.m_Parent == null && g.m_SceneHandle == go.m_SceneHandle) i++;
-            }
-            return -1;
-        }
 
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
         public static void LoadScene(string sceneName, LoadSceneMode mode) { AsyncOperation.Next(new AsyncOperation(), () => Load(sceneName, mode)); }
-        public static Scene LoadScene(string sceneName, LoadSceneParameters parameters) { LoadScene(sceneName, parameters.loadSceneMode); return new Scene(0); }
-        public static void LoadScene(int sceneBuildIndex) { LoadScene(NameAt(sceneBuildIndex), LoadSceneMode.Single); }
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) { LoadScene(NameAt(sceneBuildIndex), mode); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return LoadSceneAsync(NameAt(sceneBuildIndex), LoadSceneMode.Single); }
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) { return LoadSceneAsync(NameAt(sceneBuildIndex), mode); }
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneParameters parameters) { return LoadSceneAsync(sceneName, parameters.loadSceneMode); }
         // Loads over the following frames; held at progress 0.9 while allowSceneActivation is false.
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
         {
@@ -133,19 +74,12 @@ namespace UnityEngine.SceneManagement
             });
             return op;
         }
-        public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadSceneAsync(GetSceneByName(sceneName)); }
-        public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) { return UnloadSceneAsync(GetSceneByBuildIndex(sceneBuildIndex)); }
         public static AsyncOperation UnloadSceneAsync(Scene scene)
         {
             if (!scene.isLoaded) return null;
             if (sceneCount <= 1) { Debug.LogError("Unloading the last loaded scene " + scene.name + " is not supported."); return null; }
             return AsyncOperation.Next(new AsyncOperation(), () => Unload(scene));
         }
-        public static AsyncOperation UnloadSceneAsync(Scene scene, UnloadSceneOptions options) { return UnloadSceneAsync(scene); }
-        [Obsolete] public static bool UnloadScene(string sceneName) { Scene s = GetSceneByName(sceneName); if (!s.isLoaded) return false; Unload(s); return true; }
-
-        // No build settings come with the scripts: a scene by index is an empty one named after it.
-        static string NameAt(int index) { return "Scene" + index; }
 
         static void Load(string sceneName, LoadSceneMode mode)
         {

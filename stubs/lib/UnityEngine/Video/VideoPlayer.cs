@@ -4,19 +4,16 @@ using System;
 namespace UnityEngine.Video
 {
     public enum VideoSource { VideoClip = 0, Url = 1 }
-    public enum VideoRenderMode { CameraFarPlane = 0, CameraNearPlane = 1, RenderTexture = 2, MaterialOverride = 3, APIOnly = 4 }
-    public enum VideoAspectRatio { NoScaling = 0, FitVertically = 1, FitHorizontally = 2, FitInside = 3, FitOutside = 4, Stretch = 5 }
-    public enum VideoAudioOutputMode { None = 0, AudioSource = 1, Direct = 2, APIOnly = 3 }
-    public enum VideoTimeReference { Freerun = 0, InternalTime = 1, ExternalTime = 2 }
+    public enum VideoRenderMode { CameraNearPlane = 1 }
+    public enum VideoAspectRatio { FitHorizontally = 2, FitOutside = 4 }
+    public enum VideoAudioOutputMode { None = 0, AudioSource = 1 }
 
     public sealed class VideoClip : Object
     {
         public double length { get; set; }
-        public ulong frameCount { get; set; }
         public double frameRate { get; set; } = 30;
         public uint width { get; set; }
         public uint height { get; set; }
-        public string originalPath { get; set; }
     }
 
     public sealed class VideoPlayer : Behaviour
@@ -24,7 +21,6 @@ namespace UnityEngine.Video
         public delegate void EventHandler(VideoPlayer source);
         public delegate void ErrorEventHandler(VideoPlayer source, string message);
         public delegate void FrameReadyEventHandler(VideoPlayer source, long frameIdx);
-        public delegate void TimeEventHandler(VideoPlayer source, double seconds);
         public event EventHandler prepareCompleted, loopPointReached, started, frameDropped, seekCompleted;
         public event ErrorEventHandler errorReceived;
         public event FrameReadyEventHandler frameReady;
@@ -38,36 +34,22 @@ namespace UnityEngine.Video
         public VideoRenderMode renderMode { get; set; }
         public Camera targetCamera { get; set; }
         public RenderTexture targetTexture { get; set; }
-        public Renderer targetMaterialRenderer { get; set; }
-        public string targetMaterialProperty { get; set; } = "_MainTex";
         public VideoAspectRatio aspectRatio { get; set; } = VideoAspectRatio.FitHorizontally;
         public VideoAudioOutputMode audioOutputMode { get; set; }
-        public float targetCameraAlpha { get; set; } = 1f;
         public bool playOnAwake { get; set; } = true;
         public bool isLooping { get; set; }
-        public bool waitForFirstFrame { get; set; } = true;
-        public bool skipOnDrop { get; set; } = true;
         public float playbackSpeed { get; set; } = 1f;
         public bool sendFrameReadyEvents { get; set; }
-        public bool isPrepared { get { return m_Prepared; } }
         public bool isPlaying { get { return m_Playing && !m_Paused; } }
-        public bool isPaused { get { return m_Paused; } }
-        public bool canSetTime { get { return true; } }
         public double time { get { return m_Time; } set { m_Time = value; } }
         public long frame { get { return (long)(m_Time * frameRate); } set { m_Time = value / frameRate; } }
         public double length { get { return clip != null && source == VideoSource.VideoClip ? clip.length : 0; } }
-        public ulong frameCount { get { return (ulong)(length * frameRate); } }
         public float frameRate { get { return clip != null ? (float)clip.frameRate : 30f; } }
         public Texture texture { get { return targetTexture; } }
         public uint width { get { return clip != null ? clip.width : 0; } }
         public uint height { get { return clip != null ? clip.height : 0; } }
-        public ushort audioTrackCount { get { return 1; } }
         AudioSource m_Audio;
         public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { m_Audio = source; }
-        public AudioSource GetTargetAudioSource(ushort trackIndex) { return m_Audio; }
-        public void SetDirectAudioVolume(ushort trackIndex, float volume) { }
-        public void SetDirectAudioMute(ushort trackIndex, bool mute) { }
-        public void EnableAudioTrack(ushort trackIndex, bool enabled) { }
 
         // Preparing takes a frame; a url to a missing file reports an error instead.
         public void Prepare()
@@ -95,9 +77,7 @@ namespace UnityEngine.Video
             if (!m_Prepared) Prepare(); else started?.Invoke(this);
             Run();
         }
-        public void Pause() { if (m_Playing) m_Paused = true; }
         public void Stop() { m_Playing = false; m_Paused = false; m_Prepared = false; m_Preparing = false; m_Time = 0; }
-        public void StepForward() { m_Time += 1.0 / frameRate; }
 
         void Run()
         {
