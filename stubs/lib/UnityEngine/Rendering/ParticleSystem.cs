@@ -15,9 +15,9 @@ namespace UnityEngine
 
     public sealed class ParticleSystem : Component
     {
-        internal float m_Duration = 5f, m_Time, m_Last = -1f, m_SimSpeed = 1f, m_Rate = 10f;
-        internal bool m_Loop = true, m_Playing, m_Paused, m_PlayOnAwake = true, m_Emit = true;
-        internal MinMaxCurve m_StartSize = 1f, m_StartLifetime = 5f, m_StartSpeed = 5f, m_StartDelay = 0f, m_StartRotation = 0f;
+        internal float m_Duration = 5f, m_Time, m_Last = -1f, m_SimSpeed = 1f;
+        internal bool m_Loop = true, m_Playing, m_Paused, m_PlayOnAwake = true;
+        internal MinMaxCurve m_StartSize = 1f, m_StartLifetime = 5f, m_StartDelay = 0f;
 
         public struct MainModule
         {

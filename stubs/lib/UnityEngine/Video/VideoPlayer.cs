@@ -21,7 +21,7 @@ namespace UnityEngine.Video
         public delegate void EventHandler(VideoPlayer source);
         public delegate void ErrorEventHandler(VideoPlayer source, string message);
         public delegate void FrameReadyEventHandler(VideoPlayer source, long frameIdx);
-        public event EventHandler prepareCompleted, loopPointReached, started, frameDropped, seekCompleted;
+        public event EventHandler prepareCompleted, loopPointReached, started;
         public event ErrorEventHandler errorReceived;
         public event FrameReadyEventHandler frameReady;
 
