@@ -23,7 +23,7 @@ namespace DG.Tweening
 
     public abstract class Tween
     {
-        public object id, target;
+        public object target;
         public TweenCallback onUpdate, onComplete, onKill;
         internal float duration, delay, delayElapsed, position;
         internal int loops = 1;
@@ -93,8 +93,6 @@ namespace DG.Tweening
             DOTween.tweens.Remove(this);
             onKill?.Invoke();
         }
-
-        public void Play() { playing = true; }
 
         /// <summary>Jumps to the end (infinite loops stop at the end of the current loop).</summary>
         public void Complete()

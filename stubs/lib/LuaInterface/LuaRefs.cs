@@ -16,7 +16,6 @@ namespace LuaInterface
     // A Lua value held through a registry reference; Dispose (or the finalizer, via Collect) frees it.
     public abstract class LuaBaseRef : IDisposable
     {
-        public string name = null;
         protected int reference = -1;
         protected LuaState luaState;
         protected int count = 1;
@@ -36,8 +35,6 @@ namespace LuaInterface
         {
             get { return reference > 0 && luaState != null && luaState.L != IntPtr.Zero; }
         }
-
-        public void AddRef() { ++count; }
 
         public virtual void Dispose()
         {
@@ -141,11 +138,9 @@ namespace LuaInterface
         public R Invoke<T1, R>(T1 a1) { return Ret<R>(a1); }
         public R Invoke<T1, T2, R>(T1 a1, T2 a2) { return Ret<R>(a1, a2); }
         public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3) { return Ret<R>(a1, a2, a3); }
-        public R Invoke<T1, T2, T3, T4, R>(T1 a1, T2 a2, T3 a3, T4 a4) { return Ret<R>(a1, a2, a3, a4); }
         public R Invoke<T1, T2, T3, T4, T5, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5) { return Ret<R>(a1, a2, a3, a4, a5); }
         public R Invoke<T1, T2, T3, T4, T5, T6, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6) { return Ret<R>(a1, a2, a3, a4, a5, a6); }
         public R Invoke<T1, T2, T3, T4, T5, T6, T7, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7) { return Ret<R>(a1, a2, a3, a4, a5, a6, a7); }
-        public R Invoke<T1, T2, T3, T4, T5, T6, T7, T8, R>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8) { return Ret<R>(a1, a2, a3, a4, a5, a6, a7, a8); }
     }
 
     public class LuaTable : LuaBaseRef

@@ -12,13 +12,6 @@ public class BetterList<T>
 		set { buffer[i] = value; }
 	}
 
-	public IEnumerator<T> GetEnumerator()
-	{
-		for (int i = 0; i < size; ++i) yield return buffer[i];
-	}
-
-	public void Clear() { size = 0; }
-
 	public void Add(T item)
 	{
 		if (buffer == null) buffer = new T[32];

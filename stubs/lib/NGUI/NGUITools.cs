@@ -142,30 +142,6 @@ static public class NGUITools
 		}
 	}
 
-	// Plays a clip through a shared listener; the stand-in's audio holds its values and plays nothing audible.
-	static AudioListener mListener;
-	static public float soundVolume = 1f;
-	static public AudioSource PlaySound(AudioClip clip, float volume = 1f, float pitch = 1f)
-	{
-		volume *= soundVolume;
-		if (clip == null || volume <= 0.01f) return null;
-		if (mListener == null || !NGUITools.GetActive(mListener))
-		{
-			mListener = Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
-			if (mListener == null)
-			{
-				Camera cam = Camera.main;
-				if (cam == null) cam = Object.FindObjectOfType(typeof(Camera)) as Camera;
-				if (cam == null) return null;
-				mListener = cam.gameObject.AddComponent<AudioListener>();
-			}
-		}
-		AudioSource source = mListener.gameObject.AddMissingComponent<AudioSource>();
-		source.pitch = pitch;
-		source.PlayOneShot(clip, volume);
-		return source;
-	}
-
 	// Screen edges (left, top, right, bottom) in the space of relativeTo, at the camera's depth plane.
 	static Vector3[] mSides = new Vector3[4];
 	static public Vector3[] GetSides(this Camera cam, Transform relativeTo)

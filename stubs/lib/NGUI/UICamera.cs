@@ -44,7 +44,6 @@ public class UICamera : MonoBehaviour
 	// A touch as a platform reports it.
 	public class Touch
 	{
-		public Vector2 position;
 	}
 
 	static public BetterList<UICamera> list = new BetterList<UICamera>();

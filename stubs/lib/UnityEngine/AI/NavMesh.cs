@@ -33,16 +33,13 @@ namespace UnityEngine.AI
         public int[] areas;
     }
 
-    public struct NavMeshQueryFilter { public int areaMask { get; set; } public int agentTypeID { get; set; } }
     public struct NavMeshLinkData
     {
         public Vector3 startPosition { get; set; }
         public Vector3 endPosition { get; set; }
-        public float width { get; set; }
-        public int agentTypeID { get; set; }
     }
-    public struct NavMeshLinkInstance { internal int m_Id; public Object owner { get; set; } }
-    public struct NavMeshDataInstance { internal int m_Id; public bool valid { get { return m_Id != 0; } } public void Remove() { NavMesh.RemoveNavMeshData(this); } public Object owner { get; set; } }
+    public struct NavMeshLinkInstance { internal int m_Id; }
+    public struct NavMeshDataInstance { internal int m_Id; public bool valid { get { return m_Id != 0; } } public void Remove() { NavMesh.RemoveNavMeshData(this); } }
 
     public struct NavMeshBuildSettings
     {
@@ -84,7 +81,6 @@ namespace UnityEngine.AI
             hit = new NavMeshHit { position = targetPosition, normal = Vector3.zero, distance = Vector3.Distance(sourcePosition, targetPosition), mask = 1, hit = false };
             return false;
         }
-        public static bool Raycast(Vector3 sourcePosition, Vector3 targetPosition, out NavMeshHit hit, NavMeshQueryFilter filter) { return Raycast(sourcePosition, targetPosition, out hit, filter.areaMask); }
         public static bool CalculatePath(Vector3 sourcePosition, Vector3 targetPosition, int areaMask, NavMeshPath path)
         {
             path.m_Corners = new[] { sourcePosition, targetPosition };

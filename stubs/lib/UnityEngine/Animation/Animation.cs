@@ -20,12 +20,9 @@ namespace UnityEngine
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
         public bool enabled { get { return m_Playing; } set { m_Playing = value; m_Last = Time.time; } }
-        public float weight { get; set; } = 1f;
         public float speed { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
-        public int layer { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
-        public float time { get { Advance(); return m_Time; } set { m_Time = value; m_Last = Time.time; } }
         internal void Advance()
         {
             if (m_Playing && m_Last >= 0f && m_Owner != null && m_Owner.isActiveAndEnabled) m_Time += (Time.time - m_Last) * speed;

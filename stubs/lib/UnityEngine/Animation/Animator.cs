@@ -18,7 +18,6 @@ namespace UnityEngine
 
     public sealed class AnimationEvent
     {
-        public float time { get; set; }
     }
 
     public class RuntimeAnimatorController : Object
@@ -45,15 +44,12 @@ namespace UnityEngine
         public int shortNameHash { get { return m_NameHash; } }
         public float normalizedTime { get { return m_Normalized; } }
         public float length { get { return m_Length; } }
-        public float speed { get { return m_Speed; } }
-        public bool loop { get { return m_Loop; } }
     }
 
     public struct AnimatorClipInfo
     {
         internal AnimationClip m_Clip;
         public AnimationClip clip { get { return m_Clip; } }
-        public float weight { get { return 1f; } }
     }
 
     public class Animator : Behaviour

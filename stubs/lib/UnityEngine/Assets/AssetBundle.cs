@@ -153,20 +153,6 @@ namespace UnityEngine
             if (f == null) return null;
             return AssetFiles.Read(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance, n => { string g = Locate(n); return (g, g == null ? null : File.ReadAllBytes(g)); });
         }
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-        public static T[] LoadAll<T>(string path) where T : Object { return Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o); }
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            string dir = Path.Combine(Application.dataPath, "Resources", path);
-            List<Object> l = new List<Object>();
-            if (Directory.Exists(dir))
-                foreach (string f in Directory.GetFiles(dir))
-                {
-                    Object o = Load(Path.Combine(path, Path.GetFileNameWithoutExtension(f)), systemTypeInstance);
-                    if (o != null && systemTypeInstance.IsInstanceOfType(o)) l.Add(o);
-                }
-            return l.ToArray();
-        }
         public static AsyncOperation UnloadUnusedAssets() { return AsyncOperation.Next(new AsyncOperation(), null); }
     }
 }

@@ -44,7 +44,6 @@ namespace UnityEngine
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
         public static bool isPlaying { get { return true; } }
         public static bool isEditor { get { return false; } }
-        public static string version { get; set; } = "1.0";
         // True once Quit was called; the host stops running frames.
         public static bool isQuitting { get; private set; }
 

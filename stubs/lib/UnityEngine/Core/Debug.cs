@@ -16,9 +16,6 @@ namespace UnityEngine
         LogType filterLogType { get; set; }
         bool IsLogTypeAllowed(LogType logType);
         void Log(LogType logType, object message);
-        void Log(object message);
-        void LogWarning(string tag, object message);
-        void LogError(string tag, object message);
         void LogFormat(LogType logType, string format, params object[] args);
     }
 
@@ -53,9 +50,6 @@ namespace UnityEngine
         }
         static string Str(object m) { return m == null ? "Null" : m.ToString(); }
         public void Log(LogType logType, object message) { if (IsLogTypeAllowed(logType)) logHandler.LogFormat(logType, null, "{0}", Str(message)); }
-        public void Log(object message) { Log(LogType.Log, message); }
-        public void LogWarning(string tag, object message) { Log(LogType.Warning, tag + ": " + Str(message)); }
-        public void LogError(string tag, object message) { Log(LogType.Error, tag + ": " + Str(message)); }
         public void LogFormat(LogType logType, string format, params object[] args) { if (IsLogTypeAllowed(logType)) logHandler.LogFormat(logType, null, format, args); }
         public void LogFormat(LogType logType, Object context, string format, params object[] args) { if (IsLogTypeAllowed(logType)) logHandler.LogFormat(logType, context, format, args); }
         public void LogException(Exception exception, Object context) { if (logEnabled) logHandler.LogException(exception, context); }

@@ -28,11 +28,9 @@ namespace UnityEngine
         public static bool supportsImageEffects { get { return true; } }
     }
 
-    public enum TouchType { }
     public struct Touch
     {
         public Vector2 position { get; set; }
-        public TouchType type { get; set; }
     }
 
     public class Gyroscope

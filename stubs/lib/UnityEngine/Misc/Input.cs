@@ -14,46 +14,19 @@ namespace UnityEngine
         Print = 316,
     }
 
-    public enum EventType { ScrollWheel = 6, Ignore = 11, Used = 12 }
-
-    public sealed class Event
-    {
-        public static Event current { get; set; }
-        public EventType type { get; set; }
-        public char character { get; set; }
-        public int button { get; set; }
-        public void Use() { type = EventType.Used; }
-    }
-
-    public class GUIStyleState { public Color textColor { get; set; } = Color.black; public Texture2D background { get; set; } }
+    public class GUIStyleState { public Color textColor { get; set; } = Color.black; }
     public class GUIStyle
     {
         public GUIStyle() { }
-        public static GUIStyle none { get { return new GUIStyle(); } }
         public GUIStyleState normal { get; set; } = new GUIStyleState();
-        public GUIStyleState hover { get; set; } = new GUIStyleState();
-        public GUIStyleState active { get; set; } = new GUIStyleState();
         public int fontSize { get; set; }
-        public Font font { get; set; }
-    }
-    public sealed class GUISkin : Object
-    {
-        public GUIStyle label { get; set; } = new GUIStyle();
-        public GUIStyle button { get; set; } = new GUIStyle();
-        public GUIStyle box { get; set; } = new GUIStyle();
     }
 
     // Immediate-mode GUI: with no input device no button is ever pressed.
     public class GUI
     {
-        public static Color color { get; set; } = Color.white;
-        public static bool enabled { get; set; } = true;
-        public static GUISkin skin { get; set; } = new GUISkin();
-        public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
         public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
-        public static void Box(Rect position, string text) { }
-        public static void Box(Rect position, string text, GUIStyle style) { }
         public static bool Button(Rect position, string text) { return false; }
     }
     public static class GUIUtility
@@ -65,7 +38,6 @@ namespace UnityEngine
     public sealed class Gizmos
     {
         public static Color color { get; set; } = Color.white;
-        public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
         public static void DrawWireSphere(Vector3 center, float radius) { }
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine.Networking
         volatile bool m_Done;
         protected string m_Error;
 
-        public string error { get { return m_Error; } }
         public byte[] data { get { return GetData(); } }
         public string text { get { return GetText(); } }
 

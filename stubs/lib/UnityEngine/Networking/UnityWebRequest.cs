@@ -16,7 +16,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequest : IDisposable
     {
-        public const string kHttpVerbGET = "GET", kHttpVerbHEAD = "HEAD", kHttpVerbPOST = "POST", kHttpVerbPUT = "PUT";
+        public const string kHttpVerbGET = "GET", kHttpVerbPOST = "POST", kHttpVerbPUT = "PUT";
         public enum Result { InProgress = 0, Success = 1, ConnectionError = 2, ProtocolError = 3 }
 
         static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = Validate }) { Timeout = Timeout.InfiniteTimeSpan };
@@ -86,7 +86,6 @@ namespace UnityEngine.Networking
             });
             return m_Op;
         }
-        [Obsolete] public UnityWebRequestAsyncOperation Send() { return SendWebRequest(); }
 
         void Work(string target)
         {
@@ -185,17 +184,10 @@ namespace UnityEngine.Networking
         }
 
         public static UnityWebRequest Get(string uri) { return new UnityWebRequest(uri, kHttpVerbGET, new DownloadHandlerBuffer(), null); }
-        public static UnityWebRequest Get(Uri uri) { return Get(uri.AbsoluteUri); }
-        public static UnityWebRequest Head(string uri) { return new UnityWebRequest(uri, kHttpVerbHEAD); }
-        public static UnityWebRequest Post(string uri, string postData) { return PostWwwForm(uri, postData); }
         public static UnityWebRequest PostWwwForm(string uri, string form)
         {
             byte[] body = string.IsNullOrEmpty(form) ? null : Encoding.UTF8.GetBytes(WWWTranscoder.Escape(form, Encoding.UTF8, "=&"));
             return new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), body == null ? null : new UploadHandlerRaw(body) { contentType = "application/x-www-form-urlencoded" });
-        }
-        public static UnityWebRequest Post(string uri, string postData, string contentType)
-        {
-            return new UnityWebRequest(uri, kHttpVerbPOST, new DownloadHandlerBuffer(), new UploadHandlerRaw(Encoding.UTF8.GetBytes(postData ?? "")) { contentType = contentType });
         }
         public static UnityWebRequest Post(string uri, WWWForm formData)
         {
@@ -206,12 +198,6 @@ namespace UnityEngine.Networking
                 if (data.Length > 0) r.uploadHandler = new UploadHandlerRaw(data) { contentType = formData.headers["Content-Type"] };
             }
             return r;
-        }
-        public static UnityWebRequest Post(string uri, Dictionary<string, string> formFields)
-        {
-            WWWForm f = new WWWForm();
-            foreach (var kv in formFields) f.AddField(kv.Key, kv.Value);
-            return Post(uri, f);
         }
         public static string EscapeURL(string s) { return EscapeURL(s, Encoding.UTF8); }
         public static string EscapeURL(string s, Encoding e) { return s == null ? null : WWWTranscoder.Escape(s, e); }
@@ -244,7 +230,6 @@ namespace UnityEngine.Networking
         internal byte[] m_Data;
         public byte[] data { get { return m_Data; } }
         public string contentType { get; set; }
-        public float progress { get { return 1f; } }
         public void Dispose() { }
     }
     public sealed class UploadHandlerRaw : UploadHandler { public UploadHandlerRaw(byte[] data) { m_Data = data ?? new byte[0]; } }

@@ -61,12 +61,8 @@ namespace UnityEngine
 
         public override bool keepWaiting { get { return !m_Request.isDone; } }
         public bool isDone { get { return m_Request.isDone; } }
-        public float progress { get { float p = m_Request.downloadProgress; return p < 0 ? 0 : p; } }
-        public string url { get { return m_Request.url; } }
         public string error { get { return m_Request.error; } }
         public byte[] bytes { get { return isDone && error == null ? m_Request.downloadHandler.data : new byte[0]; } }
-        public string text { get { return isDone && error == null ? m_Request.downloadHandler.text : ""; } }
-        public Texture2D texture { get { Texture2D t = new Texture2D(2, 2); t.LoadImage(bytes); return t; } }
         public void Dispose() { m_Request.Dispose(); }
     }
 }

@@ -21,14 +21,12 @@ namespace UnityEngine
     public struct ContactPoint
     {
         public Vector3 point { get; set; }
-        public Vector3 normal { get; set; }
     }
 
     public class Collision
     {
         internal Collider m_Collider;
         internal ContactPoint[] m_Contacts = new ContactPoint[0];
-        public Collider collider { get { return m_Collider; } }
         public GameObject gameObject { get { return m_Collider != null ? m_Collider.gameObject : null; } }
         public Vector3 relativeVelocity { get; internal set; }
         public ContactPoint[] contacts { get { return m_Contacts; } }
@@ -38,7 +36,6 @@ namespace UnityEngine
     {
         public CharacterController controller { get; internal set; }
         public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
         public Vector3 point { get; internal set; }
         public Vector3 normal { get; internal set; }
         public Vector3 moveDirection { get; internal set; }

@@ -7,9 +7,6 @@ namespace UnityEngine
 {
     public struct PhysicsScene : IEquatable<PhysicsScene>
     {
-        public bool IsValid() { return true; }
-        public bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = Physics.DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        { return Physics.Raycast(origin, direction, maxDistance, layerMask, queryTriggerInteraction); }
         public bool Equals(PhysicsScene other) { return true; }
         public override bool Equals(object o) { return o is PhysicsScene; }
         public override int GetHashCode() { return 0; }
@@ -54,8 +51,6 @@ namespace UnityEngine
             return l.Count > 0;
         }
 
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
-        { RaycastHit h; return Raycast(origin, direction, out h, maxDistance, layerMask, queryTriggerInteraction); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
         { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask, queryTriggerInteraction); }
         public static bool Raycast(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
@@ -102,7 +97,6 @@ namespace Unity.Collections
     {
         T[] m_Array;
         public NativeArray(int length, Allocator allocator) { m_Array = new T[length]; }
-        public int Length { get { return m_Array == null ? 0 : m_Array.Length; } }
         public void Dispose() { m_Array = null; }
         public IEnumerator<T> GetEnumerator() { return ((IEnumerable<T>)(m_Array ?? new T[0])).GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -110,7 +104,6 @@ namespace Unity.Collections
         public struct ReadOnly : IEnumerable<T>
         {
             internal T[] m_Array;
-            public int Length { get { return m_Array == null ? 0 : m_Array.Length; } }
             public IEnumerator<T> GetEnumerator() { return ((IEnumerable<T>)(m_Array ?? new T[0])).GetEnumerator(); }
             System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
         }

@@ -164,11 +164,6 @@ namespace UnityEngine
     {
         // OpenGL conventions: the projection needs no adjustment.
         public static Matrix4x4 GetGPUProjectionMatrix(Matrix4x4 proj, bool renderIntoTexture) { return proj; }
-        public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor) { }
-        public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor, float depth) { }
-        public static void End() { }
-        public static void Color(Color c) { }
-        public static void Flush() { }
     }
 }
 

@@ -124,12 +124,7 @@ namespace UnityEngine
     {
         internal Properties m_Props = new Properties();
         public void Clear() { m_Props.m_Values.Clear(); }
-        public void SetFloat(string name, float value) { m_Props.Set(name, value); }
         public void SetFloat(int nameID, float value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public void SetInt(string name, int value) { m_Props.Set(name, (float)value); }
-        public void SetColor(string name, Color value) { m_Props.Set(name, value); }
         public void SetColor(int nameID, Color value) { m_Props.Set(Shader.NameOf(nameID), value); }
-        public float GetFloat(string name) { return m_Props.Get(name, 0f); }
-        public float GetFloat(int nameID) { return m_Props.Get(Shader.NameOf(nameID), 0f); }
     }
 }

@@ -22,9 +22,6 @@ namespace UnityEngine
         public struct MainModule
         {
             internal ParticleSystem p;
-            public float duration { get { return p.m_Duration; } set { p.m_Duration = value; } }
-            public bool loop { get { return p.m_Loop; } set { p.m_Loop = value; } }
-            public bool playOnAwake { get { return p.m_PlayOnAwake; } set { p.m_PlayOnAwake = value; } }
             public float simulationSpeed { get { return p.m_SimSpeed; } set { p.m_SimSpeed = value; } }
         }
 

@@ -13,7 +13,6 @@ namespace UnityEngine
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
         public int anisoLevel { get; set; } = 1;
-        public virtual int mipmapCount { get { return 1; } }
         public Rendering.TextureDimension dimension { get; protected set; } = Rendering.TextureDimension.Tex2D;
         public uint updateCount { get; protected set; }
     }
@@ -32,7 +31,6 @@ namespace UnityEngine
         bool m_Mips;
 
         public TextureFormat format { get; private set; }
-        public override int mipmapCount { get { return m_Mips ? 1 + (int)Math.Floor(Math.Log(Math.Max(1, Math.Max(m_Width, m_Height)), 2)) : 1; } }
         void Fill(Color c) { Color32 c32 = c; for (int i = 0; i < m_Pixels.Length; i++) m_Pixels[i] = c32; }
 
         public Color GetPixel(int x, int y)

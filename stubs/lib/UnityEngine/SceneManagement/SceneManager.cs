@@ -14,9 +14,7 @@ namespace UnityEngine.SceneManagement
         internal SceneManager.Record rec { get { SceneManager.Record r; SceneManager.s_Scenes.TryGetValue(m_Handle, out r); return r; } }
         public int handle { get { return m_Handle; } }
         public string name { get { return rec == null ? null : rec.name; } set { if (rec != null) rec.name = value; } }
-        public string path { get { return rec == null ? null : rec.path; } }
         public bool isLoaded { get { return rec != null && rec.loaded; } }
-        public bool IsValid() { return rec != null; }
         public GameObject[] GetRootGameObjects()
         {
             int h = m_Handle;
