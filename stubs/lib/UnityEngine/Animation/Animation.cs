@@ -50,7 +50,6 @@ namespace UnityEngine
         public bool isPlaying { get { foreach (AnimationState s in m_States) { s.Advance(); if (s.m_Playing) return true; } return false; } }
         public bool IsPlaying(string name) { AnimationState s = this[name]; if (s == null) return false; s.Advance(); return s.m_Playing; }
         public bool Play() { return clip != null ? Play(this[clip.name] != null ? clip.name : Add(clip)) : false; }
-        public bool Play(PlayMode mode) { return Play(); }
         public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
         public bool Play(string animation, PlayMode mode)
         {
@@ -62,10 +61,6 @@ namespace UnityEngine
             return true;
         }
         string Add(AnimationClip c) { AddClip(c, c.name); return c.name; }
-        public void CrossFade(string animation) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength) { Play(animation); }
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) { Play(animation, mode); }
-        public void Stop() { foreach (AnimationState s in m_States) { s.m_Playing = false; s.m_Time = 0f; } }
         public void Stop(string name) { AnimationState s = this[name]; if (s != null) { s.m_Playing = false; s.m_Time = 0f; } }
         public IEnumerator GetEnumerator() { return m_States.GetEnumerator(); }
 

@@ -54,7 +54,6 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        readonly Dictionary<int, object> m_Params = new Dictionary<int, object>();
         readonly Dictionary<int, string> m_StateNames = new Dictionary<int, string>();
         int m_State;
         float m_StateTime, m_LastTime = -1f;
@@ -73,17 +72,9 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
 
         int Hash(string name) { int h = StringToHash(name); m_StateNames[h] = name; return h; }
-        public void SetFloat(string name, float value) { m_Params[Hash(name)] = value; }
-        public void SetFloat(string name, float value, float dampTime, float deltaTime) { SetFloat(name, value); }
-        public void SetFloat(int id, float value) { m_Params[id] = value; }
-        public float GetFloat(string name) { return GetFloat(StringToHash(name)); }
-        public float GetFloat(int id) { object v; return m_Params.TryGetValue(id, out v) && v is float ? (float)v : 0f; }
 
         public void Play(string stateName) { Play(stateName, -1, float.NegativeInfinity); }
-        public void Play(string stateName, int layer) { Play(stateName, layer, float.NegativeInfinity); }
         public void Play(string stateName, int layer, float normalizedTime) { Play(Hash(stateName), layer, normalizedTime); }
-        public void Play(int stateNameHash) { Play(stateNameHash, -1, float.NegativeInfinity); }
-        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, float.NegativeInfinity); }
         public void Play(int stateNameHash, int layer, float normalizedTime)
         {
             bool same = stateNameHash == m_State;
@@ -92,10 +83,7 @@ namespace UnityEngine
             else if (!same) m_StateTime = 0f;
             m_LastTime = Time.time;
         }
-        public void CrossFade(string stateName, float normalizedTransitionDuration) { Play(stateName, -1, 0f); }
-        public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { Play(stateName, layer, 0f); }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { Play(stateName, layer, normalizedTimeOffset); }
-        public void CrossFade(int stateHashName, float normalizedTransitionDuration, int layer = -1, float normalizedTimeOffset = 0f) { Play(stateHashName, layer, normalizedTimeOffset); }
 
         // A state's clip is the controller clip of the same name; its length gives the normalized time.
         AnimationClip StateClip()

@@ -56,7 +56,6 @@ namespace UnityEngine
         }
 
         public static AssetBundle LoadFromMemory(byte[] binary) { return Open(binary, ""); }
-        public static AssetBundle LoadFromMemory(byte[] binary, uint crc) { return Open(binary, ""); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
         {

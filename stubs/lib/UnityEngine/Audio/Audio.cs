@@ -20,9 +20,7 @@ namespace UnityEngine
         public int frequency { get; private set; } = 44100;
         public AudioDataLoadState loadState { get { return AudioDataLoadState.Loaded; } }
         public bool LoadAudioData() { return true; }
-        public bool SetData(float[] data, int offsetSamples) { Array.Copy(data, 0, m_Data, offsetSamples * channels, Math.Min(data.Length, m_Data.Length - offsetSamples * channels)); return true; }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) { return Create(name, lengthSamples, channels, frequency, stream, null, null); }
-        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback) { return Create(name, lengthSamples, channels, frequency, stream, pcmreadercallback, null); }
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback pcmreadercallback, PCMSetPositionCallback pcmsetpositioncallback)
         {
             AudioClip c = new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
@@ -88,7 +86,6 @@ namespace UnityEngine
             set { m_Offset = value; if (m_Start >= 0f) m_Start = Time.unscaledTime; }
         }
         public void Play() { if (clip != null) { m_Start = Time.unscaledTime; } }
-        public void Play(ulong delay) { Play(); }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_Start = -1f; m_Offset = 0f; }
 
@@ -101,9 +98,6 @@ namespace UnityEngine.Audio
 {
     public class AudioMixer : Object
     {
-        readonly Dictionary<string, float> m_Params = new Dictionary<string, float>();
-        public bool SetFloat(string name, float value) { m_Params[name] = value; return true; }
-        public bool GetFloat(string name, out float value) { return m_Params.TryGetValue(name, out value); }
         public AudioMixerGroup[] FindMatchingGroups(string subPath) { return new AudioMixerGroup[0]; }
     }
     public class AudioMixerGroup : Object { }

@@ -11,17 +11,14 @@ namespace UnityEngine
     {
         internal static readonly List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
         static readonly List<Coroutine> s_Routines = new List<Coroutine>();
-        static readonly List<Invocation> s_Invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         // Engine work polled once a frame (web requests, async loads, animations); true when finished.
         static readonly List<Func<bool>> s_Jobs = new List<Func<bool>>();
         static readonly MainThreadContext s_Context = new MainThreadContext();
         static bool s_InEndOfFrame;
 
-        class Invocation { public MonoBehaviour owner; public string method; public float time, rate; }
-
         // Advances Time by deltaTime seconds (unscaled) and runs one frame: Start, FixedUpdate,
-        // Update, coroutines and Invoke, LateUpdate, end-of-frame coroutines, then pending destroys.
+        // Update, coroutines, LateUpdate, end-of-frame coroutines, then pending destroys.
         public static void Frame(float deltaTime)
         {
             if (SynchronizationContext.Current == null) SynchronizationContext.SetSynchronizationContext(s_Context);
@@ -41,7 +38,6 @@ namespace UnityEngine
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && b.m_OnEnableCalled && Object.IsAlive(b)) Messages.Call(b, b.m_Msgs.Update, null);
             RunJobs();
-            RunInvokes();
             ResumeRoutines(Ready);
             foreach (MonoBehaviour b in s_Behaviours.ToArray())
                 if (b.m_Started && b.m_OnEnableCalled && Object.IsAlive(b)) Messages.Call(b, b.m_Msgs.LateUpdate, null);
@@ -80,7 +76,7 @@ namespace UnityEngine
         // Coroutines: a stack of enumerators, waiting on what the top one yielded.
         internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator e, string methodName)
         {
-            Coroutine c = new Coroutine { m_Owner = owner, m_Root = e, m_MethodName = methodName };
+            Coroutine c = new Coroutine { m_Owner = owner, m_MethodName = methodName };
             c.m_Stack.Push(e);
             s_Routines.Add(c);
             Step(c);
@@ -148,26 +144,6 @@ namespace UnityEngine
                 if ((object)r.m_Owner == owner && (match == null || match(r))) { r.m_Done = true; s_Routines.Remove(r); }
         }
 
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate)
-        {
-            s_Invokes.Add(new Invocation { owner = owner, method = method, time = Time.time + time, rate = rate });
-        }
-        internal static void CancelInvokes(MonoBehaviour owner, string method)
-        {
-            s_Invokes.RemoveAll(i => (object)i.owner == owner && (method == null || i.method == method));
-        }
-        static void RunInvokes()
-        {
-            foreach (Invocation i in s_Invokes.ToArray())
-            {
-                if (!s_Invokes.Contains(i) || Time.time < i.time) continue;
-                if (!Object.IsAlive(i.owner)) { s_Invokes.Remove(i); continue; }
-                if (i.rate > 0f) i.time += i.rate; else s_Invokes.Remove(i);
-                MethodInfo m = Messages.Find(i.owner.GetType(), i.method, null, true);
-                if (m == null) Debug.LogError("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.method + " couldn't be called.");
-                else Messages.Call(i.owner, m, null);
-            }
-        }
 
         internal static void ScheduleDestroy(Object obj, float t) { s_Destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); }
         static void RunDestroys()

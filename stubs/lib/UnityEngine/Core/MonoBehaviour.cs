@@ -1,4 +1,4 @@
-// Stand-in for Unity's MonoBehaviour: script messages in Unity's order, coroutines and Invoke.
+// Stand-in for Unity's MonoBehaviour: script messages in Unity's order, coroutines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,8 +10,6 @@ namespace UnityEngine
     {
         internal bool m_Awoken, m_OnEnableCalled, m_Started;
         internal Messages.Set m_Msgs;
-
-        public static void print(object message) { Debug.Log(message); }
 
         internal override void OnAttached()
         {
@@ -41,7 +39,6 @@ namespace UnityEngine
         internal override void OnDestroyed()
         {
             EngineLoop.StopRoutines(this, null);
-            EngineLoop.CancelInvokes(this, null);
             if (m_Awoken) Messages.Call(this, m_Msgs.OnDestroy, null);
             EngineLoop.s_Behaviours.Remove(this);
         }
@@ -57,25 +54,8 @@ namespace UnityEngine
             }
             return EngineLoop.StartRoutine(this, routine, null);
         }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = Messages.Find(GetType(), methodName, value);
-            if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
-            {
-                Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-                return null;
-            }
-            IEnumerator e = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new object[] { value });
-            if (!IsAlive(m_GameObject) || !m_GameObject.activeInHierarchy) return null;
-            return EngineLoop.StartRoutine(this, e, methodName);
-        }
-        public void StopCoroutine(IEnumerator routine) { if (routine != null) EngineLoop.StopRoutines(this, r => r.m_Root == routine); }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) EngineLoop.StopRoutines(this, r => r == routine); }
         public void StopCoroutine(string methodName) { EngineLoop.StopRoutines(this, r => r.m_MethodName == methodName); }
         public void StopAllCoroutines() { EngineLoop.StopRoutines(this, null); }
-
-        public void Invoke(string methodName, float time) { EngineLoop.AddInvoke(this, methodName, time, -1f); }
     }
 
     // Finds and calls script messages by name, as Unity does; exceptions are logged, not thrown.

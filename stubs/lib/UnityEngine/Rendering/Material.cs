@@ -83,10 +83,6 @@ namespace UnityEngine
         public void SetFloat(int nameID, float value) { m_Props.Set(Shader.NameOf(nameID), value); }
         public float GetFloat(string name) { return m_Props.Get(name, 0f); }
         public float GetFloat(int nameID) { return GetFloat(Shader.NameOf(nameID)); }
-        public void SetInt(string name, int value) { m_Props.Set(name, (float)value); }
-        public void SetInt(int nameID, int value) { m_Props.Set(Shader.NameOf(nameID), (float)value); }
-        public int GetInt(string name) { return (int)m_Props.Get(name, 0f); }
-        public int GetInt(int nameID) { return GetInt(Shader.NameOf(nameID)); }
         public void SetColor(string name, Color value) { m_Props.Set(name, value); }
         public void SetColor(int nameID, Color value) { m_Props.Set(Shader.NameOf(nameID), value); }
         public Color GetColor(string name) { return m_Props.Get(name, Color.white); }
@@ -106,17 +102,6 @@ namespace UnityEngine
             m_Props = mat.m_Props.Copy();
             m_Keywords = new HashSet<string>(mat.m_Keywords);
             m_RenderQueue = mat.m_RenderQueue;
-        }
-        public void Lerp(Material start, Material end, float t)
-        {
-            foreach (KeyValuePair<string, object> kv in start.m_Props.m_Values)
-            {
-                object e;
-                if (!end.m_Props.m_Values.TryGetValue(kv.Key, out e)) continue;
-                if (kv.Value is float && e is float) SetFloat(kv.Key, Mathf.Lerp((float)kv.Value, (float)e, t));
-                else if (kv.Value is Color && e is Color) SetColor(kv.Key, Color.Lerp((Color)kv.Value, (Color)e, t));
-                else if (kv.Value is Vector4 && e is Vector4) SetVector(kv.Key, Vector4.Lerp((Vector4)kv.Value, (Vector4)e, t));
-            }
         }
     }
 

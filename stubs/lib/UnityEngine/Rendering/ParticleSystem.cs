@@ -3,8 +3,6 @@ using System;
 
 namespace UnityEngine
 {
-    public enum ParticleSystemStopBehavior { StopEmitting = 1 }
-
     public struct MinMaxCurve
     {
         public float constant { get; set; }
@@ -40,14 +38,10 @@ namespace UnityEngine
         }
         public float time { get { Advance(); return m_Time; } set { m_Time = value; m_Last = Time.time; } }
 
-        public void Play() { Play(true); }
         public void Play(bool withChildren)
         {
             foreach (ParticleSystem p in Systems(withChildren)) { if (!p.m_Playing) p.m_Time = 0f; p.m_Playing = true; p.m_Paused = false; p.m_Last = Time.time; }
         }
-        public void Stop() { Stop(true); }
-        public void Stop(bool withChildren) { Stop(withChildren, ParticleSystemStopBehavior.StopEmitting); }
-        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) { foreach (ParticleSystem p in Systems(withChildren)) { p.m_Playing = false; p.m_Paused = false; } }
         public void Pause(bool withChildren) { foreach (ParticleSystem p in Systems(withChildren)) { p.Advance(); p.m_Paused = true; } }
         public void Clear() { Clear(true); }
         public void Clear(bool withChildren) { }
