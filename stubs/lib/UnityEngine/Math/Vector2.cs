@@ -1,4 +1,4 @@
-// Stand-in for Unity's Vector2, Vector2Int and Vector3Int with Unity's maths.
+// Stand-in for Unity's Vector2 with Unity's maths.
 using System;
 using System.Globalization;
 

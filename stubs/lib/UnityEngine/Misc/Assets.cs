@@ -1,4 +1,4 @@
-// Stand-in for Unity's plain asset types: TextAsset, ScriptableObject, Sprite, Font, AnimationCurve, Gradient.
+// Stand-in for Unity's plain asset types: TextAsset, ScriptableObject, Sprite, Font, AnimationCurve.
 using System;
 using System.Collections.Generic;
 using System.Text;

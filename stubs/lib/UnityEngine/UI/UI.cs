@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI package (UnityEngine.UI) and Canvas: widgets hold their values; nothing is drawn.
+// Stand-in for Unity's UI package (UnityEngine.UI): widgets hold their values; nothing is drawn.
 using System;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
