@@ -17,12 +17,6 @@ static public class NGUITools
 	static public bool GetActive(Behaviour mb) { return mb && mb.enabled && mb.gameObject.activeInHierarchy; }
 	static public bool GetActive(GameObject go) { return go && go.activeInHierarchy; }
 
-	static public void SetActive(GameObject go, bool state)
-	{
-		if (go == null) return;
-		go.SetActive(state);
-	}
-
 	// The camera that draws the layer, preferring a UICamera's camera.
 	static public Camera FindCameraForLayer(int layer)
 	{
@@ -127,14 +121,6 @@ static public class NGUITools
 		}
 	}
 
-	static public void Destroy(Object obj)
-	{
-		if (!obj) return;
-		if (obj is Transform) obj = ((Transform)obj).gameObject;
-		if (obj is GameObject) ((GameObject)obj).transform.SetParent(null);
-		Object.Destroy(obj);
-	}
-
 	static public void SetLayer(GameObject go, int layer)
 	{
 		go.layer = layer;
@@ -150,30 +136,6 @@ static public class NGUITools
 			child.gameObject.layer = layer;
 			SetChildLayer(child, layer);
 		}
-	}
-
-	// Plays a clip through a shared listener; the stand-in's audio holds its values and plays nothing audible.
-	static AudioListener mListener;
-	static public float soundVolume = 1f;
-	static public AudioSource PlaySound(AudioClip clip, float volume = 1f, float pitch = 1f)
-	{
-		volume *= soundVolume;
-		if (clip == null || volume <= 0.01f) return null;
-		if (mListener == null || !NGUITools.GetActive(mListener))
-		{
-			mListener = Object.FindObjectOfType(typeof(AudioListener)) as AudioListener;
-			if (mListener == null)
-			{
-				Camera cam = Camera.main;
-				if (cam == null) cam = Object.FindObjectOfType(typeof(Camera)) as Camera;
-				if (cam == null) return null;
-				mListener = cam.gameObject.AddComponent<AudioListener>();
-			}
-		}
-		AudioSource source = mListener.gameObject.AddMissingComponent<AudioSource>();
-		source.pitch = pitch;
-		source.PlayOneShot(clip, volume);
-		return source;
 	}
 
 	// Screen edges (left, top, right, bottom) in the space of relativeTo, at the camera's depth plane.
