@@ -9,7 +9,7 @@ using Xunit;
 // Skills and fighting (J20): the timeline that plays a skill's act, cooldowns, the skill, AOE and
 // buff configs read from the Lua config tables, condition groups, the skill range meshes and the
 // skill XML. The main-city tests (a cast through ControlUICommand, auto fight, damage numbers)
-// wait in FightTests.cs.wait for the editor start of the scene tests.
+// are in FightCityTests.cs.
 [Collection("Engine")]
 public class FightTests : IClassFixture<FightTests.GameLua>
 {

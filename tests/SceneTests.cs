@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 // Scene and characters: the rules the moves and characters rest on; the tests that run the main city
-// (SceneCityTests) wait in SceneTests.cs.wait until the editor start runs.
+// are in SceneCityTests.cs.
 [Collection("Engine")]
 public class SceneTests : IClassFixture<SceneTests.SceneLua>
 {
@@ -135,6 +135,8 @@ public class SceneTests : IClassFixture<SceneTests.SceneLua>
         {
             foreach (FieldInfo f in typeof(LuaConfigHelp).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
                 if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
+            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
             ((System.Collections.IDictionary)typeof(LuaPort).GetField("luaFuncDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         }
     }

@@ -56,6 +56,7 @@ namespace UnityEngine
         }
 
         public static AssetBundle LoadFromMemory(byte[] binary) { return Open(binary, ""); }
+        public static void UnloadAllAssetBundles(bool unloadAllObjects) { foreach (AssetBundle b in new List<AssetBundle>(s_Loaded.Values)) if (b) b.Unload(unloadAllObjects); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return LoadFromMemoryAsync(binary, 0); }
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
         {

@@ -8,7 +8,7 @@ using Xunit;
 // Skills and fighting in the editor's main city (J20): a skill cast through ControlUICommand plays
 // its act to the end, auto fight casts at the nearest enemy, and server hits show their numbers.
 // They use the city and the test server of the scene tests (EditorCity, GameServer in
-// SceneTests.cs.wait) and join the build with them. Config rows are set through the game's own
+// SceneCityTests.cs). Config rows are set through the game's own
 // Lua state, the one the editor city starts.
 [Collection("City")]
 public class FightCityTests
@@ -19,6 +19,8 @@ public class FightCityTests
         EditorCity.Enter();
         GameServer server = EditorCity.Server();
         HeroCharacter hero = MainCityModule.GetHero();
+        // A skill that an earlier test cast ends first.
+        Assert.True(Frames(() => !hero.skillControl.isRuning));
         int done = 0;
         UEventDispatcher.EventCallBack onDone = e => done++;
         BaseSceneLogic.sceneEventDispatcher.AddEventListener("SceneLogic_Event_MyHeroDoneUseSkill", onDone);
@@ -61,11 +63,12 @@ public class FightCityTests
         MainCityModule city = EditorCity.Enter();
         GameServer server = EditorCity.Server();
         HeroCharacter hero = MainCityModule.GetHero();
-        // Skill 201000001 (range 3) on button place 1; a monster the server shows 2.2 units from the hero.
+        // Skill 201000001 (range 3) on button place 1; a monster the server shows 2.2 units from the
+        // hero, wherever the other tests left it.
         Lua("PlayerData.skills.plan = { 201000001 }");
         GameDataManager.Inst.playerSkillData.AddSkillItem(201000001);
         role.ThinRole monster = new role.ThinRole { id = 5101, objectType = 3, typeID = 3001, hp = 80, maxHp = 100, speed = 3 };
-        monster.pos = new role.Position { x = 12, y = 11 };
+        monster.pos = new role.Position { x = hero.transform.position.x + 2, y = hero.transform.position.z + 1 };
         server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = monster });
         Assert.True(Frames(() => city.thingsContainer.GetCharacter(5101) != null));
 

@@ -228,12 +228,18 @@ static class EditorCity
         // What other tests left in the shared loader goes (its bundles close): the start loads
         // its files itself, as in a fresh process.
         if (GameVars.loader != null) GameVars.loader.DisposeAllData(false);
+        AssetBundle.UnloadAllAssetBundles(false);
+        // Socket handlers of proxies that other tests made (a proxy adds them as it is made, for good).
+        ((NetEventDispatcher)typeof(GameNetWork).GetField("dispatcher", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(GameNetWork.GetInstance("SOCKET_NORMAL"))).Clear();
+        // Cameras that other tests left would stand first as Camera.main.
+        foreach (Camera c in Camera.allCameras) UnityEngine.Object.DestroyImmediate(c.gameObject);
 
         // The editor start's build has no resource check (GameVars.init reads this once).
         bool hotUpdate = GameVersion.isHotUpdate;
         GameVersion.isHotUpdate = false;
 
-        SceneManager.SetActiveScene(SceneManager.CreateScene("Luncher"));
+        Scene first = SceneManager.GetActiveScene();
+        first.name = "Luncher";
         int ui = LayerMask.NameToLayer("UI");
         GameObject uiRoot = new GameObject("UI Root") { layer = ui };
         uiRoot.AddComponent<UIRoot>();
