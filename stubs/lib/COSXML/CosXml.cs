@@ -6,14 +6,11 @@ namespace COSXML
 {
     public class CosXmlConfig
     {
-        public string region;
-        public bool debugLog;
-
         public class Builder
         {
             readonly CosXmlConfig config = new CosXmlConfig();
-            public Builder SetRegion(string region) { config.region = region; return this; }
-            public Builder SetDebugLog(bool debugLog) { config.debugLog = debugLog; return this; }
+            public Builder SetRegion(string region) { return this; }
+            public Builder SetDebugLog(bool debugLog) { return this; }
             public CosXmlConfig Build() { return config; }
         }
     }
@@ -23,14 +20,7 @@ namespace COSXML
         /// <summary>Where the stand-in keeps its buckets: one folder per bucket, one file per key.</summary>
         public static string storeRoot = Path.Combine(Path.GetTempPath(), "cosxml-store");
 
-        public readonly CosXmlConfig config;
-        public readonly Auth.QCloudCredentialProvider credentialProvider;
-
-        public CosXmlServer(CosXmlConfig config, Auth.QCloudCredentialProvider credentialProvider)
-        {
-            this.config = config;
-            this.credentialProvider = credentialProvider;
-        }
+        public CosXmlServer(CosXmlConfig config, Auth.QCloudCredentialProvider credentialProvider) { }
 
         public string ObjectPath(string bucket, string key)
         {
@@ -63,15 +53,7 @@ namespace COSXML.Auth
 
     public class DefaultQCloudCredentialProvider : QCloudCredentialProvider
     {
-        public readonly string secretId, secretKey;
-        public readonly long durationSecond;
-
-        public DefaultQCloudCredentialProvider(string secretId, string secretKey, long durationSecond)
-        {
-            this.secretId = secretId;
-            this.secretKey = secretKey;
-            this.durationSecond = durationSecond;
-        }
+        public DefaultQCloudCredentialProvider(string secretId, string secretKey, long durationSecond) { }
     }
 }
 
@@ -79,14 +61,12 @@ namespace COSXML.CosException
 {
     public class CosClientException : Exception
     {
-        public int errorCode;
-        public CosClientException(int errorCode, string message) : base(message) { this.errorCode = errorCode; }
+        public CosClientException(int errorCode, string message) : base(message) { }
     }
 
     public class CosServerException : Exception
     {
-        public int statusCode;
-        public CosServerException(int statusCode, string message) : base(message) { this.statusCode = statusCode; }
+        public CosServerException(int statusCode, string message) : base(message) { }
     }
 }
 
@@ -123,12 +103,11 @@ namespace COSXML.Model.CI
 {
     public class SensitiveContentRecognitionRequest
     {
-        public readonly string bucket, key, detectType;
+        public readonly string bucket, key;
         public SensitiveContentRecognitionRequest(string bucket, string key, string detectType)
         {
             this.bucket = bucket;
             this.key = key;
-            this.detectType = detectType;
         }
     }
 
@@ -205,12 +184,10 @@ namespace COSXML.Transfer
     public class TransferManager
     {
         readonly CosXmlServer server;
-        readonly TransferConfig config;
 
         public TransferManager(CosXmlServer server, TransferConfig config)
         {
             this.server = server;
-            this.config = config;
         }
 
         public void Upload(COSXMLUploadTask task)

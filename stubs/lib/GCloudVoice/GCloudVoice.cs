@@ -83,10 +83,8 @@ namespace gcloud_voice
         public event PlayRecordFilCompleteHandler OnPlayRecordFilComplete;
         public event StreamSpeechToTextHandler OnStreamSpeechToText;
 
-        public string appID, appKey, openID;
+        public string appID;
         public bool inited, paused;
-        public GCloudVoiceMode mode;
-        public int speakerVolume;
         public string recordingPath, playingPath;
         /// <summary>Uploaded messages by file id: what the service was asked to keep.</summary>
         public readonly Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
@@ -95,7 +93,7 @@ namespace gcloud_voice
 
         public int SetAppInfo(string appID, string appKey, string openID)
         {
-            this.appID = appID; this.appKey = appKey; this.openID = openID;
+            this.appID = appID;
             return 0;
         }
 
@@ -115,13 +113,12 @@ namespace gcloud_voice
         public int Pause() { paused = true; return 0; }
         public int Resume() { paused = false; return 0; }
         public int invoke(int nCmd, int nParam1, int nParam2, int[] output) { return inited ? 0 : (int)GCloudVoiceErr.GCLOUD_VOICE_NEED_INIT; }
-        public int SetSpeakerVolume(int vol) { speakerVolume = vol; return 0; }
+        public int SetSpeakerVolume(int vol) { return 0; }
         public int GetMicLevel() { return 0; }
 
         public int SetMode(GCloudVoiceMode mode)
         {
             if (!inited) return (int)GCloudVoiceErr.GCLOUD_VOICE_NEED_INIT;
-            this.mode = mode;
             return 0;
         }
 

@@ -11,7 +11,7 @@ public static class IosExternAot
     public static readonly Dictionary<string, string> values = new Dictionary<string, string>();
     public static bool inited, logined, cameraGranted;
     // The channel is "gm", the one the game itself falls back to without an SDK.
-    public static string userId, mainChannel = "gm", subChannel = "", appInfo = "", clipboard;
+    public static string userId, mainChannel = "gm", subChannel = "", appInfo = "";
     public static int appId;
     static readonly Dictionary<string, IntPtr> cStrings = new Dictionary<string, IntPtr>();
 
@@ -66,5 +66,5 @@ public static class IosExternAot
     public static void ReqCameraPermission() { Call("ReqCameraPermission"); }
     public static void SavePhotoLibrary(string filePath, string saveStr) { Call("SavePhotoLibrary", filePath, saveStr); }
     public static void OpenPhotoLibrary(bool isCut) { Call("OpenPhotoLibrary", isCut); }
-    public static void _copyTextToClipboard(string text) { Call("CopyText", text); clipboard = text; }
+    public static void _copyTextToClipboard(string text) { Call("CopyText", text); }
 }

@@ -290,12 +290,10 @@ namespace LuaInterface
     public struct LuaDictEntry<K, V>
     {
         public K Key;
-        public V Value;
 
         public LuaDictEntry(K key, V value)
         {
             Key = key;
-            Value = value;
         }
     }
 

@@ -35,8 +35,6 @@ public class UICamera : MonoBehaviour
 		public GameObject current;
 		public GameObject pressed;
 		public GameObject dragged;
-		public Camera pressedCam;
-		public float pressTime = 0f;
 		public ClickNotification clickNotification = ClickNotification.Always;
 		public bool dragStarted = false;
 	}
@@ -59,7 +57,6 @@ public class UICamera : MonoBehaviour
 	static public int currentTouchID = -100;
 	static public MouseOrTouch currentTouch = null;
 	static public List<MouseOrTouch> activeTouches = new List<MouseOrTouch>();
-	static public GameObject hoveredObject;
 	static GameObject mSelected;
 
 	// The object that has focus: the old one hears OnSelect(false), the new one OnSelect(true).
@@ -164,7 +161,6 @@ public class UICamera : MonoBehaviour
 		currentTouchID = -1;
 		currentTouch = mMouse;
 		mMouse.current = Raycast(pos);
-		hoveredObject = mMouse.current;
 		ProcessTouch(down, up);
 		currentTouch = null;
 		currentTouchID = -100;
@@ -179,8 +175,6 @@ public class UICamera : MonoBehaviour
 			t.dragged = null;
 			t.dragStarted = false;
 			t.totalDelta = Vector2.zero;
-			t.pressTime = RealTime.time;
-			t.pressedCam = currentCamera;
 			t.clickNotification = ClickNotification.Always;
 			if (!activeTouches.Contains(t)) activeTouches.Add(t);
 			if (onPress != null && t.pressed != null) onPress(t.pressed, true);

@@ -289,7 +289,7 @@ public class UIPanel : UIRect
 				if (own != null && own.m_needBatch) own = null;
 				if (dc == null || own != null || dc.own || dc.baseMaterial != mat || dc.mainTexture != tex)
 				{
-					dc = new UIDrawCall { panel = this, baseMaterial = mat, mainTexture = tex, depthStart = w.depth, own = own != null };
+					dc = new UIDrawCall { baseMaterial = mat, mainTexture = tex, depthStart = w.depth, own = own != null };
 					if (own != null) dc.extraQueues = Mathf.Max(0, own.m_renderQLen);
 					drawCalls.Add(dc);
 				}
@@ -320,7 +320,6 @@ public class UIDrawCall
 	public delegate void OnRenderCallback(Material mat);
 	public delegate void OnCreateDrawCall(UIDrawCall dc, MeshFilter filter, MeshRenderer ren);
 
-	public UIPanel panel;
 	public Material baseMaterial;
 	public Texture mainTexture;
 	public int depthStart = int.MaxValue;

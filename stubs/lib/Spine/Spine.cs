@@ -1,4 +1,4 @@
-// Stands in for the Spine runtime (Spine, Spine.Unity): skeleton data with named animations and their durations, and an animation state that plays them by name; nothing is drawn.
+// Stands in for the Spine runtime (Spine, Spine.Unity): skeleton data with named animations, and an animation state that plays them by name; nothing is drawn.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,8 +8,7 @@ namespace Spine
     public class Animation
     {
         public string Name { get; private set; }
-        public float Duration { get; set; }
-        public Animation(string name, float duration) { Name = name; Duration = duration; }
+        public Animation(string name) { Name = name; }
     }
 
     public class SkeletonData
@@ -22,12 +21,7 @@ namespace Spine
         }
     }
 
-    public class TrackEntry
-    {
-        public int TrackIndex;
-        public Animation Animation;
-        public bool Loop;
-    }
+    public class TrackEntry { }
 
     public class AnimationState
     {
@@ -40,7 +34,7 @@ namespace Spine
         {
             Animation animation = data.FindAnimation(animationName);
             if (animation == null) throw new ArgumentException("Animation not found: " + animationName, "animationName");
-            return new TrackEntry { TrackIndex = trackIndex, Animation = animation, Loop = loop };
+            return new TrackEntry();
         }
     }
 }

@@ -28,14 +28,12 @@ namespace ThinkingData.Analytics
     public class TDConfig
     {
         public string appId;
-        public string serverUrl;
         public TDMode mode = TDMode.NORMAL;
         public TDTimeZone timeZone = TDTimeZone.Local;
 
         public TDConfig(string appId, string serverUrl)
         {
             this.appId = appId;
-            this.serverUrl = serverUrl;
         }
     }
 
@@ -58,18 +56,13 @@ namespace ThinkingData.Analytics
         }
     }
 
-    /// <summary>The device's preset event properties: "#device_id" and "#os".</summary>
-    public class TDPresetProperties
-    {
-        public readonly Dictionary<string, object> properties;
-        public TDPresetProperties(Dictionary<string, object> properties) { this.properties = properties; }
-    }
+    /// <summary>The device's preset event properties.</summary>
+    public class TDPresetProperties { }
 
     /// <summary>One recorded event or user operation, as the SDK would have sent it.</summary>
     public class TDRecord
     {
-        public string type, name, appId, distinctId, accountId;
-        public DateTime time;
+        public string type, name;
         public Dictionary<string, object> properties;
     }
 }
@@ -90,9 +83,8 @@ namespace ThinkingData.Analytics
 
         static TDAnalytics sceneInstance;
         static bool logOn;
-        static string distinctId, accountId, firstAppId;
+        static string distinctId, firstAppId;
         static TDTrackStatus trackStatus = TDTrackStatus.NORMAL;
-        static TDNetworkType network = TDNetworkType.DEFAULT;
         static long timeOffsetMs;
         static TDDynamicSuperPropertiesHandler dynamicHandler;
         static readonly Dictionary<string, object> superProperties = new Dictionary<string, object>();
@@ -106,7 +98,6 @@ namespace ThinkingData.Analytics
         void Awake()
         {
             sceneInstance = this;
-            network = networkType;
             logOn = enableLog;
             if (!startManually) Init();
         }
@@ -118,10 +109,10 @@ namespace ThinkingData.Analytics
             return string.IsNullOrEmpty(json) ? new Dictionary<string, object>() : JsonSerializer.Deserialize<Dictionary<string, object>>(json);
         }
 
-        static void Record(string type, string name, Dictionary<string, object> props, string appId, DateTime? time = null)
+        static void Record(string type, string name, Dictionary<string, object> props)
         {
             if (apps.Count == 0 || trackStatus == TDTrackStatus.PAUSE || trackStatus == TDTrackStatus.STOP) return;
-            var r = new TDRecord { type = type, name = name, appId = string.IsNullOrEmpty(appId) ? firstAppId : appId, distinctId = GetDistinctId(), accountId = accountId, time = time ?? Now, properties = new Dictionary<string, object>() };
+            var r = new TDRecord { type = type, name = name, properties = new Dictionary<string, object>() };
             if (type == "track" || type == "track_first")
             {
                 foreach (var kv in superProperties) r.properties[kv.Key] = kv.Value;
@@ -170,51 +161,51 @@ namespace ThinkingData.Analytics
 
         public static void SetDistinctId(string id, string appId = "") { distinctId = id; }
         public static string GetDistinctId(string appId = "") { return distinctId ?? GetDeviceId(); }
-        public static void Login(string id, string appId = "") { accountId = id; }
-        public static void Logout(string appId = "") { accountId = null; }
-        public static void SetNetworkType(TDNetworkType type, string appId = "") { network = type; }
+        public static void Login(string id, string appId = "") { }
+        public static void Logout(string appId = "") { }
+        public static void SetNetworkType(TDNetworkType type, string appId = "") { }
         public static void SetTrackStatus(TDTrackStatus status, string appId = "")
         {
             trackStatus = status;
-            if (status == TDTrackStatus.STOP) { pending.Clear(); superProperties.Clear(); distinctId = accountId = null; }
+            if (status == TDTrackStatus.STOP) { pending.Clear(); superProperties.Clear(); distinctId = null; }
         }
 
         public static void EnableAutoTrack(TDAutoTrackEventType events, Dictionary<string, object> properties = null, string appId = "")
         {
-            if ((events & TDAutoTrackEventType.AppInstall) != 0) Record("track", "ta_app_install", properties, appId);
-            if ((events & TDAutoTrackEventType.AppStart) != 0) Record("track", "ta_app_start", properties, appId);
+            if ((events & TDAutoTrackEventType.AppInstall) != 0) Record("track", "ta_app_install", properties);
+            if ((events & TDAutoTrackEventType.AppStart) != 0) Record("track", "ta_app_start", properties);
         }
 
         public static void EnableAutoTrack(TDAutoTrackEventType events, TDAutoTrackEventHandler handler, string appId = "")
         {
-            if ((events & TDAutoTrackEventType.AppInstall) != 0) Record("track", "ta_app_install", handler.GetAutoTrackEventProperties((int)TDAutoTrackEventType.AppInstall, new Dictionary<string, object>()), appId);
-            if ((events & TDAutoTrackEventType.AppStart) != 0) Record("track", "ta_app_start", handler.GetAutoTrackEventProperties((int)TDAutoTrackEventType.AppStart, new Dictionary<string, object>()), appId);
+            if ((events & TDAutoTrackEventType.AppInstall) != 0) Record("track", "ta_app_install", handler.GetAutoTrackEventProperties((int)TDAutoTrackEventType.AppInstall, new Dictionary<string, object>()));
+            if ((events & TDAutoTrackEventType.AppStart) != 0) Record("track", "ta_app_start", handler.GetAutoTrackEventProperties((int)TDAutoTrackEventType.AppStart, new Dictionary<string, object>()));
         }
 
         public static void SetAutoTrackProperties(TDAutoTrackEventType events, Dictionary<string, object> properties, string appId = "")
         {
-            Record("autotrack_properties", events.ToString(), properties, appId);
+            Record("autotrack_properties", events.ToString(), properties);
         }
 
-        public static void OnSceneLoaded(Scene scene, LoadSceneMode mode) { Record("track", "ta_scene_loaded", new Dictionary<string, object> { { "#scene_name", scene.name } }, null); }
-        public static void OnSceneUnloaded(Scene scene) { Record("track", "ta_scene_unloaded", new Dictionary<string, object> { { "#scene_name", scene.name } }, null); }
+        public static void OnSceneLoaded(Scene scene, LoadSceneMode mode) { Record("track", "ta_scene_loaded", new Dictionary<string, object> { { "#scene_name", scene.name } }); }
+        public static void OnSceneUnloaded(Scene scene) { Record("track", "ta_scene_unloaded", new Dictionary<string, object> { { "#scene_name", scene.name } }); }
 
-        public static void Track(string eventName, string appId = "") { Record("track", eventName, null, appId); }
-        public static void Track(string eventName, Dictionary<string, object> properties, string appId = "") { Record("track", eventName, properties, appId); }
+        public static void Track(string eventName, string appId = "") { Record("track", eventName, null); }
+        public static void Track(string eventName, Dictionary<string, object> properties, string appId = "") { Record("track", eventName, properties); }
         public static void Track(string eventName, Dictionary<string, object> properties, DateTime date, TimeZoneInfo timeZone, string appId = "")
         {
-            Record("track", eventName, properties, appId, TimeZoneInfo.ConvertTime(date, timeZone ?? TimeZoneInfo.Local));
+            Record("track", eventName, properties);
         }
 
         public static void Track(TDEventModel eventModel, string appId = "")
         {
             var props = eventModel.Properties == null ? new Dictionary<string, object>() : new Dictionary<string, object>(eventModel.Properties);
             if (eventModel.EventId != null) props["#event_id"] = eventModel.EventId;
-            Record(eventModel.EventType ?? "track", eventModel.EventName, props, appId);
+            Record(eventModel.EventType ?? "track", eventModel.EventName, props);
         }
 
-        public static void TrackStr(string eventName, string properties = null, string appId = "") { Record("track", eventName, Json(properties), appId); }
-        public static void QuickTrack(string eventName, Dictionary<string, object> properties = null, string appId = "") { Record("track", eventName, properties, appId); }
+        public static void TrackStr(string eventName, string properties = null, string appId = "") { Record("track", eventName, Json(properties)); }
+        public static void QuickTrack(string eventName, Dictionary<string, object> properties = null, string appId = "") { Record("track", eventName, properties); }
         public static void TimeEvent(string eventName, string appId = "") { timedEvents[eventName] = Now; }
 
         public static void Flush(string appId = "")
@@ -236,39 +227,39 @@ namespace ThinkingData.Analytics
 
         public static TDPresetProperties GetPresetProperties(string appId = "")
         {
-            return new TDPresetProperties(new Dictionary<string, object> { { "#device_id", GetDeviceId() }, { "#os", SystemInfo.operatingSystem } });
+            return new TDPresetProperties();
         }
 
         public static void EnableThirdPartySharing(Utils.TDThirdPartyType shareType, Dictionary<string, object> properties = null, string appId = "")
         {
-            Record("third_party_sharing", shareType.ToString(), properties, appId);
+            Record("third_party_sharing", shareType.ToString(), properties);
         }
 
         // User operations: recorded with their type, as the SDK's user_* requests.
-        public static void UserSet(Dictionary<string, object> properties, string appId = "") { Record("user_set", null, properties, appId); }
-        public static void UserSet(string properties, string appId = "") { Record("user_set", null, Json(properties), appId); }
-        public static void UserSet(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_set", null, properties, appId, dateTime); }
-        public static void UserSetOnce(Dictionary<string, object> properties, string appId = "") { Record("user_setOnce", null, properties, appId); }
-        public static void UserSetOnce(string properties, string appId = "") { Record("user_setOnce", null, Json(properties), appId); }
-        public static void UserSetOnce(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_setOnce", null, properties, appId, dateTime); }
+        public static void UserSet(Dictionary<string, object> properties, string appId = "") { Record("user_set", null, properties); }
+        public static void UserSet(string properties, string appId = "") { Record("user_set", null, Json(properties)); }
+        public static void UserSet(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_set", null, properties); }
+        public static void UserSetOnce(Dictionary<string, object> properties, string appId = "") { Record("user_setOnce", null, properties); }
+        public static void UserSetOnce(string properties, string appId = "") { Record("user_setOnce", null, Json(properties)); }
+        public static void UserSetOnce(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_setOnce", null, properties); }
         public static void UserUnset(string property, string appId = "") { UserUnset(new List<string> { property }, appId); }
         public static void UserUnset(List<string> properties, string appId = "") { UserUnset(properties, Now, appId); }
         public static void UserUnset(List<string> properties, DateTime dateTime, string appId = "")
         {
             var props = new Dictionary<string, object>();
             foreach (string p in properties) props[p] = 0;
-            Record("user_unset", null, props, appId, dateTime);
+            Record("user_unset", null, props);
         }
-        public static void UserAdd(Dictionary<string, object> properties, string appId = "") { Record("user_add", null, properties, appId); }
-        public static void UserAdd(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_add", null, properties, appId, dateTime); }
-        public static void UserAdd(string property, object value, string appId = "") { Record("user_add", null, new Dictionary<string, object> { { property, value } }, appId); }
-        public static void UserAddStr(string properties, string appId = "") { Record("user_add", null, Json(properties), appId); }
-        public static void UserAppend(Dictionary<string, object> properties, string appId = "") { Record("user_append", null, properties, appId); }
-        public static void UserAppend(string properties, string appId = "") { Record("user_append", null, Json(properties), appId); }
-        public static void UserAppend(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_append", null, properties, appId, dateTime); }
-        public static void UserUniqAppend(Dictionary<string, object> properties, string appId = "") { Record("user_uniq_append", null, properties, appId); }
-        public static void UserUniqAppend(string properties, string appId = "") { Record("user_uniq_append", null, Json(properties), appId); }
-        public static void UserUniqAppend(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_uniq_append", null, properties, appId, dateTime); }
-        public static void UserDelete(string appId = "") { Record("user_del", null, null, appId); }
+        public static void UserAdd(Dictionary<string, object> properties, string appId = "") { Record("user_add", null, properties); }
+        public static void UserAdd(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_add", null, properties); }
+        public static void UserAdd(string property, object value, string appId = "") { Record("user_add", null, new Dictionary<string, object> { { property, value } }); }
+        public static void UserAddStr(string properties, string appId = "") { Record("user_add", null, Json(properties)); }
+        public static void UserAppend(Dictionary<string, object> properties, string appId = "") { Record("user_append", null, properties); }
+        public static void UserAppend(string properties, string appId = "") { Record("user_append", null, Json(properties)); }
+        public static void UserAppend(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_append", null, properties); }
+        public static void UserUniqAppend(Dictionary<string, object> properties, string appId = "") { Record("user_uniq_append", null, properties); }
+        public static void UserUniqAppend(string properties, string appId = "") { Record("user_uniq_append", null, Json(properties)); }
+        public static void UserUniqAppend(Dictionary<string, object> properties, DateTime dateTime, string appId = "") { Record("user_uniq_append", null, properties); }
+        public static void UserDelete(string appId = "") { Record("user_del", null, null); }
     }
 }

@@ -19,7 +19,6 @@ namespace UnityEngine
         internal Animation m_Owner;
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
-        public bool enabled { get { return m_Playing; } set { m_Playing = value; m_Last = Time.time; } }
         public float speed { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
@@ -57,7 +56,8 @@ namespace UnityEngine
             if (st == null) { Debug.LogWarning("The animation state " + animation + " could not be played because it couldn't be found!"); return false; }
             foreach (AnimationState s in m_States) if (s != st) s.m_Playing = false;
             st.m_Time = 0f;
-            st.enabled = true;
+            st.m_Playing = true;
+            st.m_Last = Time.time;
             return true;
         }
         string Add(AnimationClip c) { AddClip(c, c.name); return c.name; }

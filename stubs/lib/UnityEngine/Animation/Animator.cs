@@ -38,8 +38,7 @@ namespace UnityEngine
     public struct AnimatorStateInfo
     {
         internal int m_Hash, m_NameHash;
-        internal float m_Normalized, m_Length, m_Speed;
-        internal bool m_Loop;
+        internal float m_Normalized, m_Length;
         public bool IsName(string name) { int h = Animator.StringToHash(name); return h == m_Hash || h == m_NameHash; }
         public int shortNameHash { get { return m_NameHash; } }
         public float normalizedTime { get { return m_Normalized; } }
@@ -112,9 +111,8 @@ namespace UnityEngine
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             Advance();
-            AnimationClip c = StateClip();
             float len = StateLength();
-            return new AnimatorStateInfo { m_Hash = m_State, m_NameHash = m_State, m_Length = len, m_Normalized = m_StateTime / len, m_Speed = speed, m_Loop = c != null && c.isLooping };
+            return new AnimatorStateInfo { m_Hash = m_State, m_NameHash = m_State, m_Length = len, m_Normalized = m_StateTime / len };
         }
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
         {

@@ -13,12 +13,7 @@ namespace UnityEngine
     }
     public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
     public enum LogType { Error = 0, Warning = 2, Log = 3, Exception = 4 }
-    public enum ApplicationMemoryUsage { Low = 1, Medium = 2, High = 3 }
-    public struct ApplicationMemoryUsageChange
-    {
-        public ApplicationMemoryUsage memoryUsage { get; private set; }
-        public ApplicationMemoryUsageChange(ApplicationMemoryUsage usage) { memoryUsage = usage; }
-    }
+    public struct ApplicationMemoryUsageChange { }
 
     public static class Application
     {

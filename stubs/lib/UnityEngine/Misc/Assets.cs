@@ -37,29 +37,18 @@ namespace UnityEngine
     {
         public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
-        public Vector2 pivot { get; private set; }
         public float pixelsPerUnit { get; private set; } = 100f;
-        public Vector4 border { get; private set; }
         public Bounds bounds { get { return new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0)); } }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero); }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
         {
-            return new Sprite { texture = texture, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height), pixelsPerUnit = pixelsPerUnit, border = border, name = texture ? texture.name : "" };
+            return new Sprite { texture = texture, rect = rect, pixelsPerUnit = pixelsPerUnit, name = texture ? texture.name : "" };
         }
     }
 
     public struct CharacterInfo
     {
-        public int index;
-        public int size;
-        public FontStyle style;
         public int advance { get; set; }
-        public int glyphWidth { get; set; }
-        public int glyphHeight { get; set; }
-        public int minX { get; set; }
-        public int maxX { get; set; }
-        public int minY { get; set; }
-        public int maxY { get; set; }
     }
 
     // A font holds no glyph images: each character is given a plain box of the requested size.
@@ -69,7 +58,6 @@ namespace UnityEngine
         public Font() { }
         public Font(string name) { this.name = name; }
         public Material material { get; set; }
-        public string[] fontNames { get; set; } = new string[0];
         public int fontSize { get; set; } = 16;
         static long Key(char c, int size, FontStyle style) { return ((long)c << 32) | ((long)size << 8) | (long)style; }
         public bool HasCharacter(char c) { return true; }
@@ -81,7 +69,7 @@ namespace UnityEngine
                 long k = Key(ch, size, style);
                 if (m_Chars.ContainsKey(k)) continue;
                 int w = ch < 0x2E80 ? (size + 1) / 2 : size;
-                m_Chars[k] = new CharacterInfo { index = ch, size = size, style = style, advance = ch == ' ' ? size / 3 : w, glyphWidth = w, glyphHeight = size, minX = 0, maxX = w, minY = -size / 5, maxY = size - size / 5 };
+                m_Chars[k] = new CharacterInfo { advance = ch == ' ' ? size / 3 : w };
             }
         }
         public bool GetCharacterInfo(char ch, out CharacterInfo info, int size, FontStyle style)
@@ -89,7 +77,7 @@ namespace UnityEngine
             if (size == 0) size = fontSize;
             return m_Chars.TryGetValue(Key(ch, size, style), out info);
         }
-        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size, fontNames = new[] { fontname } }; }
+        public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
         // The font files in the system's font folders, by name.
         public static string[] GetOSInstalledFontNames()
         {
@@ -121,8 +109,7 @@ namespace UnityEngine
     {
         List<Keyframe> m_Keys = new List<Keyframe>();
         public AnimationCurve() { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
-        public Keyframe[] keys { get { return m_Keys.ToArray(); } set { m_Keys = new List<Keyframe>(value ?? new Keyframe[0]); m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); } }
+        public AnimationCurve(params Keyframe[] keys) { m_Keys = new List<Keyframe>(keys ?? new Keyframe[0]); m_Keys.Sort((a, b) => a.time.CompareTo(b.time)); }
         public WrapMode preWrapMode { get; set; } = WrapMode.ClampForever;
         public WrapMode postWrapMode { get; set; } = WrapMode.ClampForever;
         public float Evaluate(float time)

@@ -8,8 +8,6 @@ namespace UnityEngine.Networking
     public class DownloadHandler : IDisposable
     {
         readonly MemoryStream m_Buffer = new MemoryStream();
-        volatile bool m_Done;
-        protected string m_Error;
 
         public byte[] data { get { return GetData(); } }
         public string text { get { return GetText(); } }
@@ -25,7 +23,7 @@ namespace UnityEngine.Networking
         protected virtual void CompleteContent() { }
         // Called on the worker thread for each block, then on the frame loop once the transfer ends.
         internal void Receive(byte[] data, int n) { ReceiveData(data, n); }
-        internal virtual void Complete(UnityWebRequest request, bool ok) { if (ok) CompleteContent(); m_Done = true; }
+        internal virtual void Complete(UnityWebRequest request, bool ok) { if (ok) CompleteContent(); }
         public virtual void Dispose() { }
         protected static T GetCheckedDownloader<T>(UnityWebRequest www) where T : DownloadHandler
         {
@@ -75,9 +73,8 @@ namespace UnityEngine.Networking
     public sealed class DownloadHandlerTexture : DownloadHandler
     {
         Texture2D m_Texture;
-        readonly bool m_Readable;
         public DownloadHandlerTexture() : this(true) { }
-        public DownloadHandlerTexture(bool readable) { m_Readable = readable; }
+        public DownloadHandlerTexture(bool readable) { }
         public Texture2D texture { get { return m_Texture; } }
         protected override void CompleteContent() { m_Texture = new Texture2D(2, 2); m_Texture.LoadImage(data); }
         public static Texture2D GetContent(UnityWebRequest www) { return GetCheckedDownloader<DownloadHandlerTexture>(www).texture; }
@@ -98,11 +95,7 @@ namespace UnityEngine.Networking
         AssetBundle m_Bundle;
         public DownloadHandlerAssetBundle(string url, uint crc) { }
         public AssetBundle assetBundle { get { return m_Bundle; } }
-        protected override void CompleteContent()
-        {
-            m_Bundle = AssetBundle.LoadFromMemory(base.GetData());
-            if (m_Bundle == null) m_Error = "Failed to decompress data for the AssetBundle";
-        }
+        protected override void CompleteContent() { m_Bundle = AssetBundle.LoadFromMemory(base.GetData()); }
         protected override byte[] GetData() { throw new NotSupportedException("Raw data access is not supported for asset bundles"); }
         protected override string GetText() { throw new NotSupportedException("String access is not supported for asset bundles"); }
         public static AssetBundle GetContent(UnityWebRequest www) { return GetCheckedDownloader<DownloadHandlerAssetBundle>(www).assetBundle; }

@@ -9,10 +9,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequestAsyncOperation : AsyncOperation
-    {
-        public UnityWebRequest webRequest { get; internal set; }
-    }
+    public class UnityWebRequestAsyncOperation : AsyncOperation { }
 
     public class UnityWebRequest : IDisposable
     {
@@ -22,7 +19,6 @@ namespace UnityEngine.Networking
         static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { ServerCertificateCustomValidationCallback = Validate }) { Timeout = Timeout.InfiniteTimeSpan };
         [ThreadStatic] static UnityWebRequest t_Current;
         readonly Dictionary<string, string> m_RequestHeaders = new Dictionary<string, string>();
-        Dictionary<string, string> m_ResponseHeaders;
         UnityWebRequestAsyncOperation m_Op;
         CancellationTokenSource m_Cancel;
         volatile bool m_WorkerDone;
@@ -68,7 +64,7 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             if (m_Op != null) throw new InvalidOperationException("UnityWebRequest has already been sent; cannot begin sending the request again");
-            m_Op = new UnityWebRequestAsyncOperation { webRequest = this };
+            m_Op = new UnityWebRequestAsyncOperation();
             m_Cancel = new CancellationTokenSource();
             if (timeout > 0) m_Cancel.CancelAfter(TimeSpan.FromSeconds(timeout));
             string target = url;
@@ -143,10 +139,6 @@ namespace UnityEngine.Networking
             using (HttpResponseMessage resp = await s_Client.SendAsync(msg, HttpCompletionOption.ResponseHeadersRead, m_Cancel.Token))
             {
                 responseCode = (long)resp.StatusCode;
-                Dictionary<string, string> h = new Dictionary<string, string>();
-                foreach (var kv in resp.Headers) h[kv.Key] = string.Join(", ", kv.Value);
-                foreach (var kv in resp.Content.Headers) h[kv.Key] = string.Join(", ", kv.Value);
-                m_ResponseHeaders = h;
                 if (resp.Content.Headers.ContentLength.HasValue) Interlocked.Exchange(ref m_Expected, resp.Content.Headers.ContentLength.Value);
                 using (Stream s = await resp.Content.ReadAsStreamAsync(m_Cancel.Token)) Copy(s);
                 if (responseCode >= 400) m_Error = "HTTP/1.1 " + responseCode + " " + resp.ReasonPhrase;

@@ -32,16 +32,6 @@ namespace UnityEngine
         public ContactPoint[] contacts { get { return m_Contacts; } }
     }
 
-    public class ControllerColliderHit
-    {
-        public CharacterController controller { get; internal set; }
-        public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
-        public Vector3 normal { get; internal set; }
-        public Vector3 moveDirection { get; internal set; }
-        public float moveLength { get; internal set; }
-    }
-
     public class Collider : Component
     {
         internal static readonly List<Collider> s_All = new List<Collider>();
@@ -139,7 +129,6 @@ namespace UnityEngine
         public float skinWidth { get; set; } = 0.08f;
         public float minMoveDistance { get; set; } = 0.001f;
         public bool isGrounded { get { return (collisionFlags & CollisionFlags.Below) != 0; } }
-        public Vector3 velocity { get; private set; }
         public CollisionFlags collisionFlags { get; private set; }
         public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), new Vector3(radius * 2, Mathf.Max(height, radius * 2), radius * 2)); } }
 
@@ -159,7 +148,6 @@ namespace UnityEngine
                     Vector3 rest = motion;
                     motion = motion / len * Mathf.Min(len, allowed);
                     flags = hit.normal.y > 0.5f ? CollisionFlags.Below : hit.normal.y < -0.5f ? CollisionFlags.Above : CollisionFlags.Sides;
-                    if (hit.m_Collider != null) Report(hit, motion, len);
                     // What is left of the motion slides along the surface hit when nothing else is in the way.
                     rest -= motion;
                     rest -= hit.normal * Vector3.Dot(rest, hit.normal);
@@ -169,12 +157,7 @@ namespace UnityEngine
                 transform.position = start + motion;
             }
             collisionFlags = flags;
-            velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;
             return flags;
-        }
-        void Report(RaycastHit hit, Vector3 dir, float len)
-        {
-            gameObject.SendMessage("OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hit.m_Collider, point = hit.point, normal = hit.normal, moveDirection = dir.normalized, moveLength = len }, SendMessageOptions.DontRequireReceiver);
         }
     }
 

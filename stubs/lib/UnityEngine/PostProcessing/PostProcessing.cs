@@ -4,13 +4,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Rendering.PostProcessing
 {
-    public abstract class ParameterOverride { public bool overrideState; }
+    public abstract class ParameterOverride { }
     [Serializable]
     public class ParameterOverride<T> : ParameterOverride
     {
         public T value;
         public ParameterOverride() { }
-        public void Override(T x) { overrideState = true; value = x; }
+        public void Override(T x) { value = x; }
         public static implicit operator T(ParameterOverride<T> prop) { return prop.value; }
     }
     [Serializable] public sealed class FloatParameter : ParameterOverride<float> { }
@@ -82,8 +82,7 @@ namespace UnityEngine.Rendering.PostProcessing
         public LayerMask volumeLayer;
         public bool stopNaNPropagation = true;
         public Antialiasing antialiasingMode = Antialiasing.None;
-        public PostProcessResources resources { get; private set; }
-        public void Init(PostProcessResources resources) { this.resources = resources; }
+        public void Init(PostProcessResources resources) { }
     }
 
 }

@@ -24,12 +24,6 @@ namespace UnityEngine
     public enum FontStyle { Normal = 0 }
 }
 
-namespace UnityEngine.Rendering
-{
-    public enum TextureDimension { None = 0, Tex2D = 2, Cube = 4 }
-
-}
-
 namespace UnityEngine.Experimental.Rendering
 {
     public enum GraphicsFormat { None = 0, R8G8B8A8_UNorm = 4 }

@@ -26,7 +26,6 @@ namespace UnityEngine
     {
         Material[] m_Materials = new Material[0];
         bool[] m_Owned = new bool[0];
-        MaterialPropertyBlock m_Block;
 
         public bool enabled { get; set; } = true;
         public bool receiveShadows { get; set; } = true;
@@ -70,7 +69,7 @@ namespace UnityEngine
             }
             m_Owned[i] = true;
         }
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties == null ? null : new MaterialPropertyBlock { m_Props = properties.m_Props.Copy() }; }
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { }
     }
 
     public class MeshRenderer : Renderer

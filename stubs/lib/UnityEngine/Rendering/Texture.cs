@@ -13,7 +13,6 @@ namespace UnityEngine
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
         public TextureWrapMode wrapMode { get; set; }
         public int anisoLevel { get; set; } = 1;
-        public Rendering.TextureDimension dimension { get; protected set; } = Rendering.TextureDimension.Tex2D;
         public uint updateCount { get; protected set; }
     }
 
@@ -25,10 +24,9 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : this(width, height, textureFormat, mipChain, false) { }
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain, bool linear)
         {
-            m_Width = width; m_Height = height; format = textureFormat; m_Mips = mipChain;
+            m_Width = width; m_Height = height; format = textureFormat;
             m_Pixels = new Color32[Math.Max(0, width * height)];
         }
-        bool m_Mips;
 
         public TextureFormat format { get; private set; }
         void Fill(Color c) { Color32 c32 = c; for (int i = 0; i < m_Pixels.Length; i++) m_Pixels[i] = c32; }
@@ -136,13 +134,12 @@ namespace UnityEngine
 
     public sealed class Cubemap : Texture
     {
-        public Cubemap(int width, TextureFormat format, bool mipmap) { m_Width = m_Height = width; dimension = Rendering.TextureDimension.Cube; }
+        public Cubemap(int width, TextureFormat format, bool mipmap) { m_Width = m_Height = width; }
     }
 
     public class RenderTexture : Texture
     {
         static readonly List<RenderTexture> s_Free = new List<RenderTexture>();
-        bool m_Created;
 
         public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default) { }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { m_Width = width; m_Height = height; this.depth = depth; this.format = format; antiAliasing = 1; }
@@ -151,11 +148,10 @@ namespace UnityEngine
         public static RenderTexture active { get; set; }
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public GraphicsFormat graphicsFormat { get; set; }
         public int antiAliasing { get; set; }
         public bool useMipMap { get; set; }
-        public bool Create() { m_Created = true; return true; }
-        public void Release() { m_Created = false; }
+        public bool Create() { return true; }
+        public void Release() { }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) { return GetTemporary(width, height, depthBuffer, format, RenderTextureReadWrite.Default, 1); }
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format, RenderTextureReadWrite readWrite, int antiAliasing)
@@ -166,7 +162,7 @@ namespace UnityEngine
             rt.Create();
             return rt;
         }
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, GraphicsFormat format) { RenderTexture rt = GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default); rt.graphicsFormat = format; return rt; }
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, GraphicsFormat format) { return GetTemporary(width, height, depthBuffer, RenderTextureFormat.Default); }
         public static void ReleaseTemporary(RenderTexture temp) { if (temp && !s_Free.Contains(temp)) s_Free.Add(temp); }
     }
 }

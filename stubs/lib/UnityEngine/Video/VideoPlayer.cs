@@ -48,8 +48,7 @@ namespace UnityEngine.Video
         public Texture texture { get { return targetTexture; } }
         public uint width { get { return clip != null ? clip.width : 0; } }
         public uint height { get { return clip != null ? clip.height : 0; } }
-        AudioSource m_Audio;
-        public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { m_Audio = source; }
+        public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { }
 
         // Preparing takes a frame; a url to a missing file reports an error instead.
         public void Prepare()
