@@ -20,8 +20,6 @@ public class UIButtonColor : UIWidgetContainer
 	protected UIWidget mWidget;
 	protected State mState = State.Normal;
 
-	public State state { get { return mState; } set { SetState(value, false); } }
-
 	public virtual bool isEnabled { get { return enabled; } set { enabled = value; } }
 
 	protected virtual void OnInit()

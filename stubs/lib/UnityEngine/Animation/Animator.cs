@@ -8,16 +8,9 @@ namespace UnityEngine
 
     public sealed class AnimationClip : Motion
     {
-        readonly List<AnimationEvent> m_Events = new List<AnimationEvent>();
         public float length { get; set; } = 1f;
         public float frameRate { get; set; } = 30f;
         public WrapMode wrapMode { get; set; }
-        public bool empty { get { return false; } }
-        public AnimationEvent[] events { get { return m_Events.ToArray(); } set { m_Events.Clear(); m_Events.AddRange(value); } }
-    }
-
-    public sealed class AnimationEvent
-    {
     }
 
     public class RuntimeAnimatorController : Object
@@ -32,8 +25,6 @@ namespace UnityEngine
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public AnimationClip this[string name] { get { AnimationClip c; return m_Overrides.TryGetValue(name, out c) ? c : null; } set { m_Overrides[name] = value; } }
     }
-
-    public sealed class Avatar : Object { public bool isValid { get { return true; } } }
 
     public struct AnimatorStateInfo
     {
@@ -67,7 +58,6 @@ namespace UnityEngine
         }
 
         public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; m_State = 0; m_StateTime = 0; } }
-        public Avatar avatar { get; set; }
         public float speed { get; set; } = 1f;
 
         int Hash(string name) { int h = StringToHash(name); m_StateNames[h] = name; return h; }

@@ -47,14 +47,11 @@ namespace UnityEngine
 
     public class AudioBehaviour : Behaviour { }
 
-    public sealed class AudioListener : AudioBehaviour
-    {
-        public static float volume { get; set; } = 1f;
-    }
+    public sealed class AudioListener : AudioBehaviour { }
 
     public sealed class AudioSource : AudioBehaviour
     {
-        float m_Start = -1f, m_Offset;
+        float m_Start = -1f;
         public AudioClip clip { get; set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public float volume { get; set; } = 1f;
@@ -75,19 +72,14 @@ namespace UnityEngine
             get
             {
                 if (m_Start < 0f || clip == null) return false;
-                if (loop || (Time.unscaledTime - m_Start) * Mathf.Abs(pitch) + m_Offset < clip.length) return true;
+                if (loop || (Time.unscaledTime - m_Start) * Mathf.Abs(pitch) < clip.length) return true;
                 m_Start = -1f;
                 return false;
             }
         }
-        public float time
-        {
-            get { if (!isPlaying) return m_Offset; float t = (Time.unscaledTime - m_Start) * Mathf.Abs(pitch) + m_Offset; return clip.length > 0 ? t % clip.length : 0f; }
-            set { m_Offset = value; if (m_Start >= 0f) m_Start = Time.unscaledTime; }
-        }
         public void Play() { if (clip != null) { m_Start = Time.unscaledTime; } }
         public void PlayOneShot(AudioClip clip, float volumeScale) { }
-        public void Stop() { m_Start = -1f; m_Offset = 0f; }
+        public void Stop() { m_Start = -1f; }
 
         internal override void OnActivated() { if (m_Enabled && playOnAwake && !isPlaying) Play(); }
         internal override void OnDeactivated() { Stop(); }

@@ -12,7 +12,6 @@ namespace UnityEngine
         public Transform transform { get { return (object)m_GameObject == null ? null : m_GameObject.transform; } }
         internal override string GetName() { return (object)m_GameObject == null ? base.GetName() : m_GameObject.name; }
         internal override void SetName(string value) { if ((object)m_GameObject != null) m_GameObject.name = value; }
-        public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
         public bool CompareTag(string tag) { return m_GameObject.CompareTag(tag); }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }

@@ -11,8 +11,6 @@ namespace UnityEngine
 
     public interface ILogger : ILogHandler
     {
-        ILogHandler logHandler { get; set; }
-        bool logEnabled { get; set; }
         LogType filterLogType { get; set; }
         bool IsLogTypeAllowed(LogType logType);
         void Log(LogType logType, object message);

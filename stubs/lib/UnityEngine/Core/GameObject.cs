@@ -40,7 +40,6 @@ namespace UnityEngine
         public string tag { get { return m_Tag; } set { m_Tag = value ?? "Untagged"; } }
         public bool CompareTag(string tag) { return m_Tag == tag; }
         public bool activeSelf { get { return m_ActiveSelf; } }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public bool activeInHierarchy
         {
             get
@@ -51,7 +50,6 @@ namespace UnityEngine
             }
         }
         public bool isStatic { get; set; }
-        public SceneManagement.Scene scene { get { return new SceneManagement.Scene(transform.root.gameObject.m_SceneHandle); } }
 
         public void SetActive(bool value)
         {

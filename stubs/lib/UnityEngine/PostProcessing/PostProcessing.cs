@@ -20,7 +20,6 @@ namespace UnityEngine.Rendering.PostProcessing
     [Serializable]
     public class PostProcessEffectSettings : ScriptableObject
     {
-        public bool active = true;
         public BoolParameter enabled = new BoolParameter { value = false };
     }
 
@@ -57,7 +56,6 @@ namespace UnityEngine.Rendering.PostProcessing
     {
         public PostProcessProfile sharedProfile;
         public bool isGlobal;
-        public float weight = 1f;
         PostProcessProfile m_Profile;
         // Asking for the profile gives this volume its own copy of the shared one.
         public PostProcessProfile profile

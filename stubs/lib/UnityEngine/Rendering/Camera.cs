@@ -117,7 +117,6 @@ namespace UnityEngine
         {
             get { foreach (Camera c in s_Cameras) if (c && c.CompareTag("MainCamera")) return c; return null; }
         }
-        public static Camera current { get; internal set; }
         public static Camera[] allCameras { get { return s_Cameras.FindAll(c => c).ToArray(); } }
     }
 
@@ -127,7 +126,6 @@ namespace UnityEngine
         public Color color { get; set; } = Color.white;
         public float intensity { get; set; } = 1f;
         public float bounceIntensity { get; set; } = 1f;
-        public float range { get; set; } = 10f;
         public LightShadows shadows { get; set; }
         public float shadowStrength { get; set; } = 1f;
         public Rendering.LightShadowResolution shadowResolution { get; set; } = Rendering.LightShadowResolution.FromQualitySettings;
@@ -135,10 +133,7 @@ namespace UnityEngine
         public LightRenderMode renderMode { get; set; }
     }
 
-    public sealed class Projector : Behaviour
-    {
-        public bool orthographic { get; set; }
-    }
+    public sealed class Projector : Behaviour { }
 
     public sealed class LightmapData
     {

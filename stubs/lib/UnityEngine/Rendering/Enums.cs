@@ -19,7 +19,6 @@ namespace UnityEngine
     public enum LightType { Directional = 1, Point = 2 }
     public enum LightShadows { None = 0, Hard = 1 }
     public enum LightRenderMode { }
-    public enum SkinQuality { }
     public enum SpriteMeshType { Tight = 1 }
     public enum FontStyle { Normal = 0 }
 }

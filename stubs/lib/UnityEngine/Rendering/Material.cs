@@ -73,7 +73,6 @@ namespace UnityEngine
         public Shader shader { get { return m_Shader; } set { m_Shader = value; } }
         public int renderQueue { get { return m_RenderQueue >= 0 ? m_RenderQueue : m_Shader != null ? m_Shader.renderQueue : 2000; } set { m_RenderQueue = value; } }
         public bool enableInstancing { get; set; }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
         // A blank shader has every property the code asks about.

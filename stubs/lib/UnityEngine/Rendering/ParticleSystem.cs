@@ -27,7 +27,6 @@ namespace UnityEngine
         [Obsolete] public float startSize { get { return m_StartSize.constant; } set { m_StartSize = value; } }
         [Obsolete] public float startDelay { get { return m_StartDelay.constant; } set { m_StartDelay = value; } }
         [Obsolete] public float startLifetime { get { return m_StartLifetime.constant; } set { m_StartLifetime = value; } }
-        [Obsolete] public bool loop { get { return m_Loop; } set { m_Loop = value; } }
         [Obsolete] public float duration { get { return m_Duration; } }
 
         void Advance()
@@ -36,7 +35,6 @@ namespace UnityEngine
             m_Last = Time.time;
             if (m_Playing && !m_Loop && m_Time >= m_Duration + m_StartLifetime.constantMax) { m_Playing = false; m_Time = m_Duration; }
         }
-        public float time { get { Advance(); return m_Time; } set { m_Time = value; m_Last = Time.time; } }
 
         public void Play(bool withChildren)
         {

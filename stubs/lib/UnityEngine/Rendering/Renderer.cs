@@ -27,27 +27,9 @@ namespace UnityEngine
         Material[] m_Materials = new Material[0];
         bool[] m_Owned = new bool[0];
 
-        public bool enabled { get; set; } = true;
         public bool receiveShadows { get; set; } = true;
         public int lightmapIndex { get; set; } = -1;
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
-
-        // World bounds of the mesh on this object (or of a point at its position).
-        public virtual Bounds bounds
-        {
-            get
-            {
-                MeshFilter mf = GetComponent<MeshFilter>();
-                Mesh m = mf != null ? mf.sharedMesh : null;
-                if (m == null) return new Bounds(transform.position, Vector3.zero);
-                Bounds lb = m.bounds;
-                Matrix4x4 w = transform.localToWorldMatrix;
-                Bounds b = new Bounds(w.MultiplyPoint3x4(lb.center), Vector3.zero);
-                for (int i = 0; i < 8; i++)
-                    b.Encapsulate(w.MultiplyPoint3x4(lb.center + Vector3.Scale(lb.extents, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1))));
-                return b;
-            }
-        }
 
         public Material sharedMaterial { get { return m_Materials.Length > 0 ? m_Materials[0] : null; } set { if (m_Materials.Length == 0) sharedMaterials = new[] { value }; else { m_Materials[0] = value; m_Owned[0] = false; } } }
         public Material[] sharedMaterials { get { return (Material[])m_Materials.Clone(); } set { m_Materials = value == null ? new Material[0] : (Material[])value.Clone(); m_Owned = new bool[m_Materials.Length]; } }
@@ -76,11 +58,7 @@ namespace UnityEngine
     {
     }
 
-    public class SkinnedMeshRenderer : Renderer
-    {
-        public Transform[] bones { get; set; } = new Transform[0];
-        public SkinQuality quality { get; set; }
-    }
+    public class SkinnedMeshRenderer : Renderer { }
 
     public sealed class LineRenderer : Renderer
     {
@@ -92,14 +70,12 @@ namespace UnityEngine
         public float endWidth { get; set; } = 1f;
         public Color startColor { get; set; } = Color.white;
         public Color endColor { get; set; } = Color.white;
-        public bool loop { get; set; }
         [Obsolete] public void SetWidth(float start, float end) { startWidth = start; endWidth = end; }
         [Obsolete] public void SetColors(Color start, Color end) { startColor = start; endColor = end; }
     }
 
     public sealed class TrailRenderer : Renderer
     {
-        public float time { get; set; } = 5f;
         public void Clear() { }
     }
 }

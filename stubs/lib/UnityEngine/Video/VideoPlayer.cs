@@ -12,8 +12,6 @@ namespace UnityEngine.Video
     {
         public double length { get; set; }
         public double frameRate { get; set; } = 30;
-        public uint width { get; set; }
-        public uint height { get; set; }
     }
 
     public sealed class VideoPlayer : Behaviour
@@ -41,13 +39,9 @@ namespace UnityEngine.Video
         public float playbackSpeed { get; set; } = 1f;
         public bool sendFrameReadyEvents { get; set; }
         public bool isPlaying { get { return m_Playing && !m_Paused; } }
-        public double time { get { return m_Time; } set { m_Time = value; } }
         public long frame { get { return (long)(m_Time * frameRate); } set { m_Time = value / frameRate; } }
         public double length { get { return clip != null && source == VideoSource.VideoClip ? clip.length : 0; } }
         public float frameRate { get { return clip != null ? (float)clip.frameRate : 30f; } }
-        public Texture texture { get { return targetTexture; } }
-        public uint width { get { return clip != null ? clip.width : 0; } }
-        public uint height { get { return clip != null ? clip.height : 0; } }
         public void SetTargetAudioSource(ushort trackIndex, AudioSource source) { }
 
         // Preparing takes a frame; a url to a missing file reports an error instead.
