@@ -8,14 +8,14 @@ public class NguiCycleTests
     const float Step = 0.02f;
 
     // The shipped data (data/res), as the loader holds a resource once it has loaded it.
-    static string Res(string path)
+    internal static string Res(string path)
     {
         string dir = System.AppContext.BaseDirectory;
         while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "Game.csproj"))) dir = System.IO.Path.GetDirectoryName(dir);
         return System.IO.Path.Combine(dir, "data", "res", path);
     }
 
-    static byte[] Zip(string folder)
+    internal static byte[] Zip(string folder)
     {
         var ms = new System.IO.MemoryStream();
         using (var z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
@@ -28,7 +28,7 @@ public class NguiCycleTests
         return ms.ToArray();
     }
 
-    static void Loaded(string url, object asset) { GameVars.loader.GetDataCache()[url.ToLower()] = asset; }
+    internal static void Loaded(string url, object asset) { GameVars.loader.GetDataCache()[url.ToLower()] = asset; }
 
     // Config tables, the common bundle and a module view, loaded (once: a bundle opens once).
     static bool shipped;

@@ -52,7 +52,7 @@ public class SceneCityTests
         Assert.NotNull(hero);
         Assert.False(GameScene.instance.isBusy);
         Assert.Equal(10000, city.mapId);
-        Assert.Equal(SceneManager.GetActiveScene().name, "city01");
+        Assert.Equal("city01", SceneManager.GetActiveScene().name);
         // The hero comes from template 14 (job 31 falls back to it) and stands at the map's enterPos.
         Assert.Equal(14, hero.info.heroTmpId);
         Assert.Equal("Hero01", hero.info.modelID);

@@ -325,26 +325,6 @@ public class SettingsTests : IClassFixture<ServicesLua>
 
     public SettingsTests(ServicesLua lua) { }
 
-    static string Res(string path)
-    {
-        string dir = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "Game.csproj"))) dir = Path.GetDirectoryName(dir);
-        return Path.Combine(dir, "data", "res", path);
-    }
-
-    // A bundle source folder packed as the build packs it.
-    static byte[] Zip(string folder)
-    {
-        var ms = new MemoryStream();
-        using (var z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
-            foreach (string f in Directory.GetFiles(folder))
-                using (var s = z.CreateEntry(Path.GetFileName(f)).Open())
-                    s.Write(File.ReadAllBytes(f));
-        return ms.ToArray();
-    }
-
-    static void Loaded(string url, object asset) { GameVars.loader.GetDataCache()[url.ToLower()] = asset; }
-
     // A fresh store for LocalPrefs; a "restart" reads it back from its file.
     static string FreshPrefs()
     {
@@ -361,14 +341,14 @@ public class SettingsTests : IClassFixture<ServicesLua>
         try
         {
             if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
-            Loaded(ConfigManager.configFileName, Zip(Res("Conf/data.txt")));
+            NguiCycleTests.Loaded(ConfigManager.configFileName, NguiCycleTests.Zip(NguiCycleTests.Res("Conf/data.txt")));
             if (!GameVars.loader.GetDataCache().ContainsKey("ui/common.unity3d"))
-                Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(Zip(Res("UI/Common.unity3d"))));
+                NguiCycleTests.Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res("UI/Common.unity3d"))));
             if (!GameVars.loader.GetDataCache().ContainsKey("ui/moduleui/gamequalitysetui.bundle.unity3d"))
             {
                 var views = new AssetContainer();
-                views.CreateAllAssets(AssetBundle.LoadFromMemory(Zip(Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
-                Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
+                views.CreateAllAssets(AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
+                NguiCycleTests.Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
             }
             ConfigManager.LoadCfgForEditor();
             ModuleManager.instance.Init();
