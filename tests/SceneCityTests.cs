@@ -279,6 +279,10 @@ static class EditorCity
             System.Threading.Thread.Sleep(2);
         }
         GameVersion.isHotUpdate = hotUpdate;
+        // The floor the map scene has, which the empty stand-in scene lacks: characters stand and walk on it.
+        GameObject ground = new GameObject("Ground");
+        ground.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
+        ground.transform.position = new Vector3(10, -0.5f, 10);
         city = MainCityModule.instance;
         return city;
     }

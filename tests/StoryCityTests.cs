@@ -41,10 +41,6 @@ public class StoryCityTests
         StoryCityModule.ins.TriggerEnterScene(10, 0);
         LuaMainState.instance.DoString("StoryTestTalk = {} Main.AddListener('SCENE_CHARACTER_WANNA_TALK_FROM_C_SHARP', function(b) table.insert(StoryTestTalk, b[1]) end)");
 
-        // The floor the map scene has, which the empty stand-in scene lacks: the hero walks on it.
-        GameObject ground = new GameObject("StoryTestGround");
-        ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
-        ground.transform.position = new Vector3(10, -0.5f, 10);
         List<string> log = new List<string>();
         UEventDispatcher.EventCallBack onStart = e => log.Add("start " + e.data);
         UEventDispatcher.EventCallBack onEnd = e => log.Add("end " + e.data);
@@ -84,7 +80,6 @@ public class StoryCityTests
         }
         finally
         {
-            UnityEngine.Object.DestroyImmediate(ground);
             StoryModuleLogic.stroyEventDispatcher.RemoveEventListener("STORY_PLAY_START", onStart);
             StoryModuleLogic.stroyEventDispatcher.RemoveEventListener("STORY_PLAY_END", onEnd);
         }
