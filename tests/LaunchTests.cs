@@ -7,6 +7,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using com.tornevex.proto;
@@ -266,5 +267,122 @@ public class LaunchTests : IDisposable
         // Skill actions are keyed by their skill id.
         Assert.Equal(201000001, ConfigManager.GetConfigData_ItemById<PBFightConfig.PBSkillActInfo>(201000001).skillId);
         Assert.Null(ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(404));
+    }
+
+    // The launcher as the start has it for its loading screens: the start object (LMainApp registers
+    // LoadingMediator and runs its coroutines) over MainView's containers, an update helper of the
+    // test's own, the shipped local config and the loading views in the loader. GameVars.init is not
+    // run again (the city tests run it, once a process), and the rest of the start (local versions,
+    // preloaded bundles) is stopped: the tests send what it would send.
+    class Launcher : IDisposable
+    {
+        public const string Views = "UI/ModuleUI/LoadingUI.bundle.unity3d";
+        public readonly UpdateAssetHelp help;
+        readonly LMainApp app;
+        readonly UpdateAssetHelp savedHelp = GameVars.updateAssetHelp;
+        readonly UIRoot savedRoot = GameVars.uiRoot;
+        readonly bool savedHotUpdate = GameVars.isHotUpdate, hadStartUp = AppFacade.instance.HasCommand("START_UP");
+
+        public Launcher(string cache)
+        {
+            if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
+            if (!GameVars.loader.GetDataCache().ContainsKey(Views.ToLower()))
+            {
+                var views = new AssetContainer();
+                views.CreateAllAssets(AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res(Views))).LoadAllAssets(typeof(GameObject)));
+                NguiCycleTests.Loaded(Views, views);
+            }
+            GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
+            MainView.Create();
+            help = new GameObject("update").AddComponent<UpdateAssetHelp>();
+            help.Init();
+            File.Copy(NguiCycleTests.Res(LocalGameConfig.FILE_NAME), cache + LocalGameConfig.FILE_NAME);
+            AssetVersion.instance.Init(null, null);
+            bool read = false;
+            IEnumerator Read()
+            {
+                yield return LocalGameConfig.LocalGameConfigJson();
+                read = true;
+            }
+            help.StartCoroutine(Read());
+            RunUntil(() => read);
+
+            GameVars.updateAssetHelp = help;
+            GameVars.isHotUpdate = true;
+            FieldInfo isInit = typeof(GameVars).GetField("isInit", BindingFlags.Static | BindingFlags.NonPublic);
+            object wasInit = isInit.GetValue(null);
+            isInit.SetValue(null, true);
+            app = new GameObject("LMainApp").AddComponent<LMainApp>();
+            isInit.SetValue(null, wasInit);
+            app.StopAllCoroutines();
+            help.StopAllCoroutines();
+        }
+
+        public T Top<T>() where T : Component { return MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<T>(); }
+
+        public void Dispose()
+        {
+            AppFacade.instance.RemoveMediator(PureMVC.Mediator.NAME);
+            if (!hadStartUp) AppFacade.instance.RemoveCommand("START_UP");
+            UnityEngine.Object.DestroyImmediate(app.gameObject);
+            UnityEngine.Object.DestroyImmediate(help.gameObject);
+            UnityEngine.Object.DestroyImmediate(GameVars.uiRoot.gameObject);
+            GameVars.updateAssetHelp = savedHelp;
+            GameVars.uiRoot = savedRoot;
+            GameVars.isHotUpdate = savedHotUpdate;
+        }
+    }
+
+    [Fact]
+    public void LoadingScreenShowsTheSceneProgressItIsSentAndClosesAFrameAfterItIsHidden()
+    {
+        using var start = new Launcher(cache);
+        AppFacade.instance.SendNotification("SHOW_LOADING_UI_FOR_LOAD_SCENE");
+        LoadingUI ui = start.Top<LoadingUI>();
+        Assert.True(ui.gameObject.activeInHierarchy);
+        Assert.True(ui.transform.Find("progress").gameObject.activeSelf);
+        Assert.False(ui.transform.Find("stateDec").gameObject.activeSelf); // a scene load shows only the bar
+
+        AppFacade.instance.SendNotification("LOADING_UPDATE_SCENE_PROGRESS", 0.456f);
+        Assert.Equal(0.456f, ui.transform.Find("progress").GetComponent<UIProgressBar>().value);
+        Assert.Equal("45%", ui.transform.Find("progress/progressLabel").GetComponent<UILabel>().text);
+
+        AppFacade.instance.SendNotification("HIDE_LOADING_UI");
+        Assert.True(ui != null);
+        EngineLoop.Frames(1, 0.02f);
+        Assert.True(ui == null);
+        // The mediator let it go: the next scene load opens a new screen.
+        AppFacade.instance.SendNotification("SHOW_LOADING_UI_FOR_LOAD_SCENE");
+        Assert.NotNull(start.Top<LoadingUI>());
+    }
+
+    [Fact]
+    public void UnreachableVersionListShowsTheErrorPromptWhoseButtonQuitsTheGame()
+    {
+        using var server = new Server(); // serves nothing: every ask is answered 404
+        using var start = new Launcher(cache);
+        start.help.streamAssetData = new AppVersion { version = 1, forceUpdateKey = "1", remoteResUrl = server.url };
+        // The start sends this with the loading view it preloaded.
+        AppFacade.instance.SendNotification("openLoadingPanel", AssetsManager.LoadPrefab(Launcher.Views, "LoadingUI"));
+        Assert.Equal("0%", start.Top<LoadingUI>().transform.Find("progress/progressLabel").GetComponent<UILabel>().text);
+        RunUntil(() => start.Top<LoadingTipPanel>() != null);
+
+        LoadingTipPanel tip = start.Top<LoadingTipPanel>();
+        Assert.Equal(Enumerable.Repeat("/" + UpdateAssetHelp.versionDataFileName, 4), server.asked);
+        Assert.Equal("Could not reach the resource server. Please check the network and try again.", tip.descLabel.text);
+        Assert.False(tip.cancelBtn.activeSelf);
+        Assert.Equal(new Vector3(0, -120, 0), tip.sureBtnBtn.transform.localPosition);
+
+        // Its one button quits through the platform bridge's control; the prompt stays till then.
+        var bridge = new GameObject("bridge").AddComponent<PluginsBridge.BridgeControl>();
+        int quits = 0;
+        Func<bool> quit = () => { quits++; return false; };
+        Application.wantsToQuit += quit;
+        try { tip.sureBtnBtn.SendMessage("OnClick"); }
+        finally { Application.wantsToQuit -= quit; }
+        EngineLoop.Frames(1, 0.02f);
+        Assert.Equal(1, quits);
+        Assert.True(tip != null);
+        UnityEngine.Object.DestroyImmediate(bridge.gameObject);
     }
 }
