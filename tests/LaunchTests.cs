@@ -279,6 +279,7 @@ public class LaunchTests : IDisposable
         public const string Views = "UI/ModuleUI/LoadingUI.bundle.unity3d";
         public readonly UpdateAssetHelp help;
         readonly LMainApp app;
+        readonly GvoiceMgr voice = GvoiceMgr.ins;
         readonly UpdateAssetHelp savedHelp = GameVars.updateAssetHelp;
         readonly UIRoot savedRoot = GameVars.uiRoot;
         readonly bool savedHotUpdate = GameVars.isHotUpdate, hadStartUp = AppFacade.instance.HasCommand("START_UP");
@@ -309,13 +310,22 @@ public class LaunchTests : IDisposable
 
             GameVars.updateAssetHelp = help;
             GameVars.isHotUpdate = true;
+            // What the start object's Awake sets for the whole process goes back as it was after it.
             FieldInfo isInit = typeof(GameVars).GetField("isInit", BindingFlags.Static | BindingFlags.NonPublic);
+            var msgTypes = (Dictionary<int, Type>)typeof(ProtoMsgManager).GetField("msgTypes", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var savedTypes = new Dictionary<int, Type>(msgTypes);
             object wasInit = isInit.GetValue(null);
+            bool debug = GameVars.isDebug;
+            int frameRate = Application.targetFrameRate;
             isInit.SetValue(null, true);
             app = new GameObject("LMainApp").AddComponent<LMainApp>();
             isInit.SetValue(null, wasInit);
             app.StopAllCoroutines();
             help.StopAllCoroutines();
+            if (voice == null) UnityEngine.Object.DestroyImmediate(GvoiceMgr.ins.gameObject); // before it starts the voice engine
+            foreach (var t in savedTypes) msgTypes[t.Key] = t.Value;
+            GameVars.isDebug = debug;
+            Application.targetFrameRate = frameRate;
         }
 
         public T Top<T>() where T : Component { return MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<T>(); }
