@@ -52,7 +52,7 @@ public class SceneCityTests
         Assert.NotNull(hero);
         Assert.False(GameScene.instance.isBusy);
         Assert.Equal(10000, city.mapId);
-        Assert.Equal(SceneManager.GetActiveScene().name, "city01");
+        Assert.Equal("city01", SceneManager.GetActiveScene().name);
         // The hero comes from template 14 (job 31 falls back to it) and stands at the map's enterPos.
         Assert.Equal(14, hero.info.heroTmpId);
         Assert.Equal("Hero01", hero.info.modelID);
@@ -279,6 +279,10 @@ static class EditorCity
             System.Threading.Thread.Sleep(2);
         }
         GameVersion.isHotUpdate = hotUpdate;
+        // The floor the map scene has, which the empty stand-in scene lacks: characters stand and walk on it.
+        GameObject ground = new GameObject("Ground");
+        ground.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
+        ground.transform.position = new Vector3(10, -0.5f, 10);
         city = MainCityModule.instance;
         return city;
     }
