@@ -275,8 +275,8 @@ public class FightTests : IClassFixture<FightTests.GameLua>
 
         public GameLua()
         {
-            DropCachedFunctions();
-            new DataLua();
+            SceneTests.SceneLua.DropCachedFunctions();
+            new LuaSideTests.DataLua();
             state = new LuaMainState();
             LuaBinder.Bind(state);
             state.Start();
@@ -291,32 +291,7 @@ public class FightTests : IClassFixture<FightTests.GameLua>
         public void Dispose()
         {
             state.Dispose();
-            DropCachedFunctions();
-        }
-
-        static void DropCachedFunctions()
-        {
-            foreach (FieldInfo f in typeof(LuaConfigHelp).GetFields(BindingFlags.Static | BindingFlags.NonPublic))
-                if (f.FieldType == typeof(LuaFunction)) f.SetValue(null, null);
-            foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-                if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
-            ((System.Collections.IDictionary)typeof(LuaPort).GetField("luaFuncDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
-        }
-    }
-
-    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
-    {
-        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
-
-        static string Root(string from)
-        {
-            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-        }
-
-        public override byte[] ReadFile(string fileName)
-        {
-            return base.ReadFile(Path.Combine(dir, fileName));
+            SceneTests.SceneLua.DropCachedFunctions();
         }
     }
 }

@@ -113,7 +113,7 @@ public class SceneTests : IClassFixture<SceneTests.SceneLua>
         public SceneLua()
         {
             DropCachedFunctions();
-            new DataLua();
+            new LuaSideTests.DataLua();
             state = new LuaMainState();
             LuaBinder.Bind(state);
             state.Start();
@@ -138,22 +138,6 @@ public class SceneTests : IClassFixture<SceneTests.SceneLua>
             foreach (FieldInfo f in typeof(PlayerSkillData).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
                 if (f.FieldType == typeof(LuaFunction)) f.SetValue(GameDataManager.Inst.playerSkillData, null);
             ((System.Collections.IDictionary)typeof(LuaPort).GetField("luaFuncDic", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
-        }
-    }
-
-    // The scripts of data/lua, read as files (CustomLuaLoader reads them from the packed Lua.txt).
-    class DataLua : LuaFileUtils
-    {
-        static readonly string dir = Path.Combine(Root(AppContext.BaseDirectory), "data", "lua");
-
-        static string Root(string from)
-        {
-            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-        }
-
-        public override byte[] ReadFile(string fileName)
-        {
-            return base.ReadFile(Path.Combine(dir, fileName));
         }
     }
 }
