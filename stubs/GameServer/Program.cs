@@ -1,4 +1,4 @@
-// Stands in for the game server: TCP on 127.0.0.1 with GameNetWork's framing; sends 1007 on connect, answers each request with its own payload.
+// Stands in for the game server: TCP on 127.0.0.1 with GameNetWork's framing; sends 1007 on connect, answers each request as Replies.cs says.
 using System.Buffers.Binary;
 using System.Net;
 using System.Net.Sockets;
@@ -6,16 +6,6 @@ using System.Runtime.InteropServices;
 
 // Usage: GameServer [port]
 int port = args.Length > 0 ? int.Parse(args[0]) : 9101;
-// Request id -> the id the client listens on for its answer (OpCode pairs and ControlUIProxy's
-// 3450/3455); any other id comes back under itself.
-var replies = new Dictionary<ushort, ushort>
-{
-    [1101] = 1102, // MSG_CG_COMMON_OP -> MSG_GC_COMMON_OP
-    [2005] = 2006, // MSG_CS_MAP_MOVE_REQ -> MSG_GC_MAP_MOVE_NTF
-    [2007] = 2008, // MSG_CS_MAP_STOP_RUN_NEW -> MSG_GC_MAP_STOP_RUN_NTF
-    [3450] = 3451, // ReleaseSkillNewReq -> MSG_GC_MAP_RELEASE_SKILL_NEW_NTF
-    [3455] = 3456, // CancelSkillReq -> MSG_GC_MAP_CANCEL_SKILL_NTF
-};
 var listener = new TcpListener(IPAddress.Loopback, port);
 listener.Start();
 Console.WriteLine($"GameServer: 127.0.0.1:{port}");
@@ -34,6 +24,7 @@ async Task Serve(TcpClient client)
 {
     var who = client.Client.RemoteEndPoint;
     Console.WriteLine($"{who} connected");
+    var player = new Player(); // this connection's hero
     using (client)
     {
         var s = client.GetStream();
@@ -52,7 +43,8 @@ async Task Serve(TcpClient client)
                 var body = new byte[len - 10];
                 await s.ReadExactlyAsync(body);
                 Console.WriteLine($"{who} recv id={id} payload={body.Length} check=0x{check:x}");
-                await Send(s, who, replies.GetValueOrDefault(id, id), body);
+                var reply = Replies.Answer(player, id, body);
+                await Send(s, who, reply.id, reply.body);
             }
         }
         catch (IOException e) { Console.WriteLine($"{who} {e.Message}"); }
