@@ -187,7 +187,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         SoundManager sound = SoundManager.ins;
         sound.InitVolume();
         // Sound URLs name their mixer group's folder: Sound/BGM/..., Sound/PlayerSkill/...
-        string music = Res.Bundle(UrlManager.GetSceneSoundUrl("City"), "City.wav");
+        string music = UrlManager.GetSceneSoundUrl("City01");
         string url = Res.Bundle(UrlManager.GetSoundUrl("PlayerSkill/Hit"), "Hit.wav");
         sound.PlaySceneBGM(music);
         SoundPlayer hit = sound.PlaySound(url);
@@ -197,7 +197,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         AudioSource bgm = SoundMixGroup.GetAudioSourceByMixGroupName("BGMusic");
         SoundPlayer walk = sound.soundList.Find(p => p.url == "Sound/MoveEffect/Walk.unity3d");
         RunUntil(() => bgm.clip != null && !sound.soundList.Contains(hit) && walk.audioSource.isPlaying);
-        Assert.Equal("City", bgm.clip.name);
+        Assert.Equal("City01", bgm.clip.name);
         Assert.True(bgm.isPlaying);
         // The blank hit has no length: it ends at once and its player goes back to the pool.
         Assert.False(hit.gameObject.activeSelf);

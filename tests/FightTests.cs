@@ -23,27 +23,23 @@ public class FightTests : IClassFixture<FightTests.GameLua>
     [Fact]
     public void AoeAndBuffConfigsFollowTheirTableRules()
     {
-        lua.Run(@"
-            Config.tables.aoe = { [3050001] = { radius = 4, shapeGuide = true, objCount = { 2, 5 } }, [3050002] = { radius = 1 } }
-            Config.tables.buff = {
-                [1203000045] = { name = 'Burn', buffType = 2, addEffectIds = { 7, 8 } },
-                [1201000001] = { name = 'Mark', buffType = 9 } }");
         // The larger of the objCount pair is the attack count; without objCount it stays 1.
-        Assert.Equal(5, AoeConfigUtil.GetAoeItemCfg(3050001).attackCount);
-        Assert.Equal(4f, AoeConfigUtil.GetAoeItemCfg(3050001).radius);
-        Assert.Equal(1, AoeConfigUtil.GetAoeItemCfg(3050002).attackCount);
+        Assert.Equal(5, AoeConfigUtil.GetAoeItemCfg(4010001).attackCount);
+        Assert.Equal(4f, AoeConfigUtil.GetAoeItemCfg(4010001).radius);
+        Assert.Equal(1, AoeConfigUtil.GetAoeItemCfg(2010001).attackCount);
         // A missing row gives null and is not remembered: a row added later is found.
         Assert.Null(AoeConfigUtil.GetAoeItemCfg(3050003));
-        lua.Run("Config.tables.aoe[3050003] = { width = 2 }");
+        lua.Run("Config.Get('aoe')[3050003] = { width = 2 }");
         Assert.Equal(2f, AoeConfigUtil.GetAoeItemCfg(3050003).width);
 
-        // The buff's kind comes from the id's digits above the millions (1203 % 100 = 3), and
-        // buffType 1 or 2 is helpful or harmful, anything else system.
-        BuffItemData burn = BuffConfigUtil.GetBuffData(1203000045);
-        Assert.Equal(BuffType.ShangHai_FanTan, burn.type);
-        Assert.Equal(BuffAffectType.AFFECT_HARMFUL, burn.affectType);
-        Assert.Equal(new[] { 7, 8 }, burn.startEffectIds);
-        Assert.Null(burn.endEffectIds);
+        // The buff's kind comes from the id's digits above the millions (1230 % 100 = 30), and
+        // buffType 1 or 2 is helpful or harmful, anything else (or no row) system.
+        BuffItemData stun = BuffConfigUtil.GetBuffData(1230000001);
+        Assert.Equal(BuffType.Xuan_Yun, stun.type);
+        Assert.Equal(BuffAffectType.AFFECT_HARMFUL, stun.affectType);
+        Assert.Equal(new[] { 3000005 }, stun.startEffectIds);
+        Assert.Null(stun.endEffectIds);
+        Assert.Equal(BuffAffectType.AFFECT_HELPFUL, BuffConfigUtil.GetBuffData(1242000001).affectType);
         Assert.Equal(BuffAffectType.AFFECT_SYSTEM, BuffConfigUtil.GetBuffData(1201000001).affectType);
     }
 

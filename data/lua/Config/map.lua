@@ -2,7 +2,7 @@
 -- maps joined by an entrance each way; the first has a jump point across to (26, 0, 20).
 return {
   [10000] = {
-    mapName = "city01", mapRes = "city01", sceneId = 10, enterPos = { x = 10, y = 10 },
+    mapName = "city01", mapRes = "city01", sceneId = 10, enterPos = { x = 10, y = 10 }, mapBGMusic = "City01",
     entrance = {
       { id = 1, heroTempId = 9, linkMapId = 10001, linkMapPos = { 5, 0, 5 }, linkAngle = 0,
         entrancePos = { 30, 0, 10 }, entranceAngle = 90, entranceRadius = 2 },
@@ -18,7 +18,7 @@ return {
     },
   },
   [10001] = {
-    mapName = "city02", mapRes = "city02", sceneId = 10, enterPos = { x = 5, y = 5 },
+    mapName = "city02", mapRes = "city02", sceneId = 10, enterPos = { x = 5, y = 5 }, mapBGMusic = "City02",
     entrance = {
       { id = 2, heroTempId = 9, linkMapId = 10000, linkMapPos = { 28, 0, 10 }, linkAngle = 270,
         entrancePos = { 2, 0, 2 }, entranceAngle = 270, entranceRadius = 2 },

@@ -1,0 +1,209 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using map;
+using role;
+using UnityEngine;
+using Xunit;
+
+// The shipped Lua config tables (aoe, buff, buffObject, npc, item, loadingTip) and resources
+// (Resources/DummyPrefab, the hero body's material, Sound/BGM and Sound/Dialog) as their callers
+// read them in the editor's main city (EditorCity, GameServer in SceneCityTests.cs).
+[Collection("City")]
+public class ConfigResTests
+{
+    [Fact]
+    public void ServerRolesBuildNpcsPetsBuffObjectsAndAreasFromTheShippedTables()
+    {
+        MainCityModule city = EditorCity.Enter();
+        GameServer server = EditorCity.Server();
+        Vector3 at = MainCityModule.GetHero().transform.position;
+        LuaMainState.instance.DoString("touched = { n = 0 }; Main.AddListener('MAP_MODULE_TOUCH_BUFF_OBJ', function() touched.n = touched.n + 1 end)");
+        // An NPC (type 4, npc 160000001), a pet (item 40010001), a stealth buff object 1.5 units
+        // from the hero (touched within 2) and the area of skill 201000001 (aoe 4010001).
+        Send(server, 5201, 4, 160000001, at.x + 5, at.z);
+        Send(server, 5202, 2, 40010001, at.x - 5, at.z);
+        Send(server, 5203, 12, 1242000001, at.x + 1.5f, at.z);
+        Send(server, 5204, 10, 4010001, at.x, at.z + 5, 201000001);
+        Assert.True(Frames(() => city.thingsContainer.GetCharacter(5204) != null));
+
+        NpcCharacter npc = Assert.IsType<NpcCharacter>(city.thingsContainer.GetCharacter(5201));
+        Assert.Equal("Guide", npc.info.name);
+        Assert.Equal(14, npc.info.heroTmpId);
+        BaseCharacter pet = city.thingsContainer.GetCharacter(5202);
+        Assert.Equal("Wolf", pet.info.name);
+        Assert.Equal(8, pet.info.heroTmpId);
+        BuffCharacter buff = Assert.IsType<BuffCharacter>(city.thingsContainer.GetCharacter(5203));
+        Assert.Equal("Stealth", buff.info.name);
+        Assert.Equal(9, buff.info.heroTmpId);
+        Assert.True(Frames(() => Convert.ToInt32(LuaMainState.instance.GetTable("touched")["n"]) == 1));
+        AoeCharacter area = Assert.IsType<AoeCharacter>(city.thingsContainer.GetCharacter(5204));
+        Assert.Equal("Skill01", area.effect.prefabName);
+
+        foreach (uint id in new uint[] { 5201, 5202, 5203, 5204 })
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = id });
+        Assert.True(Frames(() => city.thingsContainer.GetCharacter(5204) == null));
+    }
+
+    [Fact]
+    public void APlayerHiddenByThePlayerLimitShowsTheDummyAndItsServerBuffsTakeHold()
+    {
+        MainCityModule city = EditorCity.Enter();
+        GameServer server = EditorCity.Server();
+        ThingsContainer things = city.thingsContainer;
+        int limit = things.showPlayerNumber;
+        things.showPlayerNumber = 0;
+        try
+        {
+            // A player stunned by buff 1230000001, whose effect (EffectInfo 3000005) it wears.
+            ThinRole player = new ThinRole { id = 5301, objectType = 1, typeID = 1, pro = 1, hp = 100, maxHp = 100, name = System.Text.Encoding.UTF8.GetBytes("Other") };
+            player.pos = new Position { x = 12, y = 12 };
+            player.buffInfoList.Add(new BuffInfo { buffTypeID = 1230000001 });
+            server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = player });
+            Assert.True(Frames(() => things.GetCharacter(5301) != null));
+            FightCharacter other = things.GetFightRole(5301);
+            Assert.Equal(1, other.buffImpactControl.DizzinessLevel);
+            Assert.True(other.buffImpactControl.DicEff.ContainsKey(3000005));
+            Transform dummy = other.transform.Find("DummyPrefab(Clone)");
+            Assert.True(dummy.gameObject.activeSelf);
+
+            // A higher limit shows the player again and puts its dummy away.
+            things.showPlayerNumber = limit;
+            Assert.True(other.isShow);
+            Assert.False(dummy.gameObject.activeSelf);
+        }
+        finally
+        {
+            things.showPlayerNumber = limit;
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5301 });
+            Assert.True(Frames(() => things.GetCharacter(5301) == null));
+        }
+    }
+
+    [Fact]
+    public void AServerAreaReleasePlaysItsEffectAtEachPoint()
+    {
+        MainCityModule city = EditorCity.Enter();
+        GameServer server = EditorCity.Server();
+        ReleaseAoeNtf release = new ReleaseAoeNtf { typeID = 201000001 };
+        release.posList.Add(new Position { x = 3, y = 4 });
+        release.posList.Add(new Position { x = 7, y = 8 });
+        server.Send(OpCode.MSG_GC_MAP_RELEASE_AOE_NTF, release);
+        Func<EffectThing[]> placed = () => UnityEngine.Object.FindObjectsOfType<EffectThing>()
+            .Where(e => e.transform.parent == city.thingsContainer.thingContainer && e.prefabName == "Skill01" && e.gameObject.activeSelf).ToArray();
+        Assert.True(Frames(() => placed().Length == 2));
+        Assert.Equal(new[] { 3f, 7f }, placed().Select(e => e.transform.position.x).OrderBy(x => x));
+    }
+
+    [Fact]
+    public void TheHeroGoingInvisibleTintsItsBodyAndComingBackClearsIt()
+    {
+        EditorCity.Enter();
+        HeroCharacter hero = MainCityModule.GetHero();
+        LuaMainState.instance.DoString("PlayerData.Set('invisible', 1)");
+        AppFacade.instance.SendNotification("SELF_PLAYER_INVISIBLE_CHANGE");
+        Assert.Equal(ShaderInvisibleColor.SELF_HIDE_COLOR, hero.avatarControl.avatarMaterial.GetColor());
+        LuaMainState.instance.DoString("PlayerData.Set('invisible', 0)");
+        AppFacade.instance.SendNotification("SELF_PLAYER_INVISIBLE_CHANGE");
+        Assert.Equal(ShaderInvisibleColor.OUT_HIDE_COLOR, hero.avatarControl.avatarMaterial.GetColor());
+    }
+
+    [Fact]
+    public void LoadingScreenShowsTheTipsInTurn()
+    {
+        EditorCity.Enter();
+        // The loading screen's mediator and update helper, as LMainApp sets them up.
+        UpdateAssetHelp help = GameVars.updateAssetHelp;
+        GameVars.updateAssetHelp = new GameObject("update").AddComponent<UpdateAssetHelp>();
+        AppFacade.instance.RegisterMediator(new LoadingMediator());
+        try
+        {
+            AppFacade.instance.SendNotification("SHOW_LOADING_UI_FOR_LOAD_SCENE");
+            AppFacade.instance.SendNotification("LOADING_UPDATE_SCENE_PROGRESS", 0.5f);
+            UILabel tip = MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<LoadingUI>().transform.Find("tipNode/tipLabel").GetComponent<UILabel>();
+            Assert.True(Frames(() => tip.text != ""));
+            Assert.Equal("Tip: Tap the ground to walk there.", tip.text);
+            // Every four seconds the next one, then the first again.
+            Assert.True(Frames(() => tip.text == "Tip: Skills cool down after each use.", 150));
+            Assert.True(Frames(() => tip.text == "Tip: Tap the ground to walk there.", 150));
+        }
+        finally
+        {
+            AppFacade.instance.SendNotification("updateFinish");
+            AppFacade.instance.RemoveMediator(PureMVC.Mediator.NAME);
+            UnityEngine.Object.DestroyImmediate(GameVars.updateAssetHelp.gameObject);
+            GameVars.updateAssetHelp = help;
+        }
+    }
+
+    [Fact]
+    public void TheMapsMusicAndADialogueLinePlayFromTheirBundles()
+    {
+        EditorCity.Enter();
+        SoundManager sound = SoundManager.ins;
+        sound.PlaySceneBGM(UrlManager.GetSceneSoundUrl(MapConfigUtil.GetMapItemCfg(10001).mapBGMusic));
+        sound.PlayDialog(UrlManager.GetDialogSoundUrl("Dialog01"));
+        AudioSource bgm = SoundMixGroup.GetAudioSourceByMixGroupName("BGMusic"), speech = SoundMixGroup.GetAudioSourceByMixGroupName("SpeekMusic");
+        Assert.True(Frames(() => bgm.clip != null && speech.clip != null));
+        Assert.Equal("City02", bgm.clip.name);
+        Assert.Equal("Dialog01", speech.clip.name);
+        sound.ClearBGM();
+    }
+
+    const float Step = 1f / 30f;
+
+    static void Send(GameServer server, uint id, uint type, uint typeID, float x, float y, uint skill = 0)
+    {
+        ThinRole role = new ThinRole { id = id, objectType = type, typeID = typeID, hp = 10, maxHp = 10, curSkillTypeID = skill };
+        role.pos = new Position { x = x, y = y };
+        server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = role });
+    }
+
+    static bool Frames(Func<bool> until, int n = 300)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            if (until()) return true;
+            EngineLoop.Frame(Step);
+        }
+        return until();
+    }
+}
+
+// The launch with the pre-update switch on (J4): it asks the update server for appPreVersion.dat
+// instead of appVersion.dat, and goes on to hand START_UP to Lua.
+public class PreUpdateStartTests
+{
+    [Fact]
+    public void LaunchWithThePreUpdateSwitchOnReadsAppPreVersionAndStarts()
+    {
+        string root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "Game.csproj"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+        string build = Path.GetRelativePath(Path.Combine(root, "tests"), AppContext.BaseDirectory);
+        string tmp = Path.Combine(Path.GetTempPath(), "preupdate-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(tmp, "game-host", "persistent"));
+        File.WriteAllText(Path.Combine(tmp, "game-host", "persistent", "PlayerPrefs.txt"), "i\tIsPreUpdate\t1\n");
+        Process Run(string project, string program, string args)
+        {
+            var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, project, build, program + ".dll") + "\" " + args) { WorkingDirectory = root, RedirectStandardOutput = true };
+            info.Environment["TMPDIR"] = tmp;
+            return Process.Start(info);
+        }
+        string url = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "Data.targets")), "<ResServerUrl>(.*)</ResServerUrl>").Groups[1].Value;
+        using Process server = Run("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer");
+        try
+        {
+            using Process host = Run("host", "Host", "LMainApp 150");
+            string log = host.StandardOutput.ReadToEnd();
+            host.WaitForExit();
+            Assert.Contains("Lua: START_UP", log);
+            Assert.True(File.Exists(Path.Combine(tmp, "game-host", "persistent", "Assets", "appPreVersion.dat")));
+        }
+        finally
+        {
+            server.Kill();
+            Directory.Delete(tmp, true);
+        }
+    }
+}
