@@ -117,6 +117,22 @@ namespace UnityEngine
             return AsyncOperation.Next(r, () => { r.m_All = this ? LoadAllAssets(type) : new Object[0]; r.m_Asset = r.m_All.Length > 0 ? r.m_All[0] : null; });
         }
 
+        // A scene bundle holds each of its scenes as an entry "<scene>.unity" in the view format: the
+        // view's root, built live into the loading scene, is what the scene holds.
+        internal static GameObject BuildScene(string scene)
+        {
+            foreach (AssetBundle b in s_Loaded.Values)
+            {
+                string key = b ? b.Find(scene + ".unity") : null;
+                if (key == null) continue;
+                GameObject root = View.Build(scene, System.Text.Encoding.UTF8.GetString(b.m_Entries[key]), n => { string k = b.Find(n); return (k, k == null ? null : b.m_Entries[k]); });
+                GameObject live = Object.Instantiate(root);
+                live.name = root.name;
+                return live;
+            }
+            return null;
+        }
+
         // Unload(true) also destroys the assets loaded from the bundle.
         public void Unload(bool unloadAllLoadedObjects)
         {

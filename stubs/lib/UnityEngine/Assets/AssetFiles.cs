@@ -2,6 +2,7 @@
 //
 // Bundle format: a bundle file is a zip of its assets, each entry named by its path.
 //   *.prefab  a view, read into a prefab GameObject (format below);
+//   <scene>.unity  a scene of a scene bundle, a view whose root loading the scene builds (AssetBundle.BuildScene);
 //   art, by extension: .png .jpg .tga -> Texture2D (size from the image header), .mat -> Material,
 //     .shader -> Shader, .anim -> AnimationClip, .controller -> RuntimeAnimatorController,
 //     .wav .ogg .mp3 -> AudioClip, .ttf .otf .fontsettings -> Font, .mesh .fbx .obj -> Mesh, .asset -> a

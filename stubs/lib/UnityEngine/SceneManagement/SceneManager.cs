@@ -1,4 +1,5 @@
-// Stand-in for Unity's SceneManagement: empty scenes (engine scenes are not shipped), loads, unloads and their events.
+// Stand-in for Unity's SceneManagement: scenes hold what a loaded scene bundle gives them (AssetBundle.BuildScene), else
+// nothing; loads, unloads and their events.
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -89,6 +90,8 @@ namespace UnityEngine.SceneManagement
             s_Scenes[h] = new Record { name = name, path = sceneName.EndsWith(".unity") ? sceneName : "Assets/" + sceneName + ".unity" };
             Scene scene = new Scene(h);
             if (mode == LoadSceneMode.Single) { s_ActiveHandle = h; Time.LevelLoaded(); }
+            GameObject content = AssetBundle.BuildScene(name);
+            if (content != null) content.m_SceneHandle = h;
             sceneLoaded?.Invoke(scene, mode);
         }
 
