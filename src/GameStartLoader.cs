@@ -110,6 +110,7 @@ public class GameStartLoader : MonoBehaviour
             list.Add("MapPost/PostProcessVolume.unity3d");
 
             list.Add("UI/ModuleUI/LoadingUI.bundle.unity3d");
+            list.Add("UI/ModuleUI/SceneUI.bundle.unity3d");
             list.Add("UI/ModuleUI/RoleSelectUI_Image.unity3d");
             list.Add("UI/ModuleUI/RoleSelectUI_Raw.unity3d");
 

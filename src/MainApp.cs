@@ -12,6 +12,8 @@ public class MainApp : MonoBehaviour
 {
     void Start()
     {
+        // Kept across scene loads, as the other starts are: the Lua state and the loaders live on it.
+        DontDestroyOnLoad(gameObject);
         GameVars.init();
         Register();
         //更新资源 加载更新页面ui

@@ -1,13 +1,14 @@
 -- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
 -- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
 -- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
--- On START_UP it connects to the game server (Net).
+-- On START_UP it connects to the game server (Net); once the server lets it in, Login logs in.
 require "Class"
 require "GameHeartbeat"
 require "AddLuaComponent"
 require "LuaModule"
 require "LuaPort"
 require "Net"
+require "Login"
 require "Services"
 
 Main = { listeners = {} }
@@ -16,6 +17,7 @@ function Main.Start(isDebug)
   Main.isDebug = isDebug
   LuaFacade.fnNotification = Main.OnNotification
   Main.AddListener("START_UP", function() print("Lua: START_UP") end)
+  Main.AddListener("SCENE_ENTERMAP_END", function(mapId) print("Lua: entered map " .. mapId) end)
   -- After the start the client talks to the game server, once its socket is bound.
   if GameNetWork then Main.AddListener("START_UP", Net.Connect) end
   print("Lua: Main.Start")

@@ -10,6 +10,9 @@ PlayerData = {
   followLeader = false,
   mainCityIds = {},
   skills = { learned = {}, plan = {}, petArray = {}, forbidden = {} },
+  -- The skills as GameDataManagerCommand reads them from the player table: learned upgrade ids
+  -- with their levels, and the skills that replace them all.
+  m_skillMgr = { upgradeInfos = { ids = {}, levels = {} }, replaceSkillTypeIDs = {} },
   serverTimeOffset = 0,
 }
 

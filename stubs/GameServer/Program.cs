@@ -40,6 +40,8 @@ async Task Serve(TcpClient client)
         try
         {
             await Send(s, who, 1007, []); // the gate that Cs_Send waits for
+            // The player's hero enters main city 10000 at the map's enterPos, with full hp.
+            await Send(s, who, 2001, Message(new map.SelfEnter { pos = new role.Position { x = 10, y = 10 }, hp = 1000, mapID = 10000, mapGID = 1 }));
             var head = new byte[10];
             while (true)
             {
@@ -58,6 +60,14 @@ async Task Serve(TcpClient client)
         catch (IOException e) { Console.WriteLine($"{who} {e.Message}"); }
     }
     Console.WriteLine($"{who} closed");
+}
+
+// A protobuf message of the Game project, as the client's handlers read it.
+static byte[] Message(object message)
+{
+    var m = new MemoryStream();
+    ProtoBuf.Serializer.NonGeneric.Serialize(m, message);
+    return m.ToArray();
 }
 
 async Task Send(NetworkStream s, EndPoint who, ushort id, byte[] body)

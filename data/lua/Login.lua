@@ -1,0 +1,27 @@
+-- The login, once the game server lets the client in (message 1007, which also opens Cs_Send): the
+-- player's values and skill plan (201000001 on button place 1), the player data sync that
+-- GameDataManagerCommand reads (PLAYER_MODULE_INFO_CHANGE with the player table), the quality
+-- settings that the map's characters read and the main city ids of Config map. The server then
+-- puts the hero on its map (MSG_GC_MAP_SELF_ENTER, which the C# side handles). Lua reads no
+-- protobuf, so the role's values are this client's own.
+require "Net"
+require "PlayerData"
+
+Login = {
+  role = { id = 10001, name = "Hero", level = 1, pro = 1, sex = 1, hp = 1000, maxHp = 1000, moveSpeed = 5 },
+  plan = { 201000001 },
+}
+
+function Login.Start()
+  for k, v in pairs(Login.role) do PlayerData.Set(k, v) end
+  PlayerData.skills.plan = Login.plan
+  local ids = {}
+  for id in pairs(Config.Get("map")) do table.insert(ids, id) end
+  table.sort(ids)
+  PlayerData.mainCityIds = ids
+  GameQualityManager.InitManager()
+  AppFacade.instance:SendNotification("PLAYER_MODULE_INFO_CHANGE", PlayerData)
+  print("Lua: logged in as " .. PlayerData.values.id)
+end
+
+Net.On(1007, Login.Start)
