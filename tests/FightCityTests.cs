@@ -1,23 +1,21 @@
 using System;
 using System.Collections.Generic;
-using LuaInterface;
 using map;
 using UnityEngine;
 using Xunit;
 
-// Skills and fighting in the editor's main city (J20): a skill cast through ControlUICommand plays
-// its act to the end, auto fight casts at the nearest enemy, and server hits show their numbers.
-// They use the city and the test server of the scene tests (EditorCity, GameServer in
-// SceneCityTests.cs). Config rows are set through the game's own
-// Lua state, the one the editor city starts.
+// Skills and fighting in the main city the start enters (J20): a skill cast through ControlUICommand
+// plays its act to the end, auto fight casts at the nearest enemy, and server hits show their
+// numbers. They use the city and the test server of the scene tests (City, GameServer in
+// SceneCityTests.cs).
 [Collection("City")]
 public class FightCityTests
 {
     [Fact]
     public void ASkillCastThroughControlUICommandPlaysItsActToTheEnd()
     {
-        EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        City.Enter();
+        GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
         // A skill that an earlier test cast ends first.
         Assert.True(Frames(() => !hero.skillControl.isRuning));
@@ -26,8 +24,8 @@ public class FightCityTests
         BaseSceneLogic.sceneEventDispatcher.AddEventListener("SceneLogic_Event_MyHeroDoneUseSkill", onDone);
         try
         {
-            // The player's skill list as the data sync gives it; 201000001 is cast on the hero itself.
-            GameDataManager.Inst.playerSkillData.AddSkillItem(201000001);
+            // 201000001, which the login's data sync puts in the player's skill plan, is cast on the
+            // hero itself.
             AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_KEY", 201000001);
 
             // ControlUIProxy asks the server, and the hero waits for the answer.
@@ -60,13 +58,11 @@ public class FightCityTests
     [Fact]
     public void AutoFightCastsTheReadySkillAtTheNearestEnemy()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
-        // Skill 201000001 (range 3) on button place 1; a monster the server shows 2.2 units from the
-        // hero, wherever the other tests left it.
-        Lua("PlayerData.skills.plan = { 201000001 }");
-        GameDataManager.Inst.playerSkillData.AddSkillItem(201000001);
+        // Skill 201000001 (range 3) on button place 1 of the login's plan; a monster the server
+        // shows 2.2 units from the hero, wherever the other tests left it.
         role.ThinRole monster = new role.ThinRole { id = 5101, objectType = 3, typeID = 3001, hp = 80, maxHp = 100, speed = 3 };
         monster.pos = new role.Position { x = hero.transform.position.x + 2, y = hero.transform.position.z + 1 };
         server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = monster });
@@ -99,8 +95,8 @@ public class FightCityTests
     [Fact]
     public void ServerHitsShowTheirNumbersAndHeldHitsShowByShares()
     {
-        EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        City.Enter();
+        GameServer server = City.Server();
         uint hero = MainCityModule.GetHero().info.id;
         // A hit from the server shows its number, without the sign, over the one it hit.
         server.Send(OpCode.MSG_GC_MAP_HP_CHANGE_NEW_NTF, new HpChangeNewNtf { playerID = hero, attackerID = 5, changeHp = -250 });
@@ -128,13 +124,6 @@ public class FightCityTests
             foreach (DamageTips tips in panel.GetComponentsInChildren<DamageTips>(true))
                 texts.Add(tips.label.text);
         return texts;
-    }
-
-    // Runs a chunk in the game's Lua state (data/lua), where LuaConfigHelp reads the config tables.
-    static void Lua(string chunk)
-    {
-        EditorCity.Enter();
-        LuaMainState.instance.DoString(chunk);
     }
 
     // Runs frames until the condition holds (at most n); true when it does.

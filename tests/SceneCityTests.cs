@@ -26,7 +26,7 @@ public class CityLast : ITestCollectionOrderer
     }
 }
 
-// Scene and characters (J3, J17, J18, J19): the main city as MainCityEditorMode enters it, driven
+// Scene and characters (J17, J18, J19): the main city as the program's start enters it, driven
 // through the engine stand-in's frame loop.
 [Collection("City")]
 public class SceneCityTests
@@ -45,29 +45,37 @@ public class SceneCityTests
     }
 
     [Fact]
-    public void EditorStartEntersTheMapWithItsTestHero()
+    public void StartEntersTheServersMapWithTheLoggedInHeroStandingOnItsFloor()
     {
-        MainCityModule city = EditorCity.Enter();
+        MainCityModule city = City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
         Assert.NotNull(hero);
         Assert.False(GameScene.instance.isBusy);
         Assert.Equal(10000, city.mapId);
         Assert.Equal("city01", SceneManager.GetActiveScene().name);
-        // The hero comes from template 14 (job 31 falls back to it) and stands at the map's enterPos.
+        // The hero is the player the Lua login names (job 1: template 14), and the start's loading
+        // screen is gone.
+        Assert.True(GameDataManager.Inst.playerBaseData.isLoginIn);
+        Assert.Same(hero, city.thingsContainer.GetCharacter(GameDataManager.Inst.playerBaseData.userId));
+        Assert.Equal(10001u, hero.info.id);
         Assert.Equal(14, hero.info.heroTmpId);
         Assert.Equal("Hero01", hero.info.modelID);
-        Assert.Equal(new Vector3(10, 0, 10), hero.info.pos);
-        Assert.Same(hero, city.thingsContainer.GetCharacter(99999));
-        // The editor logic adds three dummies of template 8 around the origin.
-        for (uint id = 900; id < 903; id++)
-            Assert.IsType<DummyCharacter>(city.thingsContainer.GetCharacter(id));
+        Assert.Null(UnityEngine.Object.FindObjectOfType<LoadingUI>());
+        // The login's main city ids let routes cross maps: 10000 to 10001 through entrance 1.
+        List<MapSearchNode> route = SearchMapPathUtil.ins.SearchMapPath(10000, 10001);
+        Assert.Equal(new[] { 1 }, route.ConvertAll(n => n.entrance.id));
+        // It stands on the map scene's ground and stays there.
+        float y = hero.transform.position.y;
+        Assert.InRange(y, -1f, 0.5f);
+        for (int i = 0; i < 60; i++) EngineLoop.Frame(Step);
+        Assert.Equal(y, hero.transform.position.y, 3);
     }
 
     [Fact]
     public void ServerRoleMessagesAddAndThenRemoveAMonster()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         ThinRole role = new ThinRole { id = 5001, objectType = 3, typeID = 3001, hp = 80, maxHp = 100, speed = 3, angle = 0 };
         role.pos = new role.Position { x = 14, y = 12 };
         server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = role });
@@ -91,12 +99,10 @@ public class SceneCityTests
     [Fact]
     public void JoystickWalksTheHeroFrameByFrameAndSendsAMoveReq()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
         Vector3 start = hero.transform.position;
-        // The move requests of a logged-in player: the editor start sends none.
-        MainCityModule.isEditorMode = false;
         try
         {
             UIPanelMainCity.moveDir = Vector3.forward;
@@ -116,7 +122,6 @@ public class SceneCityTests
         finally
         {
             UIPanelMainCity.moveDir = Vector3.zero;
-            MainCityModule.isEditorMode = true;
         }
 
         // The request went out on the socket: the player's id, the path from where the hero stood.
@@ -138,7 +143,7 @@ public class SceneCityTests
     [Fact]
     public void GameSceneShowsTheSceneLayerAndStaysBusyUntilItsCallback()
     {
-        EditorCity.Enter();
+        City.Enter();
         GameScene scene = new GameScene();
         scene.InitConfig();
         GameObject map = new GameObject("layer0"), select = new GameObject("layer1");
@@ -170,20 +175,19 @@ public class SceneCityTests
     [Fact]
     public void MoveControlStopsThePathAtAJumpPointAndResumesAfterIt()
     {
-        MainCityModule city = EditorCity.Enter();
+        MainCityModule city = City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
-        // Map 10000's jump point 1 is at (20, 0, 20) with radius 2, landing at (26, 0, 20); the
-        // player's map is the one the server names.
-        GameDataManager.Inst.playerBaseData.mapId = 10000;
+        // Map 10000's jump point 1 is at (20, 0, 20) with radius 2, landing at (26, 0, 20); its
+        // marker stands on it.
         NavMeshPath path = new NavMeshPath();
-        Vector3[] corners = { hero.transform.position, new Vector3(15, 0, 20), new Vector3(20.5f, 0, 20), new Vector3(26, 0, 20), new Vector3(30, 0, 20) };
+        Vector3[] corners = { hero.transform.position, new Vector3(15, 0, 20), new Vector3(18.5f, 0, 20), new Vector3(26, 0, 20), new Vector3(30, 0, 20) };
         typeof(NavMeshPath).GetField("m_Corners", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(path, corners);
         hero.moveControl.StartMoveByPath(path);
 
         Assert.Equal(corners, hero.moveControl.GetPathList());
         Assert.Equal(corners[2], hero.moveControl.GetDestination());
         Assert.True(Frames(() => !hero.moveControl.isMoving, 600));
-        Assert.Equal(20.5f, hero.transform.position.x, 1);
+        Assert.Equal(18.5f, hero.transform.position.x, 1);
 
         // The jump lands at its end and the path goes on past the landing corner.
         MapJumpItemData jump = MapConfigUtil.GetMapItemCfg(10000).jumpItemDic[1];
@@ -203,9 +207,11 @@ public class SceneCityTests
     }
 }
 
-// The main city as MainCityEditorMode enters it, once for all the scene tests: what host/ does for
-// Unity (paths, the launcher scene's objects, the start component) and frames until the hero stands.
-static class EditorCity
+// The main city as the program's start enters it, once for all the city tests: what host/ does for
+// Unity for LMainApp (paths, the launcher scene's objects, the start component), the update server
+// stand-in on the port its settings name, and a game server of the test's own; frames until the
+// server's hero stands in the city.
+static class City
 {
     static MainCityModule city;
     static GameServer server;
@@ -216,7 +222,7 @@ static class EditorCity
         if (city != null) return city;
         // The city's Lua state becomes the main one: functions cached from another state go.
         SceneTests.SceneLua.DropCachedFunctions();
-        string data = Path.Combine(Root(AppContext.BaseDirectory), "data");
+        string data = Path.Combine(StartTests.root, "data");
         string scratch = Path.Combine(Path.GetTempPath(), "scene-tests-" + Guid.NewGuid().ToString("N"));
         Application.dataPath = data;
         Application.streamingAssetsPath = data;
@@ -234,9 +240,10 @@ static class EditorCity
         // Cameras that other tests left would stand first as Camera.main.
         foreach (Camera c in Camera.allCameras) UnityEngine.Object.DestroyImmediate(c.gameObject);
 
-        // The editor start's build has no resource check (GameVars.init reads this once).
-        bool hotUpdate = GameVersion.isHotUpdate;
-        GameVersion.isHotUpdate = false;
+        // The resource check asks the update server stand-in; the city's tests run to the end of
+        // the process, which takes it down.
+        System.Diagnostics.Process update = StartTests.UpdateServer();
+        AppDomain.CurrentDomain.ProcessExit += (o, e) => { if (!update.HasExited) update.Kill(); };
 
         Scene first = SceneManager.GetActiveScene();
         first.name = "Luncher";
@@ -254,20 +261,20 @@ static class EditorCity
         uc.cullingMask = 1 << ui;
         uc.depth = 1f;
         uiCamera.AddComponent<UICamera>();
-        GameObject app = new GameObject("MainCityEditorMode");
+        GameObject app = new GameObject("LMainApp");
         GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
         main.transform.SetParent(app.transform, false);
         main.AddComponent<Camera>();
         main.AddComponent<AudioListener>();
-        app.AddComponent<MainCityEditorMode>();
-        // The city's socket goes to a game server of the test's own: its address is set in the Lua
-        // config once Main.Start has run, before START_UP reaches Lua and connects.
+        app.AddComponent<LMainApp>();
+        // The city's socket goes to the test's game server: its address is set in the Lua config
+        // once Main.Start has run, before START_UP reaches Lua and connects.
         server = new GameServer();
         bool pointed = false;
 
-        // Loads read files on other threads: the frames wait for them as the host's real-time loop
-        // does, until the hero stands and START_UP has gone on to Lua (StartUpCommand is then gone).
-        for (int i = 0; i < 3000 && (MainCityModule.GetHero() == null || GameScene.instance.isBusy || AppFacade.instance.HasCommand("START_UP")); i++)
+        // Loads and the update server's answers come on other threads: the frames wait for them as
+        // the host's real-time loop does, until the hero stands in the city.
+        for (int i = 0; i < 3000 && (MainCityModule.GetHero() == null || GameScene.instance.isBusy); i++)
         {
             LuaMain lua = app.GetComponent<LuaMain>();
             if (!pointed && lua != null && lua.isStart)
@@ -278,11 +285,6 @@ static class EditorCity
             EngineLoop.Frame(1f / 30f);
             System.Threading.Thread.Sleep(2);
         }
-        GameVersion.isHotUpdate = hotUpdate;
-        // The floor the map scene has, which the empty stand-in scene lacks: characters stand and walk on it.
-        GameObject ground = new GameObject("Ground");
-        ground.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
-        ground.transform.position = new Vector3(10, -0.5f, 10);
         city = MainCityModule.instance;
         return city;
     }
@@ -302,14 +304,11 @@ static class EditorCity
         return server;
     }
 
-    static string Root(string from)
-    {
-        return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-    }
 }
 
 // The server side of GameNetWork's framing (ushort id, int length with the header, int check;
-// little-endian): 1007 on connect, then what the test sends; keeps what the client sends.
+// little-endian): 1007 and the hero's entry on connect, then what the test sends; keeps what the
+// client sends.
 class GameServer
 {
     public readonly int port;
@@ -330,6 +329,8 @@ class GameServer
         stream = listener.AcceptTcpClient().GetStream();
         Write(1007, new byte[0]);
         authed = true;
+        // As the stand-in does: the player's hero enters map 10000 at its enterPos.
+        Send(OpCode.MSG_GC_MAP_SELF_ENTER, new SelfEnter { pos = new role.Position { x = 10, y = 10 }, hp = 1000, mapID = 10000, mapGID = 1 });
         byte[] head = new byte[10];
         try
         {

@@ -3,11 +3,12 @@ using System.Diagnostics;
 using System.IO;
 using Xunit;
 
-// The starts as the host runs them (J1 and J2), each in a process of its own with a fresh persistent
-// folder: LMainApp against the update server stand-in on the port its settings name, MainApp alone.
+// The starts as the host runs them (J1, J2, J3 and J17), each in a process of its own with a fresh
+// persistent folder: LMainApp against the server stand-ins on the ports its settings name, MainApp
+// and MainCityEditorMode alone.
 public class StartTests
 {
-    static readonly string root = Root(AppContext.BaseDirectory);
+    internal static readonly string root = Root(AppContext.BaseDirectory);
     // The host and the server are built beside the tests, in the same configuration.
     static readonly string build = Path.GetRelativePath(Path.Combine(root, "tests"), AppContext.BaseDirectory);
 
@@ -41,12 +42,18 @@ public class StartTests
         }
     }
 
+    // The update server stand-in on the port the settings name; if a server already holds the
+    // port, the start uses that one.
+    internal static Process UpdateServer()
+    {
+        string url = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "Data.targets")), "<ResServerUrl>(.*)</ResServerUrl>").Groups[1].Value;
+        return Run("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer");
+    }
+
     [Fact]
     public void LaunchUpdatesTheChangedFileAndHandsStartUpToLua()
     {
-        // If a server already holds the port, the start uses that one.
-        string url = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "Data.targets")), "<ResServerUrl>(.*)</ResServerUrl>").Groups[1].Value;
-        using (Process server = Run("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer"))
+        using (Process server = UpdateServer())
         {
             try
             {
@@ -60,6 +67,37 @@ public class StartTests
                 if (!server.HasExited) server.Kill();
             }
         }
+    }
+
+    [Fact]
+    public void LaunchLogsInAndEntersTheCityTheGameServerPutsTheHeroIn()
+    {
+        string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "lua", "Config", "server.lua")), "gameServer = \"127.0.0.1:(\\d+)\"").Groups[1].Value;
+        using (Process update = UpdateServer())
+        using (Process game = Run("stubs/GameServer", "GameServer", port))
+        {
+            try
+            {
+                string log = Host("LMainApp", 200);
+                Assert.Contains("Lua: logged in as 10001", log);
+                Assert.Contains("Lua: entered map 10000", log);
+                Assert.DoesNotContain("[Exception]", log);
+            }
+            finally
+            {
+                if (!update.HasExited) update.Kill();
+                if (!game.HasExited) game.Kill();
+            }
+        }
+    }
+
+    [Fact]
+    public void EditorStartEntersTheCityWithItsTestHero()
+    {
+        string log = Host("MainCityEditorMode", 90);
+        // The city's camera follows the hero it built.
+        Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
+        Assert.DoesNotContain("[Exception]", log);
     }
 
     [Fact]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Stories (J21) and the camera (J22) in the main city as MainCityEditorMode enters it.
+// Stories (J21) and the camera (J22) in the main city as the program's start enters it.
 [Collection("City")]
 public class StoryCityTests
 {
@@ -28,17 +28,14 @@ public class StoryCityTests
     [Fact]
     public void WalkingTheHeroIntoAStoryTriggerPlaysItsNodesInOrderAndEndsIt()
     {
-        MainCityModule city = EditorCity.Enter();
+        MainCityModule city = City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
         CameraController follow = city.cameraController;
         Transform camera = GameVars.mainCamera.transform;
 
-        // As the login start does: modules open through ModuleWorkMediator, the player data handler
-        // logs the story logic in, and scene 10 opens StoryCityModule with the city.
-        if (!AppFacade.instance.HasMediator(ModuleWorkMediator.name)) ModuleWorkMediator.Init();
-        StoryModuleLogic.ins.OnLogin();
-        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("StoryCityModule", ModuleParams.act_Open, null));
-        StoryCityModule.ins.TriggerEnterScene(10, 0);
+        // The start entered the city's scene 10, which opened StoryCityModule with it.
+        Assert.Equal(10, GameScene.instance.GetCurSceneId());
+        Assert.True(ModuleManager.instance.HasModule("StoryCityModule"));
         LuaMainState.instance.DoString("StoryTestTalk = {} Main.AddListener('SCENE_CHARACTER_WANNA_TALK_FROM_C_SHARP', function(b) table.insert(StoryTestTalk, b[1]) end)");
 
         List<string> log = new List<string>();
