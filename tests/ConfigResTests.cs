@@ -9,15 +9,15 @@ using Xunit;
 
 // The shipped Lua config tables (aoe, buff, buffObject, npc, item, loadingTip) and resources
 // (Resources/DummyPrefab, the hero body's material, Sound/BGM and Sound/Dialog) as their callers
-// read them in the editor's main city (EditorCity, GameServer in SceneCityTests.cs).
+// read them in the entered main city (City, GameServer in SceneCityTests.cs).
 [Collection("City")]
 public class ConfigResTests
 {
     [Fact]
     public void ServerRolesBuildNpcsPetsBuffObjectsAndAreasFromTheShippedTables()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         Vector3 at = MainCityModule.GetHero().transform.position;
         LuaMainState.instance.DoString("touched = { n = 0 }; Main.AddListener('MAP_MODULE_TOUCH_BUFF_OBJ', function() touched.n = touched.n + 1 end)");
         // An NPC (type 4, npc 160000001), a pet (item 40010001), a stealth buff object 1.5 units
@@ -49,8 +49,8 @@ public class ConfigResTests
     [Fact]
     public void APlayerHiddenByThePlayerLimitShowsTheDummyAndItsServerBuffsTakeHold()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         ThingsContainer things = city.thingsContainer;
         int limit = things.showPlayerNumber;
         things.showPlayerNumber = 0;
@@ -84,8 +84,8 @@ public class ConfigResTests
     [Fact]
     public void AServerAreaReleasePlaysItsEffectAtEachPoint()
     {
-        MainCityModule city = EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
         ReleaseAoeNtf release = new ReleaseAoeNtf { typeID = 201000001 };
         release.posList.Add(new Position { x = 3, y = 4 });
         release.posList.Add(new Position { x = 7, y = 8 });
@@ -99,7 +99,7 @@ public class ConfigResTests
     [Fact]
     public void TheHeroGoingInvisibleTintsItsBodyAndComingBackClearsIt()
     {
-        EditorCity.Enter();
+        City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
         LuaMainState.instance.DoString("PlayerData.Set('invisible', 1)");
         AppFacade.instance.SendNotification("SELF_PLAYER_INVISIBLE_CHANGE");
@@ -112,15 +112,12 @@ public class ConfigResTests
     [Fact]
     public void LoadingScreenShowsTheTipsInTurn()
     {
-        EditorCity.Enter();
-        // The loading screen's mediator and update helper, as LMainApp sets them up.
-        UpdateAssetHelp help = GameVars.updateAssetHelp;
-        GameVars.updateAssetHelp = new GameObject("update").AddComponent<UpdateAssetHelp>();
-        AppFacade.instance.RegisterMediator(new LoadingMediator());
+        City.Enter();
+        // The loading screen that LMainApp's LoadingMediator shows for a scene load.
+        AppFacade.instance.SendNotification("SHOW_LOADING_UI_FOR_LOAD_SCENE");
+        AppFacade.instance.SendNotification("LOADING_UPDATE_SCENE_PROGRESS", 0.5f);
         try
         {
-            AppFacade.instance.SendNotification("SHOW_LOADING_UI_FOR_LOAD_SCENE");
-            AppFacade.instance.SendNotification("LOADING_UPDATE_SCENE_PROGRESS", 0.5f);
             UILabel tip = MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<LoadingUI>().transform.Find("tipNode/tipLabel").GetComponent<UILabel>();
             Assert.True(Frames(() => tip.text != ""));
             Assert.Equal("Tip: Tap the ground to walk there.", tip.text);
@@ -130,17 +127,15 @@ public class ConfigResTests
         }
         finally
         {
-            AppFacade.instance.SendNotification("updateFinish");
-            AppFacade.instance.RemoveMediator(PureMVC.Mediator.NAME);
-            UnityEngine.Object.DestroyImmediate(GameVars.updateAssetHelp.gameObject);
-            GameVars.updateAssetHelp = help;
+            AppFacade.instance.SendNotification("HIDE_LOADING_UI");
+            Assert.True(Frames(() => MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<LoadingUI>() == null));
         }
     }
 
     [Fact]
     public void TheMapsMusicAndADialogueLinePlayFromTheirBundles()
     {
-        EditorCity.Enter();
+        City.Enter();
         SoundManager sound = SoundManager.ins;
         sound.PlaySceneBGM(UrlManager.GetSceneSoundUrl(MapConfigUtil.GetMapItemCfg(10001).mapBGMusic));
         sound.PlayDialog(UrlManager.GetDialogSoundUrl("Dialog01"));

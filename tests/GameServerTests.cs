@@ -10,8 +10,8 @@ using UnityEngine.AI;
 using Xunit;
 
 // The game server stand-in's replies (stubs/GameServer) as the client reads them: the program over
-// the client's own socket, and its reply function's answers handed to the handlers of the editor's
-// main city (EditorCity in SceneCityTests.cs), where a move goes on and a skill plays.
+// the client's own socket, and its reply function's answers handed to the handlers of the
+// entered main city (City in SceneCityTests.cs), where a move goes on (FightCityTests casts a skill the same way).
 [Collection("Engine")]
 public class GameServerTests
 {
@@ -79,7 +79,7 @@ public class GameServerCityTests
     }
 
     // The server's answer to a request, as the client reads it under the reply id.
-    static object Answer(uint hero, OpCode id, object req, OpCode replyId)
+    internal static object Answer(uint hero, OpCode id, object req, OpCode replyId)
     {
         var m = new MemoryStream();
         ProtoBuf.Serializer.NonGeneric.Serialize(m, req);
@@ -91,25 +91,15 @@ public class GameServerCityTests
     [Fact]
     public void TheHeroWalksTheMoveTheServerAnswersToItsEnd()
     {
-        EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        City.Enter();
+        GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
         Assert.True(Frames(() => !hero.moveControl.isMoving && !hero.skillControl.isRuning));
-        // The player's map as the server names it; a path away from its jump point at x 20.
-        GameDataManager.Inst.playerBaseData.mapId = 10000;
+        // A path away from the map's jump point at x 20.
         Vector3 from = hero.transform.position, to = from + new Vector3(from.x < 20 ? -6 : 6, 0, 0);
         NavMeshPath path = new NavMeshPath();
         typeof(NavMeshPath).GetField("m_Corners", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(path, new[] { from, to });
-        // The move requests of a logged-in player: the editor start sends none.
-        MainCityModule.isEditorMode = false;
-        try
-        {
-            hero.moveControl.StartMoveByPath(path);
-        }
-        finally
-        {
-            MainCityModule.isEditorMode = true;
-        }
+        hero.moveControl.StartMoveByPath(path);
         MoveReq req = null;
         Assert.True(Frames(() => (req = server.Received<MoveReq>(OpCode.MSG_CS_MAP_MOVE_REQ)) != null && Math.Abs(req.path[^1].x - to.x) < 0.01f));
 
@@ -120,30 +110,5 @@ public class GameServerCityTests
         server.Send(OpCode.MSG_GC_MAP_MOVE_NTF, ntf);
         Assert.True(Frames(() => !hero.moveControl.isMoving, 600));
         Assert.Equal(to.x, hero.transform.position.x, 1);
-    }
-
-    [Fact]
-    public void TheSkillTheServerAnswersPlaysAndItsCancelStopsIt()
-    {
-        EditorCity.Enter();
-        GameServer server = EditorCity.Server();
-        HeroCharacter hero = MainCityModule.GetHero();
-        Assert.True(Frames(() => !hero.skillControl.isRuning && !hero.useSkillHelpControl.isMsgSending));
-        GameDataManager.Inst.playerSkillData.AddSkillItem(201000001);
-        AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_KEY", 201000001);
-        Assert.True(hero.useSkillHelpControl.isMsgSending);
-        ReleaseSkillNewReq req = null;
-        Assert.True(Frames(() => (req = server.Received<ReleaseSkillNewReq>((OpCode)3450)) != null));
-
-        // The editor's hero is known by its own id (99999).
-        var release = Assert.IsType<ReleaseSkillNewNtf>(Answer(hero.info.id, (OpCode)3450, req, OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF));
-        server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, release);
-        Assert.True(Frames(() => hero.skillControl.isRuning));
-        Assert.Equal(201000001, hero.skillControl.CurRuningSkillId);
-        Assert.False(hero.useSkillHelpControl.isMsgSending);
-
-        var cancel = Answer(hero.info.id, (OpCode)3455, new CancelSkillReq { skillTypeID = 201000001 }, OpCode.MSG_GC_MAP_CANCEL_SKILL_NTF);
-        server.Send(OpCode.MSG_GC_MAP_CANCEL_SKILL_NTF, Assert.IsType<CancelSkillNtf>(cancel));
-        Assert.True(Frames(() => !hero.skillControl.isRuning, 10));
     }
 }

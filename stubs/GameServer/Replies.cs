@@ -4,7 +4,8 @@
 using map;
 using ProtoBuf;
 
-// What the server holds for one connection: the id of its player's hero, which the map entry gives.
+// What the server holds for one connection: the id of its player's hero, as its move and skill
+// requests name it (a stop or a cancel names none).
 public class Player
 {
     public uint id;
@@ -40,6 +41,7 @@ public static class Replies
 
     static MoveNtf Move(Player p, MoveReq req)
     {
+        p.id = req.playerID;
         return new MoveNtf { playerID = p.id, moveStatus = req.moveStatus, fromPos = req.pos, endPos = req.path.Count > 0 ? req.path[^1] : req.pos };
     }
 
@@ -47,6 +49,7 @@ public static class Replies
     // the target point, or where it stands when there is none.
     static ReleaseSkillNewNtf Release(Player p, ReleaseSkillNewReq req)
     {
+        p.id = req.playerID;
         return new ReleaseSkillNewNtf
         {
             playerID = p.id, skillTypeID = req.skillTypeID, targetID = req.targetID, targetPos = req.targetPos,
