@@ -107,6 +107,7 @@ public class StartUpCommand : PureMVC.SimpleCommand
         modules.Add(new MainCityModuleGroup());
         modules.Add(new SysTipModuleGroup());
         modules.Add(new StoryModuleGroup());
+        modules.Add(new AnimationModuleGroup());
         modules.Add(new GameDataManagerGroup());
         
    
