@@ -311,9 +311,11 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
     public void TakePhotoCapturesTheSceneAndInterfaceToAFileAndTellsTheScript()
     {
         lua.DoString("photos = {} Main.AddListener('TAKE_PHOTO_SUCCESS', function(p) table.insert(photos, p) end)");
-        var go = new GameObject("TakePhoto");
-        TakePhotoModuleUI photo = go.AddComponent<TakePhotoModuleUI>();
-        Assert.Same(photo, TakePhotoModuleUI.ins);
+        // The photo window opens by name; its view holds the capture.
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("TakePhotoModuleUI", ModuleParams.act_Open));
+        RunUntil(() => ModuleManager.instance.HasModule("TakePhotoModuleUI"));
+        TakePhotoModuleUI photo = TakePhotoModuleUI.ins;
+        Assert.Same(ModuleManager.instance.GetModule("TakePhotoModuleUI").gameObject, photo.gameObject);
         File.Delete(TakePhotoModuleUI.photoPath);
         photo.OnClickTakePhoto();
         // The capture cameras under the main and interface cameras render only around the capture.
@@ -333,17 +335,16 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         var back = new Texture2D(2, 2);
         Assert.True(back.LoadImage(saved));
         Assert.Equal(Screen.width, back.width);
-        // A second capture replaces the picture; closing drops the cameras and the picture.
+        // A second capture replaces the picture; closing the window drops the cameras and the picture.
         photo.OnClickTakePhoto();
         EngineLoop.Frames(3, Step);
         Assert.NotSame(picture, TakePhotoModuleUI.picture);
         Assert.True(picture == null);
         Assert.Equal(2, lua.GetTable("photos").Length);
-        photo.CloseTakePhotoUI();
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("TakePhotoModuleUI", ModuleParams.act_Close));
         Assert.Null(GameVars.mainCamera.transform.Find("sceneCamera"));
         Assert.Null(GameVars.uiCamera.transform.Find("uiCamera"));
         Assert.Null(TakePhotoModuleUI.picture);
-        UnityEngine.Object.Destroy(go);
     }
 
     [Fact]
@@ -481,6 +482,8 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         static readonly string dir = Path.Combine(Path.GetTempPath(), "tools-tests-" + Environment.ProcessId);
         static string baseUrl;
         static MainCityModuleGroup city;
+        static GameObject madeRoot;
+        static MainView madeView;
 
         public static void Ready()
         {
@@ -502,7 +505,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
             if (GameVars.tickUtils == null) GameVars.tickUtils = new GameObject("tick").AddComponent<TickUtils>();
             if (GameVars.uiRoot == null)
             {
-                GameObject uiRoot = new GameObject("UI Root") { layer = LayerMask.NameToLayer("UI") };
+                GameObject uiRoot = madeRoot = new GameObject("UI Root") { layer = LayerMask.NameToLayer("UI") };
                 GameVars.uiRoot = uiRoot.AddComponent<UIRoot>();
                 GameObject uiCamera = new GameObject("Camera") { layer = uiRoot.layer };
                 uiCamera.transform.SetParent(uiRoot.transform, false);
@@ -511,7 +514,11 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
             }
             if (GameVars.mainCamera == null)
                 GameVars.mainCamera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-            if (MainView.ins == null) MainView.Create();
+            if (MainView.ins == null)
+            {
+                MainView.Create();
+                madeView = MainView.ins;
+            }
             ModuleWorkMediator.Init();
             var common = new List<string> { ConfigManager.configFileName, "UI/Common.unity3d", "Shader/S_Common.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" };
             GameVars.loader.Load(common);
@@ -547,6 +554,9 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
                 MainCityModuleProxy.heroInfo = null;
             }
             EffectManager.ins.ClearAllCacheEffect();
+            // A later start finds its own "UI Root" and its MainView takes the containers.
+            if (madeRoot != null) madeRoot.name = "UI Root (tools tests)";
+            if (madeView != null) UnityEngine.Object.DestroyImmediate(madeView);
             AssetVersion.instance.Init(null, null);
             GameVars.loader.BaseUrl = baseUrl;
         }

@@ -1,0 +1,241 @@
+using System;
+using System.Collections.Generic;
+using com.zalrivia.proto;
+using map;
+using UnityEngine;
+using UnityEngine.Rendering.PostProcessing;
+using Xunit;
+
+// Windows and views the code opens by name (J12, J16, J19, J21, J26, J15), in the main city as
+// MainCityEditorMode enters it (EditorCity in SceneCityTests.cs): their module rows come from
+// Conf/data.txt/module.bytes and their views from UI/ModuleUI in data/, as the start loads them.
+[Collection("City")]
+public class WindowsTests
+{
+    const float Step = 1f / 30f;
+
+    static bool Frames(Func<bool> until, int n = 300)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            if (until()) return true;
+            EngineLoop.Frame(Step);
+        }
+        return until();
+    }
+
+    // Opens or closes a module as its callers do, through ModuleWorkMediator (the login start's).
+    static void Handle(string name, int action, object data = null)
+    {
+        if (!AppFacade.instance.HasMediator(ModuleWorkMediator.name)) ModuleWorkMediator.Init();
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(name, action, data));
+    }
+
+    [Fact]
+    public void ControlUIsJoystickWalksTheHeroAndATapOnASkillSlotAsksTheServer()
+    {
+        EditorCity.Enter();
+        GameServer server = EditorCity.Server();
+        HeroCharacter hero = MainCityModule.GetHero();
+        Assert.True(Frames(() => !hero.skillControl.isRuning && !hero.useSkillHelpControl.isMsgSending));
+        // The player's skills as the data sync gives them: a normal attack, and 201000001 on place 1.
+        LuaMainState.instance.DoString("PlayerData.skills.plan = { 201000001 }");
+        PlayerSkillData skills = GameDataManager.Inst.playerSkillData;
+        skills.AddSkillItem(101090001);
+        skills.AddSkillItem(201000001);
+        Handle("ControlUI", ModuleParams.act_Open);
+        try
+        {
+            Assert.True(Frames(() => MainView.ins.CheckUIIsShow("ControlUI")));
+            UIStorage storage = ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>();
+            ControlUISkillButton slot = ((GameObject)storage.GetObject("skillUseNode_1")).GetComponent<ControlUISkillButton>();
+            Assert.Same(skills.GetSkillItem(201000001), slot.skillCfg);
+            Assert.Equal("skill_201", slot.m_spriteSkillIcon.spriteName);
+            Assert.Null(((GameObject)storage.GetObject("skillUseNode_8")).GetComponent<ControlUISkillButton>().skillCfg);
+
+            // A press on the joystick's area where the pointer is (the screen's corner, near the base)
+            // puts the knob there: the hero walks that way until the stick is let go.
+            GameObject area = (GameObject)storage.GetObject("m_GoJoystickArea");
+            Vector3 start = hero.transform.position;
+            UIEventListener.Get(area).onPress(area, true);
+            Assert.True(UIPanelMainCity.moveDir.x < 0 && UIPanelMainCity.moveDir.z < 0);
+            EngineLoop.Frames(10, Step);
+            Vector3 walked = hero.transform.position - start;
+            Assert.True(walked.x < -0.5f && walked.z < -0.5f, "walked " + walked);
+            UIEventListener.Get(area).onDragEnd(area);
+            Assert.Equal(Vector3.zero, UIPanelMainCity.moveDir);
+            Assert.True(Frames(() => !hero.moveControl.isMoving));
+
+            // A tap on the slot asks the server to cast its skill.
+            slot.OnPress(true);
+            slot.OnPress(false);
+            ReleaseSkillNewReq req = null;
+            Assert.True(Frames(() => (req = server.Received<ReleaseSkillNewReq>((OpCode)3450)) != null && hero.useSkillHelpControl.isMsgSending));
+            Assert.Equal(201000001u, req.skillTypeID);
+        }
+        finally
+        {
+            UIPanelMainCity.moveDir = Vector3.zero;
+            server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = hero.info.id, skillTypeID = 201000001, returnCode = 2 });
+            Assert.True(Frames(() => !hero.useSkillHelpControl.isMsgSending));
+            AppFacade.instance.SendNotification("DISPOSE_MODULE", "ControlUI");
+        }
+    }
+
+    [Fact]
+    public void TheCutsceneModuleOpensByNameOnTheSceneViewAndLeavesAnUnknownCutscene()
+    {
+        EditorCity.Enter();
+        // The start's module groups registered the cutscene's proxy.
+        Assert.True(AppFacade.instance.HasProxy(AnimationModuleProxy.ProxyName));
+        Handle("AnimationModule", ModuleParams.act_Open);
+        var stopped = new List<object>();
+        UEventDispatcher.EventCallBack onStop = e => stopped.Add(e.data);
+        AnimationModuleLogic.aniEventDispatcher.AddEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
+        try
+        {
+            Assert.True(Frames(() => AnimationModule.ins != null));
+            AnimationModule module = AnimationModule.ins;
+            Assert.Same(MainView.ins.GetViewContainer("SceneView").transform, module.transform.parent);
+            Assert.Equal(LayerMask.NameToLayer(BattleTools.layer_Animation), module.camera.gameObject.layer);
+            Assert.False(module.camera.enabled);
+            Assert.False(module.uiAnimation.gameObject.activeSelf);
+            // A cutscene the table lacks: the module leaves the mode at once.
+            AppFacade.instance.SendNotification("ANIMATION_MODULE_START_ANIMATION_WITH_ID", 999999);
+            Assert.Equal(new List<object> { 0 }, stopped);
+            Assert.False(module.camera.enabled);
+            Assert.False(module.uiAnimation.gameObject.activeSelf);
+        }
+        finally
+        {
+            AnimationModuleLogic.aniEventDispatcher.RemoveEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
+            AppFacade.instance.SendNotification("DISPOSE_MODULE", "AnimationModule");
+        }
+    }
+
+    [Fact]
+    public void TheGMWindowTunesTheMainCamerasBloomFogAndHsvAndListsTheHerosWeapons()
+    {
+        EditorCity.Enter();
+        // The map camera's post-processing, as a map scene holds it: a layer and a volume with bloom.
+        GameObject cam = Camera.main.gameObject;
+        PostProcessLayer layer = cam.AddComponent<PostProcessLayer>();
+        PostProcessVolume volume = cam.AddComponent<PostProcessVolume>();
+        Bloom bloom = volume.profile.AddSettings<Bloom>();
+        bloom.intensity.value = 2f;
+        Handle("GMBloomUI", ModuleParams.act_Open);
+        try
+        {
+            Assert.True(Frames(() => PopUpCenter.GetWinByName("GMBloomUI") != null));
+            EngineLoop.Frames(2, Step);
+            UIWindow win = Assert.IsType<GMBloomUI>(PopUpCenter.GetWinByName("GMBloomUI"));
+            GMBloomWidget b = win.GetComponentInChildren<GMBloomWidget>();
+            Assert.Equal(0.1f, b.sliderIntensity.value, 3);
+            b.sliderIntensity.value = 0.25f;
+            Assert.Equal(5f, bloom.intensity.value, 3);
+            Assert.Equal("强度:5.00", b.labIntensity.text);
+            b.btnOpen.value = false;
+            Assert.False(layer.enabled || volume.enabled);
+
+            // Fog and HSV put their effects on the main camera, starting from their defaults.
+            GMFogWidget fog = win.GetComponentInChildren<GMFogWidget>();
+            ImageEffect_SSR_Forger forger = cam.GetComponent<ImageEffect_SSR_Forger>();
+            Assert.Equal(2f, forger.nearClip);
+            Assert.Equal(0.04f, fog.sliderNearClip.value, 3);
+            GMHSVWidget hsv = win.GetComponentInChildren<GMHSVWidget>();
+            hsv.sliderHue.value = 0.25f;
+            Assert.Equal(0.5f, cam.GetComponent<ImageEffect_HSV_Set>().powerH, 3);
+
+            // The avatar page lists the weapon display rows by their models.
+            GMChangeAvatarWidget avatars = win.GetComponentInChildren<GMChangeAvatarWidget>();
+            avatars.OnPageSelect(3);
+            Assert.Contains(avatars.listView.GetComponentsInChildren<GMAvatarItem>(true), a => a.labInfo.text == "Weapon01");
+
+            // Its close button hides it.
+            UIEventListener.Get((GameObject)win.GetComponent<UIStorage>().GetObject("btnClose")).onClick(null);
+            Assert.False(win.gameObject.activeSelf);
+        }
+        finally
+        {
+            AppFacade.instance.SendNotification("DISPOSE_MODULE", "GMBloomUI");
+            UnityEngine.Object.DestroyImmediate(cam.GetComponent<ImageEffect_SSR_Forger>());
+            UnityEngine.Object.DestroyImmediate(cam.GetComponent<ImageEffect_HSV_Set>());
+            UnityEngine.Object.DestroyImmediate(volume);
+            UnityEngine.Object.DestroyImmediate(layer);
+        }
+    }
+
+    [Fact]
+    public void TheSettingsNoticeButtonOpensTheScriptsNoticeWindow()
+    {
+        EditorCity.Enter();
+        Handle("GameQualitySetUI", ModuleParams.act_Open);
+        try
+        {
+            Assert.True(Frames(() => PopUpCenter.GetWinByName("GameQualitySetUI") != null));
+            EngineLoop.Frames(2, Step);
+            UIWindow settings = PopUpCenter.GetWinByName("GameQualitySetUI");
+            ((UITabPanel)settings.GetComponent<UIStorage>().GetObject("TabPanel")).tabButtons[3].value = true;
+            EngineLoop.Frames(1, Step);
+            GameQualityPlayerInfoWidget account = settings.GetComponentInChildren<GameQualityPlayerInfoWidget>();
+            UIEventListener.Get(account.m_btnNotice).onClick(account.m_btnNotice);
+            Assert.True(Frames(() => PopUpCenter.GetWinByName("GameNoticeUI") != null));
+            UIWindow notice = PopUpCenter.GetWinByName("GameNoticeUI");
+            Assert.Equal("GameNoticeUI", notice.luaModule.luaClass);
+            Assert.True(notice.gameObject.activeInHierarchy);
+            Assert.NotNull(notice.winMask);
+        }
+        finally
+        {
+            Handle("GameNoticeUI", ModuleParams.act_Close);
+            Handle("GameQualitySetUI", ModuleParams.act_Close);
+        }
+    }
+
+    [Fact]
+    public void TalkingPlayersStorySpeakersAndMonstersGetBubblesFromTheSceneUIBundle()
+    {
+        EditorCity.Enter();
+        HeroCharacter hero = MainCityModule.GetHero();
+        // A player's line: a bubble over the hero's head, at least 80 wide and wrapping at 170; it
+        // goes about four seconds after the last line.
+        ScenePlayerDialogLogic players = new ScenePlayerDialogLogic();
+        players.Handle_PLAYER_TALKING(new object[] { hero.info.id, "Hi", 2f });
+        UIPlayerDialogBubble bubble = GameObject.Find("UIDialogPanel").GetComponentInChildren<UIPlayerDialogBubble>();
+        Assert.Same(hero, bubble.m_binder);
+        Assert.Equal("Hi", bubble.m_richLabel.text);
+        Assert.Equal(80, bubble.m_richLabel.label.width);
+        players.Handle_PLAYER_TALKING(new object[] { hero.info.id, new string('w', 60), 2f });
+        float said = Time.realtimeSinceStartup;
+        Assert.Equal(170, bubble.m_richLabel.label.width);
+        Assert.True(bubble.m_richLabel.label.height > 30);
+        EngineLoop.Frame(Step);
+        Assert.Equal(hero.transform.position.y + hero.info.headY + bubble.m_offset, bubble.transform.position.y, 3);
+        Assert.True(Frames(() => { players.Update(); return !bubble.gameObject.activeInHierarchy; }, 200));
+        Assert.InRange(Time.realtimeSinceStartup - said, 4f, 4.6f);
+
+        // A story speaker's line (a character the story made), for its speaking time.
+        if (StoryCityModule.ins == null) Handle("StoryCityModule", ModuleParams.act_Open);
+        Assert.True(Frames(() => StoryCityModule.ins != null));
+        OperateObjectProto speaker = new OperateObjectProto { operateType = 1, objectID = 7701, objectType = 12, tempID = 8, objectName = "Speaker" };
+        speaker.bornPos.AddRange(new[] { 12f, 0f, 12f });
+        StoryCityModule.ins.CreateMonsterObject(speaker);
+        StoryBubbleDialogLogic story = new StoryBubbleDialogLogic();
+        story.ShowBubbleDialog(new DialogProto { speakerID = 7701, content = "Look there", speakeTime = 1000 });
+        UIPlayerDialogBubble line = GameObject.Find("UIStoryDialogPanel").GetComponentInChildren<UIPlayerDialogBubble>();
+        Assert.Same(StoryCityModule.ins.GetObject(7701), line.m_binder);
+        Assert.Equal("Look there", line.m_richLabel.text);
+        Assert.True(Frames(() => { story.Update(); return line == null; }, 60));
+        StoryCityModule.ins.ThingsContainer.DelCharacter(7701);
+
+        // A monster's bubble, as its logic clones it: short lines widen to 80, long ones wrap at 170.
+        GameObject go = new PrefabPoolUtil("WindowsTests").LoadGameObject("UI/ModuleUI/SceneUI.bundle.unity3d", "MonsterDialogBubble");
+        UIMonsterDialogBubble monster = go.GetComponent<UIMonsterDialogBubble>();
+        monster.UpdateContent("Grr");
+        Assert.Equal(80, monster.m_labelContent.width);
+        monster.UpdateContent(new string('w', 60));
+        Assert.Equal(170, monster.m_labelContent.width);
+        Assert.Equal(UILabel.Overflow.ResizeHeight, monster.m_labelContent.overflowMethod);
+        UnityEngine.Object.DestroyImmediate(go);
+    }
+}
