@@ -7,7 +7,7 @@ using UnityEngine.Rendering.PostProcessing;
 using Xunit;
 
 // Windows and views the code opens by name (J12, J16, J19, J21, J26, J15), in the main city as
-// MainCityEditorMode enters it (EditorCity in SceneCityTests.cs): their module rows come from
+// the start enters it (City in SceneCityTests.cs): their module rows come from
 // Conf/data.txt/module.bytes and their views from UI/ModuleUI in data/, as the start loads them.
 [Collection("City")]
 public class WindowsTests
@@ -34,8 +34,8 @@ public class WindowsTests
     [Fact]
     public void ControlUIsJoystickWalksTheHeroAndATapOnASkillSlotAsksTheServer()
     {
-        EditorCity.Enter();
-        GameServer server = EditorCity.Server();
+        City.Enter();
+        GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
         Assert.True(Frames(() => !hero.skillControl.isRuning && !hero.useSkillHelpControl.isMsgSending));
         // The player's skills as the data sync gives them: a normal attack, and 201000001 on place 1.
@@ -85,7 +85,7 @@ public class WindowsTests
     [Fact]
     public void TheCutsceneModuleOpensByNameOnTheSceneViewAndLeavesAnUnknownCutscene()
     {
-        EditorCity.Enter();
+        City.Enter();
         // The start's module groups registered the cutscene's proxy.
         Assert.True(AppFacade.instance.HasProxy(AnimationModuleProxy.ProxyName));
         Handle("AnimationModule", ModuleParams.act_Open);
@@ -116,7 +116,7 @@ public class WindowsTests
     [Fact]
     public void TheGMWindowTunesTheMainCamerasBloomFogAndHsvAndListsTheHerosWeapons()
     {
-        EditorCity.Enter();
+        City.Enter();
         // The map camera's post-processing, as a map scene holds it: a layer and a volume with bloom.
         GameObject cam = Camera.main.gameObject;
         PostProcessLayer layer = cam.AddComponent<PostProcessLayer>();
@@ -168,7 +168,7 @@ public class WindowsTests
     [Fact]
     public void TheSettingsNoticeButtonOpensTheScriptsNoticeWindow()
     {
-        EditorCity.Enter();
+        City.Enter();
         Handle("GameQualitySetUI", ModuleParams.act_Open);
         try
         {
@@ -195,7 +195,7 @@ public class WindowsTests
     [Fact]
     public void TalkingPlayersStorySpeakersAndMonstersGetBubblesFromTheSceneUIBundle()
     {
-        EditorCity.Enter();
+        City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
         // A player's line: a bubble over the hero's head, at least 80 wide and wrapping at 170; it
         // goes about four seconds after the last line.
