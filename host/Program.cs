@@ -8,7 +8,7 @@ using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-static class Program
+public static class Program
 {
     static int Main(string[] args)
     {
@@ -34,30 +34,7 @@ static class Program
         // StreamingAssets by plain name.
         if (start != "LMainApp") GameVersion.isHotUpdate = false;
 
-        // The launcher scene: a "UI Root" with its camera on the UI layer, the start object, and the main
-        // camera under it, which keeps it across scene loads (the start object is DontDestroyOnLoad).
-        Scene first = SceneManager.GetActiveScene();
-        first.name = "Luncher";
-        int ui = LayerMask.NameToLayer("UI");
-        GameObject uiRoot = new GameObject("UI Root") { layer = ui };
-        Add(uiRoot, "UIRoot");
-        GameObject uiCamera = new GameObject("Camera") { layer = ui };
-        uiCamera.transform.SetParent(uiRoot.transform, false);
-        Camera uc = uiCamera.AddComponent<Camera>();
-        uc.orthographic = true;
-        uc.orthographicSize = 1f;
-        uc.nearClipPlane = -10f;
-        uc.farClipPlane = 10f;
-        uc.clearFlags = CameraClearFlags.Depth;
-        uc.cullingMask = 1 << ui;
-        uc.depth = 1f;
-        Add(uiCamera, "UICamera");
-        GameObject app = new GameObject(start);
-        GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
-        main.transform.SetParent(app.transform, false);
-        main.AddComponent<Camera>();
-        main.AddComponent<AudioListener>();
-        Add(app, start);
+        Launcher(start);
 
         // The frame loop at a fixed step, kept to real time.
         Stopwatch clock = Stopwatch.StartNew();
@@ -76,12 +53,62 @@ static class Program
         return 0;
     }
 
+    // The launcher scene, as Unity loads it and wakes its objects: a "UI Root" with its panel and its camera
+    // on the layer the windows use, the splash mask under it (LMainApp shows it and waits for its tween),
+    // and the start object, with the main camera and the platform bridge's control under it, which keeps
+    // them across scene loads (the start object is DontDestroyOnLoad). The start's component comes last,
+    // its inspector fields filled; with no start the scene's objects come alone (as tests use them).
+    // The build's "Empty" scene, which MapSceneBase passes through, is open beside the launcher, so
+    // LMainApp's unloading of the launcher leaves a scene loaded.
+    public static GameObject Launcher(string start)
+    {
+        Scene first = SceneManager.GetActiveScene();
+        first.name = "Luncher";
+        SceneManager.LoadScene("Empty", LoadSceneMode.Additive);
+        int ui = LayerMask.NameToLayer(BattleTools.layer_Ngui);
+        GameObject uiRoot = new GameObject("UI Root") { layer = ui };
+        Add(uiRoot, "UIRoot");
+        uiRoot.AddComponent<UIPanel>();
+        GameObject uiCamera = new GameObject("Camera") { layer = ui };
+        uiCamera.transform.SetParent(uiRoot.transform, false);
+        Camera uc = uiCamera.AddComponent<Camera>();
+        uc.orthographic = true;
+        uc.orthographicSize = 1f;
+        uc.nearClipPlane = -10f;
+        uc.farClipPlane = 10f;
+        uc.clearFlags = CameraClearFlags.Depth;
+        uc.cullingMask = 1 << ui;
+        uc.depth = 1f;
+        Add(uiCamera, "UICamera");
+        GameObject mask = new GameObject("Mask") { layer = ui };
+        mask.transform.SetParent(uiRoot.transform, false);
+        mask.SetActive(false);
+        mask.AddComponent<TweenScale>();
+        GameObject app = new GameObject(start ?? "LMainApp");
+        app.SetActive(false);
+        GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
+        main.transform.SetParent(app.transform, false);
+        main.AddComponent<Camera>();
+        main.AddComponent<AudioListener>();
+        GameObject bridge = new GameObject("BridgeControl");
+        bridge.transform.SetParent(app.transform, false);
+        PluginsBridge.BridgeControl control = bridge.AddComponent<PluginsBridge.BridgeControl>();
+        LMainApp launcher = start == null ? null : Add(app, start) as LMainApp;
+        if (launcher != null)
+        {
+            launcher.bridgeControl = control;
+            launcher.maskObj = mask;
+        }
+        app.SetActive(true);
+        return app;
+    }
+
     // Adds a component by type name, so the host runs whichever game classes are in the build.
-    static void Add(GameObject go, string typeName)
+    static Component Add(GameObject go, string typeName)
     {
         Type t = typeof(GameObject).Assembly.GetType(typeName);
         if (t == null) Console.Error.WriteLine("Host: " + typeName + " is not in the build; " + go.name + " goes without it");
-        else go.AddComponent(t);
+        return t == null ? null : go.AddComponent(t);
     }
 
     // The repository root: the first folder up from here holding Game.csproj.

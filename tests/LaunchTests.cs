@@ -269,7 +269,7 @@ public class LaunchTests : IDisposable
         Assert.Null(ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(404));
     }
 
-    // The launcher as the start has it for its loading screens: the start object (LMainApp registers
+    // The launcher as the start has it for its loading screens: the host's launcher scene, whose start object (LMainApp registers
     // LoadingMediator and runs its coroutines) over MainView's containers, an update helper of the
     // test's own, the shipped local config and the loading views in the loader. GameVars.init is not
     // run again (the city tests run it, once a process), and the rest of the start (local versions,
@@ -293,8 +293,6 @@ public class LaunchTests : IDisposable
                 views.CreateAllAssets(AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res(Views))).LoadAllAssets(typeof(GameObject)));
                 NguiCycleTests.Loaded(Views, views);
             }
-            GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
-            MainView.Create();
             help = new GameObject("update").AddComponent<UpdateAssetHelp>();
             help.Init();
             File.Copy(NguiCycleTests.Res(LocalGameConfig.FILE_NAME), cache + LocalGameConfig.FILE_NAME);
@@ -318,9 +316,11 @@ public class LaunchTests : IDisposable
             bool debug = GameVars.isDebug;
             int frameRate = Application.targetFrameRate;
             isInit.SetValue(null, true);
-            app = new GameObject("LMainApp").AddComponent<LMainApp>();
+            app = Program.Launcher("LMainApp").GetComponent<LMainApp>(); // the host's launcher scene
             isInit.SetValue(null, wasInit);
             app.StopAllCoroutines();
+            GameVars.uiRoot = UIRoot.list[UIRoot.list.Count - 1];
+            MainView.Create();
             help.StopAllCoroutines();
             if (voice == null) UnityEngine.Object.DestroyImmediate(GvoiceMgr.ins.gameObject); // before it starts the voice engine
             foreach (var t in savedTypes) msgTypes[t.Key] = t.Value;
@@ -383,8 +383,7 @@ public class LaunchTests : IDisposable
         Assert.False(tip.cancelBtn.activeSelf);
         Assert.Equal(new Vector3(0, -120, 0), tip.sureBtnBtn.transform.localPosition);
 
-        // Its one button quits through the platform bridge's control; the prompt stays till then.
-        var bridge = new GameObject("bridge").AddComponent<PluginsBridge.BridgeControl>();
+        // Its one button quits through the launcher's platform bridge control; the prompt stays till then.
         int quits = 0;
         Func<bool> quit = () => { quits++; return false; };
         Application.wantsToQuit += quit;
@@ -393,6 +392,5 @@ public class LaunchTests : IDisposable
         EngineLoop.Frames(1, 0.02f);
         Assert.Equal(1, quits);
         Assert.True(tip != null);
-        UnityEngine.Object.DestroyImmediate(bridge.gameObject);
     }
 }

@@ -32,7 +32,7 @@ public class NguiCycleTests
 
     // Config tables, the common bundle and a module view, loaded (once: a bundle opens once).
     static bool shipped;
-    static void ShippedData()
+    internal static void ShippedData()
     {
         if (shipped) return;
         shipped = true;
@@ -163,13 +163,14 @@ public class NguiCycleTests
         Assert.Contains("first", wins[0].text.text);
         Assert.True(UICamera.ignoreAllEvents);
 
-        wins[0].OnClickClose();
+        // The view's uGUI buttons take clicks while NGUI's input is off.
+        wins[0].transform.Find("Close").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
         EngineLoop.Frames(1, Step);
         wins = Object.FindObjectsOfType<LogWindow>();
         Assert.Single(wins);
         Assert.Contains("second", wins[0].text.text);
 
-        wins[0].OnClickClear();
+        wins[0].transform.Find("Clear").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
         EngineLoop.Frames(1, Step);
         Assert.Empty(Object.FindObjectsOfType<LogWindow>());
         Assert.False(UICamera.ignoreAllEvents);

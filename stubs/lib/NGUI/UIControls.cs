@@ -247,7 +247,39 @@ public class UIProgressBar : UIWidgetContainer
 	}
 }
 
-public class UISlider : UIProgressBar { }
+// A press or drag on the slider's collider (its background's, else its own) moves the value to the
+// touched point; one on the thumb's moves it as far as the touch moves.
+public class UISlider : UIProgressBar
+{
+	float mOffset;
+
+	protected override void Start()
+	{
+		base.Start();
+		UIEventListener bg = UIEventListener.Get(mBG != null && mBG.GetComponent<Collider>() != null ? mBG.gameObject : gameObject);
+		bg.onPress += (go, pressed) => value = TouchValue();
+		bg.onDrag += (go, delta) => value = TouchValue();
+		if (thumb == null || thumb.GetComponent<Collider>() == null) return;
+		UIEventListener fg = UIEventListener.Get(thumb.gameObject);
+		fg.onPress += (go, pressed) => { if (pressed) mOffset = value - TouchValue(); };
+		fg.onDrag += (go, delta) => value = mOffset + TouchValue();
+	}
+
+	// Where the current touch falls along the track (the background, else the foreground), from 0 to 1.
+	float TouchValue()
+	{
+		UIWidget track = mBG != null ? mBG : mFG;
+		if (track == null || UICamera.currentCamera == null || UICamera.currentTouch == null) return value;
+		Transform t = track.cachedTransform;
+		Ray ray = UICamera.currentCamera.ScreenPointToRay(UICamera.currentTouch.pos);
+		float dist;
+		if (!new Plane(t.rotation * Vector3.back, t.position).Raycast(ray, out dist)) return value;
+		Vector3 p = t.InverseTransformPoint(ray.GetPoint(dist));
+		Vector3[] c = track.localCorners;
+		float v = mFill == FillDirection.LeftToRight || mFill == FillDirection.RightToLeft ? (p.x - c[0].x) / (c[2].x - c[0].x) : (p.y - c[0].y) / (c[1].y - c[0].y);
+		return mFill == FillDirection.RightToLeft || mFill == FillDirection.TopToBottom ? 1f - v : v;
+	}
+}
 
 // A scroll bar: the foreground is barSize long and sits at value along the track.
 public class UIScrollBar : UIProgressBar

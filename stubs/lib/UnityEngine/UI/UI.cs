@@ -1,4 +1,6 @@
 // Stand-in for Unity's UI package (UnityEngine.UI): widgets hold their values; nothing is drawn.
+using System;
+using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine
@@ -23,6 +25,13 @@ namespace UnityEngine.UI
     {
         public string text { get; set; } = "";
         public int fontSize { get; set; } = 14;
+    }
+
+    // A click on it (the event system's, which NGUI's input switch does not stop) runs onClick.
+    public class Button : UIBehaviour
+    {
+        [Serializable] public class ButtonClickedEvent : UnityEvent { }
+        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
     }
 
     public class CanvasScaler : UIBehaviour
