@@ -208,7 +208,7 @@ public class SceneCityTests
 }
 
 // The main city as the program's start enters it, once for all the city tests: what host/ does for
-// Unity for LMainApp (paths, the launcher scene's objects, the start component), the update server
+// Unity for LMainApp (paths, the launcher scene with its start, Program.Launcher), the update server
 // stand-in on the port its settings name, and a game server of the test's own; frames until the
 // server's hero stands in the city.
 static class City
@@ -245,28 +245,7 @@ static class City
         System.Diagnostics.Process update = StartTests.UpdateServer();
         AppDomain.CurrentDomain.ProcessExit += (o, e) => { if (!update.HasExited) update.Kill(); };
 
-        Scene first = SceneManager.GetActiveScene();
-        first.name = "Luncher";
-        int ui = LayerMask.NameToLayer("UI");
-        GameObject uiRoot = new GameObject("UI Root") { layer = ui };
-        uiRoot.AddComponent<UIRoot>();
-        GameObject uiCamera = new GameObject("Camera") { layer = ui };
-        uiCamera.transform.SetParent(uiRoot.transform, false);
-        Camera uc = uiCamera.AddComponent<Camera>();
-        uc.orthographic = true;
-        uc.orthographicSize = 1f;
-        uc.nearClipPlane = -10f;
-        uc.farClipPlane = 10f;
-        uc.clearFlags = CameraClearFlags.Depth;
-        uc.cullingMask = 1 << ui;
-        uc.depth = 1f;
-        uiCamera.AddComponent<UICamera>();
-        GameObject app = new GameObject("LMainApp");
-        GameObject main = new GameObject("Main Camera") { tag = "MainCamera" };
-        main.transform.SetParent(app.transform, false);
-        main.AddComponent<Camera>();
-        main.AddComponent<AudioListener>();
-        app.AddComponent<LMainApp>();
+        GameObject app = Program.Launcher("LMainApp"); // the host's launcher scene
         // The city's socket goes to the test's game server: its address is set in the Lua config
         // once Main.Start has run, before START_UP reaches Lua and connects.
         server = new GameServer();
