@@ -950,9 +950,9 @@ namespace LoadUtil
             {
                 ((AssetBundle)obj).Unload(unLoadAllLoadObjects);
             }
-            else if (data is IDisposable)
+            else if (obj is IDisposable)
             {
-                (data as IDisposable).Dispose();
+                (obj as IDisposable).Dispose();
             }
 
             return rtn;
