@@ -140,7 +140,8 @@ public class SystemGotTip : UITopWindow
     public override void Show(object data)
     {
         base.Show(data);
-        object[] datas = (object[])data;
+        // From Lua the body is a table {content, canRepeat}, from C# an object[] of the same.
+        object[] datas = data is LuaInterface.LuaTable ? ((LuaInterface.LuaTable)data).ToArray() : (object[])data;
         string strData = (string)datas[0];
         bool isCache = (bool)datas[1];
         m_queTip.Add(strData);

@@ -1,6 +1,7 @@
 -- The global functions C# calls by name (LuaPort.GetLuaFun and its callers): config lookups,
 -- the player's values, skills, tips and the few decisions the C# side leaves to the scripts.
--- Each reads the Config tables or PlayerData; tips and prompts go to the console.
+-- Each reads the Config tables or PlayerData; the chat tips and the confirm show in the C# tip
+-- windows, the other prompts go to the console.
 require "Config"
 require "PlayerData"
 
@@ -203,10 +204,20 @@ end
 
 -- Tips, prompts and the rest ---------------------------------------------------------------------
 
-function LuaPort_ShowTipConfirmUI(type, title, text, costTypeID, checkStr) tip("Confirm", title, text) end
-function LuaPort_ChatTipUtilShowPopTip(content, notAddChatChannel) tip("PopTip", content) end
-function LuaPort_ChatTipUtilShowSysTip(content, notAddChatChannel) tip("SysTip", content) end
-function LuaPort_ChatTipUtilShowSysPopTip(content, notAddChatChannel) tip("SysPopTip", content) end
+-- The tip windows open by notification (SysTipModuleCommand). A confirm shows the loading tip
+-- prompt, one button for type 0 (SINGLE_BTN_TEXT), else two; its buttons answer the C# caller.
+local function send(name, body) AppFacade.instance:SendNotification(name, body) end
+function LuaPort_ShowTipConfirmUI(type, title, text, costTypeID, checkStr)
+  local data = LoadingTipData.New()
+  data.label = text
+  data.tipType = type == 0 and 0 or 1
+  data.okFun = PopUpCenter.TipConfirmUIOkFunc
+  data.cancelFun = PopUpCenter.TipConfirmUICancelFunc
+  send("OPEN_LOADING_TIP_PANEL", data)
+end
+function LuaPort_ChatTipUtilShowPopTip(content, notAddChatChannel) send("SHOW_NEW_POP_TIP", { content, false }) end
+function LuaPort_ChatTipUtilShowSysTip(content, notAddChatChannel) send("SHOW_NEW_SYS_TIP", content) end
+function LuaPort_ChatTipUtilShowSysPopTip(content, notAddChatChannel) send("SHOW_NEW_SYS_POP_TIP", content) end
 function LuaPort_CheckIsOpenMainScene() return true end
 function LuaPort_MainCameraPosMove() notify("MAIN_CAMERA_POS_MOVE") end
 function LuaPort_ContinueTaskByTaskID(taskId) notify("CONTINUE_TASK", taskId) end
