@@ -1,6 +1,6 @@
 -- What the C# services take from the scripts when they start: where error reports go
--- (HttpPostDingDingRobot, the address in Config server) and the words the chat filter masks
--- (StringFilterLogic, Config filterWords).
+-- (HttpPostDingDingRobot, the address in Config server), the words the chat filter masks
+-- (StringFilterLogic, Config filterWords) and where pictures are stored (QCloudManager, Config qcloud).
 require "Config"
 
 Services = {}
@@ -16,3 +16,7 @@ if HttpPostDingDingRobot then
   HttpPostDingDingRobot.DingDingRobotErrorURL = url
 end
 if StringFilterLogic then Services.LoadFilterWords() end
+if QCloudManager then
+  local c = Config.Get("qcloud")
+  QCloudManager.Init(c.bucket, c.secretId, c.secretKey, c.region, c.cdnHttp, c.isEncrypt)
+end
