@@ -588,6 +588,7 @@ public class ReportTests : IClassFixture<ServicesLua>
         using var receiver = new Receiver();
         HttpPostDingDingRobot.DingDingRobotURL = HttpPostDingDingRobot.DingDingRobotErrorURL = receiver.url + "report";
         HttpPostDingDingRobot robot = HttpPostDingDingRobot.CreatePost();
+        robot.gameObject.SetActive(true); // the process's reporter stays off otherwise (QuietReporter)
         try
         {
             for (int i = 0; i < 2; i++) Debug.LogError("boom at the gate"); // the same report again is not sent
@@ -602,7 +603,7 @@ public class ReportTests : IClassFixture<ServicesLua>
         }
         finally
         {
-            UnityEngine.Object.DestroyImmediate(robot.gameObject);
+            robot.gameObject.SetActive(false);
             UnityEngine.Object.DestroyImmediate(updates);
             HttpPostDingDingRobot.DingDingRobotURL = url;
             HttpPostDingDingRobot.DingDingRobotErrorURL = errorUrl;
@@ -614,13 +615,13 @@ public class ReportTests : IClassFixture<ServicesLua>
     {
         string was = Application.persistentDataPath, dir = Path.Combine(Path.GetTempPath(), "services-dots-" + Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = dir; // a new player: no "old.user" yet
-        bool sdk = GameVersion.isUseSdkLogin, varsSdk = GameVars.isUseSdkLogin, shuShu = GameVersion.isOpenShuShu;
+        bool sdk = GameVersion.isUseSdkLogin, varsSdk = GameVars.isUseSdkLogin;
         string channel = IosExternAot.mainChannel, appInfo = IosExternAot.appInfo;
         using var receiver = new Receiver();
         var go = new GameObject("bridge");
         try
         {
-            GameVersion.isUseSdkLogin = GameVars.isUseSdkLogin = GameVersion.isOpenShuShu = true;
+            GameVersion.isUseSdkLogin = GameVars.isUseSdkLogin = true;
             IosExternAot.appInfo = "{\"sdk_type\":\"ios\",\"app_version\":\"1\"}";
             var control = go.AddComponent<PluginsBridge.BridgeControl>();
             control.bridge = new PluginsBridge.IOSBrige();
@@ -660,7 +661,6 @@ public class ReportTests : IClassFixture<ServicesLua>
             UnityEngine.Object.DestroyImmediate(go);
             GameVersion.isUseSdkLogin = sdk;
             GameVars.isUseSdkLogin = varsSdk;
-            GameVersion.isOpenShuShu = shuShu;
             IosExternAot.mainChannel = channel;
             IosExternAot.appInfo = appInfo;
             Application.persistentDataPath = was;
