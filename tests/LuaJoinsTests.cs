@@ -11,10 +11,10 @@ using ThinkingData.Analytics;
 using UnityEngine;
 using Xunit;
 
-// The Lua side's joins in the editor's main city (J8, J13, J18, J25, J28): the city's own Lua state
-// (data/lua) shows tips in the C# tip windows and reaches characters, sound, voice and picture
-// storage through the bindings LuaBinder registers. They use the city of the scene tests (EditorCity
-// in SceneCityTests.cs).
+// The Lua side's joins in the main city the start enters (J8, J13, J18, J25, J28): the city's own Lua
+// state (data/lua) shows tips in the C# tip windows and reaches characters, sound, voice and picture
+// storage through the bindings LuaBinder registers. They use the city of the scene tests (City in
+// SceneCityTests.cs).
 [Collection("City")]
 public class LuaJoinsTests
 {
@@ -38,14 +38,7 @@ public class LuaJoinsTests
     [Fact]
     public void TipsShowInTheirWindowsAndTheConfirmsAnswerGoesBackToItsCaller()
     {
-        EditorCity.Enter();
-        // What LMainApp registers and preloads for its windows and prompts, and the editor start
-        // leaves out: the module and loading mediators, the loading views.
-        bool modules = AppFacade.instance.HasMediator(ModuleWorkMediator.name);
-        ModuleWorkMediator.Init();
-        AppFacade.instance.RegisterMediator(new LoadingMediator());
-        bool loaded = false;
-        GameVars.loader.Load("UI/ModuleUI/LoadingUI.bundle.unity3d", () => loaded = true);
+        City.Enter();
         try
         {
             TipCenter.ClearSystemTip(); // tips that other tests left queued
@@ -54,7 +47,7 @@ public class LuaJoinsTests
             PopUpCenter.LuaChatTipUtilShowSysTip("the server restarts soon");
             PopUpCenter.LuaChatTipUtilShowSysPopTip("not enough gold");
             PopUpCenter.LuaChatTipUtilShowPopTip("got a sword");
-            Assert.True(Frames(() => loaded && TopUpCenter.GetWinByName("SystemGotTip") is SystemGotTip got
+            Assert.True(Frames(() => TopUpCenter.GetWinByName("SystemGotTip") is SystemGotTip got
                 && (got.GetComponent<UIStorage>().GetObject("tipNode1") as SystemGotTipItem).richLabel.text == "got a sword"));
             Assert.Equal("the server restarts soon", (TopUpCenter.GetWinByName("SystemTip").GetComponent<UIStorage>().GetObject("m_GoTipLabel") as SystemTipItem).richLabel.label.text);
             Assert.Equal("not enough gold", (TopUpCenter.GetWinByName("SystemPopTip").GetComponent<UIStorage>().GetObject("m_labelInfo") as RichLabel).text);
@@ -78,25 +71,23 @@ public class LuaJoinsTests
         }
         finally
         {
-            AppFacade.instance.RemoveMediator(PureMVC.Mediator.NAME);
-            if (!modules) AppFacade.instance.RemoveMediator(ModuleWorkMediator.name);
+            TipCenter.ClearSystemTip();
         }
     }
 
     [Fact]
     public void ScriptsReachCharactersSoundVoiceAndStoredPicturesThroughTheirBindings()
     {
-        EditorCity.Enter();
+        City.Enter();
         string shot = Path.Combine(Application.persistentDataPath, "shot.png"), key = "photo/" + Guid.NewGuid().ToString("N") + ".png";
         File.WriteAllBytes(shot, new Texture2D(3, 2).EncodeToPNG());
         Lua(@"joins = {}
-            local info = SceneCharacterInfoToLua.GetCharacterInfo(99999)
+            local info = SceneCharacterInfoToLua.GetCharacterInfo(PlayerData.values.id)
             joins.job, joins.maxHp = info.job, info.maxHp
-            joins.hero = SceneCharacterInfoToLua.GetCharacter(99999) == SceneCharacterInfoToLua.GetMainCharacter()
+            joins.hero = SceneCharacterInfoToLua.GetCharacter(PlayerData.values.id) == SceneCharacterInfoToLua.GetMainCharacter()
             joins.nobody = SceneCharacterInfoToLua.GetCharacter(404) == nil
-            -- Any shipped clip plays through them: here a footstep and a skill sound.
-            SoundManager.ins:PlaySceneBGM('Sound/MoveEffect/Walk.unity3d')
-            SoundManager.ins:PlayDialog('Sound/PlayerSkill/Skill01.unity3d')
+            SoundManager.ins:PlaySceneBGM('Sound/BGM/City02.unity3d')
+            SoundManager.ins:PlayDialog('Sound/Dialog/Dialog02.unity3d')
             QCloudManager.UploadObject('" + shot + "', '" + key + @"', function(ok, key)
                 joins.uploaded = ok
                 ThinkDataManager.SendThinkingAnalyticsEvent('photo_shared', { key = key })
@@ -105,7 +96,7 @@ public class LuaJoinsTests
             Main.AddListener('MSG_VOICE_UPLOAD_SUCC', function(body) GvoiceMgr.ins:PlayMsgVoice(body[0]) end)
             Main.AddListener('MSG_VOICE_PLAY_FINISH', function() joins.played = true end)");
         LuaTable joins = LuaMainState.instance.GetTable("joins");
-        Assert.Equal(31, Convert.ToInt32(joins["job"]));
+        Assert.Equal(1, Convert.ToInt32(joins["job"]));
         Assert.Equal(1000, Convert.ToInt32(joins["maxHp"]));
         Assert.Equal(true, joins["hero"]);
         Assert.Equal(true, joins["nobody"]);
@@ -114,9 +105,7 @@ public class LuaJoinsTests
         Assert.True(Frames(() => { Lua("GvoiceMgr.ins:StartMsgVoiceRecord()"); return GvoiceMgr.ins.IsOnMsgRecord; }, 200));
         Lua("GvoiceMgr.ins:StopMsgVoiceRecord(2)");
         Func<string, string> playing = group => SoundMixGroup.GetAudioSourceByMixGroupName(group).clip?.name;
-        Assert.True(Frames(() => joins["played"] != null && joins["picture"] != null && playing("MoveEffectMusic") != null && playing("PlayerSkillEffectMusic") != null));
-        Assert.Equal("Walk", playing("MoveEffectMusic"));
-        Assert.Equal("Skill01", playing("PlayerSkillEffectMusic"));
+        Assert.True(Frames(() => joins["played"] != null && joins["picture"] != null && playing("BGMusic") == "City02" && playing("SpeekMusic") == "Dialog02"));
         Assert.Equal(true, joins["uploaded"]);
         Assert.Equal(3, ((Texture)joins["picture"]).width);
         Assert.Contains(TDAnalytics.flushed, r => r.name == "photo_shared" && (string)r.properties["key"] == key);
@@ -125,7 +114,7 @@ public class LuaJoinsTests
     [Fact]
     public void AViewBundleClearedFromTheLoaderIsDisposed()
     {
-        EditorCity.Enter();
+        City.Enter();
         const string url = "UI/ModuleUI/LoadingUI.bundle.unity3d";
         bool loaded = false;
         GameVars.loader.Load(url, () => loaded = true);

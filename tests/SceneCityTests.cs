@@ -252,8 +252,10 @@ static class City
         bool pointed = false;
 
         // Loads and the update server's answers come on other threads: the frames wait for them as
-        // the host's real-time loop does, until the hero stands in the city.
-        for (int i = 0; i < 3000 && (MainCityModule.GetHero() == null || GameScene.instance.isBusy); i++)
+        // the host's real-time loop does, until the hero stands in the city (a city other tests left
+        // does not count).
+        MainCityModule old = MainCityModule.instance;
+        for (int i = 0; i < 3000 && (MainCityModule.instance == old || MainCityModule.GetHero() == null || GameScene.instance.isBusy); i++)
         {
             LuaMain lua = app.GetComponent<LuaMain>();
             if (!pointed && lua != null && lua.isStart)
