@@ -140,9 +140,7 @@ public class ConfigResTests
         sound.PlaySceneBGM(UrlManager.GetSceneSoundUrl(MapConfigUtil.GetMapItemCfg(10001).mapBGMusic));
         sound.PlayDialog(UrlManager.GetDialogSoundUrl("Dialog01"));
         AudioSource bgm = SoundMixGroup.GetAudioSourceByMixGroupName("BGMusic"), speech = SoundMixGroup.GetAudioSourceByMixGroupName("SpeekMusic");
-        Assert.True(Frames(() => bgm.clip != null && speech.clip != null));
-        Assert.Equal("City02", bgm.clip.name);
-        Assert.Equal("Dialog01", speech.clip.name);
+        Assert.True(Frames(() => bgm.clip?.name == "City02" && speech.clip?.name == "Dialog01"));
         sound.ClearBGM();
     }
 

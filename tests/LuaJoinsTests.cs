@@ -115,14 +115,14 @@ public class LuaJoinsTests
     public void AViewBundleClearedFromTheLoaderIsDisposed()
     {
         City.Enter();
-        const string url = "UI/ModuleUI/LoadingUI.bundle.unity3d";
+        const string url = "UI/ModuleUI/MonsterEditorPanel.bundle.unity3d";
         bool loaded = false;
         GameVars.loader.Load(url, () => loaded = true);
         Assert.True(Frames(() => loaded));
         var views = GameVars.loader.GetData_Obj<AssetContainer>(url);
-        Assert.NotNull(views.LoadAsset("LoadingTipPanel"));
+        Assert.NotNull(views.LoadAsset("MonsterEditorPanel"));
         AssetsManager.ClearAsset(url);
-        Assert.Null(views.LoadAsset("LoadingTipPanel"));
+        Assert.Null(views.LoadAsset("MonsterEditorPanel"));
     }
 }
 

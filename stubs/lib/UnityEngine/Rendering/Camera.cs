@@ -107,17 +107,17 @@ namespace UnityEngine
             onPostRender?.Invoke(this);
         }
 
-        internal override void OnActivated() { if (m_Enabled && !s_Cameras.Contains(this)) s_Cameras.Add(this); }
-        internal override void OnDeactivated() { s_Cameras.Remove(this); }
-        internal override void OnEnabledChanged() { if (m_Enabled) OnActivated(); else OnDeactivated(); }
+        // Every camera that exists; those enabled on an active object count, even while a script of
+        // the same hierarchy wakes before the camera's object has been walked (as in Unity).
+        internal override void OnAttached() { s_Cameras.Add(this); }
         internal override void OnDestroyed() { s_Cameras.Remove(this); }
 
         // The first enabled camera tagged "MainCamera".
         public static Camera main
         {
-            get { foreach (Camera c in s_Cameras) if (c && c.CompareTag("MainCamera")) return c; return null; }
+            get { foreach (Camera c in s_Cameras) if (c && c.isActiveAndEnabled && c.CompareTag("MainCamera")) return c; return null; }
         }
-        public static Camera[] allCameras { get { return s_Cameras.FindAll(c => c).ToArray(); } }
+        public static Camera[] allCameras { get { return s_Cameras.FindAll(c => c && c.isActiveAndEnabled).ToArray(); } }
     }
 
     public sealed class Light : Behaviour
