@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityWebRequest: real HTTP (HttpClient) and file:// reads on a worker thread, finished on the frame loop.
+// Stand-in for Unity's UnityWebRequest: real HTTP (HttpClient) to this machine and file:// reads on a worker thread, finished on the frame loop.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -123,6 +123,8 @@ namespace UnityEngine.Networking
 
         async Task Fetch(string target)
         {
+            // Only this machine is reached: a request to another host fails as an unreachable one.
+            if (!new Uri(target).IsLoopback) throw new HttpRequestException("not this machine");
             HttpRequestMessage msg = new HttpRequestMessage(new HttpMethod(method ?? kHttpVerbGET), target);
             if (uploadHandler != null && uploadHandler.data != null)
             {
