@@ -60,9 +60,9 @@ public class Data2Tests
             Assert.InRange(frames, 34, 40);
             Assert.True(Flat(target, bomb.staticWarningEffect.transform.position) < 0.01f);
             Assert.True(Flat(target, bomb.bombEffect.transform.position) > 0.5f);
-            // The second arc lands it there, and the countdown runs to the blast.
+            // The second arc lands it there, and the countdown runs to the blast (EffectInfo 4000117, placed on the target).
             Assert.True(Frames(() => Flat(target, bomb.bombEffect.transform.position) < 0.01f, 40));
-            EngineLoop.Frames(60, Step);
+            Assert.True(Frames(() => UnityEngine.Object.FindObjectsOfType<EffectThing>().Any(e => e.maxLifeTime == 2 && Flat(target, e.transform.position) < 0.01f), 60));
             Assert.Empty(errors);
         }
         finally
