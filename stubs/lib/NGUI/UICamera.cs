@@ -118,8 +118,7 @@ public class UICamera : MonoBehaviour
 			foreach (RaycastHit hit in hits)
 			{
 				GameObject go = hit.collider.gameObject;
-				UIWidget w = go.GetComponent<UIWidget>();
-				int depth = w != null ? w.depth + (w.panel != null ? w.panel.depth * 1000 : 0) : int.MinValue + 1;
+				int depth = Depth(go);
 				if (depth > bestDepth || (depth == bestDepth && hit.distance < bestDist))
 				{
 					best = go;
@@ -134,6 +133,17 @@ public class UICamera : MonoBehaviour
 			}
 		}
 		return null;
+	}
+
+	// A collider's place among those hit: its widget's depth within its panel's, or without a widget of its
+	// own the lowest of the widgets under it.
+	static int Depth(GameObject go)
+	{
+		UIWidget w = go.GetComponent<UIWidget>();
+		if (w != null) return w.depth + (w.panel != null ? w.panel.depth * 1000 : 0);
+		int depth = int.MaxValue;
+		foreach (UIWidget c in go.GetComponentsInChildren<UIWidget>()) depth = Mathf.Min(depth, Depth(c.gameObject));
+		return depth == int.MaxValue ? int.MinValue + 1 : depth;
 	}
 
 	void Update()

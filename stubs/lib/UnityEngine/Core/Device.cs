@@ -1,4 +1,4 @@
-// Stand-in for Unity's Screen, SystemInfo, Input (no device: nothing pressed), LayerMask and settings classes.
+// Stand-in for Unity's Screen, SystemInfo, Input (no device: nothing pressed, the mouse where the host puts it), LayerMask and settings classes.
 using System;
 
 namespace UnityEngine
@@ -39,11 +39,12 @@ namespace UnityEngine
         public Vector3 gravity { get { return new Vector3(0f, -1f, 0f); } }
     }
 
-    // No input device: nothing is pressed, no touches, the mouse rests at the origin.
+    // No input device: nothing is pressed, no touches; the mouse rests where the host puts it (at first
+    // the origin), so a touch sent through UICamera can say where it is.
     public static class Input
     {
         static readonly Gyroscope s_Gyro = new Gyroscope();
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get; set; }
         public static int touchCount { get { return 0; } }
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
         public static string inputString { get { return ""; } }
