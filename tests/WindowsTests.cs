@@ -31,6 +31,27 @@ public class WindowsTests
         AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(name, action, data));
     }
 
+    // A touch through the UI camera (the mouse goes along, as ControlUI reads it): pressed at the first
+    // UI point unless one is held, moved through the others, let go at the last unless held.
+    static UICamera.MouseOrTouch touch;
+    static void Touch(bool hold, params Vector3[] points)
+    {
+        for (int i = 0; i < points.Length; i++)
+        {
+            bool press = touch == null, release = !hold && i == points.Length - 1;
+            if (press) touch = new UICamera.MouseOrTouch();
+            Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(points[i]);
+            Input.mousePosition = pos;
+            touch.delta = press ? Vector2.zero : pos - touch.pos;
+            touch.pos = pos;
+            touch.current = UICamera.Raycast(pos);
+            UICamera.currentTouch = touch;
+            UICamera.ProcessTouch(press, release);
+            UICamera.currentTouch = null;
+            if (release) touch = null;
+        }
+    }
+
     [Fact]
     public void ControlUIsJoystickWalksTheHeroAndATapOnASkillSlotAsksTheServer()
     {
@@ -38,47 +59,70 @@ public class WindowsTests
         GameServer server = City.Server();
         HeroCharacter hero = MainCityModule.GetHero();
         Assert.True(Frames(() => !hero.skillControl.isRuning && !hero.useSkillHelpControl.isMsgSending));
-        // The player's skills as the data sync gives them: a normal attack, and 201000001 on place 1.
-        LuaMainState.instance.DoString("PlayerData.skills.plan = { 201000001 }");
+        // The city's scene opened ControlUI with the login's skills: the normal attack on its button,
+        // 201000001 on place 1 of the plan, and the pet places, which open at level 10, hidden.
+        Assert.True(MainView.ins.CheckUIIsShow("ControlUI"));
         PlayerSkillData skills = GameDataManager.Inst.playerSkillData;
-        skills.AddSkillItem(101090001);
-        skills.AddSkillItem(201000001);
-        Handle("ControlUI", ModuleParams.act_Open);
+        UIStorage storage = ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>();
+        Assert.Equal(101000001, skills.normalSkillId);
+        Assert.Equal("skill_101", ((GameObject)storage.GetObject("skillNormal")).GetComponent<UISprite>().spriteName);
+        ControlUISkillButton slot = ((GameObject)storage.GetObject("skillUseNode_1")).GetComponent<ControlUISkillButton>();
+        Assert.Same(skills.GetSkillItem(201000001), slot.skillCfg);
+        Assert.Equal("skill_201", slot.m_spriteSkillIcon.spriteName);
+        Assert.False(((GameObject)storage.GetObject("skillUseNode_8")).activeSelf);
         try
         {
-            Assert.True(Frames(() => MainView.ins.CheckUIIsShow("ControlUI")));
-            UIStorage storage = ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>();
-            ControlUISkillButton slot = ((GameObject)storage.GetObject("skillUseNode_1")).GetComponent<ControlUISkillButton>();
-            Assert.Same(skills.GetSkillItem(201000001), slot.skillCfg);
-            Assert.Equal("skill_201", slot.m_spriteSkillIcon.spriteName);
-            Assert.Null(((GameObject)storage.GetObject("skillUseNode_8")).GetComponent<ControlUISkillButton>().skillCfg);
-
-            // A press on the joystick's area where the pointer is (the screen's corner, near the base)
-            // puts the knob there: the hero walks that way until the stick is let go.
-            GameObject area = (GameObject)storage.GetObject("m_GoJoystickArea");
-            Vector3 start = hero.transform.position;
-            UIEventListener.Get(area).onPress(area, true);
-            Assert.True(UIPanelMainCity.moveDir.x < 0 && UIPanelMainCity.moveDir.z < 0);
+            // A touch on the joystick's base dragged down the screen and held: the hero walks toward
+            // the camera until it is let go.
+            Transform node = ((GameObject)storage.GetObject("m_GoJoystickNode")).transform;
+            Vector3 start = hero.transform.position, down = node.TransformPoint(new Vector3(0, -100, 0));
+            Touch(true, node.position, down);
             EngineLoop.Frames(10, Step);
+            Assert.True(Vector3.Distance(Vector3.back, UIPanelMainCity.moveDir) < 0.01f);
             Vector3 walked = hero.transform.position - start;
-            Assert.True(walked.x < -0.5f && walked.z < -0.5f, "walked " + walked);
-            UIEventListener.Get(area).onDragEnd(area);
+            Assert.True(walked.z < -0.5f && Mathf.Abs(walked.x) < 0.1f, "walked " + walked);
+            Touch(false, down);
             Assert.Equal(Vector3.zero, UIPanelMainCity.moveDir);
             Assert.True(Frames(() => !hero.moveControl.isMoving));
 
             // A tap on the slot asks the server to cast its skill.
-            slot.OnPress(true);
-            slot.OnPress(false);
+            Touch(false, slot.transform.position);
             ReleaseSkillNewReq req = null;
             Assert.True(Frames(() => (req = server.Received<ReleaseSkillNewReq>((OpCode)3450)) != null && hero.useSkillHelpControl.isMsgSending));
             Assert.Equal(201000001u, req.skillTypeID);
         }
         finally
         {
+            touch = null;
+            Input.mousePosition = Vector3.zero;
             UIPanelMainCity.moveDir = Vector3.zero;
             server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = hero.info.id, skillTypeID = 201000001, returnCode = 2 });
             Assert.True(Frames(() => !hero.useSkillHelpControl.isMsgSending));
-            AppFacade.instance.SendNotification("DISPOSE_MODULE", "ControlUI");
+        }
+    }
+
+    [Fact]
+    public void ClicksThroughTheUICameraReachTheSettingsWindowsTabAndCloseButton()
+    {
+        City.Enter();
+        Handle("GameQualitySetUI", ModuleParams.act_Open);
+        try
+        {
+            Assert.True(Frames(() => PopUpCenter.GetWinByName("GameQualitySetUI") != null));
+            EngineLoop.Frames(2, Step);
+            UIWindow settings = PopUpCenter.GetWinByName("GameQualitySetUI");
+            UIStorage storage = settings.GetComponent<UIStorage>();
+            UITabPanel tabs = (UITabPanel)storage.GetObject("TabPanel");
+            Touch(false, tabs.tabButtons[1].transform.position);
+            Assert.True(tabs.tabButtons[1].value);
+            Assert.False(tabs.tabButtons[0].value);
+            Touch(false, ((GameObject)storage.GetObject("Button_Close")).transform.position);
+            Assert.True(Frames(() => settings == null || !settings.gameObject.activeInHierarchy));
+        }
+        finally
+        {
+            Input.mousePosition = Vector3.zero;
+            Handle("GameQualitySetUI", ModuleParams.act_Close);
         }
     }
 
