@@ -137,11 +137,10 @@ public class ConfigResTests
     {
         City.Enter();
         SoundManager sound = SoundManager.ins;
-        sound.PlaySceneBGM(UrlManager.GetSceneSoundUrl(MapConfigUtil.GetMapItemCfg(10001).mapBGMusic));
         sound.PlayDialog(UrlManager.GetDialogSoundUrl("Dialog01"));
         AudioSource bgm = SoundMixGroup.GetAudioSourceByMixGroupName("BGMusic"), speech = SoundMixGroup.GetAudioSourceByMixGroupName("SpeekMusic");
-        Assert.True(Frames(() => bgm.clip?.name == "City02" && speech.clip?.name == "Dialog01"));
-        sound.ClearBGM();
+        // The scripts played the entered map's music.
+        Assert.True(Frames(() => bgm.clip?.name == MapConfigUtil.GetMapItemCfg(MainCityModule.instance.mapId).mapBGMusic && bgm.isPlaying && speech.clip?.name == "Dialog01"));
     }
 
     const float Step = 1f / 30f;

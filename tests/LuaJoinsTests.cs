@@ -86,7 +86,6 @@ public class LuaJoinsTests
             joins.job, joins.maxHp = info.job, info.maxHp
             joins.hero = SceneCharacterInfoToLua.GetCharacter(PlayerData.values.id) == SceneCharacterInfoToLua.GetMainCharacter()
             joins.nobody = SceneCharacterInfoToLua.GetCharacter(404) == nil
-            SoundManager.ins:PlaySceneBGM('Sound/BGM/City02.unity3d')
             SoundManager.ins:PlayDialog('Sound/Dialog/Dialog02.unity3d')
             QCloudManager.UploadObject('" + shot + "', '" + key + @"', function(ok, key)
                 joins.uploaded = ok
@@ -105,7 +104,7 @@ public class LuaJoinsTests
         Assert.True(Frames(() => { Lua("GvoiceMgr.ins:StartMsgVoiceRecord()"); return GvoiceMgr.ins.IsOnMsgRecord; }, 200));
         Lua("GvoiceMgr.ins:StopMsgVoiceRecord(2)");
         Func<string, string> playing = group => SoundMixGroup.GetAudioSourceByMixGroupName(group).clip?.name;
-        Assert.True(Frames(() => joins["played"] != null && joins["picture"] != null && playing("BGMusic") == "City02" && playing("SpeekMusic") == "Dialog02"));
+        Assert.True(Frames(() => joins["played"] != null && joins["picture"] != null && playing("BGMusic") == MapConfigUtil.GetMapItemCfg(MainCityModule.instance.mapId).mapBGMusic && playing("SpeekMusic") == "Dialog02"));
         Assert.Equal(true, joins["uploaded"]);
         Assert.Equal(3, ((Texture)joins["picture"]).width);
         Assert.Contains(TDAnalytics.flushed, r => r.name == "photo_shared" && (string)r.properties["key"] == key);

@@ -64,9 +64,9 @@ public class SceneCityTests
         // The login's main city ids let routes cross maps: 10000 to 10001 through entrance 1.
         List<MapSearchNode> route = SearchMapPathUtil.ins.SearchMapPath(10000, 10001);
         Assert.Equal(new[] { 1 }, route.ConvertAll(n => n.entrance.id));
-        // It stands on the map scene's ground and stays there.
+        // It stands on the map scene's ground (its top at 0) and stays there.
         float y = hero.transform.position.y;
-        Assert.InRange(y, -1f, 0.5f);
+        Assert.Equal(0f, y, 3);
         for (int i = 0; i < 60; i++) EngineLoop.Frame(Step);
         Assert.Equal(y, hero.transform.position.y, 3);
     }
@@ -177,29 +177,22 @@ public class SceneCityTests
     {
         MainCityModule city = City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
-        // Map 10000's jump point 1 is at (20, 0, 20) with radius 2, landing at (26, 0, 20); its
-        // marker stands on it.
+        // Map 10000's jump point 1 is at (20, 0, 20) with radius 2, landing at (26, 0, 20); the hero
+        // walks onto its marker.
         NavMeshPath path = new NavMeshPath();
-        Vector3[] corners = { hero.transform.position, new Vector3(15, 0, 20), new Vector3(18.5f, 0, 20), new Vector3(26, 0, 20), new Vector3(30, 0, 20) };
+        Vector3[] corners = { hero.transform.position, new Vector3(15, 0, 20), new Vector3(20, 0, 20), new Vector3(26, 0, 20), new Vector3(30, 0, 20) };
         typeof(NavMeshPath).GetField("m_Corners", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(path, corners);
         hero.moveControl.StartMoveByPath(path);
 
         Assert.Equal(corners, hero.moveControl.GetPathList());
         Assert.Equal(corners[2], hero.moveControl.GetDestination());
         Assert.True(Frames(() => !hero.moveControl.isMoving, 600));
-        Assert.Equal(18.5f, hero.transform.position.x, 1);
+        Assert.Equal(20f, hero.transform.position.x, 1);
 
-        // The jump lands at its end and the path goes on past the landing corner.
-        MapJumpItemData jump = MapConfigUtil.GetMapItemCfg(10000).jumpItemDic[1];
-        jump.noAction = true;
-        try
-        {
-            hero.ExcuteJump(jump);
-        }
-        finally
-        {
-            jump.noAction = false;
-        }
+        // The jump plays its act to the landing, and the path goes on past the landing corner.
+        hero.ExcuteJump(MapConfigUtil.GetMapItemCfg(10000).jumpItemDic[1]);
+        Assert.True(hero.isJumping);
+        Assert.True(Frames(() => !hero.isJumping, 300));
         Assert.Equal(corners[4], hero.moveControl.GetDestination());
         Assert.True(Frames(() => !hero.moveControl.isMoving, 600));
         Assert.Equal(30f, hero.transform.position.x, 1);
@@ -349,6 +342,12 @@ class GameServer
         MemoryStream m = new MemoryStream();
         ProtoBuf.Serializer.NonGeneric.Serialize(m, message);
         Write((ushort)id, m.ToArray());
+    }
+
+    // Forgets what the client has sent.
+    public void Forget()
+    {
+        lock (received) received.Clear();
     }
 
     // The last message of this id the client sent, or null.

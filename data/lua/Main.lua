@@ -1,7 +1,8 @@
 -- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
 -- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
 -- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
--- On START_UP it connects to the game server (Net); once the server lets it in, Login logs in.
+-- On START_UP it connects to the game server (Net); once the server lets it in, Login logs in; Map
+-- plays each map's music and asks the server to change maps and to jump.
 require "Class"
 require "GameHeartbeat"
 require "AddLuaComponent"
@@ -9,6 +10,7 @@ require "LuaModule"
 require "LuaPort"
 require "Net"
 require "Login"
+require "Map"
 require "Services"
 
 Main = { listeners = {} }
@@ -18,6 +20,10 @@ function Main.Start(isDebug)
   LuaFacade.fnNotification = Main.OnNotification
   Main.AddListener("START_UP", function() print("Lua: START_UP") end)
   Main.AddListener("SCENE_ENTERMAP_END", function(mapId) print("Lua: entered map " .. mapId) end)
+  Main.AddListener("SCENE_ENTERMAP_END", Map.OnEntered)
+  Main.AddListener("MAP_MODULE_ENTER_ENTRANCE_OPEN_TIP", Map.OnEntrance)
+  Main.AddListener("MAP_MODULE_WANNA_ENTER_WORLD_MAP", Map.OnWorldMap)
+  Main.AddListener("MAP_MODULE_ENTER_JUMP_POS", Map.OnJumpPos)
   -- After the start the client talks to the game server, once its socket is bound.
   if GameNetWork then Main.AddListener("START_UP", Net.Connect) end
   print("Lua: Main.Start")

@@ -35,6 +35,27 @@ function Net.Send(msgId, bytes)
   Net.socket:Lua_SendByteBuffer(msgId, bytes)
 end
 
+-- The fields of a request's bytes, in protobuf's encoding: Net.Field(n, v) an unsigned integer or
+-- (a string) a message, Net.Float(n, v) a float.
+local function varint(v)
+  local s = ""
+  repeat
+    local b = v & 0x7f
+    v = v >> 7
+    s = s .. string.char(v > 0 and b | 0x80 or b)
+  until v == 0
+  return s
+end
+
+function Net.Field(n, v)
+  if type(v) == "string" then return varint(n << 3 | 2) .. varint(#v) .. v end
+  return varint(n << 3) .. varint(v)
+end
+
+function Net.Float(n, v)
+  return varint(n << 3 | 5) .. string.pack("<f", v)
+end
+
 -- ProtoMsgManager.HasLuaCallBack: the socket hands a message to Lua only when a handler waits for its id.
 function LuaPort_HasNetMsgCallBack(msgId)
   return Net.handlers[msgId] ~= nil

@@ -31,8 +31,8 @@ async Task Serve(TcpClient client)
         try
         {
             await Send(s, who, 1007, []); // the gate that Cs_Send waits for
-            // The player's hero enters main city 10000 at the map's enterPos, with full hp.
-            await Send(s, who, 2001, Message(new map.SelfEnter { pos = new role.Position { x = 10, y = 10 }, hp = 1000, mapID = 10000, mapGID = 1 }));
+            // The player's hero enters main city 10000 at the map's enterPos.
+            await Send(s, who, 2001, Message(Replies.Enter(player, new EnterMapReq { mapID = 10000, pos = new role.Position { x = 10, y = 10 } })));
             var head = new byte[10];
             while (true)
             {

@@ -5,10 +5,27 @@ using map;
 using ProtoBuf;
 
 // What the server holds for one connection: the id of its player's hero, as its move and skill
-// requests name it (a stop or a cancel names none).
+// requests name it (a stop or a cancel names none), and its hit points.
 public class Player
 {
     public uint id;
+    public double hp = 1000;
+}
+
+// The map requests that the scripts send (data/lua/Map.lua): enter a map at a point, facing angle
+// (server radians); jump from a jump point of the current map.
+[ProtoContract]
+public class EnterMapReq
+{
+    [ProtoMember(1)] public uint mapID;
+    [ProtoMember(2)] public role.Position pos;
+    [ProtoMember(3, DataFormat = DataFormat.FixedSize)] public float angle;
+}
+
+[ProtoContract]
+public class JumpReq
+{
+    [ProtoMember(1)] public uint id;
 }
 
 public static class Replies
@@ -27,6 +44,10 @@ public static class Replies
         [3450] = (3451, (p, s) => Release(p, Serializer.Deserialize<ReleaseSkillNewReq>(s))),
         // CancelSkillReq -> MSG_GC_MAP_CANCEL_SKILL_NTF: the running skill stopped.
         [3455] = (3456, (p, s) => new CancelSkillNtf { playerID = p.id }),
+        // EnterMapReq -> MSG_GC_MAP_SELF_ENTER: the hero enters the map where it asks.
+        [2000] = (2001, (p, s) => Enter(p, Serializer.Deserialize<EnterMapReq>(s))),
+        // JumpReq -> MSG_GC_MAP_JUMP_NTF: the hero jumps from the point it names.
+        [2022] = (2015, (p, s) => new JumpNtf { playerID = p.id, id = Serializer.Deserialize<JumpReq>(s).id }),
     };
 
     // The reply id and payload for a request; an id with no pair comes back under itself with its
@@ -37,6 +58,11 @@ public static class Replies
         var m = new MemoryStream();
         Serializer.NonGeneric.Serialize(m, pair.answer(player, new MemoryStream(body)));
         return (pair.id, m.ToArray());
+    }
+
+    public static SelfEnter Enter(Player p, EnterMapReq req)
+    {
+        return new SelfEnter { pos = req.pos, angle = req.angle, hp = p.hp, mapID = req.mapID, mapGID = 1 };
     }
 
     static MoveNtf Move(Player p, MoveReq req)

@@ -20,7 +20,7 @@ return {
   [10001] = {
     mapName = "city02", mapRes = "city02", sceneId = 10, enterPos = { x = 5, y = 5 }, mapBGMusic = "City02",
     entrance = {
-      { id = 2, heroTempId = 9, linkMapId = 10000, linkMapPos = { 28, 0, 10 }, linkAngle = 270,
+      { id = 2, heroTempId = 9, linkMapId = 10000, linkMapPos = { 26, 0, 10 }, linkAngle = 270,
         entrancePos = { 2, 0, 2 }, entranceAngle = 270, entranceRadius = 2 },
     },
   },

@@ -132,7 +132,8 @@ namespace UnityEngine
         public CollisionFlags collisionFlags { get; private set; }
         public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), new Vector3(radius * 2, Mathf.Max(height, radius * 2), radius * 2)); } }
 
-        // Moves the transform by the motion, stopped by the non-trigger colliders in the way; the rest slides along the surface hit.
+        // Moves the transform by the motion, stopped by the non-trigger colliders in the way (on layers
+        // that collide with its own) where the capsule touches the surface hit; the rest slides along it.
         public CollisionFlags Move(Vector3 motion)
         {
             Vector3 start = transform.position;
@@ -142,11 +143,17 @@ namespace UnityEngine
             {
                 RaycastHit hit;
                 Vector3 from = transform.TransformPoint(center);
-                if (Physics.RaycastExcept(this, new Ray(from, motion), out hit, len + radius))
+                float allowed = len;
+                if (Physics.RaycastExcept(this, new Ray(from, motion), out hit, Mathf.Infinity))
                 {
-                    float allowed = Mathf.Max(0f, hit.distance - radius);
+                    // The capsule reaches radius from its center sideways and half its height up or down.
+                    float reach = radius + Mathf.Max(0f, height * 0.5f - radius) * Mathf.Abs(hit.normal.y);
+                    allowed = Mathf.Max(0f, hit.distance - reach / Mathf.Max(1e-4f, Mathf.Abs(Vector3.Dot(motion / len, hit.normal))));
+                }
+                if (allowed < len)
+                {
                     Vector3 rest = motion;
-                    motion = motion / len * Mathf.Min(len, allowed);
+                    motion = motion / len * allowed;
                     flags = hit.normal.y > 0.5f ? CollisionFlags.Below : hit.normal.y < -0.5f ? CollisionFlags.Above : CollisionFlags.Sides;
                     // What is left of the motion slides along the surface hit when nothing else is in the way.
                     rest -= motion;

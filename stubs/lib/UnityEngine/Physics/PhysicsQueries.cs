@@ -43,10 +43,18 @@ namespace UnityEngine
             hits.Sort((a, b) => a.distance.CompareTo(b.distance));
             return hits;
         }
+        // The project's layer collision matrix (its physics settings are not among the scripts): every
+        // scene thing (hero, players, monsters, portals, jump points, areas, drops) is a controller on
+        // Character, and the hero walks onto portals and jump points (they wait for it inside their
+        // radius) and FightControl.LinearMoveCheck probes on the mover's layer from inside the mover,
+        // so Character does not collide with Character.
+        static bool Collide(int a, int b) { return a != b || a != LayerMask.NameToLayer("Character"); }
+
+        // What a controller on self's layer runs into along the ray.
         internal static bool RaycastExcept(Collider self, Ray ray, out RaycastHit hit, float maxDistance)
         {
             List<RaycastHit> l = Cast(ray, maxDistance, DefaultRaycastLayers, QueryTriggerInteraction.Ignore, self);
-            l.RemoveAll(h => h.collider is CharacterController && h.collider.gameObject == self.gameObject);
+            l.RemoveAll(h => (h.collider is CharacterController && h.collider.gameObject == self.gameObject) || !Collide(self.gameObject.layer, h.collider.gameObject.layer));
             hit = l.Count > 0 ? l[0] : new RaycastHit();
             return l.Count > 0;
         }
