@@ -691,8 +691,8 @@ public class CCharacterUtil
 	/// Sends a ThinRole to the builder for its objectType, passing the reusable info object on,
 	/// cast to the type that builder expects. Object type 1 and robot types are checked first. An
 	/// objectType of 4 whose category is neither 16 nor 26 returns null. Any other object type that
-	/// matches no branch is passed by role id to the Lua function LuaPort_ChangeAccount, and its
-	/// result is returned.
+	/// matches no branch is passed by role id to the Lua function LuaPort_GetCharacterByRoleId, and
+	/// its result is returned.
 	/// </summary>
 	public static CCharacterInfo GetCharacterByThineRole(ThinRole role, CCharacterInfo info = null)
 	{
@@ -700,7 +700,7 @@ public class CCharacterUtil
 		{
 			return CreateViewHero(role, info as CCharacterInfo_Fight_Hero);
 		}
-		if (role.objectType == 2)
+		if (role.objectType == 2 || role.objectType == 25 || role.objectType == 26)
 		{
 			return CreateViewPet(role, info as CCharacterInfo_Fight);
 		}
@@ -740,7 +740,7 @@ public class CCharacterUtil
 			{
 				return CreateViewNpcRole(role, 15, info);
 			}
-			if (role.objectType == 17 || role.objectType == 18 || role.objectType == 5 || role.objectType == 19 || role.objectType == 11 || role.objectType == 3 || role.objectType == 22 || role.objectType == 20)
+			if (role.objectType == 17 || role.objectType == 18 || role.objectType == 5 || role.objectType == 19 || role.objectType == 11 || role.objectType == 3 || role.objectType == 22 || role.objectType == 20 || role.objectType == 21 || role.objectType == 24)
 			{
 				return CreateViewFightRole(role, info as CCharacterInfo_Fight);
 			}
@@ -759,7 +759,7 @@ public class CCharacterUtil
 				bool isActive = Convert.ToBoolean(LuaConfigHelp.GetOtherPlayerValueInfo(role.id, "transform_state"));
 				return CreateViewFightRole(role, info as CCharacterInfo_Fight, isActive);
 			}
-			return LuaPort.GetPoolLuaFun("LuaPort_ChangeAccount").Invoke<uint, CCharacterInfo>(role.id);
+			return LuaPort.GetPoolLuaFun("LuaPort_GetCharacterByRoleId").Invoke<uint, CCharacterInfo>(role.id);
 		}
 		return null;
 	}

@@ -62,10 +62,14 @@ public static class CharacterType
     public const int TombsStone_Boss_Home = 1013;
 
     /// <summary>
-    /// The names ThingsContainer sorts characters by. Where a caller shows the type they stand for
-    /// (players are 1, the type-12 buff object, the type-16 thrown bomb info, the client pet, jump
-    /// point, entrance, drop model and physic NPC above, type 23 read for transform_state), they
-    /// take that value; the others are client types of their own.
+    /// The names ThingsContainer sorts characters by take the type that CCharacterUtil builds (or
+    /// the client type named) for the class they get: players 1, the area 10, the NPC roles 4, 7
+    /// and 15 (NpcCharacter), the type-12 buff object, the type-16 bomb, the fort 21, type 23 read
+    /// for transform_state, the trap the hero sets off with a TouchPowderBarrel (20), the
+    /// collecting NPC 1003 (ResourceCharacter), the decoy pet 25 (no target, like pets), the
+    /// tombstones 13, 1009, 1010 and 1013, and the client pet, jump point, entrance, drop model
+    /// and physic NPC. Exp and the monster camp and drop names stand for no type a builder makes:
+    /// they are client types of their own.
     /// </summary>
     public const int Hero = Player;
     public const int otherPlayer = Player;
@@ -80,19 +84,19 @@ public static class CharacterType
     public const int Portal = Entrance;
     public const int ClientDropItem = Drop_Item_Model_Client;
     public const int NpcPhysic = Client_Npc_Physic;
-    public const int NpcMonster = 2001;
-    public const int NpcBuilding = 2002;
-    public const int Trap = 2003;
-    public const int Resource = 2004;
+    public const int NpcMonster = MODEL_DUMMY;
+    public const int NpcBuilding = MODEL_NPC;
+    public const int Trap = POWDER_BARREL;
+    public const int Resource = Npc_Collect;
     public const int Exp = 2005;
-    public const int Decoy = 2006;
+    public const int Decoy = DUMMY_PET;
     public const int MonsterCamp = 2007;
     public const int ClientMonsterCamp = 2008;
     public const int ClientMonsterDropUid = 2009;
-    public const int ClientDropedItemOnDead = 2010;
-    public const int ClientDropedItemOnTaskMonsterDead = 2011;
-    public const int ClientLastAttackPlayerOnDead = 2012;
-    public const int ClientLastAttackPlayerOnTaskMonsterDead = 2013;
+    public const int ClientDropedItemOnDead = TOMBSTONE;
+    public const int ClientDropedItemOnTaskMonsterDead = TombsStone_World_Boss;
+    public const int ClientLastAttackPlayerOnDead = TombsStone_Boss_City;
+    public const int ClientLastAttackPlayerOnTaskMonsterDead = TombsStone_Boss_Home;
 
     /// <summary>
     /// True only for 6, 8 and 9, so Client_Fight_Robot (1011) is not counted.

@@ -164,7 +164,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
     {
         MonsterEditorPanel panel = OpenMonsterEditor();
         // Every monster kind on the right by id; the map's monsters placed in the city, on the left.
-        Assert.Equal(new List<int> { 3001, 3002 }, Ids(panel.listView));
+        Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, Ids(panel.listView));
         Assert.Equal(new List<int> { 3002, 3001 }, Ids(panel.mapListView));
         Assert.Equal(2, panel.monsterDic.Count);
         foreach (KeyValuePair<uint, MonsterInfo> placed in panel.monsterDic)
@@ -216,7 +216,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         Assert.Equal(new List<int> { 3002 }, found["12"]);
         Assert.Equal(new List<int> { 3001 }, found["nt"]);
         Assert.Equal(new List<int> { 3001 }, found["t n"]);
-        Assert.Equal(new List<int> { 3001, 3002 }, found[""]);
+        Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, found[""]);
         // The placed monsters' list searches the same way; a removed one is gone from the search.
         panel.leftSearchInput.value = "1";
         panel.UpdateLeftSearchList();

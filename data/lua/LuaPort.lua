@@ -92,6 +92,10 @@ function LuaPort_GetOtherObjectValue(playerId, key)
   return v and v[key]
 end
 
+-- A server role of a type CCharacterUtil builds none for: the scripts keep no roles of their own
+-- (they read no protobuf), so none is shown.
+function LuaPort_GetCharacterByRoleId(roleId) return nil end
+
 function LuaPort_CheckIsSameFaction(id)
   local mine = values.faction_id or 0
   return mine ~= 0 and LuaPort_GetOtherObjectValue(id, "faction_id") == mine
