@@ -15,6 +15,7 @@ public static class LuaBinder
         Reg(L, AnimationModuleLogicWrap.Register);
         Reg(L, AppFacadeWrap.Register);
         Reg(L, AssetsManagerWrap.Register);
+        Reg(L, AutoFightRobotWrap.Register);
         Reg(L, AvatarControlComplexWrap.Register);
         Reg(L, AvatarControlLiteWrap.Register);
         Reg(L, AvatarControlWrap.Register);

@@ -68,11 +68,12 @@ public class FightCityTests
         server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = monster });
         Assert.True(Frames(() => city.thingsContainer.GetCharacter(5101) != null));
 
-        // Started as the launch starts it, and allowed once the map is entered.
+        // The launch started the robot and the entered map allows it; ControlUI's auto button (its
+        // script's click) switches it on.
         AutoFightRobot robot = AutoFightRobot.ins;
-        robot.Init();
-        AppFacade.instance.SendNotification("SCENE_ENTERMAP_END");
-        robot.IsAutoFightUse = true;
+        GameObject auto = ModuleManager.instance.GetModule("ControlUI").transform.Find("Safe/Skills/Auto").gameObject;
+        UIEventListener.Get(auto).onClick(auto);
+        Assert.True(robot.IsAutoFightUse);
         try
         {
             // The robot focuses the nearest enemy and asks the server for the ready skill on it.
@@ -83,7 +84,8 @@ public class FightCityTests
         }
         finally
         {
-            robot.IsAutoFightUse = false;
+            UIEventListener.Get(auto).onClick(auto);
+            Assert.False(robot.IsAutoFightUse);
             // The server refuses the pending cast (cooling down), which frees the hero's input.
             server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = hero.info.id, skillTypeID = 201000001, returnCode = 2 });
             server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5101 });
