@@ -77,23 +77,15 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
     [Fact]
     public void AvatarCellConfigListsItsLoadsAndKeepsEachClip()
     {
-        // A mount row: body and animation, two effects of one bundle, riders' own clips.
-        var mount = new EquipDisplayInfo { id = 10001, cellType = 1, type = 1, attachType = 1, modelId = "Horse", aniId = "Horse", body_Stand_guest = "Sit", body_move_guest = "SitRun" };
-        mount.boneName.Add("Saddle");
-        mount.effect.AddRange(new[] { "EF_Horse@Dust", "EF_Horse@Mane" });
-        mount.efBoneName.AddRange(new[] { "Foot", "Neck" });
-        var rows = ConfigManager.GetConfigData_Dic<EquipDisplayInfo>();
-        rows[mount.id] = mount;
-        Config_AvatarCellInfo.Init();
-        rows.Remove(mount.id);
+        // Mount cell 10001: body and animation, two effects of one bundle, riders' own clips.
         AvatarCellInfo cell = Config_AvatarCellInfo.GetAvatarCellInfo(10001);
-        Assert.Equal(new[] { "AvatarRes/Model/Model_Horse.unity3d", "AvatarRes/Clips/Clip_Horse.unity3d", "Effect/EF_Horse.unity3d" }, cell.allUrl);
+        Assert.Equal(new[] { "AvatarRes/Model/Model_Mount01.unity3d", "AvatarRes/Clips/Clip_Mount01.unity3d", "Effect/EF_Mount01.unity3d" }, cell.allUrl);
         Assert.Equal("Saddle", cell.thingList[0].bindInfo.boneName);
-        Assert.Equal("Neck", cell.effectList[1].bindInfo.boneName);
-        Assert.Equal("EF_Horse@Mane", cell.effectList[1].imgId);
+        Assert.Equal("Foot_R", cell.effectList[1].bindInfo.boneName);
+        Assert.Equal("EF_Mount01@Dust", cell.effectList[1].imgId);
         // A rider on a shared mount stands and moves with the mount's own two clips.
-        Assert.Equal("Sit", cell.body_Stand_guest);
-        Assert.Equal("SitRun", cell.body_move_guest);
+        Assert.Equal("Stand", cell.body_Stand_guest);
+        Assert.Equal("Run", cell.body_move_guest);
     }
 
     [Fact]
@@ -188,7 +180,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         sound.InitVolume();
         // Sound URLs name their mixer group's folder: Sound/BGM/..., Sound/PlayerSkill/...
         string music = UrlManager.GetSceneSoundUrl("City01");
-        string url = Res.Bundle(UrlManager.GetSoundUrl("PlayerSkill/Hit"), "Hit.wav");
+        string url = UrlManager.GetSoundUrl("PlayerSkill/Skill01");
         sound.PlaySceneBGM(music);
         SoundPlayer hit = sound.PlaySound(url);
         // A running hero's footsteps: audioEffectMusic row 1, looping until the hero stops.
@@ -199,7 +191,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         RunUntil(() => bgm.clip != null && !sound.soundList.Contains(hit) && walk.audioSource.isPlaying);
         Assert.Equal("City01", bgm.clip.name);
         Assert.True(bgm.isPlaying);
-        // The blank hit has no length: it ends at once and its player goes back to the pool.
+        // The blank skill sound has no length: it ends at once and its player goes back to the pool.
         Assert.False(hit.gameObject.activeSelf);
         Assert.Same(hit, sound.PlaySound(url));
         EngineLoop.Frames(30, Step);
@@ -225,42 +217,6 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         sound.Dispose();
     }
 
-    [Fact]
-    public void VoiceMessageGoesFromRecordToPlayWithNotificationsToLua()
-    {
-        lua.DoString(@"heard = {}
-            for _, n in ipairs({ 'MSG_RECORD_START', 'MSG_VOICE_UPLOAD_SUCC', 'MSG_VOICE_TRANSLATE_TEXT', 'MSG_VOICE_PLAY', 'MSG_VOICE_PLAY_FINISH' }) do
-                Main.AddListener(n, function(body) heard[#heard + 1] = n; if n == 'MSG_VOICE_UPLOAD_SUCC' then fileId = body[0] end end)
-            end");
-        GvoiceMgr.Create();
-        GvoiceMgr voice = GvoiceMgr.ins;
-        EngineLoop.Frames(1, Step);
-        // The message key is asked for 4 s after the engine's set-up: no recording before it.
-        voice.StartMsgVoiceRecord();
-        Assert.False(voice.IsOnMsgRecord);
-        EngineLoop.Frames(5, 1f);
-        // Recording and playing mute the game's sounds and give back the mutes set before.
-        SoundManager.ins.sceneMute = true;
-        voice.StartMsgVoiceRecord();
-        Assert.True(voice.IsOnMsgRecord);
-        Assert.True(SoundManager.ins.audioMute);
-        EngineLoop.Frames(3, 1f);
-        voice.StopMsgVoiceRecord(GVoiceSourceType.CHANNEL_CHAT);
-        Assert.False(SoundManager.ins.audioMute);
-        Assert.True(SoundManager.ins.sceneMute);
-        EngineLoop.Frames(2, Step);
-        string fileId = (string)lua.GetTable("_G")["fileId"];
-        Assert.NotNull(fileId);
-        voice.PlayMsgVoice(fileId);
-        EngineLoop.Frames(2, Step);
-        LuaTable heard = lua.GetTable("heard");
-        Assert.Equal(new object[] { "MSG_RECORD_START", "MSG_VOICE_UPLOAD_SUCC", "MSG_VOICE_TRANSLATE_TEXT", "MSG_VOICE_PLAY", "MSG_VOICE_PLAY_FINISH" }, heard.ToArray());
-        Assert.Equal(string.Empty, voice.CurPlayVoiceId);
-        Assert.True(SoundManager.ins.sceneMute);
-        Assert.False(SoundManager.ins.audioMute);
-        SoundManager.ins.sceneMute = false;
-    }
-
     // Runs frames until the loads a test waits for (file reads on worker threads) are done.
     static void RunUntil(Func<bool> done)
     {
@@ -279,7 +235,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
     }
 
     // One main Lua state with the scripts of data/lua for the class's tests: LuaConfigHelp and LuaPort
-    // reach it, and LuaFacade's notifications arrive in Main. ToolsTests uses it too.
+    // reach it, and LuaFacade's notifications arrive in Main.
     public class GameLua : IDisposable
     {
         public readonly LuaMainState state;
@@ -295,7 +251,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
             state.GetFunction("Main.Start").Call(false);
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
             state.GetFunction("Main.Dispose").Call();
             state.Dispose();
@@ -360,19 +316,62 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
             ConfigManager.dbCache[typeof(T)] = rows;
         }
 
-        // A blank bundle of the given entries, for sounds data/res does not hold.
-        public static string Bundle(string url, params string[] entries)
-        {
-            string to = Path.Combine(dir, url);
-            Directory.CreateDirectory(Path.GetDirectoryName(to));
-            using (ZipArchive z = ZipFile.Open(to, ZipArchiveMode.Create))
-                foreach (string e in entries) z.CreateEntry(e);
-            return url;
-        }
-
         static string Root(string from)
         {
             return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
+        }
+    }
+}
+
+// Voice messages (J25) through the voice manager that the program's start makes, in the main city as
+// the start enters it (City in SceneCityTests.cs).
+[Collection("City")]
+public class VoiceCityTests
+{
+    [Fact]
+    public void VoiceMessageGoesFromRecordToPlayWithNotificationsToLua()
+    {
+        City.Enter();
+        LuaMainState lua = LuaMainState.instance;
+        // The test's listeners alone hear the voice notifications while it runs.
+        lua.DoString(@"heard, others = {}, {}
+            voiceNames = { 'MSG_RECORD_START', 'MSG_VOICE_UPLOAD_SUCC', 'MSG_VOICE_TRANSLATE_TEXT', 'MSG_VOICE_PLAY', 'MSG_VOICE_PLAY_FINISH' }
+            for _, n in ipairs(voiceNames) do
+                others[n], Main.listeners[n] = Main.listeners[n], nil
+                Main.AddListener(n, function(body) heard[#heard + 1] = n; if n == 'MSG_VOICE_UPLOAD_SUCC' then fileId = body[0] end end)
+            end");
+        GvoiceMgr voice = GvoiceMgr.ins;
+        SoundManager sound = SoundManager.ins;
+        bool sceneMute = sound.sceneMute, audioMute = sound.audioMute;
+        try
+        {
+            // The message key is asked for 4 s after the engine's set-up.
+            EngineLoop.Frames(5, 1f);
+            // Recording and playing mute the game's sounds and give back the mutes set before.
+            sound.sceneMute = true;
+            sound.audioMute = false;
+            voice.StartMsgVoiceRecord();
+            Assert.True(voice.IsOnMsgRecord);
+            Assert.True(sound.audioMute);
+            EngineLoop.Frames(3, 1f);
+            voice.StopMsgVoiceRecord(GVoiceSourceType.CHANNEL_CHAT);
+            Assert.False(sound.audioMute);
+            Assert.True(sound.sceneMute);
+            EngineLoop.Frames(2, 1f / 30);
+            string fileId = (string)lua.GetTable("_G")["fileId"];
+            Assert.NotNull(fileId);
+            voice.PlayMsgVoice(fileId);
+            EngineLoop.Frames(2, 1f / 30);
+            Assert.Equal(new object[] { "MSG_RECORD_START", "MSG_VOICE_UPLOAD_SUCC", "MSG_VOICE_TRANSLATE_TEXT", "MSG_VOICE_PLAY", "MSG_VOICE_PLAY_FINISH" }, lua.GetTable("heard").ToArray());
+            Assert.Equal(string.Empty, voice.CurPlayVoiceId);
+            Assert.True(sound.sceneMute);
+            Assert.False(sound.audioMute);
+        }
+        finally
+        {
+            lua.DoString("for _, n in ipairs(voiceNames) do Main.listeners[n] = others[n] end heard, others, voiceNames, fileId = nil");
+            sound.sceneMute = sceneMute;
+            sound.audioMute = audioMute;
         }
     }
 }

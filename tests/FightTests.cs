@@ -91,34 +91,32 @@ public class FightTests : IClassFixture<FightTests.GameLua>
     [Fact]
     public void CooldownLeftIsTheSkillsCdLessTheTimeSinceItsLaunch()
     {
-        lua.Run(@"
-            Config.Get('skill')[201000011] = { cd = 2 }
-            Config.Get('skill')[101000011] = { cd = 4 }
-            PlayerData.values.attackSpeed = 0.5");
+        lua.Run("PlayerData.values.attackSpeed = 0.5");
         bool editor = MainCityModule.isEditorMode;
         MainCityModule.isEditorMode = false;
         try
         {
             // Another player's cooldown comes from the skill table: 2 s, 0.5 s after launch 1.5 s are left.
             uint other = GameDataManager.Inst.playerBaseData.userId + 7;
-            ColdControl.ActiveCDForUid(other, 201000011);
+            ColdControl.ActiveCDForUid(other, 201000001);
             EngineLoop.Frames(25, 0.02f);
-            Assert.Equal(1.5f, ColdControl.GetCDTime(other, 201000011), 3);
-            Assert.True(ColdControl.isCdForSkill(other, 201000011));
-            // The player's own normal attack runs at the attack speed: 4 s at 0.5 is 2 s.
+            Assert.Equal(1.5f, ColdControl.GetCDTime(other, 201000001), 3);
+            Assert.True(ColdControl.isCdForSkill(other, 201000001));
+            // The player's own normal attack runs at the attack speed: 0.6 s at 0.5 is 0.3 s.
             uint self = GameDataManager.Inst.playerBaseData.userId;
-            GameDataManager.Inst.playerSkillData.AddSkillItem(101000011);
-            ColdControl.ActiveCDForUid(self, 101000011);
-            EngineLoop.Frames(25, 0.02f);
-            Assert.Equal(1f, ColdControl.GetCDTime(other, 201000011), 3);
-            Assert.Equal(1.5f, ColdControl.GetCDTime(self, 101000011), 3);
+            GameDataManager.Inst.playerSkillData.AddSkillItem(101000001);
+            ColdControl.ActiveCDForUid(self, 101000001);
+            EngineLoop.Frames(5, 0.02f);
+            Assert.Equal(1.4f, ColdControl.GetCDTime(other, 201000001), 3);
+            Assert.Equal(0.2f, ColdControl.GetCDTime(self, 101000001), 3);
             // Once run out a cooldown reads 0, and in the editor no skill is ever cooling down.
-            EngineLoop.Frames(60, 0.02f);
-            Assert.Equal(0f, ColdControl.GetCDTime(other, 201000011));
-            Assert.False(ColdControl.isCdForSkill(other, 201000011));
-            Assert.Equal(0.3f, ColdControl.GetCDTime(self, 101000011), 3);
+            EngineLoop.Frames(75, 0.02f);
+            Assert.Equal(0f, ColdControl.GetCDTime(other, 201000001));
+            Assert.False(ColdControl.isCdForSkill(other, 201000001));
+            ColdControl.ActiveCDForUid(self, 101000001);
+            Assert.True(ColdControl.isCdForSkill(self, 101000001));
             MainCityModule.isEditorMode = true;
-            Assert.False(ColdControl.isCdForSkill(self, 101000011));
+            Assert.False(ColdControl.isCdForSkill(self, 101000001));
         }
         finally
         {
@@ -129,35 +127,31 @@ public class FightTests : IClassFixture<FightTests.GameLua>
     [Fact]
     public void SharedCooldownRefusesLocalCastsUntilItEndsAndOnlyServerCastsStartIt()
     {
-        lua.Run(@"
-            local skill = Config.Get('skill')
-            skill[201000021] = { cd = 3, postPoseCd = 0.5, skillBtnIndex = 1 }
-            skill[201000022] = { skillBtnIndex = 2 }
-            skill[201000023] = { skillBtnIndex = 3 }
-            PlayerData.skills.petArray = { 201000023 }");
+        // The login's plan (201000001 on place 1, 201000002 on place 2) and pet skill array (201000011).
+        lua.Run("PlayerData.skills.plan, PlayerData.skills.petArray = Login.plan, Login.petArray");
         bool editor = MainCityModule.isEditorMode;
         MainCityModule.isEditorMode = false;
         try
         {
             PlayerSkillData skills = GameDataManager.Inst.playerSkillData;
-            foreach (int id in new[] { 201000021, 201000022, 201000023 })
+            foreach (int id in new[] { 201000001, 201000002, 201000011 })
                 skills.AddSkillItem(id);
             // A local check passes and starts nothing.
-            Assert.True(skills.ExcuteSkill(201000021));
+            Assert.True(skills.ExcuteSkill(201000001));
             Assert.False(skills.isSkilling);
-            Assert.True(skills.ExcuteSkill(201000021));
+            Assert.True(skills.ExcuteSkill(201000001));
             // The server's cast starts the skill's own cooldown and the shared one: 0.5 s at rate
             // 0.8 plus 0.2 s added, 0.6 s.
-            Assert.True(skills.ExcuteSkill(201000021, true, 0.2f, 0.8f));
+            Assert.True(skills.ExcuteSkill(201000001, true, 0.2f, 0.8f));
             Assert.True(skills.isSkilling);
-            Assert.False(skills.ExcuteSkill(201000022));
-            Assert.True(skills.ExcuteSkill(201000023));
+            Assert.False(skills.ExcuteSkill(201000002));
+            Assert.True(skills.ExcuteSkill(201000011));
             EngineLoop.Frames(25, 0.02f);
-            Assert.False(skills.ExcuteSkill(201000022));
+            Assert.False(skills.ExcuteSkill(201000002));
             EngineLoop.Frames(10, 0.02f);
             Assert.False(skills.isSkilling);
-            Assert.True(skills.ExcuteSkill(201000022));
-            Assert.False(skills.ExcuteSkill(201000021));
+            Assert.True(skills.ExcuteSkill(201000002));
+            Assert.False(skills.ExcuteSkill(201000001));
             Assert.False(skills.ExcuteSkill(201000029));
         }
         finally

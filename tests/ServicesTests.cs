@@ -171,6 +171,103 @@ public class WordFilterTests
     }
 }
 
+// The hero's looks and skills (J27) and the settings window (J16) in the main city as the program's
+// start enters it (City in SceneCityTests.cs), on the shipped data.
+[Collection("City")]
+public class PlayerCityTests
+{
+    [Fact]
+    public void PlayerChangesCopyTheLooksAndSkillsFromLuaIntoTheHerosInfo()
+    {
+        City.Enter();
+        LuaMainState lua = LuaMainState.instance;
+        CCharacterInfo_Fight_Hero hero = MainCityModuleProxy.heroInfo;
+        string[] changes = { "SELF_PLAYER_ADVANCE_PRO_CHANGE", "SELF_PLAYER_HAIR_SURFACE_ID_CHANGE", "SELF_PLAYER_WINGS_SURFACE_ID_CHANGE", "SELF_PLAYER_MOVE_SPEED_CHANGE" };
+        // Fashion 1, weapon item 1 and hair 2 (Config aspectDisplay), wing cell 1200.
+        lua.DoString(@"saved = {}
+            for k, v in pairs({ developFashionSurfaceID = 1, weapon_type_id = 1, developHairSurfaceID = 2, wingsSurfaceID = 1200, moveSpeed = 6.5 }) do
+                saved[k] = PlayerData.values[k] or false
+                PlayerData.Set(k, v)
+            end");
+        try
+        {
+            foreach (string change in changes) AppFacade.instance.SendNotification(change);
+            Assert.Equal(60002, hero.m_body);
+            Assert.Equal(30002, hero.m_weapon);
+            Assert.Equal(100002, hero.m_hair);
+            Assert.Equal(1200, hero.m_wing);
+            Assert.Equal(6.5f, hero.moveSpeed);
+            // The hair's cell shows on the new body's head.
+            Func<Transform> head = () => MainCityModule.GetHero().FindBone("Head");
+            for (int i = 0; i < 300 && (head() == null || head().childCount == 0); i++) { EngineLoop.Frame(1f / 30); Thread.Sleep(2); }
+            Assert.Equal("Model_Hair01(Clone)", head().GetChild(0).name);
+
+            // The login's learned skills come back from its player table (Config skillUpgradeBase).
+            GameDataManager.Inst.playerSkillData.Clear();
+            AppFacade.instance.SendNotification("SELF_PLAYER_REPLACE_SKILL", lua.GetTable("PlayerData"));
+            Assert.NotNull(GameDataManager.Inst.playerSkillData.GetSkillItem(201000001));
+        }
+        finally
+        {
+            lua.DoString("for k, v in pairs(saved) do PlayerData.Set(k, v or nil) end saved = nil");
+            foreach (string change in changes) AppFacade.instance.SendNotification(change);
+            EngineLoop.Frames(30, 1f / 30);
+        }
+    }
+
+    [Fact]
+    public void SettingsWindowOpensOnTheCurrentPresetAndAppliesAnother()
+    {
+        City.Enter();
+        GameQualityManager quality = GameQualityManager.ins;
+        int was = quality.quality;
+        quality.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
+        var failures = new List<string>();
+        Application.LogCallback fail = (msg, stack, type) => { if (type == LogType.Exception) failures.Add(msg + stack); };
+        Application.logMessageReceived += fail;
+        try
+        {
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Open, null, true));
+            for (int i = 0; i < 300 && PopUpCenter.GetWinByName("GameQualitySetUI") == null; i++) EngineLoop.Frame(0.02f);
+            EngineLoop.Frames(2, 0.02f);
+            UIWindow win = PopUpCenter.GetWinByName("GameQualitySetUI");
+            Assert.IsType<GameQualitySetUI>(win);
+            var system = win.GetComponentInChildren<GameQualitySystemSetWidget>();
+            Assert.True(system.gameObject.activeInHierarchy);
+            Assert.Equal(1, system.m_tabPanel.selectedIndex);
+            Assert.True(system.m_btnOutLine.value);
+
+            // The lowest preset, chosen on its tab: the manager limits its items and the outline goes.
+            system.m_tabPanel.tabButtons[0].value = true;
+            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, quality.quality);
+            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, LocalPrefs.GetInt("Game_Quality_Value"));
+            Assert.Equal(0, QualitySettings.GetQualityLevel());
+            Assert.False(system.m_btnOutLine.value);
+
+            // The display page starts on its tab with the manager's limits.
+            var pages = (UITabPanel)win.GetComponent<UIStorage>().GetObject("TabPanel");
+            quality.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
+            pages.tabButtons[2].value = true;
+            EngineLoop.Frames(1, 0.02f);
+            Assert.False(system.gameObject.activeInHierarchy);
+            var display = win.GetComponentInChildren<GameQualityCellSetWidght>();
+            Assert.True(display.m_btnNormalMonster.value);
+            Assert.False(display.m_btnOtherPlayer.value);
+
+            UIEventListener.Get(win.transform.Find("Button_Close").gameObject).onClick(null);
+            EngineLoop.Frames(1, 0.02f);
+            Assert.Null(PopUpCenter.GetWinByName("GameQualitySetUI"));
+            Assert.Empty(failures);
+        }
+        finally
+        {
+            Application.logMessageReceived -= fail;
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Close));
+            quality.SetQuality(was, QualitySetType.LOGIN_TYPE);
+        }
+    }
+}
+
 // Platform and services (J28): the update archive unzip.
 public class UpdateToolsTests
 {
@@ -208,8 +305,8 @@ public class UpdateToolsTests
     }
 }
 
-// Player data (J27) with the scripts of data/lua as the main Lua state: the hero's looks and skills,
-// the word filter and the friend chat history.
+// Player data (J27) with the scripts of data/lua as the main Lua state: the word filter and the
+// friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<ServicesLua>
 {
@@ -223,47 +320,6 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     static byte[] Msg(string text)
     {
         return System.Text.Encoding.UTF8.GetBytes(text);
-    }
-
-    [Fact]
-    public void PlayerChangesCopyTheLooksAndSkillsFromLuaIntoTheHerosInfo()
-    {
-        lua.Run(@"
-            Config.tables.aspectDisplay = { [6] = { [3001] = { [311] = 601 } }, [3] = { [4001] = { displayId = 301 } }, [10] = { [7] = { [311] = 1007 } } }
-            Config.tables.skillUpgradeBase = { [2010] = { [1] = { skill = 201000001 } } }
-            for k, v in pairs({ developFashionSurfaceID = 3001, advancePro = 0, weapon_type_id = 4001, equip_strong_master = 0,
-                                masqueradeMask = 0, developHairSurfaceID = 7, wingsSurfaceID = 5, moveSpeed = 6.5 }) do PlayerData.Set(k, v) end
-            player = { m_skillMgr = { upgradeInfos = { ids = { 2010 }, levels = { 1 } }, replaceSkillTypeIDs = {} } }");
-        if (!AppFacade.instance.HasCommand("SELF_PLAYER_ADVANCE_PRO_CHANGE")) new GameDataManagerGroup().Init();
-        NewGameData(); // the skill data keeps the Lua functions it looked up
-        var was = MainCityModuleProxy.heroInfo;
-        var hero = new CCharacterInfo_Fight_Hero { job = 31, sex = 1 };
-        MainCityModuleProxy.heroInfo = hero;
-        try
-        {
-            AppFacade.instance.SendNotification("SELF_PLAYER_ADVANCE_PRO_CHANGE");
-            AppFacade.instance.SendNotification("SELF_PLAYER_HAIR_SURFACE_ID_CHANGE");
-            AppFacade.instance.SendNotification("SELF_PLAYER_WINGS_SURFACE_ID_CHANGE");
-            AppFacade.instance.SendNotification("SELF_PLAYER_MOVE_SPEED_CHANGE");
-            Assert.Equal(601, hero.m_body);     // the fashion's display id for job 31, sex 1
-            Assert.Equal(301, hero.m_weapon);
-            Assert.Equal(1007, hero.m_hair);
-            Assert.Equal(5, hero.m_wing);
-            Assert.Equal(6.5f, hero.moveSpeed);
-
-            AppFacade.instance.SendNotification("SELF_PLAYER_REPLACE_SKILL", lua.Table("player"));
-            Assert.NotNull(GameDataManager.Inst.playerSkillData.GetSkillItem(201000001));
-        }
-        finally
-        {
-            MainCityModuleProxy.heroInfo = was;
-            NewGameData();
-        }
-    }
-
-    static void NewGameData()
-    {
-        typeof(GameDataManager).GetField("s_inst", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
     }
 
     [Fact]
@@ -317,12 +373,10 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     }
 }
 
-// Settings (J16): quality presets kept in LocalPrefs, and the settings window on the shipped data.
+// Settings (J16): quality presets kept in LocalPrefs.
 [Collection("Engine")]
 public class SettingsTests : IClassFixture<ServicesLua>
 {
-    const float Step = 0.02f;
-
     public SettingsTests(ServicesLua lua) { }
 
     // A fresh store for LocalPrefs; a "restart" reads it back from its file.
@@ -331,82 +385,6 @@ public class SettingsTests : IClassFixture<ServicesLua>
         string dir = Path.Combine(Path.GetTempPath(), "services-prefs-" + Guid.NewGuid().ToString("N"));
         Application.persistentDataPath = dir;
         return dir;
-    }
-
-    [Fact]
-    public void SettingsWindowOpensOnTheCurrentPresetAndAppliesAnother()
-    {
-        string was = Application.persistentDataPath, dir = FreshPrefs();
-        GameObject city = null;
-        try
-        {
-            if (GameVars.loader == null) GameVars.loader = LoadUtil.LoaderTools.CreateLoader(typeof(LoadUtil.GameLoader)) as LoadUtil.GameLoader;
-            NguiCycleTests.Loaded(ConfigManager.configFileName, NguiCycleTests.Zip(NguiCycleTests.Res("Conf/data.txt")));
-            if (!GameVars.loader.GetDataCache().ContainsKey("ui/common.unity3d"))
-                NguiCycleTests.Loaded("UI/Common.unity3d", AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res("UI/Common.unity3d"))));
-            if (!GameVars.loader.GetDataCache().ContainsKey("ui/moduleui/gamequalitysetui.bundle.unity3d"))
-            {
-                var views = new AssetContainer();
-                views.CreateAllAssets(AssetBundle.LoadFromMemory(NguiCycleTests.Zip(NguiCycleTests.Res("UI/ModuleUI/GameQualitySetUI.bundle.unity3d"))).LoadAllAssets(typeof(GameObject)));
-                NguiCycleTests.Loaded("UI/ModuleUI/GameQualitySetUI.bundle.unity3d", views);
-            }
-            ConfigManager.LoadCfgForEditor();
-            ModuleManager.instance.Init();
-            GameVars.uiRoot = new GameObject("UI Root").AddComponent<UIRoot>();
-            MainView.Create();
-            ModuleWorkMediator.Init();
-            GameQualityManager.InitManager();
-            GameQualityManager.ins.SetQuality(GameQualityType.QUALITY_TYPE_THIRD, QualitySetType.LOGIN_TYPE);
-            // The window belongs to the main city: it shows the city's player count (a city that is
-            // not started, with the container the window reads).
-            city = new GameObject("MainCityModule");
-            city.SetActive(false);
-            MainCityModule.instance = city.AddComponent<MainCityModule>();
-            MainCityModule.instance.thingsContainer = new ThingsContainer();
-
-            var failures = new List<string>();
-            Application.LogCallback fail = (msg, stack, type) => { if (type == LogType.Exception) failures.Add(msg + stack); };
-            Application.logMessageReceived += fail;
-            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("GameQualitySetUI", ModuleParams.act_Open, null, true));
-            EngineLoop.Frames(2, Step);
-            UIWindow win = PopUpCenter.GetWinByName("GameQualitySetUI");
-            Assert.IsType<GameQualitySetUI>(win);
-            var system = win.GetComponentInChildren<GameQualitySystemSetWidget>();
-            Assert.True(system.gameObject.activeInHierarchy);
-            Assert.Equal(1, system.m_tabPanel.selectedIndex);
-            Assert.True(system.m_btnOutLine.value);
-
-            // The lowest preset, chosen on its tab: the manager limits its items and the outline goes.
-            system.m_tabPanel.tabButtons[0].value = true;
-            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, GameQualityManager.ins.quality);
-            Assert.Equal(GameQualityType.QUALITY_TYPE_MIN, LocalPrefs.GetInt("Game_Quality_Value"));
-            Assert.Equal(0, QualitySettings.GetQualityLevel());
-            Assert.False(system.m_btnOutLine.value);
-
-            // The display page starts on its tab with the manager's limits.
-            var pages = (UITabPanel)win.GetComponent<UIStorage>().GetObject("TabPanel");
-            GameQualityManager.ins.SetQualityItem(GameQualityItem.QUALITY_ITEM_MONSTER, true);
-            pages.tabButtons[2].value = true;
-            EngineLoop.Frames(1, Step);
-            Assert.False(system.gameObject.activeInHierarchy);
-            var display = win.GetComponentInChildren<GameQualityCellSetWidght>();
-            Assert.True(display.m_btnNormalMonster.value);
-            Assert.False(display.m_btnOtherPlayer.value);
-
-            UIEventListener.Get(win.transform.Find("Button_Close").gameObject).onClick(null);
-            EngineLoop.Frames(1, Step);
-            Application.logMessageReceived -= fail;
-            Assert.Null(PopUpCenter.GetWinByName("GameQualitySetUI"));
-            Assert.Empty(failures);
-        }
-        finally
-        {
-            if (city != null) UnityEngine.Object.DestroyImmediate(city);
-            MainCityModule.instance = null;
-            if (GameVars.uiRoot != null) UnityEngine.Object.DestroyImmediate(GameVars.uiRoot.gameObject);
-            Application.persistentDataPath = was;
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
     }
 
     [Fact]

@@ -1,37 +1,48 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using LoadUtil;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// Mini-games and tools (J26) on the shipped data: the race mirror fight, the monster editor's
-// export, pet catching, the wish-pool ball, photo capture and the video players, driven through the
-// engine stand-in's frame loop.
-[Collection("Engine")]
-public class ToolsTests : IClassFixture<ToolsTests.GameLua>
+// Mini-games and tools (J26) in the main city as the program's start enters it (City in
+// SceneCityTests.cs): the race mirror fight, the monster editor's export, pet catching, the
+// wish-pool ball, photo capture and the video players, driven through the engine stand-in's frame
+// loop.
+[Collection("City")]
+public class ToolsTests : IDisposable
 {
     const float Step = 1f / 30;
     readonly LuaMainState lua;
 
-    public ToolsTests(GameLua game)
+    public ToolsTests()
     {
-        lua = game.state;
-        Res.Ready();
+        City.Enter();
+        lua = LuaMainState.instance;
     }
 
-    // The race module as its script opens it, cleared of an earlier race.
+    // What a test opened closes: the race with its roles, the monster editor with the monsters it
+    // placed.
+    public void Dispose()
+    {
+        if (RaceMirrorFightModule.ins != null) RaceCharacterUtil.OnClearAll(false);
+        if (MonsterEditorPanel.ins != null)
+            foreach (MonsterInfo placed in new List<MonsterInfo>(MonsterEditorPanel.ins.monsterDic.Values)) MonsterEditorPanel.ins.RemoveOldMonster(placed);
+        foreach (string module in new[] { "RaceMirrorFightModule", "MonsterEditorPanel" })
+            if (ModuleManager.instance.HasModule(module))
+                AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
+        EngineLoop.Frames(1, Step);
+    }
+
+    // The race module as its script opens it.
     RaceMirrorFightModule OpenRace()
     {
         lua.DoString("RaceCharacterUtil.OnOpenRaceMirrorFightModule()");
         RunUntil(() => RaceMirrorFightModule.ins != null);
         Assert.NotNull(RaceMirrorFightModule.ins);
         // The race window's panels for hit numbers and coins, as its script hands them over.
-        if (RaceMirrorFightModule.ins.uiHurtPanel == null)
-            RaceCharacterUtil.OnInitRaceMirrorFightDamageTips(NGUITools.AddChild(GameVars.uiRoot.gameObject), NGUITools.AddChild(GameVars.uiRoot.gameObject), new Vector3(0, 300, 0));
-        RaceCharacterUtil.OnClearAll(false);
-        RaceMirrorFightModule.ins.MonsterAttackTimeDic.Clear();
+        GameObject window = RaceMirrorFightModule.ins.gameObject;
+        RaceCharacterUtil.OnInitRaceMirrorFightDamageTips(NGUITools.AddChild(window), NGUITools.AddChild(window), new Vector3(0, 300, 0));
         return RaceMirrorFightModule.ins;
     }
 
@@ -145,8 +156,6 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         }
         MonsterEditorPanel panel = MonsterEditorPanel.ins;
         Assert.Same(panel, EditorSceneLogic.moduleWindow);
-        foreach (uint id in new List<uint>(panel.monsterDic.Keys)) panel.RemoveOldMonster(panel.monsterDic[id]);
-        MainCityModule.instance.mapId = 10000;
         EditorSceneLogic.moduleWindow.EnterScene(0f, 0f);
         EngineLoop.Frames(2, Step);
         return panel;
@@ -345,6 +354,7 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         Assert.Null(GameVars.mainCamera.transform.Find("sceneCamera"));
         Assert.Null(GameVars.uiCamera.transform.Find("uiCamera"));
         Assert.Null(TakePhotoModuleUI.picture);
+        lua.DoString("table.remove(Main.listeners.TAKE_PHOTO_SUCCESS) photos = nil");
     }
 
     [Fact]
@@ -459,111 +469,6 @@ public class ToolsTests : IClassFixture<ToolsTests.GameLua>
         {
             EngineLoop.Frame(Step);
             System.Threading.Thread.Sleep(2);
-        }
-    }
-
-    // AvatarTests' main Lua state; going, it first closes what Res opened.
-    public class GameLua : AvatarTests.GameLua
-    {
-        public override void Dispose()
-        {
-            Res.Done();
-            base.Dispose();
-        }
-    }
-
-    // The launcher's objects, the game's loader over the package in data/ (resources by their md5
-    // names, as the start finds them through the version list), the config tables, the module system
-    // and the city.
-    static class Res
-    {
-        static bool ready;
-        public static readonly string root = Root(AppContext.BaseDirectory);
-        static readonly string dir = Path.Combine(Path.GetTempPath(), "tools-tests-" + Environment.ProcessId);
-        static string baseUrl;
-        static MainCityModuleGroup city;
-        static GameObject madeRoot;
-        static MainView madeView;
-
-        public static void Ready()
-        {
-            if (ready) return;
-            ready = true;
-            Application.dataPath = Path.Combine(root, "data");
-            Application.streamingAssetsPath = Application.dataPath;
-            Application.persistentDataPath = Path.Combine(dir, "persistent");
-            Application.temporaryCachePath = Path.Combine(dir, "cache");
-            GameVars.localCacheAssetPath = Application.persistentDataPath + "/Assets/";
-            Directory.CreateDirectory(GameVars.localCacheAssetPath);
-            GameVars.fileStr = "file://";
-            GameVars.streamingAssetUrl = "file://" + Application.streamingAssetsPath + "/";
-            using (FileStream list = File.OpenRead(Path.Combine(root, "data", "version.dat")))
-                AssetVersion.instance.Init(ProtoBuf.Serializer.Deserialize<com.tornevex.proto.ResouceVersion>(list), null);
-            if (GameVars.loader == null) GameVars.loader = LoaderTools.CreateLoader(typeof(GameLoader)) as GameLoader;
-            baseUrl = GameVars.loader.BaseUrl;
-            GameVars.loader.BaseUrl = GameVars.streamingAssetUrl;
-            if (GameVars.tickUtils == null) GameVars.tickUtils = new GameObject("tick").AddComponent<TickUtils>();
-            if (GameVars.uiRoot == null)
-            {
-                GameObject uiRoot = madeRoot = new GameObject("UI Root") { layer = LayerMask.NameToLayer("UI") };
-                GameVars.uiRoot = uiRoot.AddComponent<UIRoot>();
-                GameObject uiCamera = new GameObject("Camera") { layer = uiRoot.layer };
-                uiCamera.transform.SetParent(uiRoot.transform, false);
-                GameVars.uiCamera = uiCamera.AddComponent<Camera>();
-                GameVars.uiCamera.orthographic = true;
-            }
-            if (GameVars.mainCamera == null)
-                GameVars.mainCamera = new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
-            if (MainView.ins == null)
-            {
-                MainView.Create();
-                madeView = MainView.ins;
-            }
-            ModuleWorkMediator.Init();
-            var common = new List<string> { ConfigManager.configFileName, "UI/Common.unity3d", "Shader/S_Common.unity3d", "UI/ModuleUI/SceneUI.bundle.unity3d" };
-            GameVars.loader.Load(common);
-            RunUntil(() => GameVars.loader.IsLoadedUrls(common));
-            ShaderManager.instance.ReadyShaders();
-            ConfigManager.ReadyConfig();
-            GameQualityManager.InitManager();
-            // The city the mini-games run in, and its player.
-            if (MainCityModuleProxy.heroInfo == null) MainCityModuleProxy.heroInfo = new CCharacterInfo_Fight_Hero { id = 99999 };
-            if (MainCityModule.instance == null)
-            {
-                city = new MainCityModuleGroup();
-                city.Init();
-                AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MainCityModule", ModuleParams.act_Open));
-                RunUntil(() => MainCityModule.instance != null);
-            }
-        }
-
-        // The modules these tests opened close, their effects go, and the loader and version list go
-        // back to how the tests before these left them.
-        public static void Done()
-        {
-            if (!ready) return;
-            var opened = new List<string> { "RaceMirrorFightModule", "MonsterEditorPanel" };
-            if (city != null) opened.Add("MainCityModule");
-            foreach (string module in opened)
-                if (ModuleManager.instance.HasModule(module))
-                    AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
-            EngineLoop.Frames(1, Step);
-            if (city != null)
-            {
-                city.Dispose();
-                MainCityModuleProxy.heroInfo = null;
-            }
-            EffectManager.ins.ClearAllCacheEffect();
-            // A later start finds its own "UI Root" and its MainView takes the containers.
-            if (madeRoot != null) madeRoot.name = "UI Root (tools tests)";
-            if (madeView != null) UnityEngine.Object.DestroyImmediate(madeView);
-            AssetVersion.instance.Init(null, null);
-            GameVars.loader.BaseUrl = baseUrl;
-        }
-
-        static string Root(string from)
-        {
-            return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
         }
     }
 }

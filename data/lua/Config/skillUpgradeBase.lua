@@ -3,4 +3,7 @@
 -- level of the player's upgradeInfos.
 return {
   [1010] = { [1] = { skill = 101000001 } },
+  [2010] = { [1] = { skill = 201000001 } },
+  [2020] = { [1] = { skill = 201000002 } },
+  [2030] = { [1] = { skill = 201000003 } },
 }
