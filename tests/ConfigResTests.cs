@@ -170,23 +170,13 @@ public class PreUpdateStartTests
     [Fact]
     public void LaunchWithThePreUpdateSwitchOnReadsAppPreVersionAndStarts()
     {
-        string root = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "Game.csproj"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-        string build = Path.GetRelativePath(Path.Combine(root, "tests"), AppContext.BaseDirectory);
         string tmp = Path.Combine(Path.GetTempPath(), "preupdate-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(tmp, "game-host", "persistent"));
         File.WriteAllText(Path.Combine(tmp, "game-host", "persistent", "PlayerPrefs.txt"), "i\tIsPreUpdate\t1\n");
-        Process Run(string project, string program, string args)
-        {
-            var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, project, build, program + ".dll") + "\" " + args) { WorkingDirectory = root, RedirectStandardOutput = true };
-            info.Environment["TMPDIR"] = tmp;
-            return Process.Start(info);
-        }
-        string url = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "Data.targets")), "<ResServerUrl>(.*)</ResServerUrl>").Groups[1].Value;
-        using Process server = Run("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer");
+        using Process server = StartTests.UpdateServer(tmp);
         try
         {
-            using Process host = Run("host", "Host", "LMainApp 150");
+            using Process host = StartTests.Run("host", "Host", "LMainApp 150", tmp);
             string log = host.StandardOutput.ReadToEnd();
             host.WaitForExit();
             Assert.Contains("Lua: START_UP", log);

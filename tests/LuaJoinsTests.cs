@@ -131,35 +131,9 @@ public class LuaJoinsTests
 // milestones went to the analytics.
 public class ReportingStartTests
 {
-    static readonly string root = Root(AppContext.BaseDirectory);
-    static readonly string build = Path.GetRelativePath(Path.Combine(root, "tests"), AppContext.BaseDirectory);
-
-    static string Root(string from)
-    {
-        return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
-    }
-
-    static Process Run(string project, string program, string args, string tmp, StringBuilder output)
-    {
-        var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, project, build, program + ".dll") + "\" " + args)
-        {
-            WorkingDirectory = root,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-        };
-        info.Environment["TMPDIR"] = tmp;
-        Process p = Process.Start(info);
-        DataReceivedEventHandler add = (s, e) => { lock (output) output.AppendLine(e.Data); };
-        p.OutputDataReceived += add;
-        p.ErrorDataReceived += add;
-        p.BeginOutputReadLine();
-        p.BeginErrorReadLine();
-        return p;
-    }
-
     static int Port(string file, string pattern)
     {
-        return int.Parse(Regex.Match(File.ReadAllText(Path.Combine(root, file)), pattern).Groups[1].Value);
+        return int.Parse(Regex.Match(File.ReadAllText(Path.Combine(StartTests.root, file)), pattern).Groups[1].Value);
     }
 
     [Fact]
@@ -182,8 +156,8 @@ public class ReportingStartTests
             catch (Exception) { }
         }) { IsBackground = true }.Start();
         StringBuilder updates = new StringBuilder(), log = new StringBuilder();
-        Process server = Run("stubs/UpdateServer", "UpdateServer", Port("data/Data.targets", @"<ResServerUrl>http://127\.0\.0\.1:(\d+)</ResServerUrl>") + " data/UpdateServer", tmp, updates);
-        Process host = Run("host", "Host", "LMainApp 900", tmp, log);
+        Process server = StartTests.UpdateServer(tmp, updates);
+        Process host = StartTests.Start("host", "Host", "LMainApp 900", tmp, log);
         try
         {
             for (int i = 0; i < 600 && !host.HasExited; i++)

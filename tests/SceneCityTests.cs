@@ -248,7 +248,8 @@ static class City
         // the host's real-time loop does, until the hero stands in the city (a city other tests left
         // does not count).
         MainCityModule old = MainCityModule.instance;
-        for (int i = 0; i < 3000 && (MainCityModule.instance == old || MainCityModule.GetHero() == null || GameScene.instance.isBusy); i++)
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (clock.Elapsed.TotalSeconds < 120 && (MainCityModule.instance == old || MainCityModule.GetHero() == null || GameScene.instance.isBusy))
         {
             LuaMain lua = app.GetComponent<LuaMain>();
             if (!pointed && lua != null && lua.isStart)

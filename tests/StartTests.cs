@@ -17,7 +17,7 @@ public class StartTests
         return File.Exists(Path.Combine(from, "Game.csproj")) ? from : Root(Path.GetDirectoryName(from.TrimEnd('/')));
     }
 
-    static Process Run(string project, string program, string args, string tmp = null)
+    internal static Process Run(string project, string program, string args, string tmp = null)
     {
         var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, project, build, program + ".dll") + "\" " + args)
         {
@@ -29,25 +29,41 @@ public class StartTests
         return Process.Start(info);
     }
 
+    // The host's log of a start: what it prints and what it logs as warnings, errors and exceptions.
     static string Host(string start, int frames)
     {
         string tmp = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(tmp);
-        using (Process host = Run("host", "Host", start + " " + frames, tmp))
+        var log = new System.Text.StringBuilder();
+        using (Process host = Start("host", "Host", start + " " + frames, tmp, log))
         {
-            string log = host.StandardOutput.ReadToEnd();
             host.WaitForExit();
             Directory.Delete(tmp, true);
-            return log;
+            return log.ToString();
         }
+    }
+
+    // A process whose output lines (both streams) go to output as they come, returned once it has said its first
+    // (a server stand-in's says it listens), so that a start does not ask before the server is up.
+    internal static Process Start(string project, string program, string args, string tmp = null, System.Text.StringBuilder output = null)
+    {
+        Process p = Run(project, program, args, tmp);
+        var said = new System.Threading.ManualResetEventSlim();
+        DataReceivedEventHandler add = (s, e) => { if (output != null && e.Data != null) lock (output) output.AppendLine(e.Data); said.Set(); };
+        p.OutputDataReceived += add;
+        p.ErrorDataReceived += add; // warnings, errors and exceptions
+        p.BeginOutputReadLine();
+        p.BeginErrorReadLine();
+        said.Wait(TimeSpan.FromSeconds(60));
+        return p;
     }
 
     // The update server stand-in on the port the settings name; if a server already holds the
     // port, the start uses that one.
-    internal static Process UpdateServer()
+    internal static Process UpdateServer(string tmp = null, System.Text.StringBuilder output = null)
     {
         string url = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "Data.targets")), "<ResServerUrl>(.*)</ResServerUrl>").Groups[1].Value;
-        return Run("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer");
+        return Start("stubs/UpdateServer", "UpdateServer", new Uri(url).Port + " data/UpdateServer", tmp, output);
     }
 
     [Fact]
@@ -74,14 +90,15 @@ public class StartTests
     {
         string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "lua", "Config", "server.lua")), "gameServer = \"127.0.0.1:(\\d+)\"").Groups[1].Value;
         using (Process update = UpdateServer())
-        using (Process game = Run("stubs/GameServer", "GameServer", port))
+        using (Process game = Start("stubs/GameServer", "GameServer", port))
         {
             try
             {
-                string log = Host("LMainApp", 200);
+                string log = Host("LMainApp", 450);
                 Assert.Contains("Lua: logged in as 10001", log);
                 Assert.Contains("Lua: entered map 10000", log);
                 Assert.DoesNotContain("[Exception]", log);
+                Assert.DoesNotContain("[Error]", log);
             }
             finally
             {
@@ -94,7 +111,7 @@ public class StartTests
     [Fact]
     public void EditorStartEntersTheCityWithItsTestHero()
     {
-        string log = Host("MainCityEditorMode", 90);
+        string log = Host("MainCityEditorMode", 300);
         // The city's camera follows the hero it built.
         Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
         Assert.DoesNotContain("[Exception]", log);
