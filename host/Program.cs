@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using UnityEngine;
+using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.SceneManagement;
 
 public static class Program
@@ -55,7 +56,8 @@ public static class Program
 
     // The launcher scene, as Unity loads it and wakes its objects: a "UI Root" with its panel and its camera
     // on the layer the windows use, the splash mask under it (LMainApp shows it and waits for its tween),
-    // and the start object, with the main camera and the platform bridge's control under it, which keeps
+    // and the start object, with the main camera (its post-processing layer and global bloom volume, which
+    // the map's PostProcessVolumeManager adopts) and the platform bridge's control under it, which keeps
     // them across scene loads (the start object is DontDestroyOnLoad). The start's component comes last,
     // its inspector fields filled; with no start the scene's objects come alone (as tests use them).
     // The build's "Empty" scene, which MapSceneBase passes through, is open beside the launcher, so
@@ -90,6 +92,8 @@ public static class Program
         main.transform.SetParent(app.transform, false);
         main.AddComponent<Camera>();
         main.AddComponent<AudioListener>();
+        main.AddComponent<PostProcessLayer>();
+        main.AddComponent<PostProcessVolume>().profile.AddSettings<Bloom>();
         GameObject bridge = new GameObject("BridgeControl");
         bridge.transform.SetParent(app.transform, false);
         PluginsBridge.BridgeControl control = bridge.AddComponent<PluginsBridge.BridgeControl>();

@@ -3,11 +3,12 @@
  * a main module, the modules opened with it, the UI layer shown while it is current, and the
  * times handed to modules entering and leaving it. EnterScene closes the modules of the current
  * scene that the new one does not list, opens the new scene's modules (the main one with arg),
- * shows its layer, tells every module instance the scene changed, and runs the callback once
- * delayTime has passed. isBusy is true from EnterScene until that callback, and whenever a map is
- * loading (_isBusy, which MapSceneBase sets around a load). Layers group UI containers: MainView
- * hands its two base containers over as layers 0 and 1, and ShowLayer shows the containers of one
- * layer and hides the others.
+ * shows its layer, tells every module instance and then the facade (SCENE_CHANGE, with the scene
+ * id; RoleSelectUICommand loads a requested Unity scene on it) that the scene changed, and runs
+ * the callback once delayTime has passed. isBusy is true from EnterScene until that callback, and
+ * whenever a map is loading (_isBusy, which MapSceneBase sets around a load). Layers group UI
+ * containers: MainView hands its two base containers over as layers 0 and 1, and ShowLayer shows
+ * the containers of one layer and hides the others.
  */
 using System;
 using System.Collections.Generic;
@@ -140,6 +141,7 @@ public class GameScene
                 ModuleManager.instance.GetModule(names[i]).TriggerEnterScene(next.id, next.enterTime);
             }
         }
+        AppFacade.instance.SendNotification("SCENE_CHANGE", sceneId);
 
         if (delayTime > 0)
         {

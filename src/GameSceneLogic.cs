@@ -14,6 +14,8 @@ public class GameSceneLogic : BaseSceneLogic {
     private SceneHeroInterationLogic m_heroInterationLogic = new SceneHeroInterationLogic();
     //--角色对话交互系统
     private ScenePlayerDialogLogic m_playerDialogLogic = new ScenePlayerDialogLogic();
+    //-- monsters' dialog bubbles
+    private SceneMonsterDialogLogic m_monsterDialogLogic = new SceneMonsterDialogLogic();
     //-- 角色特效系统
     private ScenePlayerEffLogic m_playerEffLogic = new ScenePlayerEffLogic();
 
@@ -42,6 +44,7 @@ public class GameSceneLogic : BaseSceneLogic {
         // listener.
         m_heroInterationLogic.Init(this);
         m_playerDialogLogic.Init(this);
+        m_monsterDialogLogic.Init(this);
         m_playerEffLogic.Init(this);
         m_clientThingsLogic.Init(this);
         m_storyPlotObjectsLogic.Init(this);
@@ -64,6 +67,9 @@ public class GameSceneLogic : BaseSceneLogic {
 
         switch (notifyName)
         {
+            case "PLAYER_TALKING":
+                m_playerDialogLogic.Handle_PLAYER_TALKING(body);
+                break;
             case "CHANGE_SELECT_TARGET_BY_ID":
                 m_heroInterationLogic.Handle_CHANGE_SELECT_TARGET_BY_ID(body);
                 break;
@@ -111,6 +117,7 @@ public class GameSceneLogic : BaseSceneLogic {
         // Sub-logics tick after the base in this fixed order; hero interaction and client things
         // have no per-frame step here.
         m_playerDialogLogic.Update();
+        m_monsterDialogLogic.Update();
         m_playerEffLogic.Update();
         m_storyPlotObjectsLogic.Update();
         m_copyObjectsLogic.Update();
@@ -148,10 +155,11 @@ public class GameSceneLogic : BaseSceneLogic {
 
     public override void EnterScene()
     {
-        // Base entry runs before the sub-logics; only these four have an enter step.
+        // Base entry runs before the sub-logics; only these five have an enter step.
         base.EnterScene();
 
         m_playerDialogLogic.EnterScene();
+        m_monsterDialogLogic.EnterScene();
         m_clientThingsLogic.EnterScene();
         m_storyPlotObjectsLogic.EnterScene();
         m_copyObjectsLogic.EnterScene();
@@ -182,6 +190,7 @@ public class GameSceneLogic : BaseSceneLogic {
 
         m_heroInterationLogic.Clear();
         m_playerDialogLogic.Clear();
+        m_monsterDialogLogic.Clear();
         m_clientThingsLogic.Clear();
         m_storyPlotObjectsLogic.Clear();
         m_copyObjectsLogic.Clear();

@@ -57,6 +57,7 @@ public static class LuaBinder
         Reg(L, LuaUIItemRenderWrap.Register);
         Reg(L, LuaUITreeNodeRenderWrap.Register);
         Reg(L, MainCityModuleWrap.Register);
+        Reg(L, ModuleParamsWrap.Register);
         Reg(L, MoveControlWrap.Register);
         Reg(L, NavPathUtilsWrap.Register);
         Reg(L, NetWorkWrap.Register);

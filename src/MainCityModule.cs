@@ -375,6 +375,7 @@ public class MainCityModule : MapSceneBase
         list.Add("SCENE_PLAYER_TEAM_ID_CHANGE");
         list.Add("SELF_PLAYER_TEAM_ID_CHANGE");
         list.Add("MAP_HERO_PLAY_PARTNER_RIDER_ID_CHANGE");
+        list.Add("PLAYER_TALKING");
         return list;
     }
     public override void HandleNotification(INotification notification)

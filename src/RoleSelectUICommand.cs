@@ -3,8 +3,8 @@
  * and shows the loading screen. The next SCENE_CHANGE loads the map config, then its dependency
  * files and the map file, then the Unity scene asynchronously, and finally tells Lua the load has
  * ended. Progress is reported in three bands: 0 to 0.2 from GAMESCENE_LOADING, 0.2 to 0.5 while
- * files download, and 0.5 to 1 during the scene load. The fields carry state across notifications,
- * so the sequence relies on one instance handling all of it.
+ * files download, and 0.5 to 1 during the scene load. The facade makes a new command for each
+ * notification, so the fields that carry the sequence across notifications are static.
  */
 using UnityEngine;
 using System.Collections;
@@ -21,10 +21,10 @@ public class RoleSelectUICommand : PureMVC.SimpleCommand
     /// True between a load request and OnSceneLoadEnd. While it is false, SCENE_CHANGE and
     /// GAMESCENE_LOADING are ignored.
     /// </summary>
-    bool m_WaitLoadComplete = false;
-    string m_SceneName;
-    AsyncOperation m_LoadAsyncOperation;
-    List<string> dependUrls = new List<string>();
+    static bool m_WaitLoadComplete = false;
+    static string m_SceneName;
+    static AsyncOperation m_LoadAsyncOperation;
+    static List<string> dependUrls = new List<string>();
 
     public override void Execute( INotification notification )
     {

@@ -1,6 +1,6 @@
 /*
- * Sets up and tears down role selection: Init registers the proxy and the command, and Dispose
- * removes the proxy and the command's four notification names.
+ * Sets up and tears down role selection: Init registers the proxy and the command under its four
+ * notification names, and Dispose removes the proxy and those names.
  */
 using UnityEngine;
 using PureMVC;
@@ -11,7 +11,13 @@ public class RoleSelectUIGroup : ModuleGroup
     {
         AppFacade.instance.RegisterProxy(new RoleSelectUIProxy());
 
-        AppFacade.instance.RegisterMultiCommand( typeof( RoleSelectUICommand ), new string[] { } );
+        AppFacade.instance.RegisterMultiCommand( typeof( RoleSelectUICommand ), new string[]
+        {
+            "LUA_LOAD_SCENE_MANUAL",
+            "SCENE_CHANGE",
+            "GAMESCENE_LOADING",
+            "ROLE_SELECT_SWITCH_ROLE_SUCCESS"
+        } );
     }
 
     public override void Dispose()

@@ -32,6 +32,14 @@ public class SceneMonsterDialogLogic : SceneDialogLogic
     public override void Update()
     {
         base.Update();
+
+        if (MainCityModule.instance == null || !IsDetechTime())
+        {
+            return;
+        }
+
+        CheckAndAddNewDialogMonster();
+        CheckAndDealDialogState();
     }
 
     public override void Clear()

@@ -107,10 +107,11 @@ public class ScenePlayerDialogLogic : SceneDialogLogic
     /// </summary>
     public void Handle_PLAYER_TALKING(object body)
     {
-        // body must be an object[] holding a boxed uint id, a string and a boxed float; unboxing
-        // to any other type throws. The duration is rounded up, e.g. 2.3 becomes 3.
+        // Lua answers a SCENE_CHARACTER_WANNA_TALK_FROM_C_SHARP with its object[]: an id (a hero's
+        // uint or a story speaker's int), a string and a boxed float. The duration is rounded up,
+        // e.g. 2.3 becomes 3.
         var bodyArr = (object[]) body;
-        uint characterId = (uint)bodyArr[0];
+        uint characterId = System.Convert.ToUInt32(bodyArr[0]);
         string content = bodyArr[1] as string;
         int during = Mathf.CeilToInt((float)bodyArr[2]);
 

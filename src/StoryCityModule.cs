@@ -28,6 +28,7 @@ public class StoryCityModule : Module
     /// away with the module.
     /// </summary>
     public GameObject bubbleDialogCache;
+    private StoryBubbleDialogLogic m_bubbleDialog = new StoryBubbleDialogLogic();
 
     /// <summary>
     /// Set in ModuleAwake. StoryModuleLogic uses it to reach the character container and ClearAll.
@@ -74,6 +75,7 @@ public class StoryCityModule : Module
     protected override void Update()
     {
         base.Update();
+        m_bubbleDialog.Update();
 
         //检查人物移动spot事件，如果在剧情中，取消移动，让剧情去控制位置
         if (StoryModuleLogic.ins != null)
@@ -242,6 +244,7 @@ public class StoryCityModule : Module
                 dialog.speakeTime / 1000.0f
             };
             LuaFacade.SendNotification("SCENE_CHARACTER_WANNA_TALK_FROM_C_SHARP", datas);
+            m_bubbleDialog.ShowBubbleDialog(dialog);
         }
     }
     
@@ -539,6 +542,7 @@ public class StoryCityModule : Module
     public void ClearAll() {
         m_things.ClearAllBullet ();
         m_things.ClearAllCharacter (true);
+        m_bubbleDialog.Clear();
     }
 
     public StoryThingsContainer ThingsContainer

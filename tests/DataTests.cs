@@ -223,11 +223,8 @@ public class DataCityTests
     public void CutscenesPlayTheirNodesFromTheAnimationPlotTable()
     {
         City.Enter();
-        // The cutscene module as ModuleManager opens it.
-        GameObject go = new GameObject("AnimationModule");
-        AnimationModule module = go.AddComponent<AnimationModule>();
-        module.moduleName = "AnimationModule";
-        module.TriggerModuleAwake();
+        // The cutscene module the city's scene opened.
+        AnimationModule module = AnimationModule.ins;
         var stopped = new List<int>();
         UEventDispatcher.EventCallBack onStop = e => stopped.Add((int)e.data);
         AnimationModuleLogic.aniEventDispatcher.AddEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
@@ -257,8 +254,6 @@ public class DataCityTests
         finally
         {
             AnimationModuleLogic.aniEventDispatcher.RemoveEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
-            UnityEngine.Object.DestroyImmediate(go);
-            AnimationModule.ins = null;
         }
     }
 }

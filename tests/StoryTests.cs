@@ -310,8 +310,8 @@ public class StoryTests
     }
 }
 
-// The cutscene module as its callers open it (by name, HANDLE_MODULE), in the main city as the start
-// enters it (City in SceneCityTests.cs).
+// The cutscene module as the city's scene opens it, in the main city as the start enters it (City in
+// SceneCityTests.cs).
 [Collection("City")]
 public class StoryModuleCityTests
 {
@@ -319,33 +319,24 @@ public class StoryModuleCityTests
     public void TheCutsceneCameraShakeOffsetsCancelOverFourFramesAndStopRestoresIt()
     {
         City.Enter();
-        AnimationModule old = AnimationModule.ins; // one a test closed goes at the frame's end
-        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("AnimationModule", ModuleParams.act_Open, null));
-        try
+        // The city's scene opened it.
+        AnimationModule module = AnimationModule.ins;
+        Transform cam = module.camera.transform;
+        Vector3 start = cam.localPosition;
+        module.shakeCamera.StartShaking(1, 10f);
+        // Each frame adds -0.01, 0, +0.01, 0 on every axis: after four frames the camera is back.
+        float[] offsets = { -0.01f, -0.01f, 0f, 0f, -0.01f };
+        foreach (float o in offsets)
         {
-            for (int i = 0; i < 300 && (AnimationModule.ins == null || AnimationModule.ins == old); i++) EngineLoop.Frame(1f / 30f);
-            AnimationModule module = AnimationModule.ins;
-            Transform cam = module.camera.transform;
-            Vector3 start = cam.localPosition;
-            module.shakeCamera.StartShaking(1, 10f);
-            // Each frame adds -0.01, 0, +0.01, 0 on every axis: after four frames the camera is back.
-            float[] offsets = { -0.01f, -0.01f, 0f, 0f, -0.01f };
-            foreach (float o in offsets)
-            {
-                EngineLoop.Frame(1f / 30f);
-                Assert.Equal(start.x + o, cam.localPosition.x, 4);
-                Assert.Equal(start.y + o, cam.localPosition.y, 4);
-                Assert.Equal(start.z + o, cam.localPosition.z, 4);
-            }
-            // Stopping takes the last offset back, and no later frame moves the camera.
-            module.shakeCamera.StopShake();
             EngineLoop.Frame(1f / 30f);
-            Assert.Equal(start.x, cam.localPosition.x, 4);
-            Assert.Equal(start.z, cam.localPosition.z, 4);
+            Assert.Equal(start.x + o, cam.localPosition.x, 4);
+            Assert.Equal(start.y + o, cam.localPosition.y, 4);
+            Assert.Equal(start.z + o, cam.localPosition.z, 4);
         }
-        finally
-        {
-            AppFacade.instance.SendNotification("DISPOSE_MODULE", "AnimationModule");
-        }
+        // Stopping takes the last offset back, and no later frame moves the camera.
+        module.shakeCamera.StopShake();
+        EngineLoop.Frame(1f / 30f);
+        Assert.Equal(start.x, cam.localPosition.x, 4);
+        Assert.Equal(start.z, cam.localPosition.z, 4);
     }
 }

@@ -127,12 +127,12 @@ public class WindowsTests
     }
 
     [Fact]
-    public void TheCutsceneModuleOpensByNameOnTheSceneViewAndLeavesAnUnknownCutscene()
+    public void TheCitysSceneOpensTheCutsceneModuleOnTheSceneViewAndItLeavesAnUnknownCutscene()
     {
         City.Enter();
-        // The start's module groups registered the cutscene's proxy.
+        // The start's module groups registered the cutscene's proxy; the city's scene 10 opened it.
         Assert.True(AppFacade.instance.HasProxy(AnimationModuleProxy.ProxyName));
-        Handle("AnimationModule", ModuleParams.act_Open);
+        Assert.True(ModuleManager.instance.HasModule("AnimationModule"));
         var stopped = new List<object>();
         UEventDispatcher.EventCallBack onStop = e => stopped.Add(e.data);
         AnimationModuleLogic.aniEventDispatcher.AddEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
@@ -153,7 +153,6 @@ public class WindowsTests
         finally
         {
             AnimationModuleLogic.aniEventDispatcher.RemoveEventListener("ANIMATION_PLOT_STOP_WITH_ID", onStop);
-            AppFacade.instance.SendNotification("DISPOSE_MODULE", "AnimationModule");
         }
     }
 
@@ -161,11 +160,13 @@ public class WindowsTests
     public void TheGMWindowTunesTheMainCamerasBloomFogAndHsvAndListsTheHerosWeapons()
     {
         City.Enter();
-        // The map camera's post-processing, as a map scene holds it: a layer and a volume with bloom.
+        // The main camera's post-processing, as the launcher scene holds it: a layer and a global
+        // volume with bloom, which the map's PostProcessVolumeManager adopted.
         GameObject cam = Camera.main.gameObject;
-        PostProcessLayer layer = cam.AddComponent<PostProcessLayer>();
-        PostProcessVolume volume = cam.AddComponent<PostProcessVolume>();
-        Bloom bloom = volume.profile.AddSettings<Bloom>();
+        PostProcessLayer layer = cam.GetComponent<PostProcessLayer>();
+        PostProcessVolume volume = cam.GetComponent<PostProcessVolume>();
+        Bloom bloom = volume.profile.GetSetting<Bloom>();
+        bool wasOn = layer.enabled;
         bloom.intensity.value = 2f;
         Handle("GMBloomUI", ModuleParams.act_Open);
         try
@@ -178,6 +179,8 @@ public class WindowsTests
             b.sliderIntensity.value = 0.25f;
             Assert.Equal(5f, bloom.intensity.value, 3);
             Assert.Equal("强度:5.00", b.labIntensity.text);
+            b.btnOpen.value = true;
+            Assert.True(layer.enabled && volume.enabled);
             b.btnOpen.value = false;
             Assert.False(layer.enabled || volume.enabled);
 
@@ -204,8 +207,9 @@ public class WindowsTests
             AppFacade.instance.SendNotification("DISPOSE_MODULE", "GMBloomUI");
             UnityEngine.Object.DestroyImmediate(cam.GetComponent<ImageEffect_SSR_Forger>());
             UnityEngine.Object.DestroyImmediate(cam.GetComponent<ImageEffect_HSV_Set>());
-            UnityEngine.Object.DestroyImmediate(volume);
-            UnityEngine.Object.DestroyImmediate(layer);
+            layer.enabled = wasOn;
+            volume.enabled = true;
+            bloom.intensity.value = 0f;
         }
     }
 
@@ -237,49 +241,36 @@ public class WindowsTests
     }
 
     [Fact]
-    public void TalkingPlayersStorySpeakersAndMonstersGetBubblesFromTheSceneUIBundle()
+    public void TalkingPlayersAndStorySpeakersGetBubblesFromTheSceneUIBundle()
     {
         City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
-        // A player's line: a bubble over the hero's head, at least 80 wide and wrapping at 170; it
-        // goes about four seconds after the last line.
-        ScenePlayerDialogLogic players = new ScenePlayerDialogLogic();
-        players.Handle_PLAYER_TALKING(new object[] { hero.info.id, "Hi", 2f });
-        UIPlayerDialogBubble bubble = GameObject.Find("UIDialogPanel").GetComponentInChildren<UIPlayerDialogBubble>();
-        Assert.Same(hero, bubble.m_binder);
+        // A player's line, as the scripts answer a talk (PLAYER_TALKING, to the map scene's dialog
+        // logic): a bubble over the hero's head, at least 80 wide and wrapping at 170; it goes about
+        // four seconds after the last line.
+        AppFacade.instance.SendNotification("PLAYER_TALKING", new object[] { hero.info.id, "Hi", 2f });
+        UIPlayerDialogBubble bubble = Array.Find(GameObject.Find("UIDialogPanel").GetComponentsInChildren<UIPlayerDialogBubble>(), b => b.m_binder == hero);
         Assert.Equal("Hi", bubble.m_richLabel.text);
         Assert.Equal(80, bubble.m_richLabel.label.width);
-        players.Handle_PLAYER_TALKING(new object[] { hero.info.id, new string('w', 60), 2f });
+        AppFacade.instance.SendNotification("PLAYER_TALKING", new object[] { hero.info.id, new string('w', 60), 2f });
         float said = Time.realtimeSinceStartup;
         Assert.Equal(170, bubble.m_richLabel.label.width);
         Assert.True(bubble.m_richLabel.label.height > 30);
         EngineLoop.Frame(Step);
         Assert.Equal(hero.transform.position.y + hero.info.headY + bubble.m_offset, bubble.transform.position.y, 3);
-        Assert.True(Frames(() => { players.Update(); return !bubble.gameObject.activeInHierarchy; }, 200));
+        Assert.True(Frames(() => !bubble.gameObject.activeInHierarchy, 200));
         Assert.InRange(Time.realtimeSinceStartup - said, 4f, 4.6f);
 
-        // A story speaker's line (a character the story made), for its speaking time.
-        if (StoryCityModule.ins == null) Handle("StoryCityModule", ModuleParams.act_Open);
-        Assert.True(Frames(() => StoryCityModule.ins != null));
+        // A story speaker's line (a character the story made), as a story's dialog node sends it to
+        // the story module, for its speaking time.
         OperateObjectProto speaker = new OperateObjectProto { operateType = 1, objectID = 7701, objectType = 12, tempID = 8, objectName = "Speaker" };
         speaker.bornPos.AddRange(new[] { 12f, 0f, 12f });
         StoryCityModule.ins.CreateMonsterObject(speaker);
-        StoryBubbleDialogLogic story = new StoryBubbleDialogLogic();
-        story.ShowBubbleDialog(new DialogProto { speakerID = 7701, content = "Look there", speakeTime = 1000 });
-        UIPlayerDialogBubble line = GameObject.Find("UIStoryDialogPanel").GetComponentInChildren<UIPlayerDialogBubble>();
-        Assert.Same(StoryCityModule.ins.GetObject(7701), line.m_binder);
+        StoryModuleLogic.stroyEventDispatcher.DispatcherEvent("STORY_SHOW_BUBBLE_DIALOG", new DialogProto { dialogType = 3, speakerID = 7701, content = "Look there", speakeTime = 1000 });
+        UIPlayerDialogBubble line = Array.Find(UnityEngine.Object.FindObjectsOfType<UIPlayerDialogBubble>(), b => b.m_binder == StoryCityModule.ins.GetObject(7701));
+        Assert.Equal("UIStoryDialogPanel", line.transform.parent.name);
         Assert.Equal("Look there", line.m_richLabel.text);
-        Assert.True(Frames(() => { story.Update(); return line == null; }, 60));
+        Assert.True(Frames(() => line == null, 60));
         StoryCityModule.ins.ThingsContainer.DelCharacter(7701);
-
-        // A monster's bubble, as its logic clones it: short lines widen to 80, long ones wrap at 170.
-        GameObject go = new PrefabPoolUtil("WindowsTests").LoadGameObject("UI/ModuleUI/SceneUI.bundle.unity3d", "MonsterDialogBubble");
-        UIMonsterDialogBubble monster = go.GetComponent<UIMonsterDialogBubble>();
-        monster.UpdateContent("Grr");
-        Assert.Equal(80, monster.m_labelContent.width);
-        monster.UpdateContent(new string('w', 60));
-        Assert.Equal(170, monster.m_labelContent.width);
-        Assert.Equal(UILabel.Overflow.ResizeHeight, monster.m_labelContent.overflowMethod);
-        UnityEngine.Object.DestroyImmediate(go);
     }
 }

@@ -40,3 +40,5 @@ function Main.Dispose()
   Main.listeners = {}
   print("Lua: Main.Dispose")
 end
+
+require "Talk"
