@@ -227,6 +227,9 @@ static class City
         // What other tests left in the shared loader goes (its bundles close): the start loads
         // its files itself, as in a fresh process.
         if (GameVars.loader != null) GameVars.loader.DisposeAllData(false);
+        // And the launcher's pre-start bundles that an earlier launch in this process kept.
+        GamePreStartLoader.bundleDic.Clear();
+        GamePreStartLoader.md5NameDic.Clear();
         AssetBundle.UnloadAllAssetBundles(false);
         // Socket handlers of proxies that other tests made (a proxy adds them as it is made, for good).
         ((NetEventDispatcher)typeof(GameNetWork).GetField("dispatcher", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(GameNetWork.GetInstance("SOCKET_NORMAL"))).Clear();
