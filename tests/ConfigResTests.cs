@@ -6,6 +6,7 @@ using map;
 using role;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // The shipped Lua config tables (aoe, buff, buffObject, npc, item, loadingTip) and resources
 // (Resources/DummyPrefab, the hero body's material, Sound/BGM and Sound/Dialog) as their callers
@@ -143,8 +144,6 @@ public class ConfigResTests
         Assert.True(Frames(() => bgm.clip?.name == MapConfigUtil.GetMapItemCfg(MainCityModule.instance.mapId).mapBGMusic && bgm.isPlaying && speech.clip?.name == "Dialog01"));
     }
 
-    const float Step = 1f / 30f;
-
     static void Send(GameServer server, uint id, uint type, uint typeID, float x, float y, uint skill = 0)
     {
         ThinRole role = new ThinRole { id = id, objectType = type, typeID = typeID, hp = 10, maxHp = 10, curSkillTypeID = skill };
@@ -152,15 +151,6 @@ public class ConfigResTests
         server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = role });
     }
 
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
 }
 
 // The launch with the pre-update switch on (J4): it asks the update server for appPreVersion.dat

@@ -5,6 +5,7 @@ using map;
 using role;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // Shipped data that server roles read (J18, J24): the bomb's runningMan settings and aoe landingTime,
 // the itemPet names and the markers' effect bundle Effect/Marker01, in the main city as the start
@@ -13,16 +14,6 @@ using Xunit;
 public class Data2Tests
 {
     const float Step = 1f / 30f;
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
 
     static float Flat(Vector3 a, Vector3 b)
     {

@@ -4,6 +4,7 @@ using System.Reflection;
 using map;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // The shipped tables and atlases (data/res) as their callers read them: multi-language texts,
 // icons and chat faces.
@@ -93,19 +94,6 @@ public class DataTests
 [Collection("City")]
 public class DataCityTests
 {
-    const float Step = 1f / 30f;
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-            System.Threading.Thread.Sleep(1);
-        }
-        return until();
-    }
-
     // The model the character's avatar shows, once loaded.
     static string Body(BaseCharacter c)
     {

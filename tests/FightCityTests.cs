@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using map;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // Skills and fighting in the main city the start enters (J20): a skill cast through ControlUICommand
 // plays its act to the end, auto fight casts at the nearest enemy, and server hits show their
@@ -128,14 +129,4 @@ public class FightCityTests
         return texts;
     }
 
-    // Runs frames until the condition holds (at most n); true when it does.
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(1f / 30f);
-        }
-        return until();
-    }
 }

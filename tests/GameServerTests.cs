@@ -8,6 +8,7 @@ using map;
 using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
+using static City;
 
 // The game server stand-in's replies (stubs/GameServer) as the client reads them: the program over
 // the client's own socket, and its reply function's answers handed to the handlers of the
@@ -66,18 +67,6 @@ public class GameServerTests
 [Collection("City")]
 public class GameServerCityTests
 {
-    // Runs frames until the condition holds (at most n); true when it does.
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(1f / 30f);
-            Thread.Sleep(2);
-        }
-        return until();
-    }
-
     // The server's answer to a request, as the client reads it under the reply id.
     internal static object Answer(uint hero, OpCode id, object req, OpCode replyId)
     {

@@ -10,6 +10,7 @@ using LuaInterface;
 using ThinkingData.Analytics;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // The Lua side's joins in the main city the start enters (J8, J13, J18, J25, J28): the city's own Lua
 // state (data/lua) shows tips in the C# tip windows and reaches characters, sound, voice and picture
@@ -21,16 +22,6 @@ public class LuaJoinsTests
     static void Lua(string chunk)
     {
         LuaMainState.instance.DoString(chunk);
-    }
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n && !until(); i++)
-        {
-            EngineLoop.Frame(1f / 30f);
-            Thread.Sleep(2);
-        }
-        return until();
     }
 
     static T Top<T>() where T : Component { return MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<T>(); }

@@ -9,16 +9,7 @@ using Xunit;
 [Collection("City")]
 public class MapsTests
 {
-    static bool Frames(Func<bool> until, int n = 900)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(1f / 30f);
-            Thread.Sleep(2);
-        }
-        return until();
-    }
+    static bool Frames(Func<bool> until, int n = 900) => City.Frames(until, n);
 
     static string Music => SoundMixGroup.GetAudioSourceByMixGroupName("BGMusic").clip?.name;
 

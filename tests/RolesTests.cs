@@ -3,22 +3,13 @@ using map;
 using role;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // Server roles of every object type (J18) in the city as the start enters it: CCharacterUtil builds
 // their info, ThingsContainer the character class the type names, from the shipped config rows.
 [Collection("City")]
 public class RolesTests
 {
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(1f / 30f);
-        }
-        return until();
-    }
-
     // The server shows a role (dx, dz from the hero) and the city builds it.
     static BaseCharacter Enter(uint id, uint objectType, uint typeID, float dx = 3, float dz = 3)
     {

@@ -12,6 +12,7 @@ using UnityEngine.AI;
 using UnityEngine.SceneManagement;
 using Xunit;
 using Xunit.Abstractions;
+using static City;
 
 // The city tests share one entered editor start, which holds the main Lua state, the socket and the
 // city for the rest of the process: their collection runs alone and after every other one.
@@ -32,17 +33,6 @@ public class CityLast : ITestCollectionOrderer
 public class SceneCityTests
 {
     const float Step = 1f / 30f;
-
-    // Runs frames until the condition holds (at most n); true when it does.
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
 
     [Fact]
     public void StartEntersTheServersMapWithTheLoggedInHeroStandingOnItsFloor()
@@ -206,6 +196,19 @@ public class SceneCityTests
 // server's hero stands in the city.
 static class City
 {
+    // Runs frames until the condition holds (at most n), giving loads on other threads their time;
+    // true when it does.
+    public static bool Frames(Func<bool> until, int n = 300)
+    {
+        for (int i = 0; i < n; i++)
+        {
+            if (until()) return true;
+            EngineLoop.Frame(1f / 30f);
+            System.Threading.Thread.Sleep(1);
+        }
+        return until();
+    }
+
     static MainCityModule city;
     static GameServer server;
     static bool authed;

@@ -2,23 +2,12 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
+using static City;
 
 // Stories (J21) and the camera (J22) in the main city as the program's start enters it.
 [Collection("City")]
 public class StoryCityTests
 {
-    const float Step = 1f / 30f;
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
-
     // Where the city's camera stands when it has caught up with the hero.
     static Vector3 Behind(CameraController c, Transform hero)
     {

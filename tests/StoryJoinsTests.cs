@@ -6,6 +6,7 @@ using role;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using static City;
 
 // Parts the start joins for stories, bubbles, windows a script names and role selection (J12, J15,
 // J16, J17, J21, J24), in the main city as the start enters it (City in SceneCityTests.cs).
@@ -13,16 +14,6 @@ using Xunit;
 public class StoryJoinsTests
 {
     const float Step = 1f / 30f;
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
 
     static T Storage<T>(string module, string key) where T : class
     {

@@ -5,6 +5,7 @@ using map;
 using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
 using Xunit;
+using static City;
 
 // Windows and views the code opens by name (J12, J16, J19, J21, J26, J15), in the main city as
 // the start enters it (City in SceneCityTests.cs): their module rows come from
@@ -13,16 +14,6 @@ using Xunit;
 public class WindowsTests
 {
     const float Step = 1f / 30f;
-
-    static bool Frames(Func<bool> until, int n = 300)
-    {
-        for (int i = 0; i < n; i++)
-        {
-            if (until()) return true;
-            EngineLoop.Frame(Step);
-        }
-        return until();
-    }
 
     // Opens or closes a module as its callers do, through ModuleWorkMediator (the login start's).
     static void Handle(string name, int action, object data = null)
