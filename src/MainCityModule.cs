@@ -115,7 +115,8 @@ public class MainCityModule : MapSceneBase
     protected override void OnDestroy()
     {
         // Teardown order: mark the module destroyed, empty the shared object pool, let the scene
-        // logic release its state and drop it, then destroy the city UI panel if one was made.
+        // logic release its state and drop it, then destroy the city UI panel if one was made, and
+        // last let the base classes stop hearing scene loads and leave the facade.
         this.isDestroy = true;
         MainCityModule.objectPool.ClearAllPool();
         if (sceneLogic != null)
@@ -127,6 +128,7 @@ public class MainCityModule : MapSceneBase
         {
             GameObject.Destroy(uiMainCity.gameObject);
         }
+        base.OnDestroy();
     }
 
     public void SetThingContainerActive(bool active)

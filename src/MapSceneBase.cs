@@ -29,6 +29,12 @@ public class MapSceneBase : Module
         SceneManager.sceneLoaded += SceneManager_sceneLoaded;
     }
 
+    protected override void OnDestroy()
+    {
+        SceneManager.sceneLoaded -= SceneManager_sceneLoaded;
+        base.OnDestroy();
+    }
+
     void SceneManager_sceneLoaded(Scene scene, LoadSceneMode mode)
     {
         if (loadBreak)

@@ -266,9 +266,8 @@ static class City
             EngineLoop.Frame(1f / 30f);
             System.Threading.Thread.Sleep(2);
         }
-        // Errors that other tests log on purpose, and those of a city module they left (closed, it still
-        // hears the map's scene load and cannot start its coroutine), leave their window holding NGUI
-        // input off; the start's own are caught where it runs alone (StartTests, CI).
+        // Errors that other tests log on purpose leave their window holding NGUI input off; the start's
+        // own are caught where it runs alone (StartTests, CI).
         foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
         UICamera.ignoreAllEvents = false;
         city = MainCityModule.instance;

@@ -4,8 +4,8 @@ using System.IO;
 using Xunit;
 
 // The starts as the host runs them (J1, J2, J3 and J17), each in a process of its own with a fresh
-// persistent folder: LMainApp against the server stand-ins on the ports its settings name, MainApp
-// and MainCityEditorMode alone.
+// persistent folder: LMainApp and MainCityEditorMode against the server stand-ins on the ports
+// their settings name, MainApp alone.
 public class StartTests
 {
     internal static readonly string root = Root(AppContext.BaseDirectory);
@@ -85,12 +85,18 @@ public class StartTests
         }
     }
 
+    // The game server stand-in on the port the scripts' config names.
+    static Process GameServer()
+    {
+        string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "lua", "Config", "server.lua")), "gameServer = \"127.0.0.1:(\\d+)\"").Groups[1].Value;
+        return Start("stubs/GameServer", "GameServer", port);
+    }
+
     [Fact]
     public void LaunchLogsInAndEntersTheCityTheGameServerPutsTheHeroIn()
     {
-        string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "lua", "Config", "server.lua")), "gameServer = \"127.0.0.1:(\\d+)\"").Groups[1].Value;
         using (Process update = UpdateServer())
-        using (Process game = Start("stubs/GameServer", "GameServer", port))
+        using (Process game = GameServer())
         {
             try
             {
@@ -109,12 +115,26 @@ public class StartTests
     }
 
     [Fact]
-    public void EditorStartEntersTheCityWithItsTestHero()
+    public void EditorStartEntersTheCityWithItsTestHeroAndLogsInNobody()
     {
-        string log = Host("MainCityEditorMode", 300);
-        // The city's camera follows the hero it built.
-        Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
-        Assert.DoesNotContain("[Exception]", log);
+        // With both server stand-ins up, as the README starts them.
+        using (Process update = UpdateServer())
+        using (Process game = GameServer())
+        {
+            try
+            {
+                string log = Host("MainCityEditorMode", 300);
+                // The city's camera follows the hero it built, which no login replaces.
+                Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
+                Assert.DoesNotContain("Lua: logged in", log);
+                Assert.DoesNotContain("[Exception]", log);
+            }
+            finally
+            {
+                if (!update.HasExited) update.Kill();
+                if (!game.HasExited) game.Kill();
+            }
+        }
     }
 
     [Fact]

@@ -118,7 +118,7 @@ public class StoryJoinsTests
     }
 
     [Fact]
-    public void SwitchingRoleLoadsTheRoleSelectSceneAndTellsTheScriptsWhenItIsLoaded()
+    public void SwitchingRoleLoadsTheRoleSelectSceneTellsTheScriptsAndTheWayBackLeavesTheCityToTaps()
     {
         City.Enter();
         GameServer server = City.Server();
@@ -135,15 +135,24 @@ public class StoryJoinsTests
         }
         finally
         {
-            // Back to the city as the server puts the player on its map again.
+            // Back to the city as the server puts the player on its map again, in a new city module.
             server.Send(OpCode.MSG_GC_MAP_SELF_ENTER, new SelfEnter { pos = new role.Position { x = 10, y = 10 }, hp = 1000, mapID = 10000, mapGID = 1 });
             Assert.True(Frames(() => MainCityModule.GetHero() != null && !GameScene.instance.isBusy && SceneManager.GetActiveScene().name == "city01", 600));
-            // The city module is a new one; the one the role selection closed still hears the map's
-            // scene load (MapSceneBase never lets go of SceneManager.sceneLoaded) and logs that it
-            // cannot start its coroutine, which holds NGUI input off.
             typeof(City).GetField("city", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, MainCityModule.instance);
-            foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
-            UICamera.ignoreAllEvents = false;
         }
+        // No error window holds the input: a tap on the ground, once the entry's ripple is over, walks
+        // the hero there (away from the stories' triggers).
+        Assert.False(UICamera.ignoreAllEvents);
+        HeroCharacter hero = MainCityModule.GetHero();
+        Vector3 from = hero.transform.position;
+        Assert.True(Frames(() => !ImageEffectManager.instance.GetEffect<ScreenRipple>().isScreenRipple));
+        Vector2 pos = GameVars.mainCamera.WorldToScreenPoint(from + new Vector3(-4, 0, 0));
+        Input.mousePosition = pos;
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = pos, current = UICamera.Raycast(pos) };
+        UICamera.ProcessTouch(true, true);
+        UICamera.currentTouch = null;
+        Assert.True(Frames(() => hero.transform.position.x < from.x - 1f));
+        Assert.True(Frames(() => !hero.moveControl.isMoving));
+        Input.mousePosition = Vector3.zero;
     }
 }

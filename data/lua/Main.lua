@@ -1,8 +1,9 @@
 -- The main script: LuaMain runs it once the state is bound, then calls Main.Start(isDebug); it calls
 -- Main.Dispose before the state goes. Every LuaFacade.SendNotification(name, body, type) from C#
 -- arrives in Main.OnNotification, which hands it to the listeners added with Main.AddListener.
--- On START_UP it connects to the game server (Net); once the server lets it in, Login logs in; Map
--- plays each map's music and asks the server to change maps and to jump.
+-- On START_UP (but in the editor's start) it connects to the game server (Net); once the server
+-- lets it in, Login logs in; Map plays each map's music and asks the server to change maps and to
+-- jump.
 require "Class"
 require "GameHeartbeat"
 require "AddLuaComponent"
@@ -24,8 +25,9 @@ function Main.Start(isDebug)
   Main.AddListener("MAP_MODULE_ENTER_ENTRANCE_OPEN_TIP", Map.OnEntrance)
   Main.AddListener("MAP_MODULE_WANNA_ENTER_WORLD_MAP", Map.OnWorldMap)
   Main.AddListener("MAP_MODULE_ENTER_JUMP_POS", Map.OnJumpPos)
-  -- After the start the client talks to the game server, once its socket is bound.
-  if GameNetWork then Main.AddListener("START_UP", Net.Connect) end
+  -- After the start the client talks to the game server, once its socket is bound; the editor's
+  -- start logs in nobody (its test hero is built locally).
+  if GameNetWork and not MainCityModule.isEditorMode then Main.AddListener("START_UP", Net.Connect) end
   print("Lua: Main.Start")
 end
 
