@@ -117,6 +117,69 @@ public class WindowsTests
         }
     }
 
+    // The settings window as a script opens it, with its page of the given tab shown by a tap.
+    static UIWindow OpenSettings(int tab)
+    {
+        Handle("GameQualitySetUI", ModuleParams.act_Open);
+        Assert.True(Frames(() => PopUpCenter.GetWinByName("GameQualitySetUI") != null));
+        EngineLoop.Frames(2, Step);
+        UIWindow settings = PopUpCenter.GetWinByName("GameQualitySetUI");
+        Touch(false, ((UITabPanel)settings.GetComponent<UIStorage>().GetObject("TabPanel")).tabButtons[tab].transform.position);
+        EngineLoop.Frames(1, Step);
+        return settings;
+    }
+
+    [Fact]
+    public void TheHighFpsConfirmOverTheSettingsIsAnsweredByTapsOnItsCancelAndOk()
+    {
+        City.Enter();
+        UIToggleAdv highFps = OpenSettings(0).GetComponentInChildren<GameQualitySystemSetWidget>().m_btnHighFPS;
+        Func<LoadingTipPanel> tip = () => MainView.ins.GetViewContainer("UITopView").GetComponentInChildren<LoadingTipPanel>();
+        try
+        {
+            // The high frame rate asks first, on the loading tip prompt over the window: Cancel
+            // leaves 30 frames a second, OK sets 60.
+            Assert.Equal(30, Application.targetFrameRate);
+            Touch(false, highFps.transform.position);
+            Touch(false, tip().cancelBtn.transform.position);
+            Assert.False(highFps.value);
+            Assert.Equal(30, Application.targetFrameRate);
+            EngineLoop.Frames(1, Step);
+            Touch(false, highFps.transform.position);
+            Touch(false, tip().sureBtnBtn.transform.position);
+            Assert.Equal(60, Application.targetFrameRate);
+            Assert.True(Frames(() => tip() == null));
+        }
+        finally
+        {
+            GameQualityManager.ins.SetHighFPS(false);
+            Handle("GameQualitySetUI", ModuleParams.act_Close);
+        }
+    }
+
+    [Fact]
+    public void TheLockScreenOpenedFromTheSettingsIsLeftByDraggingItsThumb()
+    {
+        City.Enter();
+        UIWindow settings = OpenSettings(0);
+        try
+        {
+            // Low power opens the lock screen over the settings; its thumb dragged to the end unlocks.
+            Touch(false, settings.GetComponentInChildren<GameQualitySystemSetWidget>().m_btnLowPower.transform.position);
+            Assert.True(Frames(() => MainView.ins.CheckUIIsShow("GameLockScreenUI")));
+            EngineLoop.Frames(2, Step);
+            UISlider slider = (UISlider)ModuleManager.instance.GetModule("GameLockScreenUI").GetComponent<UIStorage>().GetObject("Slider_UnLock");
+            Transform track = slider.transform;
+            Touch(false, slider.thumb.position, track.TransformPoint(new Vector3(-100, 0, 0)), track.TransformPoint(new Vector3(100, 0, 0)), track.TransformPoint(new Vector3(200, 0, 0)));
+            Assert.True(Frames(() => !MainView.ins.CheckUIIsShow("GameLockScreenUI")));
+        }
+        finally
+        {
+            Handle("GameLockScreenUI", ModuleParams.act_Close);
+            Handle("GameQualitySetUI", ModuleParams.act_Close);
+        }
+    }
+
     [Fact]
     public void TheCitysSceneOpensTheCutsceneModuleOnTheSceneViewAndItLeavesAnUnknownCutscene()
     {
@@ -205,24 +268,22 @@ public class WindowsTests
     }
 
     [Fact]
-    public void TheSettingsNoticeButtonOpensTheScriptsNoticeWindow()
+    public void TheSettingsNoticeButtonOpensTheScriptsNoticeWindowAndItsCloseButtonClosesIt()
     {
         City.Enter();
-        Handle("GameQualitySetUI", ModuleParams.act_Open);
+        UIWindow settings = OpenSettings(3);
         try
         {
-            Assert.True(Frames(() => PopUpCenter.GetWinByName("GameQualitySetUI") != null));
-            EngineLoop.Frames(2, Step);
-            UIWindow settings = PopUpCenter.GetWinByName("GameQualitySetUI");
-            ((UITabPanel)settings.GetComponent<UIStorage>().GetObject("TabPanel")).tabButtons[3].value = true;
-            EngineLoop.Frames(1, Step);
-            GameQualityPlayerInfoWidget account = settings.GetComponentInChildren<GameQualityPlayerInfoWidget>();
-            UIEventListener.Get(account.m_btnNotice).onClick(account.m_btnNotice);
+            Touch(false, settings.GetComponentInChildren<GameQualityPlayerInfoWidget>().m_btnNotice.transform.position);
             Assert.True(Frames(() => PopUpCenter.GetWinByName("GameNoticeUI") != null));
+            EngineLoop.Frames(2, Step);
             UIWindow notice = PopUpCenter.GetWinByName("GameNoticeUI");
             Assert.Equal("GameNoticeUI", notice.luaModule.luaClass);
             Assert.True(notice.gameObject.activeInHierarchy);
             Assert.NotNull(notice.winMask);
+            Touch(false, notice.transform.Find("Button_Close").position);
+            Assert.Null(PopUpCenter.GetWinByName("GameNoticeUI"));
+            Assert.True(Frames(() => notice == null));
         }
         finally
         {
