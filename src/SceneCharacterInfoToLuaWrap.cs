@@ -1,7 +1,8 @@
 /*
  * Exposes SceneCharacterInfoToLua's lookups to Lua: a character, or its info, by id (the main city
- * first, then with allModel the animation and story scenes), and the hero. A missing character
- * comes back as nil. Every exception is turned into a Lua error.
+ * first, then with allModel the animation and story scenes), and the hero; AddFiveRobot adds test
+ * robots to the city. A missing character comes back as nil. Every exception is turned into a Lua
+ * error.
  */
 using System;
 using LuaInterface;
@@ -14,6 +15,7 @@ public class SceneCharacterInfoToLuaWrap
 		L.RegFunction("GetCharacterInfo", GetCharacterInfo);
 		L.RegFunction("GetCharacter", GetCharacter);
 		L.RegFunction("GetMainCharacter", GetMainCharacter);
+		L.RegFunction("AddFiveRobot", AddFiveRobot);
 		L.RegFunction("__tostring", ToLua.op_ToString);
 		L.EndClass();
 	}
@@ -63,6 +65,22 @@ public class SceneCharacterInfoToLuaWrap
 			ToLua.CheckArgsCount(L, 0);
 			ToLua.Push(L, SceneCharacterInfoToLua.GetMainCharacter());
 			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int AddFiveRobot(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			uint arg0 = (uint)LuaDLL.luaL_checknumber(L, 1);
+			SceneCharacterInfoToLua.AddFiveRobot(arg0);
+			return 0;
 		}
 		catch (Exception e)
 		{

@@ -137,8 +137,8 @@ public class DataCityTests
     {
         MainCityModule city = City.Enter();
         uint first = 1230000;
-        // The robots take jobs 2, 3 and 1 in turn, and a wing of their list each.
-        TestClientRoleLogic.AddRolesToScene(3);
+        // A script adds three; the robots take jobs 2, 3 and 1 in turn, and a wing of their list each.
+        LuaMainState.instance.DoString("SceneCharacterInfoToLua.AddFiveRobot(3)");
         FightCharacter[] robots = { city.thingsContainer.GetFightRole(first), city.thingsContainer.GetFightRole(first + 1), city.thingsContainer.GetFightRole(first + 2) };
         Assert.Equal(new[] { 10, 18, 14 }, Array.ConvertAll(robots, r => r.info.heroTmpId));
         Assert.True(Frames(() => Array.TrueForAll(robots, r => Body(r) == "Model_Hero01(Clone)")));

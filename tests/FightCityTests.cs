@@ -6,9 +6,9 @@ using Xunit;
 using static City;
 
 // Skills and fighting in the main city the start enters (J20): a skill cast through ControlUICommand
-// plays its act to the end, auto fight casts at the nearest enemy, and server hits show their
-// numbers. They use the city and the test server of the scene tests (City, GameServer in
-// SceneCityTests.cs).
+// plays its act to the end, a tap on the normal attack button shows its effect, auto fight casts at
+// the nearest enemy, and server hits show their numbers. They use the city and the test server of
+// the scene tests (City, GameServer in SceneCityTests.cs).
 [Collection("City")]
 public class FightCityTests
 {
@@ -54,6 +54,29 @@ public class FightCityTests
         {
             BaseSceneLogic.sceneEventDispatcher.RemoveEventListener("SceneLogic_Event_MyHeroDoneUseSkill", onDone);
         }
+    }
+
+    [Fact]
+    public void ATapOnTheNormalAttackButtonShowsItsClickEffect()
+    {
+        City.Enter();
+        GameObject button = (GameObject)ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>().GetObject("skillNormal");
+        // Error windows that other tests' errors opened since City.Enter hold NGUI input off.
+        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
+        UICamera.ignoreAllEvents = false;
+        // A tap through the UI camera (the mouse goes along, as ControlUI reads it); with no enemy
+        // near, the attack asks the server nothing.
+        Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(button.transform.position);
+        Input.mousePosition = pos;
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = pos, current = UICamera.Raycast(pos) };
+        UICamera.ProcessTouch(true, true);
+        UICamera.currentTouch = null;
+        Input.mousePosition = Vector3.zero;
+
+        // The button shows effect 4004081 (EffectInfo: EF_UI@NormalAttackClick) over it.
+        UIEffectWidget effect = null;
+        Assert.True(Frames(() => (effect = button.transform.Find("UIEffectNode")?.GetComponent<UIEffectWidget>()) != null && effect.currEffectMovie.isLoaded));
+        Assert.Equal(4004081, effect.EffId);
     }
 
     [Fact]
