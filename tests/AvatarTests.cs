@@ -323,6 +323,58 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
     }
 }
 
+// The hero's looks (J23) changed from the GM window, in the main city as the start enters it, by taps
+// through the UI camera.
+[Collection("City")]
+public class AvatarCityTests
+{
+    // A tap through the UI camera at a point of the interface.
+    static void Tap(Vector3 point)
+    {
+        Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(point);
+        Input.mousePosition = pos;
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = pos, current = UICamera.Raycast(pos) };
+        UICamera.ProcessTouch(true, true);
+        UICamera.currentTouch = null;
+    }
+
+    [Fact]
+    public void TheGMWindowsHairPageListsTheHairRowsAndARowPutsItOnTheHero()
+    {
+        City.Enter();
+        // Errors that other tests log leave their window holding NGUI input off (City.Enter clears
+        // them only on the first entry).
+        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
+        UICamera.ignoreAllEvents = false;
+        HeroCharacter hero = MainCityModule.GetHero();
+        var info = (CCharacterInfo_Fight_Hero)hero.info;
+        LuaMainState.instance.DoString("AppFacade.instance:SendNotification('HANDLE_MODULE', ModuleParams.New('GMBloomUI', ModuleParams.act_Open))");
+        try
+        {
+            Assert.True(City.Frames(() => MainView.ins.CheckUIIsShow("GMBloomUI")));
+            GMChangeAvatarWidget avatars = ModuleManager.instance.GetModule("GMBloomUI").GetComponentInChildren<GMChangeAvatarWidget>();
+            // The hair page lists the hair display rows (cell type 10) by id.
+            Tap(avatars.transform.Find("PageHair").position);
+            var hair = new List<int>();
+            foreach (object row in ConfigManager.GetConfigData_Dic<EquipDisplayInfo>().Values)
+                if (((EquipDisplayInfo)row).cellType == 10) hair.Add(((EquipDisplayInfo)row).id);
+            hair.Sort();
+            Assert.Equal(hair, avatars.listView.dataList.ConvertAll(d => ((GMChangeAvatarData)d).info.id));
+            // Its first row puts that hair on the hero's head.
+            EngineLoop.Frames(2, 1f / 30);
+            Tap(Array.Find(avatars.listView.GetComponentsInChildren<GMAvatarItem>(), i => i.__index == 0).transform.position);
+            Assert.Equal(hair[0], info.m_hair);
+            Assert.True(City.Frames(() => hero.FindBone("Head").Find("Model_Hair01(Clone)") != null));
+        }
+        finally
+        {
+            info.m_hair = 0;
+            hero.SetAvatarCell(10, 0);
+            AppFacade.instance.SendNotification("DISPOSE_MODULE", "GMBloomUI");
+        }
+    }
+}
+
 // Voice messages (J25) through the voice manager that the program's start makes, in the main city as
 // the start enters it (City in SceneCityTests.cs).
 [Collection("City")]

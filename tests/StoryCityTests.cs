@@ -14,6 +14,18 @@ public class StoryCityTests
         return hero.position + Vector3.up * c.offsetY + Quaternion.Euler(c.GetXAngle(), c.yAngle, 0) * Vector3.back * c.GetFollowDistance();
     }
 
+    // A tap through the UI camera at a point of the interface; the object it reached.
+    static GameObject Tap(Vector3 point)
+    {
+        Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(point);
+        Input.mousePosition = pos;
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = pos, current = UICamera.Raycast(pos) };
+        GameObject hit = UICamera.currentTouch.current;
+        UICamera.ProcessTouch(true, true);
+        UICamera.currentTouch = null;
+        return hit;
+    }
+
     [Fact]
     public void WalkingTheHeroIntoAStoryTriggerPlaysItsNodesInOrderAndEndsIt()
     {
@@ -69,5 +81,27 @@ public class StoryCityTests
             StoryModuleLogic.stroyEventDispatcher.RemoveEventListener("STORY_PLAY_START", onStart);
             StoryModuleLogic.stroyEventDispatcher.RemoveEventListener("STORY_PLAY_END", onEnd);
         }
+    }
+
+    [Fact]
+    public void ATapOnTheStoryVideosCloseButtonSkipsItDuringCutsceneTwo()
+    {
+        City.Enter();
+        // Errors that other tests log leave their window holding NGUI input off (City.Enter clears
+        // them only on the first entry).
+        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
+        UICamera.ignoreAllEvents = false;
+        // A script starts cutscene 2: it hides the plot interface, its full-screen panel takes the
+        // taps, and its video node opens the story video above them.
+        LuaMainState.instance.DoString("AppFacade.instance:SendNotification('ANIMATION_MODULE_START_ANIMATION_WITH_ID', 2)");
+        Assert.True(Frames(() => MainView.ins.CheckUIIsShow("StoryVideoPlayerUI")));
+        Assert.True(AnimationModule.ins.uiAnimation.gameObject.activeSelf);
+        UIStorage storage = ModuleManager.instance.GetModule("StoryVideoPlayerUI").GetComponent<UIStorage>();
+        GameObject bg = (GameObject)storage.GetObject("Sprite_BgMid"), close = (GameObject)storage.GetObject("Button_Close");
+        // The third tap on the background shows the close button; a tap on it closes the video.
+        for (int i = 0; i < 3; i++) Assert.Same(bg, Tap(bg.transform.position));
+        Assert.Same(close, Tap(close.transform.position));
+        Assert.False(ModuleManager.instance.HasModule("StoryVideoPlayerUI"));
+        Assert.True(Frames(() => !AnimationModule.ins.uiAnimation.gameObject.activeSelf, 60));
     }
 }

@@ -1,22 +1,42 @@
-// Stands in for NGUI's EventDelegate: callback lists that controls fire, with one-shot entries.
+// Stands in for NGUI's EventDelegate: callback lists that controls fire, with one-shot entries; an entry set
+// in a view calls its target's method by name with the parameters given there.
 using System.Collections.Generic;
+using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
+	// A value that a view hands to the method.
+	[System.Serializable]
+	public class Parameter
+	{
+		public int value;
+	}
+
+	public MonoBehaviour target;
+	public string methodName;
+	public Parameter[] parameters;
 	Callback mCallback;
 	public bool oneShot = false;
 
 	public EventDelegate() { }
 	public EventDelegate(Callback call) { mCallback = call; }
 
-	public bool isValid { get { return mCallback != null; } }
+	public bool isValid { get { return mCallback != null || (target != null && !string.IsNullOrEmpty(methodName)); } }
 
 	public bool Execute()
 	{
-		if (mCallback == null) return false;
-		mCallback();
+		if (mCallback != null)
+		{
+			mCallback();
+			return true;
+		}
+		if (!isValid) return false;
+		object[] args = new object[parameters == null ? 0 : parameters.Length];
+		for (int i = 0; i < args.Length; i++) args[i] = parameters[i].value;
+		target.GetType().GetMethod(methodName).Invoke(target, args);
 		return true;
 	}
 
