@@ -133,6 +133,31 @@ public class DataCityTests
     }
 
     [Fact]
+    public void AScriptsShapeChangeOfTheHeroBindsItsEquipmentToTheMonsterBodyWithoutAnError()
+    {
+        City.Enter();
+        HeroCharacter hero = MainCityModule.GetHero();
+        Assert.True(Frames(() => Body(hero) == "Model_Hero01(Clone)"));
+        var errors = new List<string>();
+        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
+        Application.logMessageReceived += log;
+        try
+        {
+            // Into template 8 (Model_Monster01) and back, as a script does it: the hero's weapon goes
+            // to each body's Weapon_R.
+            LuaMainState.instance.DoString("MainCityModule.GetHero():StartPretend(8)");
+            Assert.True(Frames(() => Body(hero) == "Model_Monster01(Clone)" && hero.avatarControl.FindBone("Weapon_R")?.childCount > 0));
+            LuaMainState.instance.DoString("MainCityModule.GetHero():EndPretend()");
+            Assert.True(Frames(() => Body(hero) == "Model_Hero01(Clone)" && hero.avatarControl.FindBone("Weapon_R")?.childCount > 0));
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+        }
+        Assert.Empty(errors);
+    }
+
+    [Fact]
     public void TestRobotsOfEachJobComeIntoTheCityWithTheirTemplatesAndWings()
     {
         MainCityModule city = City.Enter();

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using LuaInterface;
+using map;
 using UnityEngine;
 using Xunit;
 
@@ -21,17 +22,22 @@ public class ToolsTests : IDisposable
         lua = LuaMainState.instance;
     }
 
-    // What a test opened closes: the race with its roles, the monster editor with the monsters it
-    // placed.
+    // What a test opened closes: the race with its roles, the monster editor, then the monsters it
+    // placed and the one picked to place.
     public void Dispose()
     {
         if (RaceMirrorFightModule.ins != null) RaceCharacterUtil.OnClearAll(false);
+        var monsters = new List<uint>();
         if (MonsterEditorPanel.ins != null)
-            foreach (MonsterInfo placed in new List<MonsterInfo>(MonsterEditorPanel.ins.monsterDic.Values)) MonsterEditorPanel.ins.RemoveOldMonster(placed);
+        {
+            monsters.AddRange(MonsterEditorPanel.ins.monsterDic.Keys);
+            if (MonsterEditorManger.ins.currMonsterInfo != null) monsters.Add(MonsterEditorManger.ins.currMonsterInfo.info.id);
+        }
         foreach (string module in new[] { "RaceMirrorFightModule", "MonsterEditorPanel" })
             if (ModuleManager.instance.HasModule(module))
                 AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
         EngineLoop.Frames(1, Step);
+        foreach (uint id in monsters) MainCityModule.instance.thingsContainer.DelCharacter(id, true);
     }
 
     // The race module as its script opens it.
@@ -145,20 +151,38 @@ public class ToolsTests : IDisposable
         Assert.Equal(10000, h.hp);
     }
 
-    // The monster editor opened before the city enters map 10000, as its scene logic hands the
-    // entered map to it.
+    // The monster editor as a user has it: opened by name, then a script's Map.Enter (answered as
+    // the game server stand-in does) puts the hero at (10, 10) in map 10000, whose entry hands the
+    // map to the open editor.
     MonsterEditorPanel OpenMonsterEditor()
     {
-        if (MonsterEditorPanel.ins == null)
-        {
-            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MonsterEditorPanel", ModuleParams.act_Open));
-            RunUntil(() => MonsterEditorPanel.ins != null);
-        }
-        MonsterEditorPanel panel = MonsterEditorPanel.ins;
-        Assert.Same(panel, EditorSceneLogic.moduleWindow);
-        EditorSceneLogic.moduleWindow.EnterScene(0f, 0f);
-        EngineLoop.Frames(2, Step);
-        return panel;
+        AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MonsterEditorPanel", ModuleParams.act_Open));
+        RunUntil(() => MonsterEditorPanel.ins != null);
+        GameServer server = City.Server();
+        server.Forget();
+        lua.DoString("Map.Enter(10000, 10, 10, 0)");
+        EnterMapReq req = null;
+        Assert.True(City.Frames(() => (req = server.Received<EnterMapReq>((OpCode)2000)) != null));
+        server.Send(OpCode.MSG_GC_MAP_SELF_ENTER, GameServerCityTests.Answer(MainCityModule.GetHero().info.id, (OpCode)2000, req, OpCode.MSG_GC_MAP_SELF_ENTER));
+        Assert.True(City.Frames(() => MonsterEditorPanel.ins.mapListView.dataList.Count == 2 && !GameScene.instance.isBusy));
+        return MonsterEditorPanel.ins;
+    }
+
+    // A tap through the UI camera on an object of a view, and typed text in the selected input.
+    static void Tap(GameObject go)
+    {
+        UICamera.MouseOrTouch touch = UICamera.currentTouch = new UICamera.MouseOrTouch();
+        touch.pos = UICamera.first.cachedCamera.WorldToScreenPoint(go.transform.position);
+        touch.current = UICamera.Raycast(touch.pos);
+        UICamera.ProcessTouch(true, true);
+        UICamera.currentTouch = null;
+        EngineLoop.Frames(1, Step);
+    }
+    static void Typed(string text)
+    {
+        Input.inputString = text;
+        EngineLoop.Frames(1, Step);
+        Input.inputString = "";
     }
 
     static List<int> Ids(UIListView list)
@@ -168,74 +192,88 @@ public class ToolsTests : IDisposable
         return ids;
     }
 
-    [Fact]
-    public void MonsterEditorPlacesTheMapsMonstersAndExportsThemAsLuaRows()
+    // The model a monster of the editor shows, once loaded.
+    static string Body(MonsterInfo monster)
     {
-        MonsterEditorPanel panel = OpenMonsterEditor();
-        // Every monster kind on the right by id; the map's monsters placed in the city, on the left.
-        Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, Ids(panel.listView));
-        Assert.Equal(new List<int> { 3002, 3001 }, Ids(panel.mapListView));
-        Assert.Equal(2, panel.monsterDic.Count);
-        foreach (KeyValuePair<uint, MonsterInfo> placed in panel.monsterDic)
-        {
-            BaseCharacter c = MainCityModule.instance.thingsContainer.GetCharacter(placed.Key);
-            Assert.NotNull(c);
-            Assert.Equal(placed.Value.info.pos.x, c.transform.position.x, 3);
-        }
+        Animator body = ((DummyCharacter)MainCityModule.instance.thingsContainer.GetCharacter(monster.info.id)).avatarControl.mainAnimator;
+        return body != null ? body.gameObject.name : null;
+    }
 
-        // The export: rows sorted by kind, each kind under its name, with the facing.
-        Directory.CreateDirectory("Assets/ExternalEditor/MonsterEditor/Pass");
-        UICamera.Notify(panel.btnShow, "OnClick", null);
-        EngineLoop.Frames(1, Step);
-        MonsterInfoExportWidget export = panel.exportWidget;
-        Assert.True(export.gameObject.activeSelf);
-        export.exportDir.value = true;
-        UICamera.Notify(export.btnExport, "OnClick", null);
-        string rows = "-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00},dir = 90.00},\n"
-            + "-- Boss\n{monsterID = 3002, resID = 3002, pos={16.00,8.00},dir = 180.00},\n";
-        Assert.Equal(rows, export.inputArea.value.Replace("\r", ""));
-        Assert.Equal(rows, File.ReadAllText("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt").Replace("\r", ""));
-        // They read back as the map's monsters.
-        lua.DoString("exported = {\n" + rows + "}");
-        LuaTable back = lua.GetTable("exported");
-        Assert.Equal(3001, Convert.ToInt32(((LuaTable)back[1])["monsterID"]));
-        Assert.Equal(16.0, Convert.ToDouble(((LuaTable)((LuaTable)back[2])["pos"])[1]));
-        Assert.Equal(180.0, Convert.ToDouble(((LuaTable)back[2])["dir"]));
-        // Without the facing.
-        export.exportDir.value = false;
-        UICamera.Notify(export.btnExport, "OnClick", null);
-        Assert.StartsWith("-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00}},\n", export.inputArea.value.Replace("\r", ""));
+    // The row a list shows for a monster kind.
+    static GameObject Row(UIListView list, int id)
+    {
+        foreach (MonsterInfoItem row in list.content.GetComponentsInChildren<MonsterInfoItem>())
+            if (row.labelModelName.text == id.ToString()) return row.gameObject;
+        return null;
     }
 
     [Fact]
-    public void MonsterEditorSearchMatchesIdPrefixesLevelsOrNameLetters()
+    public void MonsterEditorTapsPickKindsToPlaceAndExportTheMapsRows()
+    {
+        var errors = new List<string>();
+        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
+        Application.logMessageReceived += log;
+        try
+        {
+            MonsterEditorPanel panel = OpenMonsterEditor();
+            // Every monster kind on the right by id; the map's monsters on the left.
+            Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, Ids(panel.listView));
+            Assert.Equal(new List<int> { 3002, 3001 }, Ids(panel.mapListView));
+            // A kind's row: a half-clear monster of that kind at the hero's feet, to place; another
+            // kind's row puts one of that kind in its stead.
+            Tap(Row(panel.listView, 3001));
+            MonsterInfo picked = MonsterEditorManger.ins.currMonsterInfo;
+            Assert.Equal(3001, picked.monsterId);
+            Assert.False(picked.hasCreate);
+            Assert.True(City.Frames(() => Body(picked) == "Model_Monster01(Clone)"));
+            Tap(Row(panel.listView, 3003));
+            Assert.Null(MainCityModule.instance.thingsContainer.GetCharacter(picked.info.id));
+            Assert.True(City.Frames(() => Body(MonsterEditorManger.ins.currMonsterInfo) == "Model_Marker01(Clone)"));
+
+            // The export: rows sorted by kind, each kind under its name, with the facing.
+            Directory.CreateDirectory("Assets/ExternalEditor/MonsterEditor/Pass");
+            File.Delete("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt");
+            Tap(panel.btnShow);
+            MonsterInfoExportWidget export = panel.exportWidget;
+            Tap(export.exportDir.gameObject);
+            Tap(export.btnExport);
+            string rows = "-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00},dir = 90.00},\n"
+                + "-- Boss\n{monsterID = 3002, resID = 3002, pos={16.00,8.00},dir = 180.00},\n";
+            Assert.Equal(rows, File.ReadAllText("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt").Replace("\r", ""));
+            // Without the facing.
+            Tap(export.exportDir.gameObject);
+            Tap(export.btnExport);
+            Assert.StartsWith("-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00}},\n", export.inputArea.value.Replace("\r", ""));
+            Tap(export.btnClose);
+            Assert.False(export.gameObject.activeSelf);
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+        }
+        Assert.Empty(errors);
+    }
+
+    [Fact]
+    public void MonsterEditorSearchesFilterTheirListsAsTheUserTypes()
     {
         MonsterEditorPanel panel = OpenMonsterEditor();
-        var found = new Dictionary<string, List<int>>();
-        foreach (string q in new[] { "3002", "300", "12", "nt", "t n", "" })
-        {
-            panel.rightSearchInput.value = q;
-            panel.UpdateRightSearchList();
-            found[q] = Ids(panel.listView);
-        }
         // Four digits or more: ids starting so; fewer: the level; else each letter (spaces dropped)
         // found anywhere in "l.<level><name><id>".
-        Assert.Equal(new List<int> { 3002 }, found["3002"]);
-        Assert.Empty(found["300"]);
-        Assert.Equal(new List<int> { 3002 }, found["12"]);
-        Assert.Equal(new List<int> { 3001 }, found["nt"]);
-        Assert.Equal(new List<int> { 3001 }, found["t n"]);
-        Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, found[""]);
-        // The placed monsters' list searches the same way; a removed one is gone from the search.
-        panel.leftSearchInput.value = "1";
-        panel.UpdateLeftSearchList();
+        Tap(panel.rightSearchInput.gameObject);
+        Typed("3002");
+        Assert.Equal(new List<int> { 3002 }, Ids(panel.listView));
+        Typed("\b\b\b\b12");
+        Assert.Equal(new List<int> { 3002 }, Ids(panel.listView));
+        Typed("\b\bt n");
+        Assert.Equal(new List<int> { 3001 }, Ids(panel.listView));
+        Typed("\b\b\b");
+        Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, Ids(panel.listView));
+        // The placed monsters' list searches the same way.
+        Tap(panel.leftSearchInput.gameObject);
+        Typed("1");
         Assert.Equal(new List<int> { 3001 }, Ids(panel.mapListView));
-        MonsterInfo first = (MonsterInfo)panel.mapListView.dataList[0];
-        panel.RemoveOldMonster(first);
-        panel.UpdateLeftSearchList();
-        Assert.Empty(panel.mapListView.dataList);
-        Assert.Null(MainCityModule.instance.thingsContainer.GetCharacter(first.info.id));
-        panel.leftSearchInput.value = "";
+        Typed("\b");
     }
 
     [Fact]

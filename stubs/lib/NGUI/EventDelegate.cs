@@ -1,20 +1,26 @@
-// Stands in for NGUI's EventDelegate: callback lists that controls fire, with one-shot entries.
+// Stands in for NGUI's EventDelegate: callback lists that controls fire, with one-shot entries; an
+// entry set in a view names the method of a target, as the inspector does.
 using System.Collections.Generic;
+using UnityEngine;
 
+[System.Serializable]
 public class EventDelegate
 {
 	public delegate void Callback();
 
+	public MonoBehaviour target;
+	public string methodName;
 	Callback mCallback;
 	public bool oneShot = false;
 
 	public EventDelegate() { }
 	public EventDelegate(Callback call) { mCallback = call; }
 
-	public bool isValid { get { return mCallback != null; } }
+	public bool isValid { get { return mCallback != null || (target != null && !string.IsNullOrEmpty(methodName)); } }
 
 	public bool Execute()
 	{
+		if (mCallback == null && isValid) mCallback = (Callback)System.Delegate.CreateDelegate(typeof(Callback), target, methodName);
 		if (mCallback == null) return false;
 		mCallback();
 		return true;

@@ -40,14 +40,15 @@ namespace UnityEngine
     }
 
     // No input device: nothing is pressed, no touches; the mouse rests where the host puts it (at first
-    // the origin), so a touch sent through UICamera can say where it is.
+    // the origin), so a touch sent through UICamera can say where it is, and the frame's typed text is
+    // what the host sets (a selected UIInput takes it).
     public static class Input
     {
         static readonly Gyroscope s_Gyro = new Gyroscope();
         public static Vector3 mousePosition { get; set; }
         public static int touchCount { get { return 0; } }
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds."); }
-        public static string inputString { get { return ""; } }
+        public static string inputString { get; set; } = "";
         public static string compositionString { get { return ""; } }
         public static Gyroscope gyro { get { return s_Gyro; } }
         public static bool GetKey(KeyCode key) { return false; }
