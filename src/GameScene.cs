@@ -3,9 +3,10 @@
  * a main module, the modules opened with it, the UI layer shown while it is current, and the
  * times handed to modules entering and leaving it. EnterScene closes the modules of the current
  * scene that the new one does not list, opens the new scene's modules (the main one with arg),
- * shows its layer, tells every module instance and then the facade (SCENE_CHANGE, with the scene
- * id; RoleSelectUICommand loads a requested Unity scene on it) that the scene changed, and runs
- * the callback once delayTime has passed. isBusy is true from EnterScene until that callback, and
+ * shows its layer, tells the facade (SCENE_CHANGE, with the scene id; RoleSelectUICommand loads a
+ * requested Unity scene on it) that the scene changed, and runs the callback once delayTime has
+ * passed; then every open module hears that it entered the scene (a map's load, which the callback
+ * starts, has by then cleared the old map and taken the new map id). isBusy is true from EnterScene until that callback, and
  * whenever a map is loading (_isBusy, which MapSceneBase sets around a load). Layers group UI
  * containers: MainView hands its two base containers over as layers 0 and 1, and ShowLayer shows
  * the containers of one layer and hides the others.
@@ -135,30 +136,33 @@ public class GameScene
                 HandleModule(nextModules[i], ModuleParams.act_Open, nextModules[i] == next.mainModule ? arg : null);
             }
             ShowLayer(next.layer);
-            string[] names = ModuleManager.instance.GetAllOpenModuleName();
-            for (int i = 0; i < names.Length; i++)
-            {
-                ModuleManager.instance.GetModule(names[i]).TriggerEnterScene(next.id, next.enterTime);
-            }
         }
         AppFacade.instance.SendNotification("SCENE_CHANGE", sceneId);
 
         if (delayTime > 0)
         {
-            GameVars.tickUtils.SetTimeOut(delayTime, (o) => EnterSceneDone(callback));
+            GameVars.tickUtils.SetTimeOut(delayTime, (o) => EnterSceneDone(callback, next));
         }
         else
         {
-            EnterSceneDone(callback);
+            EnterSceneDone(callback, next);
         }
     }
 
-    void EnterSceneDone(Action callback)
+    void EnterSceneDone(Action callback, GameSceneInfo next)
     {
         isSwitching = false;
         if (callback != null)
         {
             callback();
+        }
+        if (next != null)
+        {
+            string[] names = ModuleManager.instance.GetAllOpenModuleName();
+            for (int i = 0; i < names.Length; i++)
+            {
+                ModuleManager.instance.GetModule(names[i]).TriggerEnterScene(next.id, next.enterTime);
+            }
         }
     }
 

@@ -55,7 +55,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
         AvatarControl avatar = AvatarControl.Create(true);
         avatar.objRoot = root;
         // A body asked for and replaced before it loads, a weapon asked for and taken off.
-        avatar.CreateMain(UrlManager.GetBodyPath("Weapon01"));
+        avatar.CreateMain(UrlManager.GetBodyPath("Monster01"));
         avatar.CreateMain(UrlManager.GetBodyPath("Hero01"), "Hero01");
         avatar.SetAvatarCell(AvatarCellType.weapon, 30001);
         avatar.SetAvatarCell(AvatarCellType.weapon, 0);
@@ -342,10 +342,6 @@ public class AvatarCityTests
     public void TheGMWindowsHairPageListsTheHairRowsAndARowPutsItOnTheHero()
     {
         City.Enter();
-        // Errors that other tests log leave their window holding NGUI input off (City.Enter clears
-        // them only on the first entry).
-        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
-        UICamera.ignoreAllEvents = false;
         HeroCharacter hero = MainCityModule.GetHero();
         var info = (CCharacterInfo_Fight_Hero)hero.info;
         LuaMainState.instance.DoString("AppFacade.instance:SendNotification('HANDLE_MODULE', ModuleParams.New('GMBloomUI', ModuleParams.act_Open))");

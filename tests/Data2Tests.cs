@@ -78,7 +78,7 @@ public class Data2Tests
         {
             Assert.True(Frames(() => city.thingsContainer.GetCharacter(5402) != null));
             // Its skill calls pet item 40010001 to the target.
-            server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = 5402, skillTypeID = 201000001, petTypeID = 40010001, targetPos = new Position { x = at.x + 8, y = at.z } });
+            server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = 5402, skillTypeID = 201000001, petTypeID = 40010001, rate = 1, targetPos = new Position { x = at.x + 8, y = at.z } });
             Assert.True(Frames(() => (pet = UnityEngine.Object.FindObjectsOfType<PetClientCharacter>().FirstOrDefault(p => ((CCharacterInfo_Fight)p.info).masterId == 5402)) != null));
             Assert.Equal("Wolf", pet.info.name);
             Assert.Equal(8, pet.info.heroTmpId);

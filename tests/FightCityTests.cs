@@ -61,9 +61,6 @@ public class FightCityTests
     {
         City.Enter();
         GameObject button = (GameObject)ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>().GetObject("skillNormal");
-        // Error windows that other tests' errors opened since City.Enter hold NGUI input off.
-        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
-        UICamera.ignoreAllEvents = false;
         // A tap through the UI camera (the mouse goes along, as ControlUI reads it); with no enemy
         // near, the attack asks the server nothing.
         Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(button.transform.position);

@@ -193,7 +193,7 @@ public class SceneCityTests
 // The main city as the program's start enters it, once for all the city tests: what host/ does for
 // Unity for LMainApp (paths, the launcher scene with its start, Program.Launcher), the update server
 // stand-in on the port its settings name, and a game server of the test's own; frames until the
-// server's hero stands in the city.
+// server's hero stands in the city; each call closes the error windows that other tests left.
 static class City
 {
     // Runs frames until the condition holds (at most n), giving loads on other threads their time;
@@ -215,7 +215,7 @@ static class City
 
     public static MainCityModule Enter()
     {
-        if (city != null) return city;
+        if (city != null) return ClearErrors(city);
         // The city's Lua state becomes the main one: functions cached from another state go.
         SceneTests.SceneLua.DropCachedFunctions();
         string data = Path.Combine(StartTests.root, "data");
@@ -266,12 +266,17 @@ static class City
             EngineLoop.Frame(1f / 30f);
             System.Threading.Thread.Sleep(2);
         }
-        // Errors that other tests log on purpose leave their window holding NGUI input off; the start's
-        // own are caught where it runs alone (StartTests, CI).
+        city = MainCityModule.instance;
+        return ClearErrors(city);
+    }
+
+    // Errors that other tests log on purpose leave their window holding NGUI input off; the start's
+    // own are caught where it runs alone (StartTests, CI).
+    static MainCityModule ClearErrors(MainCityModule entered)
+    {
         foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
         UICamera.ignoreAllEvents = false;
-        city = MainCityModule.instance;
-        return city;
+        return entered;
     }
 
     // The game server on this machine that the socket of the city connected to, once the client

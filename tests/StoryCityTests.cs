@@ -87,10 +87,6 @@ public class StoryCityTests
     public void ATapOnTheStoryVideosCloseButtonSkipsItDuringCutsceneTwo()
     {
         City.Enter();
-        // Errors that other tests log leave their window holding NGUI input off (City.Enter clears
-        // them only on the first entry).
-        foreach (LogManager log in UnityEngine.Object.FindObjectsOfType<LogManager>()) log.Clear();
-        UICamera.ignoreAllEvents = false;
         // A script starts cutscene 2: it hides the plot interface, its full-screen panel takes the
         // taps, and its video node opens the story video above them.
         LuaMainState.instance.DoString("AppFacade.instance:SendNotification('ANIMATION_MODULE_START_ANIMATION_WITH_ID', 2)");

@@ -246,6 +246,9 @@ public class ToolsTests : IDisposable
             Assert.StartsWith("-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00}},\n", export.inputArea.value.Replace("\r", ""));
             Tap(export.btnClose);
             Assert.False(export.gameObject.activeSelf);
+            // A placed monster's row, near the hero: that monster is picked.
+            Tap(Row(panel.mapListView, 3001));
+            Assert.Same(panel.mapListView.dataList[1], MonsterEditorManger.ins.currMonsterInfo);
         }
         finally
         {
