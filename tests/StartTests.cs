@@ -85,56 +85,44 @@ public class StartTests
         }
     }
 
-    // The game server stand-in on the port the scripts' config names.
-    static Process GameServer()
+    // A host start with both server stand-ins up, as the README starts them: the update server and
+    // the game server on the port the scripts' config names.
+    static string HostWithServers(string start, int frames)
     {
         string port = System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Path.Combine(root, "data", "lua", "Config", "server.lua")), "gameServer = \"127.0.0.1:(\\d+)\"").Groups[1].Value;
-        return Start("stubs/GameServer", "GameServer", port);
+        using (Process update = UpdateServer())
+        using (Process game = Start("stubs/GameServer", "GameServer", port))
+        {
+            try
+            {
+                return Host(start, frames);
+            }
+            finally
+            {
+                if (!update.HasExited) update.Kill();
+                if (!game.HasExited) game.Kill();
+            }
+        }
     }
 
     [Fact]
     public void LaunchLogsInAndEntersTheCityTheGameServerPutsTheHeroIn()
     {
-        using (Process update = UpdateServer())
-        using (Process game = GameServer())
-        {
-            try
-            {
-                string log = Host("LMainApp", 450);
-                Assert.Contains("Lua: logged in as 10001", log);
-                Assert.Contains("Lua: entered map 10000", log);
-                Assert.DoesNotContain("[Exception]", log);
-                Assert.DoesNotContain("[Error]", log);
-            }
-            finally
-            {
-                if (!update.HasExited) update.Kill();
-                if (!game.HasExited) game.Kill();
-            }
-        }
+        string log = HostWithServers("LMainApp", 450);
+        Assert.Contains("Lua: logged in as 10001", log);
+        Assert.Contains("Lua: entered map 10000", log);
+        Assert.DoesNotContain("[Exception]", log);
+        Assert.DoesNotContain("[Error]", log);
     }
 
     [Fact]
     public void EditorStartEntersTheCityWithItsTestHeroAndLogsInNobody()
     {
-        // With both server stand-ins up, as the README starts them.
-        using (Process update = UpdateServer())
-        using (Process game = GameServer())
-        {
-            try
-            {
-                string log = Host("MainCityEditorMode", 300);
-                // The city's camera follows the hero it built, which no login replaces.
-                Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
-                Assert.DoesNotContain("Lua: logged in", log);
-                Assert.DoesNotContain("[Exception]", log);
-            }
-            finally
-            {
-                if (!update.HasExited) update.Kill();
-                if (!game.HasExited) game.Kill();
-            }
-        }
+        string log = HostWithServers("MainCityEditorMode", 300);
+        // The city's camera follows the hero it built, which no login replaces.
+        Assert.Contains("SceneAlphaBuilderTrigger Satrt", log);
+        Assert.DoesNotContain("Lua: logged in", log);
+        Assert.DoesNotContain("[Exception]", log);
     }
 
     [Fact]
