@@ -257,6 +257,82 @@ public class ToolsTests : IDisposable
         Assert.Empty(errors);
     }
 
+    // The host's cursor over a point of the scene, and a click (down one frame, up the next).
+    static void Over(Vector3 point)
+    {
+        Input.mousePosition = GameVars.mainCamera.WorldToScreenPoint(point);
+        EngineLoop.Frames(1, Step);
+    }
+    static void Press(KeyCode key, int frames)
+    {
+        Input.SetKey(key, true);
+        EngineLoop.Frames(frames, Step);
+        Input.SetKey(key, false);
+        EngineLoop.Frames(1, Step);
+    }
+    static void Click()
+    {
+        Input.SetMouseButton(0, true);
+        EngineLoop.Frames(1, Step);
+        Input.SetMouseButton(0, false);
+        EngineLoop.Frames(1, Step);
+    }
+
+    [Fact]
+    public void MonsterEditorClicksPlaceTurnDropAndPickMonstersInTheScene()
+    {
+        var errors = new List<string>();
+        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
+        Application.logMessageReceived += log;
+        try
+        {
+            MonsterEditorPanel panel = OpenMonsterEditor();
+            Tap(Row(panel.listView, 3003));
+            MonsterInfo picked = MonsterEditorManger.ins.currMonsterInfo;
+            Assert.True(City.Frames(() => Body(picked) == "Model_Marker01(Clone)"));
+            var monster = (DummyCharacter)MainCityModule.instance.thingsContainer.GetCharacter(picked.info.id);
+            // The pick follows the cursor over the ground; a left click places it there, opaque, in
+            // the left list, and a new pick of its kind follows the cursor.
+            Vector3 spot = MainCityModule.GetHero().transform.position + new Vector3(4, 0, 0);
+            Over(spot);
+            Assert.InRange(Vector3.Distance(spot, monster.transform.position), 0f, 0.3f);
+            Click();
+            Assert.True(picked.hasCreate);
+            Assert.Equal(1f, monster.avatarControl.avatarMaterial.GetColor().a);
+            Assert.Same(picked, panel.monsterDic[picked.info.id]);
+            Assert.Contains(picked, panel.mapListView.dataList);
+            MonsterInfo second = MonsterEditorManger.ins.currMonsterInfo;
+            Assert.NotSame(picked, second);
+            Assert.Equal(3003, second.monsterId);
+            // Its row in the export, beside the map's two.
+            Tap(panel.btnShow);
+            Tap(panel.exportWidget.btnExport);
+            string rows = File.ReadAllText("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt");
+            Assert.Contains("{monsterID = 3003, resID = 3003, pos={" + picked.info.pos.x.ToString("0.00") + "," + picked.info.pos.z.ToString("0.00") + "}", rows);
+            Assert.Contains("monsterID = 3001", rows);
+            Assert.Contains("monsterID = 3002", rows);
+            Tap(panel.exportWidget.btnClose);
+            // The second pick turns 5 degrees a frame while Q is held; Escape drops it.
+            float angle = second.info.angle;
+            Press(KeyCode.Q, 3);
+            Assert.Equal(angle - 15, second.info.angle, 3);
+            Press(KeyCode.Escape, 1);
+            Assert.Null(MonsterEditorManger.ins.currMonsterInfo);
+            Assert.Null(MainCityModule.instance.thingsContainer.GetCharacter(second.info.id));
+            Assert.DoesNotContain(second, panel.mapListView.dataList);
+            // With nothing picked, a click on the placed monster picks it.
+            Over(monster.transform.position + new Vector3(0, 1, 0));
+            Click();
+            Assert.Same(picked, MonsterEditorManger.ins.currMonsterInfo);
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+            Input.mousePosition = Vector3.zero;
+        }
+        Assert.Empty(errors);
+    }
+
     [Fact]
     public void MonsterEditorSearchesFilterTheirListsAsTheUserTypes()
     {

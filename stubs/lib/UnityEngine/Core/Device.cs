@@ -1,5 +1,6 @@
-// Stand-in for Unity's Screen, SystemInfo, Input (no device: nothing pressed, the mouse where the host puts it), LayerMask and settings classes.
+// Stand-in for Unity's Screen, SystemInfo, Input (no device: the keys, buttons and mouse where the host puts them), LayerMask and settings classes.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -39,11 +40,16 @@ namespace UnityEngine
         public Vector3 gravity { get { return new Vector3(0f, -1f, 0f); } }
     }
 
-    // No input device: nothing is pressed, no touches; the mouse rests where the host puts it (at first
-    // the origin), so a touch sent through UICamera can say where it is, and the frame's typed text is
-    // what the host sets (a selected UIInput takes it).
+    // No input device: no touches; the keys and mouse buttons are those the host holds (SetKey,
+    // SetMouseButton), each down or up on the first frame that runs after the host changed it; the
+    // mouse rests where the host puts it (at first the origin), so a touch sent through UICamera can
+    // say where it is, and the frame's typed text is what the host sets (a selected UIInput takes it).
     public static class Input
     {
+        // A key or button as the host holds it, and the frame in which it went down or up.
+        sealed class Held { public bool held; public int frame = -1; }
+        static readonly Dictionary<KeyCode, Held> s_Keys = new Dictionary<KeyCode, Held>();
+        static readonly Dictionary<int, Held> s_Buttons = new Dictionary<int, Held>();
         static readonly Gyroscope s_Gyro = new Gyroscope();
         public static Vector3 mousePosition { get; set; }
         public static int touchCount { get { return 0; } }
@@ -51,13 +57,27 @@ namespace UnityEngine
         public static string inputString { get; set; } = "";
         public static string compositionString { get { return ""; } }
         public static Gyroscope gyro { get { return s_Gyro; } }
-        public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static void SetKey(KeyCode key, bool held) { Set(s_Keys, key, held); }
+        public static void SetMouseButton(int button, bool held) { Set(s_Buttons, button, held); }
+        public static bool GetKey(KeyCode key) { return Is(s_Keys, key, true, false); }
+        public static bool GetKeyDown(KeyCode key) { return Is(s_Keys, key, true, true); }
+        public static bool GetMouseButton(int button) { return Is(s_Buttons, button, true, false); }
+        public static bool GetMouseButtonDown(int button) { return Is(s_Buttons, button, true, true); }
+        public static bool GetMouseButtonUp(int button) { return Is(s_Buttons, button, false, true); }
         public static float GetAxis(string axisName) { return 0f; }
         public static float GetAxisRaw(string axisName) { return 0f; }
+
+        static void Set<T>(Dictionary<T, Held> all, T id, bool held)
+        {
+            Held h;
+            if (!all.TryGetValue(id, out h)) all[id] = h = new Held();
+            if (h.held != held) { h.held = held; h.frame = Time.frameCount + 1; }
+        }
+        static bool Is<T>(Dictionary<T, Held> all, T id, bool held, bool thisFrame)
+        {
+            Held h;
+            return all.TryGetValue(id, out h) && h.held == held && (!thisFrame || h.frame == Time.frameCount);
+        }
     }
 
     public struct LayerMask
