@@ -138,10 +138,7 @@ public class DataCityTests
         City.Enter();
         HeroCharacter hero = MainCityModule.GetHero();
         Assert.True(Frames(() => Body(hero) == "Model_Hero01(Clone)"));
-        var errors = new List<string>();
-        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
-        Application.logMessageReceived += log;
-        try
+        Assert.Empty(City.Errors(() =>
         {
             // Into template 8 (Model_Monster01) and back, as a script does it: the hero's weapon goes
             // to each body's Weapon_R.
@@ -149,12 +146,7 @@ public class DataCityTests
             Assert.True(Frames(() => Body(hero) == "Model_Monster01(Clone)" && hero.avatarControl.FindBone("Weapon_R")?.childCount > 0));
             LuaMainState.instance.DoString("MainCityModule.GetHero():EndPretend()");
             Assert.True(Frames(() => Body(hero) == "Model_Hero01(Clone)" && hero.avatarControl.FindBone("Weapon_R")?.childCount > 0));
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
-        }
-        Assert.Empty(errors);
+        }));
     }
 
     [Fact]

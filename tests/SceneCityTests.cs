@@ -270,6 +270,17 @@ static class City
         return ClearErrors(city);
     }
 
+    // The errors and exceptions logged while run runs.
+    public static List<string> Errors(Action run)
+    {
+        var errors = new List<string>();
+        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
+        Application.logMessageReceived += log;
+        try { run(); }
+        finally { Application.logMessageReceived -= log; }
+        return errors;
+    }
+
     // Errors that other tests log on purpose leave their window holding NGUI input off; the start's
     // own are caught where it runs alone (StartTests, CI).
     static MainCityModule ClearErrors(MainCityModule entered)

@@ -23,7 +23,7 @@ public class ToolsTests : IDisposable
     }
 
     // What a test opened closes: the race with its roles, the monster editor, then the monsters it
-    // placed and the one picked to place.
+    // placed and the one picked to place; the cursor goes back to the origin.
     public void Dispose()
     {
         if (RaceMirrorFightModule.ins != null) RaceCharacterUtil.OnClearAll(false);
@@ -38,6 +38,7 @@ public class ToolsTests : IDisposable
                 AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams(module, ModuleParams.act_Close));
         EngineLoop.Frames(1, Step);
         foreach (uint id in monsters) MainCityModule.instance.thingsContainer.DelCharacter(id, true);
+        Input.mousePosition = Vector3.zero;
     }
 
     // The race module as its script opens it.
@@ -210,10 +211,7 @@ public class ToolsTests : IDisposable
     [Fact]
     public void MonsterEditorTapsPickKindsToPlaceAndExportTheMapsRows()
     {
-        var errors = new List<string>();
-        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
-        Application.logMessageReceived += log;
-        try
+        Assert.Empty(City.Errors(() =>
         {
             MonsterEditorPanel panel = OpenMonsterEditor();
             // Every monster kind on the right by id; the map's monsters on the left.
@@ -249,12 +247,7 @@ public class ToolsTests : IDisposable
             // A placed monster's row, near the hero: that monster is picked.
             Tap(Row(panel.mapListView, 3001));
             Assert.Same(panel.mapListView.dataList[1], MonsterEditorManger.ins.currMonsterInfo);
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
-        }
-        Assert.Empty(errors);
+        }));
     }
 
     // The host's cursor over a point of the scene, and a click (down one frame, up the next).
@@ -281,10 +274,7 @@ public class ToolsTests : IDisposable
     [Fact]
     public void MonsterEditorClicksPlaceTurnDropAndPickMonstersInTheScene()
     {
-        var errors = new List<string>();
-        Application.LogCallback log = (msg, stack, type) => { if (type == LogType.Error || type == LogType.Exception) errors.Add(msg); };
-        Application.logMessageReceived += log;
-        try
+        Assert.Empty(City.Errors(() =>
         {
             MonsterEditorPanel panel = OpenMonsterEditor();
             Tap(Row(panel.listView, 3003));
@@ -324,13 +314,7 @@ public class ToolsTests : IDisposable
             Over(monster.transform.position + new Vector3(0, 1, 0));
             Click();
             Assert.Same(picked, MonsterEditorManger.ins.currMonsterInfo);
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
-            Input.mousePosition = Vector3.zero;
-        }
-        Assert.Empty(errors);
+        }));
     }
 
     [Fact]
