@@ -58,8 +58,9 @@ public static class Program
     // on the layer the windows use, the splash mask under it (LMainApp shows it and waits for its tween),
     // and the start object, with the main camera (its post-processing layer and global bloom volume, which
     // the map's PostProcessVolumeManager adopts) and the platform bridge's control under it, which keeps
-    // them across scene loads (the start object is DontDestroyOnLoad). The start's component comes last,
-    // its inspector fields filled; with no start the scene's objects come alone (as tests use them).
+    // them across scene loads (the start object is DontDestroyOnLoad). GameInput, which turns the keyboard
+    // into moves and skills, wakes before the start's component, which comes last, its inspector fields
+    // filled; with no start the scene's objects come alone (as tests use them).
     // The build's "Empty" scene, which MapSceneBase passes through, is open beside the launcher, so
     // LMainApp's unloading of the launcher leaves a scene loaded.
     public static GameObject Launcher(string start)
@@ -97,6 +98,7 @@ public static class Program
         GameObject bridge = new GameObject("BridgeControl");
         bridge.transform.SetParent(app.transform, false);
         PluginsBridge.BridgeControl control = bridge.AddComponent<PluginsBridge.BridgeControl>();
+        if (start != null) Add(app, "GameInput");
         LMainApp launcher = start == null ? null : Add(app, start) as LMainApp;
         if (launcher != null)
         {

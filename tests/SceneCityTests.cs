@@ -124,6 +124,88 @@ public class SceneCityTests
         Assert.True(Flat(new Vector3(req.path[1].x, 0, req.path[1].y) - start) > 1f);
     }
 
+    // The keyboard as the launcher's GameInput reads it: W, A, S and D walk the hero by the camera and
+    // letting go stops it; nothing while an input is selected; on a WebGL PC build the hotkeys cast.
+    [Fact]
+    public void HeldKeysWalkTheHeroAndOnWebGLPCHotkeysCastItsSkills()
+    {
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
+        HeroCharacter hero = MainCityModule.GetHero();
+        Vector3 ahead = city.cameraController.GetCameraForward();
+        ahead.y = 0;
+        ahead.Normalize();
+        Vector3 right = Vector3.Cross(Vector3.up, ahead);
+        Assert.Empty(City.Errors(() =>
+        {
+            // The server puts the hero at (-10, -10) (from 3 units or more away: nearer, it stays), far
+            // from the stories' triggers and the jump point.
+            foreach (int z in new[] { -4, -10 })
+                server.Send(OpCode.MSG_GC_MAP_FORCE_SYN_POS, new ForceSynPos { playerID = hero.info.id, pos = new role.Position { x = -10, y = z } });
+            Assert.True(Frames(() => Flat(hero.transform.position - new Vector3(-10, 0, -10)) < 0.01f));
+            Assert.True(Vector3.Dot(Hold(KeyCode.W, hero), ahead) > 3f);
+            Assert.True(Vector3.Dot(Hold(KeyCode.A, hero), right) < -3f);
+            Assert.True(Vector3.Dot(Hold(KeyCode.S, hero), ahead) < -3f);
+            Assert.True(Vector3.Dot(Hold(KeyCode.D, hero), right) > 3f);
+            Assert.NotNull(server.Received<MoveReq>(OpCode.MSG_CS_MAP_MOVE_REQ));
+
+            // With the monster editor's search input selected by a tap, keys belong to it.
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MonsterEditorPanel", ModuleParams.act_Open));
+            Assert.True(Frames(() => MonsterEditorPanel.ins != null));
+            ToolsTests.Tap(MonsterEditorPanel.ins.rightSearchInput.gameObject);
+            Assert.True(UICamera.inputHasFocus);
+            Assert.Equal(Vector3.zero, Hold(KeyCode.W, hero));
+            AppFacade.instance.SendNotification("HANDLE_MODULE", new ModuleParams("MonsterEditorPanel", ModuleParams.act_Close));
+            EngineLoop.Frames(1, Step);
+
+            // The hotkeys, with a monster beside the hero: off a WebGL PC build they cast nothing; on
+            // one, the skill on place 1 and then the normal attack.
+            ThinRole monster = new ThinRole { id = 5201, objectType = 3, typeID = 3001, hp = 80, maxHp = 100, speed = 3 };
+            monster.pos = new role.Position { x = hero.transform.position.x + 1, y = hero.transform.position.z + 1 };
+            server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = monster });
+            try
+            {
+                Assert.True(Frames(() => city.thingsContainer.GetCharacter(5201) != null));
+                server.Forget();
+                ToolsTests.Press(KeyCode.Alpha1, 1);
+                ToolsTests.Press(KeyCode.BackQuote, 1);
+                Assert.False(Frames(() => server.Received<ReleaseSkillNewReq>((OpCode)3450) != null, 15));
+                LuaMainState.instance.DoString("GameVars.isWebGLPC = true");
+                ToolsTests.Press(KeyCode.Alpha1, 1);
+                ReleaseSkillNewReq req = null;
+                Assert.True(Frames(() => (req = server.Received<ReleaseSkillNewReq>((OpCode)3450)) != null));
+                Assert.Equal(201000001u, req.skillTypeID);
+                server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = hero.info.id, skillTypeID = req.skillTypeID, returnCode = 2 });
+                Assert.True(Frames(() => !hero.useSkillHelpControl.isMsgSending));
+                server.Forget();
+                ToolsTests.Press(KeyCode.BackQuote, 1);
+                Assert.True(Frames(() => (req = server.Received<ReleaseSkillNewReq>((OpCode)3450)) != null));
+                Assert.Equal((uint)GameDataManager.Inst.playerSkillData.normalSkillId, req.skillTypeID);
+                server.Send(OpCode.MSG_GC_MAP_RELEASE_SKILL_NEW_NTF, new ReleaseSkillNewNtf { playerID = hero.info.id, skillTypeID = req.skillTypeID, returnCode = 2 });
+            }
+            finally
+            {
+                GameVars.isWebGLPC = false;
+                server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5201 });
+                Assert.True(Frames(() => !hero.useSkillHelpControl.isMsgSending && city.thingsContainer.GetCharacter(5201) == null));
+                hero.useSkillHelpControl.SetFocusCharacter(0);
+            }
+        }));
+    }
+
+    // How far a key held for a second walked the hero (flat), once it stopped as the key went up.
+    static Vector3 Hold(KeyCode key, HeroCharacter hero)
+    {
+        Vector3 from = hero.transform.position;
+        Input.SetKey(key, true);
+        EngineLoop.Frames(30, Step);
+        Input.SetKey(key, false);
+        Assert.True(Frames(() => !hero.moveControl.isMoving, 2));
+        Vector3 d = hero.transform.position - from;
+        d.y = 0;
+        return d;
+    }
+
     static float Flat(Vector3 v)
     {
         v.y = 0;

@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Runtime.Loader;
+using UnityEngine;
 using Xunit;
 
 // The starts as the host runs them (J1, J2, J3 and J17), each in a process of its own with a fresh
@@ -131,5 +137,85 @@ public class StartTests
         string log = Host("MainApp", 90);
         Assert.Contains("Lua: Main.Start", log);
         Assert.Contains("Lua: START_UP", log);
+    }
+}
+
+// The editor start as the host runs it, in a load context of its own so that its statics are a
+// fresh process's: what host/ does for MainCityEditorMode, then the keyboard as its GameInput reads it.
+public class EditorStartTests
+{
+    sealed class Fresh : AssemblyLoadContext
+    {
+        protected override Assembly Load(AssemblyName name)
+        {
+            string own = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
+            return name.Name == "Game" || name.Name == "Host" ? LoadFromAssemblyPath(own) : null;
+        }
+    }
+
+    Assembly game;
+    dynamic Get(string type, string member)
+    {
+        Type t = game.GetType(type);
+        return (object)t.GetProperty(member)?.GetValue(null) ?? t.GetField(member).GetValue(null);
+    }
+    void Set(string type, string member, object value)
+    {
+        Type t = game.GetType(type);
+        if (t.GetProperty(member) != null) t.GetProperty(member).SetValue(null, value);
+        else t.GetField(member).SetValue(null, value);
+    }
+    dynamic Call(string type, string method, params object[] args)
+    {
+        return game.GetType(type).GetMethod(method, args.Select(a => a.GetType()).ToArray()).Invoke(null, args);
+    }
+    bool Frames(Func<bool> until)
+    {
+        for (int i = 0; i < 600 && !until(); i++)
+        {
+            Call("UnityEngine.EngineLoop", "Frame", 1f / 30f);
+            System.Threading.Thread.Sleep(1);
+        }
+        return until();
+    }
+    Vector3 Flat(dynamic v) { return new Vector3(v.x, 0, v.z); }
+
+    [Fact]
+    public void EditorStartKeepsItsSkillKeysAndWWalksItsTestHero()
+    {
+        Fresh context = new Fresh();
+        game = context.LoadFromAssemblyName(new AssemblyName("Game"));
+        Type program = context.LoadFromAssemblyName(new AssemblyName("Host")).GetType("Program");
+        string scratch = Path.Combine(Path.GetTempPath(), "editor-tests-" + Guid.NewGuid().ToString("N"));
+        foreach (string path in new[] { "dataPath", "streamingAssetsPath" }) Set("UnityEngine.Application", path, Path.Combine(StartTests.root, "data"));
+        Set("UnityEngine.Application", "persistentDataPath", Directory.CreateDirectory(Path.Combine(scratch, "persistent")).FullName);
+        Set("UnityEngine.Application", "temporaryCachePath", Directory.CreateDirectory(Path.Combine(scratch, "cache")).FullName);
+        Set("GameVersion", "isHotUpdate", false);
+        // The errors it logs, through a callback of its engine's own delegate type.
+        var errors = new List<string>();
+        Action<string, object> logged = (msg, type) => { if (type.ToString() == "Error" || type.ToString() == "Exception") errors.Add(msg); };
+        Type callback = game.GetType("UnityEngine.Application+LogCallback");
+        ParameterExpression[] args = callback.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
+        game.GetType("UnityEngine.Application").GetEvent("logMessageReceived").AddEventHandler(null,
+            Expression.Lambda(callback, Expression.Invoke(Expression.Constant(logged), args[0], Expression.Convert(args[2], typeof(object))), args).Compile());
+
+        dynamic app = program.GetMethod("Launcher").Invoke(null, new object[] { "MainCityEditorMode" });
+        Assert.NotNull(app.GetComponent(game.GetType("GameInput")));
+        Assert.True(Frames(() => Call("MainCityModule", "GetHero") != null && !Get("GameScene", "instance").isBusy));
+        // The start's tables stand after GameInput woke.
+        Assert.Equal("Y U I O P", string.Join(" ", ((System.Collections.IEnumerable)Get("GameInput", "skillKeyCodes")).Cast<object>()));
+        Assert.Equal(new[] { 106, 5, 101, 105, 104 }, Get("GameInput", "skillIds"));
+        Assert.Equal(new[] { 1, 2, 3, 4 }, Get("GameInput", "mainSkills"));
+        // W held a second walks the test hero away from the camera; letting go stops it.
+        dynamic hero = Call("MainCityModule", "GetHero");
+        Vector3 ahead = Flat(Get("MainCityModule", "instance").cameraController.GetCameraForward()).normalized;
+        Vector3 from = Flat(hero.transform.position);
+        object w = Enum.Parse(game.GetType("UnityEngine.KeyCode"), "W");
+        Call("UnityEngine.Input", "SetKey", w, true);
+        for (int i = 0; i < 30; i++) Call("UnityEngine.EngineLoop", "Frame", 1f / 30f);
+        Call("UnityEngine.Input", "SetKey", w, false);
+        Assert.True(Frames(() => !hero.moveControl.isMoving));
+        Assert.True(Vector3.Dot(Flat(hero.transform.position) - from, ahead) > 3f);
+        Assert.Empty(errors);
     }
 }

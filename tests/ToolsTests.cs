@@ -170,7 +170,7 @@ public class ToolsTests : IDisposable
     }
 
     // A tap through the UI camera on an object of a view, and typed text in the selected input.
-    static void Tap(GameObject go)
+    internal static void Tap(GameObject go)
     {
         UICamera.MouseOrTouch touch = UICamera.currentTouch = new UICamera.MouseOrTouch();
         touch.pos = UICamera.first.cachedCamera.WorldToScreenPoint(go.transform.position);
@@ -256,7 +256,7 @@ public class ToolsTests : IDisposable
         Input.mousePosition = GameVars.mainCamera.WorldToScreenPoint(point);
         EngineLoop.Frames(1, Step);
     }
-    static void Press(KeyCode key, int frames)
+    internal static void Press(KeyCode key, int frames)
     {
         Input.SetKey(key, true);
         EngineLoop.Frames(frames, Step);

@@ -41,7 +41,8 @@ namespace UnityEngine
     }
 
     // No input device: no touches; the keys and mouse buttons are those the host holds (SetKey,
-    // SetMouseButton), each down or up on the first frame that runs after the host changed it; the
+    // SetMouseButton), each down or up on the first frame that runs after the host changed it, and the
+    // raw movement axes follow the held letter keys; the
     // mouse rests where the host puts it (at first the origin), so a touch sent through UICamera can
     // say where it is, and the frame's typed text is what the host sets (a selected UIInput takes it).
     public static class Input
@@ -65,7 +66,13 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return Is(s_Buttons, button, true, true); }
         public static bool GetMouseButtonUp(int button) { return Is(s_Buttons, button, false, true); }
         public static float GetAxis(string axisName) { return 0f; }
-        public static float GetAxisRaw(string axisName) { return 0f; }
+        // The default axes' letter keys: Horizontal A/D, Vertical S/W (opposite keys cancel); others rest.
+        public static float GetAxisRaw(string axisName)
+        {
+            if (axisName == "Horizontal") return Axis(KeyCode.A, KeyCode.D);
+            return axisName == "Vertical" ? Axis(KeyCode.S, KeyCode.W) : 0f;
+        }
+        static float Axis(KeyCode minus, KeyCode plus) { return (GetKey(plus) ? 1f : 0f) - (GetKey(minus) ? 1f : 0f); }
 
         static void Set<T>(Dictionary<T, Held> all, T id, bool held)
         {
