@@ -78,7 +78,7 @@ public class AEvent_BezierMoveByArrow : AEvent_Base
         // Turning only when the position changed avoids calling LookAt on a zero-length step.
         if (lookByMoveDir && Vector3.SqrMagnitude(pos - oldPos) > 0f)
         {
-            shareData.owner.transform.LookAt(pos);
+            shareData.owner.transform.LookAt(pos + (pos - oldPos));
         }
         return pathValue < 1f;
     }
