@@ -61,6 +61,7 @@ public class AEvent_DisplayAvatar : AEvent_Base
         if (m_needUpdate) {
             Color nowColor = (shareData.owner as FightCharacter).avatarControl.avatarMaterial.GetColor();
             nowColor.a = 1f;
+            (shareData.owner as FightCharacter).avatarControl.avatarMaterial.SetColor(nowColor);
             shareData.heroCharacter.isAvatarShow_Fight = m_isShow;
             m_needUpdate = false;
         }
