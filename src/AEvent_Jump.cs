@@ -27,6 +27,7 @@ public class AEvent_Jump : AEvent_Base
     {
         startTime = Time.time;
         motionUtils.Clear();
+        maxMoveDis = float.MaxValue;
         PBFightConfig.EData_Jump jumpData = eventData.data_Jump;
         motionUtils.speedVec = BattleTools.ConvertPVec3ToVec3(jumpData.speedVec);
         motionUtils.gravityVec.y = jumpData.gravity == 0 ? BattleTools.gravity.y : jumpData.gravity;
@@ -97,6 +98,7 @@ public class AEvent_Jump : AEvent_Base
             if (maxMoveDis < 0)
             {
                 moveDis += maxMoveDis;
+                maxMoveDis = 0;
             }
             tempVec = tempVec.normalized * moveDis;
             tempVec.y = posOff.y;
