@@ -97,21 +97,19 @@ public class ActionNode : INodeAction
 				playId = StoryCameraMoveAniEvent.Play (proto.moveAni, character.gameObject.transform);
 				StoryModuleLogic.stroyEventDispatcher.AddEventListener ("STORY_PLAY_END", OnStoryPlayEnd);
 			} 
-			else 
+			else if (proto.movePos != null && proto.movePos.Count >= 3)
 			{
 				Vector3 endPos
 				= new Vector3(proto.movePos[0],proto.movePos[1],proto.movePos[2]);
 				// Only a DummyCharacter can walk: speed is set on both physicMoveSpeed and
 				// UpdateMoveSpeed, then NetGotoPosition walks from its local position to movePos.
 				DummyCharacter dCharacter = character as DummyCharacter;
-				if (dCharacter == null) {
-					return;
+				if (dCharacter != null) {
+					Vector3 startPos = dCharacter.transform.localPosition;
+					dCharacter.physicMoveSpeed = proto.moveSpeed;
+					dCharacter.UpdateMoveSpeed (proto.moveSpeed);
+					dCharacter.NetGotoPosition (startPos, endPos);
 				}
-
-				Vector3 startPos = dCharacter.transform.localPosition;
-				dCharacter.physicMoveSpeed = proto.moveSpeed;
-				dCharacter.UpdateMoveSpeed (proto.moveSpeed);
-				dCharacter.NetGotoPosition (startPos, endPos);
 			}
 		}
 
