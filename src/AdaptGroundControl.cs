@@ -79,7 +79,7 @@ public class AdaptGroundControl : BaseComControl
                 }
 
                 var lookDir = (checkPos - pos).normalized;
-                lookDir = body.InverseTransformDirection(lookDir);
+                lookDir = body.parent != null ? body.parent.InverseTransformDirection(lookDir) : lookDir;
                 faceRotate = new Quaternion();
                 faceRotate.SetLookRotation(lookDir, Vector3.up);
 
