@@ -56,7 +56,7 @@ public class AniActionNode : INodeAction
                     // A straight move needs a positive speed, and movePos must hold at least three
                     // values. Duration is distance divided by speed, so 6 units at speed 2 takes 3
                     // seconds, and a zero distance starts nothing.
-                    if (node.executeAct.moveSpeed > 0)
+                    if (node.executeAct.moveSpeed > 0 && proto.movePos != null && proto.movePos.Count >= 3)
                     {
                         Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
                         float timeLength = Vector3.Distance(npcGo.transform.localPosition, targetPoint) / node.executeAct.moveSpeed;
@@ -93,9 +93,12 @@ public class AniActionNode : INodeAction
                 else
                 {
                     // The effect moves from its current local position to the target at moveSpeed.
-                    Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
-                    float timeLength = Vector3.Distance(effect.gameObject.transform.localPosition, targetPoint) / node.executeAct.moveSpeed;
-                    moveId = StoryMoveLinerAniEvent.Play(effect.gameObject.transform.localPosition, targetPoint, timeLength, effect.gameObject.transform);
+                    if (node.executeAct.moveSpeed > 0 && proto.movePos != null && proto.movePos.Count >= 3)
+                    {
+                        Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
+                        float timeLength = Vector3.Distance(effect.gameObject.transform.localPosition, targetPoint) / node.executeAct.moveSpeed;
+                        moveId = StoryMoveLinerAniEvent.Play(effect.gameObject.transform.localPosition, targetPoint, timeLength, effect.gameObject.transform);
+                    }
                 }
             }
 
@@ -127,7 +130,7 @@ public class AniActionNode : INodeAction
                 }
                 else
                 {
-                    if (node.executeAct.moveSpeed > 0)
+                    if (node.executeAct.moveSpeed > 0 && proto.movePos != null && proto.movePos.Count >= 3)
                     {
 
                         Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
@@ -188,9 +191,12 @@ public class AniActionNode : INodeAction
                 }
                 else
                 {
-                    Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
-                    float timeLength = Vector3.Distance(effect.gameObject.transform.localPosition, targetPoint) / node.executeAct.moveSpeed;
-                    moveId = StoryMoveLinerAniEvent.Play(effect.gameObject.transform.localPosition, targetPoint, timeLength, effect.gameObject.transform);
+                    if (node.executeAct.moveSpeed > 0 && proto.movePos != null && proto.movePos.Count >= 3)
+                    {
+                        Vector3 targetPoint = new Vector3(proto.movePos[0], proto.movePos[1], proto.movePos[2]);
+                        float timeLength = Vector3.Distance(effect.gameObject.transform.localPosition, targetPoint) / node.executeAct.moveSpeed;
+                        moveId = StoryMoveLinerAniEvent.Play(effect.gameObject.transform.localPosition, targetPoint, timeLength, effect.gameObject.transform);
+                    }
                 }
             }
 
