@@ -62,6 +62,10 @@ public class AniOperateObjectNode : INodeAction
                 effect = EffectManager.ins.CreateEffectByName(node.operateObject.objectName);
             }
 
+            if (!effect)
+            {
+                return;
+            }
             //位置相关
             if (node.operateObject.bornPos.Count >= 3)
             {
