@@ -24,6 +24,7 @@ public class AniShakeCameraNode : INodeAction {
     }
 
     public void Dispose() {
-
+        AnimationModuleLogic.aniEventDispatcher.RemoveEventListener(
+            AnimationModuleEvent.ANIMATION_PLOT_STOP_WITH_ID, this.OnAnimationlayEnd);
     }
 }
