@@ -243,7 +243,7 @@ public class AnimationModule : Module
         object[] table = tb.ToArray();
         int nodeID = int.Parse(table[0].ToString());
         AnimationModuleLogic.ins.JumpNodeByNodeId(nodeID);
-        object clear = table[1];
+        object clear = table.Length > 1 ? table[1] : null;
         // When the flag is true, pending delayed timers are cleared after the jump. The cast
         // requires a real boolean in the table.
         if (clear != null && (bool)clear == true)
@@ -471,7 +471,7 @@ public class AnimationModule : Module
         info.hp = heroInfo.maxHp;
         info.maxHp = heroInfo.maxHp;
         info.sex = heroInfo.sex;
-        info.angle =  node.bornDirY / 360;
+        info.angle =  node.bornDirY;
         info.moveSpeed = heroInfo.moveSpeed;
         info.headY = heroInfo.headY;
         info.modelID = heroInfo.modelID;
