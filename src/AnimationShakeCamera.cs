@@ -2,7 +2,7 @@
  * Shakes the story camera by adding an offset to its local position in every LateUpdate, along all
  * three axes at once. From a fresh start the offset cycles through -0.01×level, 0, +0.01×level and
  * 0, so the added offsets cancel over four frames. StartShaking clears any earlier shake and
- * schedules a stop after the given time. StopShake subtracts the last offset and halts LateUpdate.
+ * schedules a stop after the given time. StopShake subtracts the offsets added so far and halts LateUpdate.
  */
 using UnityEngine;
 
@@ -14,6 +14,7 @@ public class AnimationShakeCamera : MonoBehaviour
     private float shakeLevel = 1;
     private bool isShaking;
     private Vector3 shakeInfo;
+    private Vector3 shakeOffset;
     private float shakeTime;
     private uint tickId;
     private bool shakeUp;
@@ -52,6 +53,7 @@ public class AnimationShakeCamera : MonoBehaviour
             }
         }
         shakeInfo.Set(shakeValueF, shakeValueF, shakeValueF);
+        shakeOffset += shakeInfo;
         Vector3 _camPos = AnimationModule.ins.camera.transform.localPosition;
         _camPos.x += shakeInfo.x;
         _camPos.y += shakeInfo.y;
@@ -73,7 +75,7 @@ public class AnimationShakeCamera : MonoBehaviour
         isShaking = true;
         // The offset starts from zero, so the first frame moves by one full step.
         shakeInfo.Set(0, 0, 0);
-        GameVars.tickUtils.SetTimeOut(shakeTime, this.OnCloseShake);
+        tickId = GameVars.tickUtils.SetTimeOut(shakeTime, this.OnCloseShake);
     }
 
     void OnCloseShake(object data)
@@ -93,11 +95,12 @@ public class AnimationShakeCamera : MonoBehaviour
         // Clearing isShaking stops LateUpdate from adding more offsets.
         isShaking = false;
 
-        // Undoes only the offset added in the latest frame.
+        // Undoes all offsets added since the shake started.
         Vector3 _camPos = AnimationModule.ins.camera.transform.localPosition;
-        _camPos.x -= shakeInfo.x;
-        _camPos.y -= shakeInfo.y;
-        _camPos.z -= shakeInfo.z;
+        _camPos.x -= shakeOffset.x;
+        _camPos.y -= shakeOffset.y;
+        _camPos.z -= shakeOffset.z;
         AnimationModule.ins.camera.transform.localPosition = _camPos;
+        shakeOffset = Vector3.zero;
     }
 }
