@@ -16,6 +16,7 @@ public class AssetContainer : IDisposable
         for (int i = 0; i < prefabList.Length; i++)
         {
             GameObject tt = prefabList[i] as GameObject;
+            if (tt == null) continue;
             if (dicPrefab.ContainsKey(tt.name))
             {
                 Debug.LogWarningFormat("{0}已经存在资源: {1}", key, tt.name);
