@@ -92,6 +92,13 @@ public class AutoLoadMovieClip : MonoBehaviour
             return;
         }
 
+        if (movieClip != null)
+        {
+            movieClip.onPlayComplete -= HandlerPlayComplete;
+            UnityEngine.Object.Destroy(movieClip.gameObject);
+            movieClip = null;
+        }
+
         UnityEngine.Object prefab = GameVars.loader.GetData_Obj(url) as UnityEngine.Object;
 
         GameObject obj = NGUITools.AddChild(gameObject, prefab as GameObject);
