@@ -64,7 +64,7 @@ public class AutoMonsterPoint : MonoBehaviour
                 go.transform.position = hit.point;
                 go.transform.localRotation = Quaternion.identity;
                 go.transform.localScale = Vector3.one * 250;
-                go.layer = LayerMask.GetMask(new string[]{BattleTools.layer_Default});
+                go.layer = LayerMask.NameToLayer(BattleTools.layer_Default);
                 // The collider is turned off so the new copy cannot take later ray hits itself.
                 var col = go.GetComponent<Collider>();
                 if (col != null)
