@@ -243,6 +243,7 @@ public class AvatarCell
                     dicPart[partObj] = cellInfo.bindInfo;
                     mainObj1 = partObj;
                 }
+                if (mainObj1 == null) { continue; }
                 // Once a skeleton part exists, localScale is no longer applied, including to any
                 // later parts.
                 if (skeletonMovie == null)
@@ -659,6 +660,11 @@ public class AvatarCellDisplay
     /// </summary>
     void OnEffectLoad(UEffectMovie movie)
     {
+        if (isDestroy)
+        {
+            movie.Dispose();
+            return;
+        }
         effectLoaded[movie.GetInstanceID()] = true;
         if (isAllLoaded && fnEffectLoaded != null) { fnEffectLoaded(this); }
     }
@@ -762,13 +768,16 @@ public class AvatarCellDisplay
                 if (partObj != null && mainObj == null) { mainObj = partObj; }
             }
             // After the loop, mainObj1 holds the object assigned last.
-            ARenderContainer r = mainObj1.GetComponent<ARenderContainer>();
-            if (r == null)
+            if (mainObj1 != null)
             {
-                r = mainObj1.AddComponent<ARenderContainer>();
+                ARenderContainer r = mainObj1.GetComponent<ARenderContainer>();
+                if (r == null)
+                {
+                    r = mainObj1.AddComponent<ARenderContainer>();
+                }
+                listRenderContainer.Add(r);
+                avatarMaterial.AddItem(r);
             }
-            listRenderContainer.Add(r);
-            avatarMaterial.AddItem(r);
         }
 
         AvatarCell_Effect[] effects = info.effectList;
