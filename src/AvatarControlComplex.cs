@@ -498,6 +498,10 @@ public class AvatarControlComplex : AvatarControl {
             avatarMain.Dispose ();
         }
         avatarMain = null;
+        if (loadAvatarMain != null) {
+            loadAvatarMain.Dispose ();
+            loadAvatarMain = null;
+        }
     }
 
     /// <summary>
@@ -535,6 +539,9 @@ public class AvatarControlComplex : AvatarControl {
         else {
             if (!mapHideCell.GetBitValue(aCell.type))
                 aCell.Show ();
+            if (cellType == 10 && loadAvatarMain != null && loadAvatarMain.isLoaded) {
+                OnLoadCompleted (loadAvatarMain);
+            }
         }
 
         float aScale;
