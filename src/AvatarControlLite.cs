@@ -78,7 +78,10 @@ public class AvatarControlLite:AvatarControl
 		/// Each call creates a new movie and stores it in avatarMain; the hair argument is ignored.
 		/// </summary>
 		public override void CreateMain(string modelUrl,string animationId = null, int hair = 0){
-			avatarMain = SkeletonMovie.Create (modelUrl, animationId, objRoot.transform.position);
+			if (avatarMain != null) {
+				avatarMain.Dispose ();
+			}
+			avatarMain = SkeletonMovie.Create (modelUrl, animationId, objRoot != null ? objRoot.transform.position : Vector3.zero);
 			avatarMain.name = "Avatar";
             if (objRoot != null)
             {
@@ -89,8 +92,8 @@ public class AvatarControlLite:AvatarControl
 			avatarMain.Load ();
 		}
 		/// <summary>
-		/// Only the current model gets body rendering, but effects, the stored speed and the offset
-		/// are applied on every completion.
+		/// Only the current model gets body rendering, but effects, and while a model exists the
+		/// stored speed and the offset, are applied on every completion.
 		/// </summary>
 		protected override void OnLoadCompleted(SkeletonMovie m){
 			base.OnLoadCompleted (m);
@@ -100,6 +103,9 @@ public class AvatarControlLite:AvatarControl
 			}
 			if (effectLogic != null) {
 				effectLogic.BindAll ();
+			}
+			if (avatarMain == null) {
+				return;
 			}
 			// Applies a speed set before the model finished loading.
 			if (_animationSpeed != 1) {
