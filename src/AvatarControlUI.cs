@@ -352,8 +352,9 @@ public class AvatarControlUI
         m_avatarRender = m_atCharacter.AddMissingComponent<ModelRenderCharacter>();
         defaultAction = action;
 
-        m_goRoot.transform.localPosition = Vector3.zero;
-        m_goRoot.transform.localScale = Vector3.one;
+        m_atRoot.transform.localPosition = m_goRoot.transform.localPosition = Vector3.zero;
+        m_atRoot.transform.localRotation = Quaternion.Euler(Vector3.zero);
+        m_atRoot.transform.localScale = m_goRoot.transform.localScale = Vector3.one;
 
         // The model node is given as objRoot before CreateMain, unlike CreateModel, which goes
         // through RenderModel.
@@ -426,7 +427,7 @@ public class AvatarControlUI
     public void PlayDefaultAction()
     {
         // Checks the character path first and falls back to Ani_CrossFade on the cell.
-        if (m_avatarRender.avatarControl != null)
+        if (m_avatarRender != null && m_avatarRender.avatarControl != null)
         {
             m_avatarRender.avatarControl.CrossFade(defaultAction);
         }
