@@ -339,12 +339,23 @@ public class AvatarMaterial
                     }
                     else if (rItem.selfShadow)
                     {
-                        // Removal drops the last material slot, relying on the shadow pass being
-                        // the last one appended.
-                        Material[] newMats = new Material[rItem.renderer.sharedMaterials.Length - 1];
-                        for (int j = 0; j < newMats.Length; j++)
+                        // Removal drops the last slot whose shader is a shadow shader, so passes
+                        // appended after it stay in place.
+                        var oldMats = rItem.renderer.sharedMaterials;
+                        int removeIdx = oldMats.Length - 1;
+                        for (int j = oldMats.Length - 1; j > 0; j--)
                         {
-                            newMats[j] = rItem.renderer.sharedMaterials[j];
+                            if (oldMats[j] != null && oldMats[j].shader != null && oldMats[j].shader.name.Contains("Shadow"))
+                            {
+                                removeIdx = j;
+                                break;
+                            }
+                        }
+                        Material[] newMats = new Material[oldMats.Length - 1];
+                        for (int j = 0, k = 0; j < oldMats.Length; j++)
+                        {
+                            if (j != removeIdx)
+                                newMats[k++] = oldMats[j];
                         }
                         rItem.renderer.sharedMaterials = newMats;
                         rItem.selfShadow = false;
@@ -518,6 +529,8 @@ public class AvatarMaterial
             var mats = rItem.renderer.materials;
             foreach (var mat in mats)
             {
+                if (mat == null)
+                    continue;
                 if (mat.shader.name.Contains("Shadow") || mat.shader.name.Contains("Reflect"))
                 {
                     mat.renderQueue = _startRenderQ;
