@@ -369,7 +369,7 @@ public class BaseCharacter : MonoBehaviour, IBaseThing
 		{
 			if(turnTotalTime > 0)
 			{
-				return faceRotate.ToEuler().y;
+				return faceRotate.eulerAngles.y;
 			}
 			return cacheTransform.eulerAngles.y;
 		}
