@@ -5,13 +5,14 @@
  * both shared by every caller. FightData builders refill a passed instance to avoid allocation.
  */
 using System;
+using System.Globalization;
 using UnityEngine;
 
 public class BattleTools
 {
     public static int GetCharacterLayer()
     {
-        return LayerMask.NameToLayer(BattleTools.layer_Character) << 1;
+        return 1 << LayerMask.NameToLayer(BattleTools.layer_Character);
     }
 
     /// <summary>
@@ -75,7 +76,7 @@ public class BattleTools
     public static float FixParseFloat(string s)
     {
         float result;
-        if (float.TryParse(s, out result))
+        if (float.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
         {
             return result;
         }
@@ -118,9 +119,9 @@ public class BattleTools
         string[] array = str.Split(',', StringSplitOptions.None);
         return new Vector3
         {
-            x = float.Parse(array[0]),
-            y = float.Parse(array[1]),
-            z = float.Parse(array[2])
+            x = float.Parse(array[0], CultureInfo.InvariantCulture),
+            y = float.Parse(array[1], CultureInfo.InvariantCulture),
+            z = float.Parse(array[2], CultureInfo.InvariantCulture)
         };
     }
 
@@ -290,9 +291,9 @@ public class BattleTools
             string[] array = content.Split(',', StringSplitOptions.None);
             return new Vector3
             {
-                x = float.Parse(array[0]),
-                y = float.Parse(array[1]),
-                z = float.Parse(array[2])
+                x = float.Parse(array[0], CultureInfo.InvariantCulture),
+                y = float.Parse(array[1], CultureInfo.InvariantCulture),
+                z = float.Parse(array[2], CultureInfo.InvariantCulture)
             };
         }
     }
@@ -311,15 +312,15 @@ public class BattleTools
             return;
         }
         string[] array = content.Split(',', StringSplitOptions.None);
-        position.x = float.Parse(array[0]);
-        position.y = float.Parse(array[1]);
-        position.z = float.Parse(array[2]);
-        rotate.x = float.Parse(array[3]);
-        rotate.y = float.Parse(array[4]);
-        rotate.z = float.Parse(array[5]);
-        scale.x = float.Parse(array[6]);
-        scale.y = float.Parse(array[7]);
-        scale.z = float.Parse(array[8]);
+        position.x = float.Parse(array[0], CultureInfo.InvariantCulture);
+        position.y = float.Parse(array[1], CultureInfo.InvariantCulture);
+        position.z = float.Parse(array[2], CultureInfo.InvariantCulture);
+        rotate.x = float.Parse(array[3], CultureInfo.InvariantCulture);
+        rotate.y = float.Parse(array[4], CultureInfo.InvariantCulture);
+        rotate.z = float.Parse(array[5], CultureInfo.InvariantCulture);
+        scale.x = float.Parse(array[6], CultureInfo.InvariantCulture);
+        scale.y = float.Parse(array[7], CultureInfo.InvariantCulture);
+        scale.z = float.Parse(array[8], CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -377,8 +378,9 @@ public class BattleTools
     /// </summary>
     public static float CapsuleCast(CharacterController c, Vector3 direction, float maxDistance, int layMask)
     {
-        Vector3 vector = c.transform.position + c.center + Vector3.up * -c.height * 0.5f;
-        Vector3 vector2 = vector + Vector3.up * c.height;
+        float halfSpan = Mathf.Max(c.height * 0.5f - c.radius, 0f);
+        Vector3 vector = c.transform.position + c.center + Vector3.up * -halfSpan;
+        Vector3 vector2 = vector + Vector3.up * (halfSpan * 2f);
         int hitCount = Physics.CapsuleCastNonAlloc(vector, vector2, c.radius, direction, BattleTools.helpHits, maxDistance, layMask);
         for (int i = 0; i < hitCount; i++)
         {
