@@ -12,7 +12,7 @@ public class BindSkyBoxTexToShaderCubeTex : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        Texture texture = RenderSettings.skybox.GetTexture("_Tex");
+        Texture texture = RenderSettings.skybox != null ? RenderSettings.skybox.GetTexture("_Tex") : null;
 
         if (texture != null && meshRender != null)
         {
@@ -32,11 +32,11 @@ public class BindSkyBoxTexToShaderCubeTex : MonoBehaviour
         {
             meshRender = GetComponent<MeshRenderer>();
         }
-        Texture texture = RenderSettings.skybox.GetTexture("_MainTex");
+        Texture texture = RenderSettings.skybox != null ? RenderSettings.skybox.GetTexture("_MainTex") : null;
 
         if (texture != null && meshRender != null)
         {
-            meshRender.materials[0].SetTexture("_Cubemap", texture);
+            meshRender.sharedMaterials[0].SetTexture("_Cubemap", texture);
         }
         else
             Debug.Log("Failing to bind CubeMap with null skybox or null meshRender");
