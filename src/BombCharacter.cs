@@ -44,7 +44,7 @@ public class BombCharacter : SimpleCharacter
     /// <summary>
     /// serverCurrT is seconds since the server release time and is advanced by Update;
     /// serverFlyTime is the seconds left until landing when Init ran, or 0 if already landed;
-    /// serverExplodeT is the seconds from Init to the server explode time.
+    /// serverExplodeT is the seconds from the server release time to the server explode time.
     /// </summary>
     private float serverCurrT;
     private float serverFlyTime;
@@ -114,6 +114,9 @@ public class BombCharacter : SimpleCharacter
     {
         base.Init();        
         playSoundTime = -1;
+        isOpenExplodeEffect = false;
+        isShowDynamicWarning = false;
+        isShowStaticWarning = false;
         // Config must load first because ShowBombEffect reads bombEffectID.
         InitBombDataFromLua();
         SetOwner();
@@ -141,9 +144,9 @@ public class BombCharacter : SimpleCharacter
         {
             return;
         }
-        // Fixed step of 0.033 per frame rather than elapsed time, so this clock runs at a speed
-        // that follows the frame rate; every time-based step below reads it.
-        serverCurrT += 0.033f;
+        // Advanced by the elapsed frame time, so this clock keeps pace with real time; every
+        // time-based step below reads it.
+        serverCurrT += Time.unscaledDeltaTime;
         // Rotation and scale run before UpdateFly, so flags that UpdateFly changes at a landing
         // take effect on the next frame.
         UpdateFirstPartBombRot();
@@ -165,9 +168,9 @@ public class BombCharacter : SimpleCharacter
         // grows, while the flying rotation stays idle because isFly is false.
         isFirstPart = false;
         endWorldPos = info.pos;
-        // The end point is taken in this character's own local space and assigned as the bomb
+        // The end point is taken in the container's local space and assigned as the bomb
         // effect's local position under the container.
-        endLocalPos = base.transform.worldToLocalMatrix.MultiplyPoint(endWorldPos);
+        endLocalPos = parentObj.transform.worldToLocalMatrix.MultiplyPoint(endWorldPos);
         ShowDynamicWarningEffect();
         ShowStaticWarningEffect();
         ChangeState();
@@ -178,9 +181,9 @@ public class BombCharacter : SimpleCharacter
     {
         if (isFly)
         {
-            // Stepped by the same fixed 0.033 as the server clock while endT came from
-            // realtimeSinceStartup, so a segment lasts a number of frames, not a wall-clock span.
-            currFlyT += 0.033f;
+            // Advanced by the elapsed frame time, like endT from realtimeSinceStartup, so a
+            // segment lasts its wall-clock span.
+            currFlyT += Time.unscaledDeltaTime;
 
             if (currFlyT < endT)
             {
@@ -570,9 +573,10 @@ public class BombCharacter : SimpleCharacter
         parentObj.transform.LookAt(pos);
         startT = Time.realtimeSinceStartup;
         currFlyT = startT;
-        // The first segment's flight time minus the time already flown at Init; e.g. first part
-        // 1.2, landingTotalTime 2 and serverFlyTime 1.5 give 1.2 - 0.5 = 0.7.
-        flyTime = bombFirstPartTime - (landingTotalTime - serverFlyTime);
+        // The first segment's flight time minus the time already flown at Init, or the time left
+        // to landing when Init falls in the second segment; e.g. first part 1.2, landingTotalTime
+        // 2 and serverFlyTime 1.5 give 1.2 - 0.5 = 0.7.
+        flyTime = isFirstPart ? bombFirstPartTime - (landingTotalTime - serverFlyTime) : serverFlyTime;
         endT = startT + flyTime;
         isFly = true;
     }
@@ -599,15 +603,15 @@ public class BombCharacter : SimpleCharacter
         bombFirstPartTime = landingTotalTime * bombFirstPartTimePercent;
         bombSecondPartTime = landingTotalTime - bombFirstPartTime;
         this.serverCurrT = (float)(serverCurrT - (info as CCharacterInfo_Bomb).releaseTime) / 1000;
-        this.serverExplodeT = (float)((info as CCharacterInfo_Bomb).explodeTime - serverCurrT) / 1000;
+        this.serverExplodeT = (float)((info as CCharacterInfo_Bomb).explodeTime - (info as CCharacterInfo_Bomb).releaseTime) / 1000;
     }
 
     //初始化直线数据
     private void InitLineData()
     {
         // landingTotalTime - serverFlyTime is how long the bomb has already flown; e.g. 2 - 1.5 =
-        // 0.5 is not above a second part of 0.8, so the first arc is used.
-        if (landingTotalTime - serverFlyTime <= bombSecondPartTime)
+        // 0.5 is not above a first part of 1.2, so the first arc is used.
+        if (landingTotalTime - serverFlyTime <= bombFirstPartTime)
         {
             isFirstPart = true;
             InitFirstLineABC();
@@ -623,11 +627,12 @@ public class BombCharacter : SimpleCharacter
 
     private void InitSecondPartData()
     {
-        // The second segment runs for bombSecondPartTime minus the flight time that had already
-        // passed at Init; e.g. 0.8 - 0.5 puts endT 0.3 after startT.
+        // The second segment runs for the whole bombSecondPartTime, since the flight time that had
+        // already passed at Init was taken from the first segment; e.g. 0.8 puts endT 0.8 after
+        // startT.
         startT = Time.realtimeSinceStartup;
         flyTime = bombSecondPartTime;
-        endT = startT + flyTime - (landingTotalTime - serverFlyTime);
+        endT = startT + flyTime;
         currFlyT = startT;
         InitSecondLineABC();
         isFirstPart = false;
