@@ -61,6 +61,7 @@ public class BuffCharacter : PhysicCharacter
         // sceneId comes from the current map's config and decides the check interval.
         sceneId = MapConfigUtil.GetMapItemCfg((int)GameDataManager.Inst.playerBaseData.mapId).sceneId;
         SetDurationTimeBySceneId();
+        SetIsCheckPause();
         SetBuffDataBySceneId();
         ShowEffect(info.modelID);
         SetPosition(info.pos.x, info.pos.z);
@@ -107,10 +108,10 @@ public class BuffCharacter : PhysicCharacter
         }
         nextCheckDuration = 0;
         checkTime = 0;
-        // pause is cleared when the gap since the last check is under pauseCheckDuration. With the
-        // default 2 and a 0.5 interval this holds at every plain check, so a hero standing in
-        // range touches again at each check, while a cooldown of 2 or more keeps pause set for one
-        // more check.
+        // pause is cleared when the gap since the last check is under pauseCheckDuration. In the
+        // running-man scene, with 2 and a 0.1 interval, this holds at every plain check, so a hero
+        // standing in range touches again at each check, while a cooldown of 2 or more keeps pause
+        // set for one more check.
         if (pauseCheckDuration != -1 && pauseCheckTime < pauseCheckDuration)
         {
             pause = false;
