@@ -61,17 +61,20 @@ namespace ByteUtil
 
 		public bool ReadBoolean()
 		{
-			return (baseStream.ReadByte() != 0);
+			ReadByteToBuffer(1);
+			return (byteBuffer[0] != 0);
 		}
 
 		public byte ReadByte()
 		{
-			return (byte)baseStream.ReadByte();
+			ReadByteToBuffer(1);
+			return byteBuffer[0];
 		}
 
 		public void ReadBytes(byte[] bytes, int offset, int length)
 		{
-			baseStream.Read(bytes, offset, length);
+			ReadByteToBuffer(length);
+			Array.Copy(byteBuffer, 0, bytes, offset, length);
 		}
 
 		public string ReadMultiByte(int length, string charSet)
