@@ -879,7 +879,7 @@ public class CCharacterUtil
 		// nonzero and off when it is zero.
 		if (((uint)changedFlags & 0x100u) > 0)
 		{
-			uint change_model_res_id = (fightRole.info as CCharacterInfo_Fight_Hero).roleInfo.change_model_res_id;
+			uint change_model_res_id = ((!fightRole.isMain) ? (fightRole.info as CCharacterInfo_Fight_Hero).roleInfo.change_model_res_id : Convert.ToUInt32(LuaConfigHelp.GetPlayerValueInfo("change_model_res_id")));
 			fightRole.stateControl.SetState(EnumState.State_Transfiguration, change_model_res_id != 0);
 		}
 		if (((uint)changedFlags & 0x200u) > 0)
