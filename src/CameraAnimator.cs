@@ -25,6 +25,7 @@ public class CameraAnimator : MonoBehaviour
     }
     private void OnDestroy()
     {
+        Kill();
         if( instance == this )
         {
             instance = null;
