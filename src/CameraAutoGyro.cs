@@ -76,9 +76,9 @@ public class CameraAutoGyro : MonoBehaviour
         camPos.y += offX * offPos.x;
         camPos.x += offY * offPos.y;
 
-        // The clamp applies to the whole angle, including the start angle, not only the offset.
-        camPos.y = Mathf.Clamp(camPos.y, -offMaxPos.x, offMaxPos.x);
-        camPos.x = Mathf.Clamp(camPos.x, -offMaxPos.y, offMaxPos.y);
+        // The clamp applies only to the offset from the start angle.
+        camPos.y = m_startEulerAngles.y + Mathf.Clamp(camPos.y - m_startEulerAngles.y, -offMaxPos.x, offMaxPos.x);
+        camPos.x = m_startEulerAngles.x + Mathf.Clamp(camPos.x - m_startEulerAngles.x, -offMaxPos.y, offMaxPos.y);
         targetTransform.localEulerAngles = camPos;
 
         // Pulls the reference toward the smoothed gravity at rate backSpeed, so a steady tilt
