@@ -508,7 +508,7 @@ public class CameraController : MonoBehaviour
         curZoomData.yAngle = yAngle;
         // Rotation ends once the yaw is within 5 degrees of the goal. The rest of the move then
         // follows whatever else drives curZoomData.yAngle.
-        if (Mathf.Abs(yAngle - m_manualRotateAngleY) <= 5f)
+        if (Mathf.Abs(Mathf.DeltaAngle(yAngle, m_manualRotateAngleY)) <= 5f)
         {
             m_isManualRotate = false;
         }
@@ -637,9 +637,10 @@ public class CameraController : MonoBehaviour
                 }
             }
 
-            // When the range and the camera's yaw lie on opposite halves of the circle, the yaw is
-            // mirrored first. Example: range 200–250 and camera 10 gives 350, which is 100 from
-            // 250 and 150 from 200, so the target becomes 250.
+            // When the range and the camera's yaw lie on opposite halves of the circle, cameraYAngle
+            // is mirrored. The nearer edge is chosen by the shortest turn from the camera's yaw.
+            // Example: range 200–250 and camera 10 is 120 from 250 and 170 from 200, so the target
+            // becomes 250.
             if ((m_minAngleY < m_maxAngleY && ((m_minAngleY > 180f && cameraYAngle < 180f) || (m_maxAngleY < 180f && cameraYAngle > 180f)))
                 || (m_minAngleY > m_maxAngleY && ((m_maxAngleY > 180f && m_minAngleY > 180f && cameraYAngle < 180f) || (m_minAngleY < 180f && m_maxAngleY < 180f && cameraYAngle > 180f))))
             {
@@ -647,7 +648,7 @@ public class CameraController : MonoBehaviour
             }
 
             // 计算当前方向是靠近最小角度限制还是最大角度限制
-            hero = Mathf.Abs(m_minAngleY - cameraYAngle) > Mathf.Abs(m_maxAngleY - cameraYAngle) ? m_maxAngleY : m_minAngleY;
+            hero = Mathf.Abs(Mathf.DeltaAngle(base.transform.eulerAngles.y, m_minAngleY)) > Mathf.Abs(Mathf.DeltaAngle(base.transform.eulerAngles.y, m_maxAngleY)) ? m_maxAngleY : m_minAngleY;
 
             yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_tmp0, m_nearWallSmoothing);
             curZoomData.yAngle = yAngle;
@@ -827,8 +828,10 @@ public class CameraController : MonoBehaviour
 
         float _dis = Mathf.Clamp(curZoomData.distance, minDistance, maxDistance);
         helpVec3.z = _dis * 2 - 3;
-        m_triger_box_collider.size = helpVec3;
-        cacheCamera.rotation = Quaternion.Euler(xAngle, yAngle, 0);
+        if (m_triger_box_collider != null)
+            m_triger_box_collider.size = helpVec3;
+        if (cacheCamera != null)
+            cacheCamera.rotation = Quaternion.Euler(xAngle, yAngle, 0);
     }
 
     void Update()
@@ -928,9 +931,8 @@ public class CameraController : MonoBehaviour
         Vector3 nextPos = (1f - factor) * mLookStartPos + factor * mLookAtPos;
         Quaternion rotation = Quaternion.Euler(xAngle, yAngle, 0f);
         cacheCamera.rotation = rotation;
-        // Here the shake offset is added in world space, unlike the rotated offset in
-        // UpdateCameraFollow.
-        cacheCamera.position = nextPos + cameraShake.shakeCameraOffset;
+        // The shake offset is rotated with the camera, as in UpdateCameraFollow.
+        cacheCamera.position = nextPos + rotation * cameraShake.shakeCameraOffset;
     }
 
     public void AddCameraMove()
