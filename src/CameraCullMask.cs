@@ -25,7 +25,7 @@ public class CameraCullMask
         //获取摄像机当前图层的编号
         int lastMask = camera.cullingMask;
         //判断已经设置好的编号与图层编号进行按位运算
-        if ((lastMask & layerIDMask) > 0)
+        if ((lastMask & layerIDMask) != 0)
         {
             //判断过后，结果必然不唯一，用减法运算
             lastMask -= layerIDMask;
