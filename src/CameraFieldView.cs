@@ -24,6 +24,10 @@ public class CameraFieldView : MonoBehaviour
 
     private void Start()
     {
+        if (m_isInit)
+        {
+            return;
+        }
         if( m_camera == null )
         {
             m_camera = gameObject.GetComponent<Camera>();
