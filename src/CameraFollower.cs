@@ -359,7 +359,7 @@ public class CameraFollower : MonoBehaviour {
 		UpdateZoom();
 		// Position the new camera position
 		Vector3 pos = GetFollowTargetPos();
-		Quaternion rot = Quaternion.Euler(AngleX(), AngleY(), transform.localRotation.z);
+		Quaternion rot = Quaternion.Euler(AngleX(), AngleY(), transform.localEulerAngles.z);
         if (isFollowSmooth == true) {
             // With smoothing, the tracked point lags the target by cameraSmoothing seconds;
             // otherwise it snaps to the target.
@@ -370,7 +370,7 @@ public class CameraFollower : MonoBehaviour {
 		// The camera sits distance units back from the tracked point along the rotated back axis,
 		// and the shake offset is added on top.
 		Vector3 posCamera = curTargetPos + rot * Vector3.back * distance;
-		cacheCamera.localEulerAngles = new Vector3(AngleX(), AngleY(), transform.localRotation.z);
+		cacheCamera.localEulerAngles = new Vector3(AngleX(), AngleY(), transform.localEulerAngles.z);
 		cacheCamera.position = posCamera + shakeCameraOffset;
 	}
 
@@ -386,7 +386,8 @@ public class CameraFollower : MonoBehaviour {
 		curZoomData.xAngle = xAngle;
         distance = Mathf.Clamp(distance, minDistance, maxDistance);
 		helpVec3.z = distance * 2 - 3f;
-		m_triger_box_collider.size = helpVec3;
+		if (m_triger_box_collider != null)
+			m_triger_box_collider.size = helpVec3;
 	}
 	
 	void LateUpdate()
