@@ -556,9 +556,11 @@ public class CameraMove : MonoBehaviour
         // 对遮挡trigger的缩放
         float dist = Mathf.Clamp(curZoomData.distance, minDistance, maxDistance);
         helpVec3.z = dist * 2 - 3;
-        m_triger_box_collider.size = helpVec3;
+        if (m_triger_box_collider != null)
+            m_triger_box_collider.size = helpVec3;
 
-        cacheCamera.rotation = Quaternion.Euler(xAngle, yAngle, 0f);
+        if (cacheCamera != null)
+            cacheCamera.rotation = Quaternion.Euler(xAngle, yAngle, 0f);
     }
 
     #endregion
@@ -647,7 +649,7 @@ public class CameraMove : MonoBehaviour
         Vector3 camera_pos = (1f - factor)*mLookStartPos + factor*mLookAtPos;
         Quaternion mRotation = Quaternion.Euler(xAngle, yAngle, 0f);
         cacheCamera.rotation = mRotation ;
-        cacheCamera.position = camera_pos + cameraShake.shakeCameraOffset;
+        cacheCamera.position = camera_pos + mRotation * cameraShake.shakeCameraOffset;
     }
 
     #endregion
