@@ -2,7 +2,7 @@
  * Jitters the main camera's local position every LateUpdate. A value stepping between +0.01*level
  * and -0.01*level is added on all three axes for a time set through GameVars.tickUtils.
  * StartShaking cancels any running shake and sets a timeout; when it fires, StopShake runs, clears
- * the timer and subtracts the last step.
+ * the timer and subtracts the steps added so far.
  */
 using UnityEngine;
 
@@ -10,6 +10,7 @@ public class CameraShakeExpend : MonoBehaviour {
     private float shakeLevel = 1.0f;
     private bool isShaking = false;//是否处于震动中
     private Vector3 shakeInfo;//上禎相机震动变化值
+    private Vector3 shakeOffset;
     private float shakeTime;
     private uint tickId;
     bool shakeUp;
@@ -39,6 +40,7 @@ public class CameraShakeExpend : MonoBehaviour {
             }
         }
         shakeInfo.Set(v, v, v);
+        shakeOffset += shakeInfo;
 
         Vector3 v3 = GameVars.mainCamera.transform.localPosition;
         v3.x += shakeInfo.x;
@@ -77,9 +79,11 @@ public class CameraShakeExpend : MonoBehaviour {
         isShaking = false;
         //清除之前的震动幅度
         Vector3 v3 = GameVars.mainCamera.transform.localPosition;
-        v3.x -= shakeInfo.x;
-        v3.y -= shakeInfo.y;
-        v3.z -= shakeInfo.z;
+        v3.x -= shakeOffset.x;
+        v3.y -= shakeOffset.y;
+        v3.z -= shakeOffset.z;
         GameVars.mainCamera.transform.localPosition = v3;
+        shakeInfo.Set(0, 0, 0);
+        shakeOffset = Vector3.zero;
     }
 }
