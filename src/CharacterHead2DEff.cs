@@ -37,10 +37,14 @@ public class CharacterHead2DEff : MonoBehaviour
             return;
         }
 
-        // A name different from the previous one first recovers the old effect through Destroy.
+        // A name different from the previous one first recovers the old effect and keeps this holder.
         if (!string.IsNullOrEmpty(m_lastEffPath) && !m_lastEffPath.Equals(customEffPath))
         {
-            Destroy();
+            if (m_efThing != null)
+            {
+                m_efThing.Recover();
+                m_efThing = null;
+            }
         }
 
         CCharacterInfo info = m_binder.info;
