@@ -74,7 +74,10 @@ public abstract class CharacterHead3D : MonoBehaviour
 
             if (!string.IsNullOrEmpty(m_lastEffPath) && !m_lastEffPath.Equals(customEffPath))
             {
-                Destroy();
+                if (m_efThing != null)
+                {
+                    m_efThing.Recover();
+                }
             }
 
             m_lastEffPath = customEffPath;
