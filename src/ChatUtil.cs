@@ -485,7 +485,7 @@ public class ChatUtil
                 label.text = newString;
                 label.UpdateNGUIText();
                 Vector3 posion = NGUIExpand.GetPositionAtCharacterIndex(label, fi.face_text_index * 2, true);
-                float xEndPos = posion.x + fi.faceInfo.face_width;
+                float xEndPos = posion.x + fi.faceInfo.face_width * scaleSize;
                 bool isNextLine = false;
                 // The face would cross the right edge. Pad with 'i' to use up the line, and when
                 // the remaining gap is no wider than one character, break the line so the face
