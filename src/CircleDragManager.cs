@@ -252,7 +252,7 @@ public class CircleDragManager : MonoBehaviour
 			// Hides the selected item's sprite and the one before it while dragging. The settle
 			// effects make hidden sprites visible again.
 			if ((i - CurSelectIndex == 0) || 
-				(CurSelectIndex == 0 && i - CurSelectIndex == 11) || 
+				(CurSelectIndex == 0 && i - CurSelectIndex == goList.Count - 1) || 
 				i - CurSelectIndex == -1)
 			{
 				sprite.alpha = 0;
@@ -271,7 +271,7 @@ public class CircleDragManager : MonoBehaviour
 			// The item half the ring away from the selection counts as the centre. With 5 items
 			// and selection 0, item 2 (5/2 = 2) is the centre, so its effect is shown and its
 			// bgBlack hidden.
-			bool isCenter = Mathf.Abs(CurSelectIndex - i) == goList.Count / 2 ? true : false;
+			bool isCenter = GetCorrectIndex(i) == goList.Count / 2 ? true : false;
 			GameObject go = goList[i];
 			GameObject panel = goChildList[i];
 			UIWidget widget = goWidgetList[i];
@@ -295,7 +295,7 @@ public class CircleDragManager : MonoBehaviour
 			}
 
 			if ((i - CurSelectIndex == index) || 
-				(isLeft && CurSelectIndex == 0 && i - CurSelectIndex == 11))
+				(isLeft && CurSelectIndex == 0 && i - CurSelectIndex == goList.Count - 1))
 			{
 				// 首先移动，这时候本身是不显示的，等移动的动画完成之后设置为显示
 				spr.alpha = 0;
@@ -303,7 +303,7 @@ public class CircleDragManager : MonoBehaviour
 				EventDelegate.Add(tweenPos.onFinished, new EventDelegate.Callback(() =>
 				{
 					spr.alpha = 1;
-				}));
+				}), true);
 			}
 			else if(spr.alpha == 0)
             {
@@ -343,7 +343,7 @@ public class CircleDragManager : MonoBehaviour
 				EventDelegate.Add(tweenPos.onFinished, new EventDelegate.Callback(() =>
 				{
 					spr.alpha = 1;
-				}));
+				}), true);
             }
         }
 	}
@@ -390,6 +390,10 @@ public class CircleDragManager : MonoBehaviour
 	public void InitCircleDragManager(LuaTable luaTabel, int selectIndex)
 	{
         effectTransDic.Clear();
+		dragDataList.Clear();
+		goList.Clear();
+		goChildList.Clear();
+		goWidgetList.Clear();
 		object[] objs = luaTabel.ToArray();
 		for (int i = 0; i < objs.Length; i++)
 		{
