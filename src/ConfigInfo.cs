@@ -6,6 +6,7 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 using ConfigData;
 /// <summary>
 /// 配置表数据基类
@@ -58,7 +59,7 @@ public class ConfigInfo
     {
         string val = ReadFieldValue(fieldName);
         float res = 0f;
-        if (float.TryParse(val, out res))
+        if (float.TryParse(val, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out res))
         {
             return res;
         }
@@ -78,7 +79,7 @@ public class ConfigInfo
             return Vector3.zero;
         }
         string[] s1 = str.Split(',');
-        Vector3 vector3 = new Vector3(float.Parse(s1[0]), float.Parse(s1[1]), float.Parse(s1[2]));
+        Vector3 vector3 = new Vector3(float.Parse(s1[0], CultureInfo.InvariantCulture), float.Parse(s1[1], CultureInfo.InvariantCulture), float.Parse(s1[2], CultureInfo.InvariantCulture));
         return vector3;
     }
 
