@@ -581,6 +581,7 @@ public class ControlUI : Module
             // stops.
             m_tfJoystickNode.localPosition = m_joystickNodeInitPos;
             m_tfJoystickPoint.localPosition = Vector3.zero;
+            m_pointer.gameObject.SetActive(false);
 
             AppFacade.instance.SendNotification("CONTROL_CHANGE_JGGOLE_POINT_POS", m_tfJoystickPoint.localPosition);
         }
