@@ -158,8 +158,8 @@ public class ControlUISkillButton : MonoBehaviour
                 m_isSkillRangeShow = show;
                 m_isOnPressSkill = true;
                 // 修改技能释放的标识方式
-                OnTouchStart();
                 skillDragInfo.skillId = m_skillCfg.id;
+                OnTouchStart();
                 skillDragInfo.pressPoint = m_joystickPosPct;
                 skillDragInfo.isPress = true;
                 AppFacade.instance.SendNotification("PLAYER_PRESS_SKILL", skillDragInfo);
@@ -192,14 +192,15 @@ public class ControlUISkillButton : MonoBehaviour
     }
 
     /// <summary>
-    /// Single-argument variant used by the territorial war panel. With a null config it only clears
-    /// m_skillCfg and returns, so m_isSkillUnlock and the visuals keep their earlier state.
+    /// Single-argument variant used by the territorial war panel. With a null config it clears
+    /// m_skillCfg and m_isSkillUnlock and returns, so the visuals keep their earlier state.
     /// </summary>
     public void UpdateButton(PlayerSkillItemData skillCfg)
     {
         m_skillCfg = skillCfg;
         if (m_skillCfg == null)
         {
+            m_isSkillUnlock = false;
             return;
         }
 
