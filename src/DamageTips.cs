@@ -108,6 +108,11 @@ public class DamageTips : MonoBehaviour
     /// </summary>
     private bool init = false;
 
+    void Awake()
+    {
+        Start();
+    }
+
     void Start()
     {
         if (init)
@@ -382,8 +387,11 @@ public class DamageTips : MonoBehaviour
         tweenPosition.enabled = true;
         tweenPosition.PlayForward();
 
+        tweenAlpha.method = UITweener.Method.Linear;
         tweenAlpha.from = 1;
         tweenAlpha.to = 0.3f;
+        tweenAlpha.duration = 1;
+        tweenAlpha.delay = 0;
         tweenAlpha.ResetToBeginning();
         tweenAlpha.enabled = true;
         tweenAlpha.PlayForward();
@@ -681,7 +689,7 @@ public class DamageTipsManager
         obj.follow3DObj.enabled = false;
         if (!tipsPool.RecoverObject(obj))
         {
-            GameObject.Destroy(obj);
+            GameObject.Destroy(obj.gameObject);
         }
     }
 
@@ -722,6 +730,10 @@ public class DamageTipsManager
             {
                 fpsCount.Reset();
             }
+        }
+        else if (oldFpsCount != Time.frameCount / 5)
+        {
+            fpsCount.Reset();
         }
         lastTime = Time.realtimeSinceStartup;
 
