@@ -59,6 +59,7 @@ public class DebugTimeStep
         data.step = debugList.Count;
         data.stepName = string.IsNullOrEmpty(stepName) == true ? data.step.ToString() : stepName;
         data.time = Time.realtimeSinceStartup;
+        data.frame = Time.frameCount;
 
         // Passing true asks for file names and line numbers, which are filled only when debug
         // symbols are available.
