@@ -18,6 +18,7 @@ public class DecodeObjectUtils
     /// </summary>
     private StringBuilder stringBuilder = new StringBuilder();
     private int depth = 0;
+    private List<object> visiting = new List<object>();
     /// <summary>
     /// 获取格式
     /// </summary>
@@ -45,6 +46,7 @@ public class DecodeObjectUtils
     {
         // Resets the builder so repeated calls on the same instance do not concatenate.
         stringBuilder.Length = 0;
+        visiting.Clear();
         DecodeValue(obj, depth);
         return stringBuilder.ToString();
     }
@@ -133,6 +135,17 @@ public class DecodeObjectUtils
         }
         else//否则就是类
         {
+            // An object already open on the path (a back reference) is written as Circular.
+            foreach (object seen in visiting)
+            {
+                if (ReferenceEquals(seen, obj))
+                {
+                    stringBuilder.Append("Circular");
+                    stringBuilder.AppendLine(",");
+                    return;
+                }
+            }
+            visiting.Add(obj);
             // The opening brace is indented by depth even when it follows name = on the same line,
             // so nested braces sit after extra spaces.
             stringBuilder.Append(GetSpace(depth));
@@ -154,6 +167,7 @@ public class DecodeObjectUtils
                 stringBuilder.Append(" = ");
                 DecodeValue(property.GetValue(obj,null), thisLayer);
             }
+            visiting.RemoveAt(visiting.Count - 1);
             stringBuilder.Append(GetSpace(depth));
             stringBuilder.AppendLine("},");
         }
