@@ -55,7 +55,7 @@ public class DragManager : MonoBehaviour
             if (value > dragDataList.Count - 1)
                 value = 0;
             if (value < 0)
-                value = dragDataList.Count;
+                value = dragDataList.Count - 1;
             curSelectIndex = value;
         }
     }
