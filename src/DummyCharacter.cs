@@ -196,6 +196,7 @@ public class DummyCharacter : FightCharacter
         base.JumpEnd();
         if (this.isHaveJumpNetGoToPos)
         {
+            this.isHaveJumpNetGoToPos = false;
             Vector3 worldTargetTemp = jumpNetGoToTargetLocalPos;
             Vector3 worldStartTemp = jumpNetGoToStartLocalPos;
             // If the unit landed away from the reported start, it moves onto the navmesh near that
@@ -216,6 +217,7 @@ public class DummyCharacter : FightCharacter
                 else
                 {
                     cacheTransform.position = worldTargetTemp;
+                    return;
                 }
                 
             }
