@@ -63,7 +63,7 @@ public class EditorContorUI : MonoBehaviour
 
     private void Update()
     {
-        if (movDir.x != 0 && movDir.z != 0)
+        if (movDir.x != 0 || movDir.z != 0)
         {
             // Flattening the camera forward makes the heading ignore camera pitch. For example,
             // with the camera looking along +x and the knob at (30, 30), LookRotation maps movDir
