@@ -86,9 +86,12 @@ public class EditorMonsterHead : MonoBehaviour
         // first; the rectangle is in that camera's pixel coordinates.
         tex2d.ReadPixels(new Rect(x,y, width, height), 0, 0, false);
 
-        tex2d = ScaleTexture(tex2d, targetWidth, targetHeight);
+        Texture2D scaled = ScaleTexture(tex2d, targetWidth, targetHeight);
+        DestroyImmediate(tex2d);
+        tex2d = scaled;
 
         byte[] bytes = tex2d.EncodeToPNG();
+        DestroyImmediate(tex2d);
 
         string monsterName = GetMonsterName();
 
