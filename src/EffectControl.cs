@@ -66,6 +66,11 @@ public class EffectControl : MonoBehaviour
             fnAddEndTimeEffect.Dispose();
         }
         fnAddEndTimeEffect = null;
+        if (fnRemoveEndTimeEffect != null)
+        {
+            fnRemoveEndTimeEffect.Dispose();
+        }
+        fnRemoveEndTimeEffect = null;
         luaObj = null;
     }
 
