@@ -186,13 +186,25 @@ public class EffectLogic
     public void RemoveEffect(UEffectMovie efMovie, bool isRecover = true)
     {
         // efMovie must be an EffectThing, since a failed cast leaves null for the dictionary
-        // removals; isRecover false takes the effect out of tracking without returning it, but its
-        // dicStatus entry remains.
+        // removals; isRecover false takes the effect out of tracking without returning it.
         EffectThing ef = efMovie as EffectThing;
         dicEffect.Remove(ef);
         dicNoAttachEffect.Remove(ef);
+        RemoveStatusOf(ef);
         if (isRecover)
             ef.Recover();
+    }
+
+    private void RemoveStatusOf(EffectThing ef)
+    {
+        List<int> keys = new List<int>();
+        foreach (var kvp in dicStatus)
+        {
+            if (kvp.Value == ef)
+                keys.Add(kvp.Key);
+        }
+        for (int i = 0; i < keys.Count; i++)
+            dicStatus.Remove(keys[i]);
     }
 
     public void RemoveEffect(int statusId)
