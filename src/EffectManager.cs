@@ -143,6 +143,10 @@ public class EffectManager {
         bindInfo.FillData(info);
         // Dispatches on the row's seat type, using imgId as the effect name and pool key.
         effect = ins.CreateEffectCommon(info.imgId, bindInfo, role, info.seatType);
+        if (effect == null)
+        {
+            return effect;
+        }
 
         // Auto recover returns the instance to the pool when playback ends; with false, the caller
         // must recover it.
@@ -171,6 +175,10 @@ public class EffectManager {
         else if (seatType == 4)
         {
             EffectThing ef = AddEffectSceneWithBone(effectName, role, bindInfo);
+            if (ef == null)
+            {
+                return ef;
+            }
             Vector3 pos = ef.transform.position;
             float y = 0;
             // Only the height changes; when no ground is found under x and z, the effect keeps the
