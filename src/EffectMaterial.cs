@@ -79,13 +79,13 @@ public class EffectMaterial : MonoBehaviour
         {
             Material mat = kv.Key.sharedMaterial;
             int attrIndex = -1;
-            if (mat.HasProperty(svIndex))
-            {
-                attrIndex = svIndex;
-            }
-            else if (mat.HasProperty(fevIndex))
+            if (mat.HasProperty(fevIndex))
             {
                 attrIndex = fevIndex;
+            }
+            else if (mat.HasProperty(svIndex))
+            {
+                attrIndex = svIndex;
             }
             else
             {
