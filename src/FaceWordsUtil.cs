@@ -65,6 +65,6 @@ public class FaceWordsUtil
 			if (i == end - 1)
 				return nodes.isEnd;
 		}
-		return true;
+		return nodes.isEnd;
 	}
 }
