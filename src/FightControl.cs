@@ -364,7 +364,7 @@ public class FightControl
                     float dis = BattleTools.GetDistanceFor2D(selfPos, character.cacheTransform.position);
                     if (dis <= maxSearchDistance)
                     {
-                        int tempDis = GetSelectTargetGrade(character);
+                        int tempDis = GetSelectTargetGrade(character, lastFocusTargetGroupType);
                         //优先选择上一次聚焦的对象
                         if (character.info.id == lastFocusTargetID || tempDis > grade || (tempDis == grade && dis < curSearchDistance))
                         {
