@@ -152,6 +152,8 @@ public class FortCharacter : FightCharacter
     public override float GetAnimationTime(string name)
     {
         // Animation lengths come from the gun body's avatar, not from the base model.
+        if (fortStaticAvatarControl == null)
+            return base.GetAnimationTime(name);
         return fortStaticAvatarControl.GetAnimationTime(name);
     }
 
@@ -161,7 +163,7 @@ public class FortCharacter : FightCharacter
 
         // Only Stand and Dead are mirrored onto the gun body, with the same end callback; other
         // actions play on the base model alone.
-        if (actName == ActName.Dead || actName == ActName.Stand)
+        if (fortStaticAvatarControl != null && (actName == ActName.Dead || actName == ActName.Stand))
         {
             fortStaticAvatarControl.Play(actName, fnPlayEnd, 0);
         }
