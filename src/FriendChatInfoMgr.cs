@@ -34,8 +34,8 @@ public class FriendChatInfoMgr
         }
     }
     /// <summary>
-    /// Player id whose file WriteProtoToLocal writes to. Only ReadProtoFromLocal sets it, and only
-    /// after it has opened the file, so writes go to the last player read successfully.
+    /// Player id whose file WriteProtoToLocal writes to. Only ReadProtoFromLocal sets it, so writes
+    /// go to the last player read.
     /// </summary>
     private uint curPlayerUseId;
     /// <summary>
@@ -155,10 +155,16 @@ public class FriendChatInfoMgr
         }
 
         BinaryWriter writer = new BinaryWriter(filestream);
-        writer.Write(data);
-        writer.Close();
-        filestream.Close();
-        filestream.Dispose();
+        try
+        {
+            writer.Write(data);
+        }
+        finally
+        {
+            writer.Close();
+            filestream.Close();
+            filestream.Dispose();
+        }
     }
 
     public void SaveLuaByteBuffer(byte[] data)
@@ -197,6 +203,7 @@ public class FriendChatInfoMgr
                 filestream.Dispose();
             }
             DeleteFile(filePath);
+            curPlayerUseId = playerId;
             return;
         }
 
@@ -469,12 +476,12 @@ public class FriendChatInfoMgr
     {
         path = path.Replace("//", "\\");
         path = path.Replace("/", "\\");
-        return path.Replace("\\", "\\");
+        return path.Replace("\\", Path.DirectorySeparatorChar.ToString());
     }
 
     private void DeleteFile(string path)
     {
-        // Replaces "//" and "/" with backslashes before the existence check and the delete.
+        // Replaces "//" and "/" with the platform's directory separator before the existence check and the delete.
         path = ConvertPathToOSX(path);
         if (File.Exists(path))
         {
