@@ -68,8 +68,9 @@ public class GMFogWidget : MonoBehaviour
 
     /// <summary>
     /// Every call resets the effect to these defaults and discards earlier tuning. Each slider gets
-    /// value divided by its range maximum, and Lerp(0, 1, t) only clamps t to 0–1: nearClip 2 gives
-    /// 2 / 50 = 0.04, farClip 15 gives 0.3 and fogSpeed 2 gives 2 / 100 = 0.02.
+    /// value minus its range minimum, divided by the range width, and Lerp(0, 1, t) only clamps t to
+    /// 0–1: nearClip 2 gives 2 / 50 = 0.04, farClip 15 gives (15 - 1) / 49 ≈ 0.29 and fogSpeed 2
+    /// gives 2 / 100 = 0.02.
     /// </summary>
     private void Init()
     {
@@ -80,7 +81,7 @@ public class GMFogWidget : MonoBehaviour
         float value = Mathf.Lerp(0, 1, imageFog.nearClip / 50);
         sliderNearClip.value = value;
         labNearClip.text = "近:" + imageFog.nearClip.ToString("F2");
-        value = Mathf.Lerp(0, 1, imageFog.farClip / 50);
+        value = Mathf.Lerp(0, 1, (imageFog.farClip - 1) / 49);
         sliderFarClip.value = value;
         labFarClip.text = "远:" + imageFog.farClip.ToString("F2");
         value = Mathf.Lerp(0, 1, imageFog.fogSpeed / 100);
