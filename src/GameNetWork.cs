@@ -310,8 +310,8 @@ public class GameNetWork : NetWork
     }
 
     /// <summary>
-    /// Calls SendMessage maxSendCount - sendCount times. With sendCount 0 and the default of 5,
-    /// that is five calls.
+    /// Calls SendMessage while the queue holds data, until sendCount reaches maxSendCount for this
+    /// frame.
     /// </summary>
     private void UpdateSend(bool resetCount = false)
     {
@@ -319,9 +319,10 @@ public class GameNetWork : NetWork
         {
             sendCount = 0;
         }
-        for (int i = sendCount; i < maxSendCount; i++)
+        for (int i = sendCount; i < maxSendCount && cacheSendQueue.Count > 0; i++)
         {
             SendMessage();
+            sendCount++;
         }
     }
 
