@@ -130,6 +130,7 @@ public class GamePreStartLoader
                 totoleSize += www.downloadedBytes;
 
                 Debug.Log("Download Done :  " + list[i] + " ! UseT : " + (s - t).ToString("F2") + ", size : " + ((float)www.downloadedBytes / 1024 / 1024).ToString("F2") + "mb");
+                www.Dispose();
 
                 // A null bundle is only logged, as an error in debug builds and as a warning
                 // otherwise, and nothing is cached for it.
@@ -196,7 +197,8 @@ public class GamePreStartLoader
             var bridge = bridgeControl != null ? bridgeControl.bridge : null;
             Debug.Log("[GPSL] LoadLoadingTexture ResolveChannel bridgeNull="
              + (bridge == null) + " bridgeType=" + (bridge == null ? "null" : bridge.GetType().Name));
-            channel = bridge.getMainChannel();
+            if (bridge != null)
+                channel = bridge.getMainChannel();
             Debug.Log("[GPSL] LoadLoadingTexture ResolveChannel mainChannel=" + channel);
         }
         // The loop runs once, for index 1, so only loadingTexture1 is filled here, and the tail
@@ -303,6 +305,9 @@ public class GamePreStartLoader
                 float s = Time.realtimeSinceStartup;
 
                 Debug.Log(string.Format("Download Done :  {0} ! UseT : {1} size : {2}mb", bundle, (s - t).ToString("F2"), ((float)www.downloadedBytes / 1024 / 1024).ToString("F2")));
+                www.Dispose();
+                if (bundle == null)
+                    continue;
                 // The path is recorded even though the bundle is unloaded below, so
                 // GameStartLoader can still compare its md5 name; after a fallback, the key is the
                 // gm path.
