@@ -290,9 +290,9 @@ public class GameQualityManager
     /// </summary>
     public void OnQualityChange(QualitySetType type)
     {
-        // For the three presets, the QUALITY item is forced to limited with level 0, 1 or 2
-        // through the non-saving overload; this sets that item's flag in the in-memory _quality if
-        // it was clear.
+        // For the three presets, the QUALITY item is forced to limited with level 0 or 1, or left
+        // unlimited with level 2, through the non-saving overload; forcing limited sets that item's
+        // flag in the in-memory _quality if it was clear.
         if (_quality == 2095)
         {
             SetQualityItem(GameQualityItem.QUALITY_ITEM_QUALITY, true, 0);
@@ -303,7 +303,7 @@ public class GameQualityManager
         }
         else if (_quality == 0)
         {
-            SetQualityItem(GameQualityItem.QUALITY_ITEM_QUALITY, true, 2);
+            SetQualityItem(GameQualityItem.QUALITY_ITEM_QUALITY, false, 2);
         }
 
         // After that, every command, QUALITY included, gets a parameterless OnStateChange.
