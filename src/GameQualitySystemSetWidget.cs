@@ -196,11 +196,11 @@ public class GameQualitySystemSetWidget : MonoBehaviour
         // from a saved flag.
         m_btnLowPower.value = MainView.ins.CheckUIIsShow("GameLockScreenUI");
 
-        m_btnPPVolume.value = GameQualityManager.ins.GetIsPostProcessVolume();
-        m_btnHighFPS.value = GameQualityManager.ins.GetIsHighFPS();
+        oldFPS = GameQualityManager.ins.GetIsHighFPS();
+        oldPPVolume = GameQualityManager.ins.GetIsPostProcessVolume();
 
-        oldFPS = m_btnHighFPS.value;
-        oldPPVolume = m_btnPPVolume.value;
+        m_btnPPVolume.value = oldPPVolume;
+        m_btnHighFPS.value = oldFPS;
 
         // -1 marks a margin that was never saved; the default then comes from the Lua function
         // LuaPort_GetSafeAreaOffsetX for this device model. The value is an offset in
