@@ -97,7 +97,10 @@ public class GameStartLoader : MonoBehaviour
                 var bridge = bridgeControl != null ? bridgeControl.bridge : null;
                 Debug.Log("[GSL] ResolveChannel bridgeNull=" + (bridge == null)
                  + " bridgeType=" + (bridge == null ? "null" : bridge.GetType().Name));
-                channel = bridge.getMainChannel();
+                if (bridge != null)
+                {
+                    channel = bridge.getMainChannel();
+                }
                 Debug.Log("[GSL] ResolveChannel mainChannel=" + channel);
             }
 
@@ -295,7 +298,10 @@ public class GameStartLoader : MonoBehaviour
             var bridge = bridgeControl != null ? bridgeControl.bridge : null;
             Debug.Log("[GSL] OnComplete ResolveChannel bridgeNull=" + (bridge == null)
              + " bridgeType=" + (bridge == null ? "null" : bridge.GetType().Name));
-            channel = bridge.getMainChannel();
+            if (bridge != null)
+            {
+                channel = bridge.getMainChannel();
+            }
             Debug.Log("[GSL] OnComplete ResolveChannel mainChannel=" + channel);
         }
         PrintDotManager.ins.PrintDot(EnumPrintDotType.START_UPDATE_MAIN_ASSET_END);
