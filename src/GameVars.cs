@@ -130,14 +130,15 @@ public class GameVars
         //UI管理器
         GameObject UIRootObject = GameObject.Find("UI Root");
         // uiRoot is assigned only when a "UI Root" object exists. The camera lookup below reads
-        // uiRoot, so the scene must contain one.
+        // uiRoot, so it runs only when one was found.
         if (UIRootObject != null)
         {
             GameObject.DontDestroyOnLoad(UIRootObject);
             uiRoot = UIRootObject.GetComponent<UIRoot>();
         }
 
-        uiCamera = NGUITools.FindCameraForLayer(uiRoot.gameObject.layer);
+        if (uiRoot != null)
+            uiCamera = NGUITools.FindCameraForLayer(uiRoot.gameObject.layer);
 
         // Camera.main is the first enabled camera tagged MainCamera, or null when there is none.
         // In that case the camera helpers below do nothing.
@@ -392,8 +393,8 @@ public class GameVars
     /// <param name="isUse"></param>
     public static void SetIsIntranetRes(bool isUse)
     {
-        // Checks GameVersion.isHotUpdate directly, not the derived flag.
-        if (!GameVersion.isHotUpdate)
+        // Checks the derived isHotUpdate, matching the check in GetIsIntranetRes.
+        if (!isHotUpdate)
         {
             TipCenter.ShowPopTip("当前不是版本包!!!", false);
             return;
