@@ -259,7 +259,10 @@ public class GvoiceMgr : MonoBehaviour
             if (code == GCloudVoiceCompleteCode.GV_ON_DOWNLOAD_RECORD_DONE)
         {
 				// When muted, the downloaded file is neither played nor announced.
-				if (_mute) return;
+				if (_mute) {
+					muteSceneAudio = false;
+					return;
+				}
 
                 // Always plays the fixed download path, so only the most recent download can be
                 // played.
@@ -273,10 +276,13 @@ public class GvoiceMgr : MonoBehaviour
                     AppFacade.instance.SendNotification("MSG_VOICE_PLAY", tmp);
                     LuaFacade.SendNotification("MSG_VOICE_PLAY", tmp);
                 }
+                if (common_ret != (int)GCloudVoiceErr.GCLOUD_VOICE_SUCC)
+                    muteSceneAudio = false;
                 CheckAndShowVoiceErrorTip(common_ret);
             }
             else
             {
+                muteSceneAudio = false;
                 ShowErrorTip(LuaConfigHelp.GetUIText("UI_TEXT_VOICE_DOWNLOAD_VOICE_FAIL_INFO"));
             }
         };
@@ -295,6 +301,7 @@ public class GvoiceMgr : MonoBehaviour
             }
             else
             {
+                muteSceneAudio = false;
                 ShowErrorTip(LuaConfigHelp.GetUIText("UI_TEXT_VOICE_PLAY_VOICE_FAIL_INFO"));
             }
         };
@@ -662,8 +669,8 @@ public class GvoiceMgr : MonoBehaviour
 
     /// <summary>
     /// Only starts a download into the fixed download path; playback and MSG_VOICE_PLAY follow in
-    /// OnDownloadRecordFileComplete. Scene sound stays muted until playback finishes or
-    /// StopPlayMsgVoice runs.
+    /// OnDownloadRecordFileComplete. Scene sound stays muted until playback finishes, fails or is
+    /// skipped, or StopPlayMsgVoice runs.
     /// </summary>
     public void PlayMsgVoice(string fileId)
     {
