@@ -288,7 +288,7 @@ public class HitScript
         SkillItemData skillCfg = PlayerSkillData.GetSkillItemCfg(skillId);
         // Zero means take the effect from the skill config; a non-zero id from the notice
         // overrides it.
-        int hitEfftId = hitEffId == 0 ? skillCfg.hitEffId : hitEffId;
+        int hitEfftId = hitEffId == 0 ? (skillCfg != null ? skillCfg.hitEffId : 0) : hitEffId;
         if (hitEfftId <= 0)
         {
             return;
@@ -311,7 +311,7 @@ public class HitScript
         }
         EffectManager.ins.CreateEffectCommon(effectInfo.imgId, bindInfo, target, effectInfo.seatType).SetAutoRecover();
 
-        int hitFlashEffId = hitFlashId == 0 ? skillCfg.hitFlashEffId : hitFlashId;
+        int hitFlashEffId = hitFlashId == 0 ? (skillCfg != null ? skillCfg.hitFlashEffId : 0) : hitFlashId;
         // The flash chain is keyed by attacker id, so successive targets hit by one attacker
         // within two seconds are linked.
         if (atackeId > 0 && hitFlashEffId > 0)
