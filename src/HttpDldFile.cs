@@ -260,10 +260,10 @@ public class HttpDldFile : MonoBehaviour {
                 {
                     // errorString keeps this attempt's error. A nested retry that sends a request
                     // clears it first, so when that retry succeeds CompleteCurrent sees no error.
+                    mCurrentInfo.errorString = unityWeb.error;
+
                     unityWeb.Abort();
                     unityWeb.Dispose();
-
-                    mCurrentInfo.errorString = unityWeb.error;
 
                     if (tryCount < 3)
                     {
@@ -272,8 +272,8 @@ public class HttpDldFile : MonoBehaviour {
                     }
                     else
                     {
-                        // When attempt 3 also fails, the error is thrown out of the coroutine.
-                        throw new Exception(unityWeb.error);
+                        // When attempt 3 also fails, the error is logged and left for CompleteCurrent.
+                        Debug.LogError(mCurrentInfo.errorString);
                     }
                 }
                 else
@@ -306,7 +306,8 @@ public class HttpDldFile : MonoBehaviour {
                         else
                         {
                             Debug.LogErrorFormat("local file : {0}, md5 : {1}, fmd5 : {2}", localfile, mCurrentInfo.fileInfo.fileMD5Name, m);
-                            throw new Exception("File md5 not the same.");
+                            unityWeb.Dispose();
+                            mCurrentInfo.errorString = "File md5 not the same.";
                         }
                     }
                 }
