@@ -133,12 +133,14 @@ public class HttpPostDingDingRobot : MonoBehaviour
             IPMsg = $"IP[{GetIP()}] System[{SystemInfo.operatingSystem}] RoleId[{GameDataManager.Inst.playerBaseData.userId.ToString()}] Channel[{channel}] ResVersion[{resVersion}]";
         }
 
-        errorInfo = msgInfo.Replace("{0}", $"{IPMsg}\n{errorInfo}");
+        errorInfo = $"{IPMsg}\n{errorInfo}";
 
         while (errorInfo.Contains(@"\"))
         {
             errorInfo = errorInfo.Replace(@"\", "//");
         }
+
+        errorInfo = msgInfo.Replace("{0}", errorInfo.Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\t", "\\t"));
 
         StartCoroutine(SendReport(errorInfo));
     }
@@ -209,7 +211,7 @@ public class HttpPostDingDingRobot : MonoBehaviour
 
     bool CheckIsSoundErrorInfo(string errorInfo)
     {
-        if(errorInfo.IndexOf("Sound") > 0)
+        if(errorInfo.IndexOf("Sound") >= 0)
         {
             return true;
         }
@@ -279,6 +281,7 @@ public class HttpPostDingDingRobot : MonoBehaviour
                 _count++;
                 if (_count >= 3)
                 {
+                    _count = 0;
                     if (_callBack != null)
                         _callBack(false, "nil");
                 }
@@ -290,6 +293,7 @@ public class HttpPostDingDingRobot : MonoBehaviour
             else
             {
                 Debug.LogFormat("Send Success : {0}", w.downloadHandler.text);
+                _count = 0;
 
                 if (_callBack != null)
                     _callBack(true, w.downloadHandler.text);

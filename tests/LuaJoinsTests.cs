@@ -167,7 +167,7 @@ public class ReportingStartTests
             Directory.Delete(tmp, true);
         }
         Assert.Contains("Lua: START_UP", log.ToString());
-        Assert.Matches(@"POST /report: \{""msgtype"":""text"".*\n.*EndOfStreamException", updates.ToString());
+        Assert.Matches(@"POST /report: \{""msgtype"":""text"".*\\n.*EndOfStreamException", updates.ToString());
         foreach (string milestone in new[] { "start_game", "check_update_assets", "start_init_lua" })
             Assert.Contains("SendThinkingAnalyticsEvent 2 : " + milestone, log.ToString());
     }
