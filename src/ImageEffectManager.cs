@@ -31,7 +31,9 @@ public class ImageEffectManager : MonoBehaviour
     public static ImageEffectManager uiInstance{
         get {
             if (_uiInstance == null) {
+                ImageEffectManager main = _instance;
                 _uiInstance = GameVars.uiCamera.gameObject.AddComponent<ImageEffectManager>();
+                _instance = main;
             }
             return _uiInstance;
         }
