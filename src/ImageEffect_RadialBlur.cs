@@ -29,8 +29,8 @@ public class ImageEffect_RadialBlur : BaseImageEffect {
 
 			material.SetFloat("_BlurStrength", blurStrength);
 			material.SetFloat("_BlurWidth", blurWidth);
-			material.SetFloat("_imgHeight", w);
-			material.SetFloat("_imgWidth", h);
+			material.SetFloat("_imgHeight", h);
+			material.SetFloat("_imgWidth", w);
 			Graphics.Blit(source, destination, material);
 		}
 	}
