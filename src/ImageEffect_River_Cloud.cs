@@ -37,7 +37,9 @@ public class ImageEffect_River_Cloud : BaseImageEffect {
 			// shader turn clip-space positions back into world space.
 			Matrix4x4 p = GL.GetGPUProjectionMatrix(MainCam.projectionMatrix, false) * m;
 			material.SetMatrix("_ViewInverseMatrix", p.inverse);
-			material.SetVector ("_PlayerPos", MainCityModule.GetHero().transform.position + posOff);
+			var hero = MainCityModule.GetHero();
+			if (hero != null)
+				material.SetVector ("_PlayerPos", hero.transform.position + posOff);
 			
 			Graphics.Blit(source, destination, material);
 		}
