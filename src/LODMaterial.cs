@@ -18,6 +18,7 @@ using UnityEngine;
 public class LODMaterial : MonoBehaviour
 {
     private Renderer cacheRender;
+    private Material layerCopy;
     /// <summary>
     /// 材质存储队列
     /// </summary>
@@ -158,7 +159,7 @@ public class LODMaterial : MonoBehaviour
             for (int i = curLevelInt; i < helpList.Count; i++)
             {
                 Material[] materialTemp = helpList[i];
-                if (materialTemp != null && materialTemp.Length != 0)
+                if (materialTemp != null && materialTemp.Length != 0 && materialTemp[0] != null)
                 {
                     materialResult = materialTemp;
                     break;
@@ -189,11 +190,16 @@ public class LODMaterial : MonoBehaviour
             if (materialResult != null)
             {
                 //替换材质还原渲染队列
-                materialResult.renderQueue = cacheRender.material.renderQueue;
+                materialResult.renderQueue = cacheRender.sharedMaterial.renderQueue;
                 // On layer 8 the renderer gets a new copy of the material; on other layers it uses
                 // the shared asset itself.
                 if (gameObject.layer == 8)
-                    cacheRender.sharedMaterial = new Material(materialResult);
+                {
+                    if (layerCopy != null)
+                        Destroy(layerCopy);
+                    layerCopy = new Material(materialResult);
+                    cacheRender.sharedMaterial = layerCopy;
+                }
                 else
                     cacheRender.sharedMaterial = materialResult;
             }
@@ -254,6 +260,8 @@ public class LODMaterial : MonoBehaviour
         //只有不是分离的LOD才会添加入静态列表
         if (dicMaterials.ContainsKey(this))
             dicMaterials.Remove(this);
+        if (layerCopy != null)
+            Destroy(layerCopy);
     }
     /// <summary>
     /// Returns a copy of the material with "_Low" appended to its name, or null for a null material
