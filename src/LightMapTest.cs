@@ -149,8 +149,8 @@ public class LightMapTest : MonoBehaviour
             {
                 Vector3[] vertices = new Vector3[3] {
                     this.gameObject.transform.localToWorldMatrix.MultiplyPoint(vecs[indexs[i]]) + Vector3.up*0.1f,
-                    this.gameObject.transform.localToWorldMatrix.MultiplyPoint(vecs[indexs[i + 1]] + Vector3.up*0.1f),
-                    this.gameObject.transform.localToWorldMatrix.MultiplyPoint(vecs[indexs[i + 2]] + Vector3.up*0.1f),
+                    this.gameObject.transform.localToWorldMatrix.MultiplyPoint(vecs[indexs[i + 1]]) + Vector3.up*0.1f,
+                    this.gameObject.transform.localToWorldMatrix.MultiplyPoint(vecs[indexs[i + 2]]) + Vector3.up*0.1f,
                 };
                 if (m_showMesh != null)
                 {
@@ -211,6 +211,6 @@ public class LightMapTest : MonoBehaviour
         // line AB.
         Vector3 v1 = Vector3.Cross(AB, AC);
         Vector3 v2 = Vector3.Cross(AB, AP);
-        return Vector3.Dot(v1, v2) >= 0;
+        return v1.sqrMagnitude > 0f && Vector3.Dot(v1, v2) >= 0;
     }
 }
