@@ -17,6 +17,8 @@ namespace LoadUtil
         public override void Load(string url)
         {
             base.Load(url);
+            if (loader != null)
+                loader.Dispose();
             loader = UnityWebRequest.Get(loadUrl);
             if (GameVars.isAssetBundleEncrypt)
                 loader.downloadHandler = new DownloadHandlerBuffer();
