@@ -232,18 +232,23 @@ namespace LoadUtil
         {
             // LoaderTools sets nowLoadData to the item being reported just before it invokes a
             // callback, so the id tells script which of several concurrent loads this is.
-            luaFun_OnComplete.Call<int>(nowLoadData.id);
+            if (luaFun_OnComplete != null)
+                luaFun_OnComplete.Call<int>(nowLoadData.id);
         }
         protected void callLuaLoading(float p)
         {
-            luaFun_OnLoading.Call<int, float>(nowLoadData.id, p);
+            if (luaFun_OnLoading != null)
+                luaFun_OnLoading.Call<int, float>(nowLoadData.id, p);
         }
         protected void callLuaStartLoad()
         {
-            luaFun_OnStartLoad.Call<int>(nowLoadData.id);
+            if (luaFun_OnStartLoad != null)
+                luaFun_OnStartLoad.Call<int>(nowLoadData.id);
         }
         protected void callLuaLoadError(List<string> urls)
         {
+            if (luaFun_OnLoadError == null)
+                return;
             // The failed paths are copied into a temporary table, which is disposed after the call
             // returns.
             LuaTable table = LuaTools.GetListToLuaTable<string>(urls);
