@@ -20,6 +20,8 @@ namespace LoadUtil
         public override void Load(string url)
         {
             base.Load(url);
+            if (loader != null)
+                loader.Dispose();
 
 
             //SteamingAsstes本地默认是web下载类型的
@@ -92,7 +94,11 @@ namespace LoadUtil
             // bundle OnFileLoaded stored instead of reading the handler.
             object data = null;
             string ext = System.IO.Path.GetExtension(this.loadUrl).ToLower();
-            if (ext == ".mp3" || ext == ".wav" || ext == ".ogg")
+            if (GameVars.isAssetBundleEncrypt && ext != ".unity3d")
+            {
+                data = loader.downloadHandler.data;
+            }
+            else if (ext == ".mp3" || ext == ".wav" || ext == ".ogg")
             {
                 data = DownloadHandlerAudioClip.GetContent(loader);
             }
