@@ -2,7 +2,7 @@
  * Keeps at most one loading screen and one loading tip dialog alive and drives both from PureMVC
  * notifications. OnRegister fills a name-to-handler table, and HandleNotification dispatches by
  * name, passing the body; names without an entry are ignored. The loading screen is created lazily
- * under the "UITopView" container, and m_loadingUI is cleared when it closes. Progress
+ * under the "UITopView" container, and m_loadingUI is cleared when it is hidden or closed. Progress
  * notifications are dropped while no screen exists. The tip dialog follows the same pattern, and
  * its reference is cleared by HIDE_LOADING_TIP_PANEL, which the dialog sends when it closes.
  */
@@ -181,6 +181,7 @@ public class LoadingMediator : Mediator
             // Captured so the coroutine closes this exact screen, even if the field changes
             // meanwhile.
             var _ui = m_loadingUI;
+            m_loadingUI = null;
             LMainApp.Instatce.StartCoroutine(DelayHideLoadingUI(_ui));
         }
     }
