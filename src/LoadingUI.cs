@@ -463,6 +463,10 @@ public class LoadingUI : MonoBehaviour
             {
                 UnityEngine.Debug.Log("onUpdateComplete check version file: " + enumerator.Current.Value);
                 FileVersion luncherVersion = GetLuncherFileVersion(enumerator.Current.Value);
+                if (luncherVersion == null)
+                {
+                    continue;
+                }
                 UnityEngine.Debug.Log("onUpdateComplete check version file: " + enumerator.Current.Value + ", luncherVersion: " + DecodeObjectUtils.Decode(luncherVersion));
 
                 FileVersion gameVersion = AssetVersion.instance.GetServerFileInfo(enumerator.Current.Value);
@@ -619,7 +623,7 @@ public class LoadingUI : MonoBehaviour
             if (DateTime.Now < auditTime && randomAuditTextures != null && randomAuditTextures.Length > 0)
             {
                 int max = randomAuditTextures.Length;
-                int randomValue = (int)(UnityEngine.Random.value * max);
+                int randomValue = Mathf.Min((int)(UnityEngine.Random.value * max), max - 1);
                 normalBg.mainTexture = randomAuditTextures[randomValue];
                 return;
             }
@@ -627,7 +631,7 @@ public class LoadingUI : MonoBehaviour
         if (randomTextures != null && randomTextures.Length > 0)
         {
             int max = randomTextures.Length;
-            int randomValue = (int)(UnityEngine.Random.value * max);
+            int randomValue = Mathf.Min((int)(UnityEngine.Random.value * max), max - 1);
             normalBg.mainTexture = randomTextures[randomValue];
         }
     }
