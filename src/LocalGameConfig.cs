@@ -39,8 +39,17 @@ public class LocalGameConfig
 		}
 		else
         {
-			m_data = NGUIJson.jsonDecode(www.downloadHandler.text) as Hashtable;
+			Hashtable decoded = NGUIJson.jsonDecode(www.downloadHandler.text) as Hashtable;
+			if (decoded != null)
+			{
+				m_data = decoded;
+			}
+			else
+			{
+				Debug.LogError("LocalGameConfigJson Erro invalid json");
+			}
 		}
+		www.Dispose();
 	}
 
     public static string GetValue(string key)
