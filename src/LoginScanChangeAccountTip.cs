@@ -9,6 +9,7 @@ public class LoginScanChangeAccountTip : UITopWindow
 {
     private UITexture _targetTexture;
     private GameObject _closeBtn;
+    private Texture2D _loadedTexture;
 
     public override void ModuleAwake()
     {
@@ -64,6 +65,15 @@ public class LoginScanChangeAccountTip : UITopWindow
                 // 设置到 RawImage
                 _targetTexture.mainTexture = texture;
                 _targetTexture.MakePixelPerfect();
+                if (_loadedTexture != null && _loadedTexture != texture)
+                {
+                    Destroy(_loadedTexture);
+                }
+                _loadedTexture = texture;
+            }
+            else
+            {
+                Destroy(texture);
             }
         }
         catch (System.Exception ex)
