@@ -25,14 +25,17 @@ public class LuaMain : MonoBehaviour
 		{
 			LuaMain.instance = null;
 		}
-		this.funUpdate.Dispose();
-		this.funFixedUpdate.Dispose();
-		this.funLateUpdate.Dispose();
+		this.funUpdate?.Dispose();
+		this.funFixedUpdate?.Dispose();
+		this.funLateUpdate?.Dispose();
 		this.funUpdate = null;
 		this.funFixedUpdate = null;
 		this.funLateUpdate = null;
-		LuaMainState.instance.GetFunction("Main.Dispose", false).Call();
-		this.luaState.Destroy();
+		if (this.luaState != null)
+		{
+			LuaMainState.instance?.GetFunction("Main.Dispose", false)?.Call();
+			this.luaState.Destroy();
+		}
 		this.luaState = null;
 		HttpPostDingDingRobot.CreatePost();
 		HttpPostDingDingRobot.instance.SendErrorReport("LuaMain.cs OnDestroy");
