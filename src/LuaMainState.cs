@@ -33,6 +33,7 @@ public class LuaMainState : LuaState
         {
             this.profiler.Call<LuaTable>("stop", this.profiler);
             this.profiler.Dispose();
+            this.profiler = null;
         }
     }
 
