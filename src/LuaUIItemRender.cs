@@ -42,8 +42,10 @@ public class LuaUIItemRender : UIItemRender
         base.OnDestroy();
         fnSetData.Dispose();
         fnSetSelected.Dispose();
+        if (fnUpdateUI != null) fnUpdateUI.Dispose();
         fnSetData = null;
         fnSetSelected = null;
+        fnUpdateUI = null;
         luaObj = null;
     }
 
