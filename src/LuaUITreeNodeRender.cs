@@ -52,9 +52,11 @@ public class LuaUITreeNodeRender : UITreeNodeRender
         fnSetData.Dispose();
         fnSetSelected.Dispose();
         fnSetOpen.Dispose();
+        if (fnUpdateUI != null) fnUpdateUI.Dispose();
         fnSetData = null;
         fnSetSelected = null;
         fnSetOpen = null;
+        fnUpdateUI = null;
         luaObj = null;
     }
 
