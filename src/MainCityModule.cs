@@ -424,6 +424,7 @@ public class MainCityModule : MapSceneBase
 
             // 抗消失
             FightCharacter fightRole = FightControl.GetFightRole(targetID);
+            if (fightRole == null) return;
             if (fightRole != null)
             {
                 fightRole.Dead();
@@ -756,7 +757,7 @@ public class MainCityModule : MapSceneBase
             fightCharacter.ToAlive();
         }
 
-        if (role.id == GetHero().info.id)
+        if (GetHero() != null && role.id == GetHero().info.id)
         {
             ImageEffectManager.instance.GetEffect<ImageEffect_Gray>().SetActive(false);
             AutoFightRobot.ins.CanAutoFight = true; 
