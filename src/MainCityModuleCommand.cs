@@ -225,7 +225,7 @@ public class MainCityModuleCommand : SimpleCommand
             var mapItemDataSource = MapConfigUtil.GetMapItemCfg(sourceMapId);
             // Lua is consulted only when the source map's sceneId is not 998; otherwise the mode
             // stays NORMAL with a show time of 0.
-            if (998 != mapItemDataSource.sceneId)
+            if (mapItemDataSource == null || 998 != mapItemDataSource.sceneId)
             {
                 // Lua receives the current map id, which may be 0, and the target id; slot 1 of
                 // the returned table holds the mode and slot 2 the show time.
