@@ -198,6 +198,7 @@ public class MainCityModuleProxy : Proxy
             if (buffList[loopn].buffTypeID == ntf.oldBuffTypeID)
             {
                 buffList.RemoveAt(loopn);
+                loopn--;
                 if (fightCharacter != null)
                     fightCharacter.buffImpactControl.RecoverForEffect((int)ntf.oldBuffTypeID, false);
             }
@@ -526,7 +527,7 @@ public class MainCityModuleProxy : Proxy
         while (true)
         {
             //场景加载期间不允许上角色
-            if (GameScene.instance.isBusy)
+            while (GameScene.instance.isBusy)
             {
                 yield return null;
             }
@@ -829,7 +830,11 @@ public class MainCityModuleProxy : Proxy
             // Other players are snapped only when they are more than 2 units from the server
             // position in the ground plane. For example, a character 1.5 away just stops, while
             // one 3 away is moved onto the server point.
-            FightCharacter fightCharacter = MainCityModule.instance.thingsContainer.GetCharacter(ntf.playerID) as FightCharacter;
+            FightCharacter fightCharacter = null;
+            if (MainCityModule.instance)
+            {
+                fightCharacter = MainCityModule.instance.thingsContainer.GetCharacter(ntf.playerID) as FightCharacter;
+            }
             if (fightCharacter != null)
             {
                 fightCharacter.StopMove();
@@ -940,7 +945,11 @@ public class MainCityModuleProxy : Proxy
         {
             // Other players are stopped, placed and turned when live, or their cached position and
             // angle are updated.
-            FightCharacter fightCharacter = MainCityModule.instance.thingsContainer.GetCharacter(ntf.playerID) as FightCharacter;
+            FightCharacter fightCharacter = null;
+            if (MainCityModule.instance)
+            {
+                fightCharacter = MainCityModule.instance.thingsContainer.GetCharacter(ntf.playerID) as FightCharacter;
+            }
             if (fightCharacter != null)
             {
                 fightCharacter.StopMove();
