@@ -41,7 +41,7 @@ public class Matrix2D  {
         rawData[0] = Mathf.Cos(_angle) * _scaleX;
         rawData[4] = Mathf.Cos(_angle) * _scaleY;
         rawData[1] = -Mathf.Sin(_angle) * _scaleY;
-        rawData[3] = Mathf.Sin(_angle) * _scaleY;
+        rawData[3] = Mathf.Sin(_angle) * _scaleX;
     }
 
     float _scaleX=1;
@@ -58,7 +58,7 @@ public class Matrix2D  {
         rawData[0] = Mathf.Cos(_angle) * _scaleX;
         rawData[4] = Mathf.Cos(_angle) * _scaleY;
         rawData[1] = -Mathf.Sin(_angle) * _scaleY;
-        rawData[3] = Mathf.Sin(_angle) * _scaleY;
+        rawData[3] = Mathf.Sin(_angle) * _scaleX;
     }
 
 	/// <summary>
@@ -95,7 +95,7 @@ public class Matrix2D  {
     /// @return 空字符串。
     /// </summary>
     public string toString() {
-        Debug.Log(rawData);
+        Debug.Log(rawData[0] + ", " + rawData[1] + ", " + rawData[2] + ", " + rawData[3] + ", " + rawData[4] + ", " + rawData[5]);
         return "";
     }
 
