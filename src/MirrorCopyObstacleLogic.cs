@@ -50,7 +50,7 @@ public class MirrorCopyObstacleLogic : SceneLogicPart
         Queue<int> tempIdsRemoveQueue = new Queue<int>();
         foreach (var kv in m_dicObstacle)
         {
-            tempIdsRemoveQueue.Equals(kv.Key);
+            tempIdsRemoveQueue.Enqueue(kv.Key);
         }
 
         while (tempIdsRemoveQueue.Count > 0)
