@@ -19,7 +19,7 @@ namespace Modules.Fight
         /// </summary>
         public static event JsControlModel Ev_JsCont;
         /// <summary>
-        /// Position in Input.touches of the claimed touch, or -1 when no touch is claimed.
+        /// Finger id of the claimed touch, or -1 when no touch is claimed.
         /// </summary>
         private int int_touchIndex = -1;
         public static bool bool_canMove = true;
@@ -73,7 +73,7 @@ namespace Modules.Fight
                 {
                     Touch touch = Input.GetTouch(i);
                     SetTouchIndex(touch, i);
-                    if (int_touchIndex == i)
+                    if (int_touchIndex == touch.fingerId)
                     {
                         TouchControlJoys(touch, i);
                     }
@@ -91,7 +91,7 @@ namespace Modules.Fight
             if (!bool_down)
             {
                 int_touchIndex = -1;
-                Ev_JsCont(0, -1);
+                if (null != Ev_JsCont) Ev_JsCont(0, -1);
                 tra_pre.position = ve3_preRegin;
             }
             else
@@ -105,7 +105,7 @@ namespace Modules.Fight
             // ignored until release.
             if (-1 == int_touchIndex && rect_Joystick.Contains(touch.position))
             {
-                int_touchIndex = int_index;
+                int_touchIndex = touch.fingerId;
             }
         }
 
@@ -139,10 +139,10 @@ namespace Modules.Fight
                 float angle = Axis2Angle(true);
                 Ev_JsCont(angle, ratio);
                 Vector3 ve3_touPos;
-                // Outside the radius the knob follows the first touch, or the mouse when there are
-                // no touches, rather than the claimed touch.
+                // Outside the radius the knob follows the claimed touch, or the mouse when there
+                // are no touches.
                 if(Input.touchCount>0){
-                ve3_touPos = Input.GetTouch(0).position;
+                ve3_touPos = touch.position;
                 }else{
                     ve3_touPos = Input.mousePosition;
                 }

@@ -31,6 +31,7 @@ namespace UnityEngine
 
     public struct Touch
     {
+        public int fingerId { get; set; }
         public Vector2 position { get; set; }
     }
 
