@@ -208,7 +208,7 @@ public class MonsterEditorPanel : Module
                 MonsterInfo info = monsterInfoList[i];
                 // The haystack joins level, name and id, for example "l.25Goblin100001", so level
                 // digits, letters and id digits can all match.
-                string name = String.Format("l.{0}{1}{2}", info.monsterLv, info.monsterName, info.monsterId);
+                string name = String.Format("l.{0}{1}{2}", info.monsterLv, info.monsterName, info.monsterId).ToLower();
                 searchValue = searchValue.Replace(" ", "");
                 searchValue=searchValue.ToLower();
                 char[] searchValueChar=searchValue.ToCharArray();
@@ -446,7 +446,8 @@ public class MonsterEditorPanel : Module
         info.headY = monsterHeroInfo.headY;
         info.anID = monsterHeroInfo.aniId;
         info.modelID = monsterHeroInfo.modelId;
-        info.name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name").ToString();
+        var name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name");
+        info.name = name != null ? name.ToString() : "null";
         info.angle = MainCityModule.GetHero().transform.localEulerAngles.y;
 
 	   return info;
@@ -495,7 +496,8 @@ public class MonsterEditorPanel : Module
         info.headY = monsterHeroInfo.headY;
         info.anID = monsterHeroInfo.aniId;
         info.modelID = monsterHeroInfo.modelId;
-        info.name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name").ToString();
+        var name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name");
+        info.name = name != null ? name.ToString() : "null";
         info.angle = monster.angle;
 		return info;
 	} 
@@ -542,7 +544,8 @@ public class MonsterEditorPanel : Module
         info.headY = monsterHeroInfo.headY;
         info.anID = monsterHeroInfo.aniId;
         info.modelID = monsterHeroInfo.modelId;
-        info.name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name").ToString();
+        var name = LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resID, "name");
+        info.name = name != null ? name.ToString() : "null";
         info.angle = ReadDir(monster);
 		return info;
 	}
