@@ -42,6 +42,7 @@ public class MonsterInfoExportWidget : MonoBehaviour
 	   if (m_monsterDic==null)
 	   {
           inputArea.text = "";
+          return;
 	   }
 		StringBuilder strBuilder = new StringBuilder();
 		Dictionary<uint, MonsterInfo>.Enumerator tor = m_monsterDic.GetEnumerator();
