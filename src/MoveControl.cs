@@ -479,7 +479,8 @@ public class MoveControl : BaseMoveControl
             {
                 return;
             }
-            pathList.Add(helpVec3);
+            target = helpVec3;
+            pathList.Add(target);
 
             //隔一段时间发一次
             if (Time.time - lastSendMoveByDirTime > SendMoveByDirInternalTime)
@@ -487,8 +488,8 @@ public class MoveControl : BaseMoveControl
                 SendNetMove(1);
                 lastSendMoveByDirTime = Time.time;
             }
-            // The server is told the sampled edge point, but the local move then heads for the
-            // unclipped target.
+            // The server is told the sampled edge point, and the local move heads for the same
+            // point.
             pathList[1] = target;
         }
 
