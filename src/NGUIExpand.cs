@@ -37,7 +37,7 @@ public static class NGUIExpand
         // the failure with the object's hierarchy path instead of letting it propagate.
         try
         {
-            spine.AnimationState.SetAnimation(0, aniName, isLoop);
+            spine.AnimationState.SetAnimation(index, aniName, isLoop);
         }
         catch (ArgumentException e)
         {
