@@ -106,7 +106,7 @@ public class NavPathUtils
     public static bool SampleNavRaycastFix(Vector3 sourcePosition, ref Vector3 targetPosition, int areaMask = -1)
     {
         Vector3 out_pos;
-        if (SampleNavPosition(sourcePosition, out out_pos))
+        if (SampleNavPosition(sourcePosition, out out_pos, areaMask))
             sourcePosition = out_pos;
         else { return false; }
         Vector3 testPosition = targetPosition;
@@ -114,7 +114,7 @@ public class NavPathUtils
         // source.
         testPosition.y = sourcePosition.y;
         NavMeshHit hit;
-        if (NavMesh.Raycast(sourcePosition, testPosition, out hit, -1))
+        if (NavMesh.Raycast(sourcePosition, testPosition, out hit, areaMask))
         {
             targetPosition = hit.position;
         }
@@ -129,10 +129,10 @@ public class NavPathUtils
     public static Vector3 SampleNavRaycast(Vector3 sourcePosition, Vector3 targetPosition, int areaMask = -1)
     {
         Vector3 out_pos;
-        if (SampleNavPosition(sourcePosition, out out_pos))
+        if (SampleNavPosition(sourcePosition, out out_pos, areaMask))
             sourcePosition = out_pos;
         NavMeshHit hit;
-        if (NavMesh.Raycast(sourcePosition, targetPosition, out hit, -1))
+        if (NavMesh.Raycast(sourcePosition, targetPosition, out hit, areaMask))
         {
             targetPosition = hit.position;
         }
