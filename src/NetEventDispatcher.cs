@@ -91,8 +91,7 @@ public class NetEventDispatcher
         if (callbackList == null) return;
         // Listeners are copied into helpList first, so a callback can add or remove listeners
         // without disturbing this loop; such changes take effect on the next dispatch.
-        helpList.Clear();
-        helpList.AddRange(callbackList);
+        List<EventCallBack> helpList = new List<EventCallBack>(callbackList);
         for (int i = 0; i < helpList.Count; i++)
         {
             helpList[i](eventData);
