@@ -69,7 +69,7 @@ public class NpcActionNode : INodeAction
             {
                 playId = StoryCameraMoveAniEvent.Play(act.moveAni, obj.gameObject.transform);
             }
-            else
+            else if (act.movePos != null && act.movePos.Count >= 3)
             {
                 // Straight-line moves apply only to DummyCharacter. For other types the step stops
                 // here, so facing and animation are skipped.
