@@ -47,6 +47,13 @@ public class NpcPhysicCharacter : PhysicCharacter
     {
         // If no path to tPos exists, no move starts and the NPC is placed near sPos instead.
         NetGotoPosition(sPos, tPos);
+        if (!moveControl.isMoving)
+        {
+            avatarControl.Play(ActName.Stand);
+            if (func != null)
+                func();
+            return;
+        }
         avatarControl.Play(ActName.Run);
         // Set after the path has started; it replaces any earlier arrive callback.
         moveControl.callFun_Arrive = () =>
