@@ -101,7 +101,7 @@ public class ObjectPoolByKey<T> where T : class, ICacheObject
         // An object already in its list is not added twice, but the call still returns true.
         if (!queue.Contains(item))
         {
-            if (queue.Count > maxCacheCount)//超出缓存限制
+            if (queue.Count >= maxCacheCount)//超出缓存限制
             {
                 return false;
             }
