@@ -68,6 +68,10 @@ public class OperateObjectNode : INodeAction
 				idIndex = effect_help_id;
 				effect_help_id --;
 			}
+			if(!effect)
+			{
+				return;
+			}
 			effect.gameObject.transform.localPosition = new Vector3(node.operateObject.bornPos[0],
 				node.operateObject.bornPos[1],node.operateObject.bornPos[2]);
 			if(effect)
