@@ -65,6 +65,14 @@ public class PetCatchParabolaBall : MonoBehaviour
 			this.m_rigidbody.isKinematic = true;
 			this.m_rigidbody.useGravity = false;
 		}
+		if (this.ball != null)
+		{
+			UnityEngine.Object.Destroy(this.ball.gameObject);
+		}
+		if (this.sprite != null)
+		{
+			UnityEngine.Object.Destroy(this.sprite.gameObject);
+		}
 		this.ball = EffectManager.ins.CreateEffectByName(ballUrl);
 		this.ball.isLoop = true;
 		this.ball.transform.SetParent(base.transform);
@@ -244,6 +252,8 @@ public class PetCatchParabolaBall : MonoBehaviour
 		base.transform.localPosition = this.resetPos;
 		base.gameObject.SetActive(true);
 		this.m_index = 0;
+		this.isCurveMove = false;
+		this.pointItem = 1;
 	}
 
 	private Vector3 oldForce = Vector3.zero;
