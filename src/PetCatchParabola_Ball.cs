@@ -114,7 +114,7 @@ public class PetCatchParabola_Ball : MonoBehaviour
 	{
 		for (int i = 0; i < this.lineObjs.Count; i++)
 		{
-			UnityEngine.Object.DestroyImmediate(this.lineObjs[i]);
+			UnityEngine.Object.DestroyImmediate(this.lineObjs[i].gameObject);
 		}
 		this.lineObjs.Clear();
 	}
