@@ -108,10 +108,10 @@ public class PhysicCharacter : BaseCharacter
         {
             return;
         }
-        // Gravity accumulates every frame and is added to the move as a displacement; it resets to
-        // zero on landing.
+        // Gravity accumulates every frame as a velocity and is added to the move scaled by the
+        // frame time; it resets to zero on landing.
         curGravity += BattleTools.gravity * Time.deltaTime;
-        characterController.Move(move + curGravity);
+        characterController.Move(move + curGravity * Time.deltaTime);
         if (characterController.isGrounded)
         {
             curGravity = Vector3.zero;
