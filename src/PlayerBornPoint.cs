@@ -58,7 +58,7 @@ public class PlayerBornPoint : MonoBehaviour
 
         // Destroy takes effect at the end of the frame, so the rest of Start still runs.
         Destroy(gameObject);
-        Destroy(playerGo.GetComponent<CapsuleCollider>());
+        Destroy((m_goPrefab == null ? goBody : playerGo).GetComponent<CapsuleCollider>());
     }
 
     private void OnDrawGizmos()
