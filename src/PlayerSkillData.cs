@@ -417,7 +417,7 @@ public class PlayerSkillData : DataBase
             return temp.id;
 
         // When no slot qualifies, the normal attack id is returned.
-        return normalSkill.id;
+        return normalSkillId;
     }
     
 
