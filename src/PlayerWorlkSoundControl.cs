@@ -28,6 +28,7 @@ public class PlayerWorlkSoundControl
     {
         SoundManager.ins.StopWorlk();
         _isRuning = false;
+        _isPause = false;
     }
 
     public virtual void LateUpdate()
