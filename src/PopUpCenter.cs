@@ -70,20 +70,22 @@ public class PopUpCenter
     /// <summary>响应gui上的回调函数</summary>
     public static void TipConfirmUIOkFunc(bool param = false)
     {
-        // The callback runs at most once per ShowTipComfirmUI; it is cleared after running, so a
+        // The callback runs at most once per ShowTipComfirmUI; it is cleared before running, so a
         // second OK press does nothing until a new tip sets it again.
         if (tipFnOk != null)
         {
-            tipFnOk(param);
+            System.Action<bool> fn = tipFnOk;
             tipFnOk = null;
+            fn(param);
         }
     }
     public static void TipConfirmUICancelFunc()
     {
         if (tipFnCancel != null)
         {
-            tipFnCancel();
+            System.Action fn = tipFnCancel;
             tipFnCancel = null;
+            fn();
         }
     }
 
