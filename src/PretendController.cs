@@ -57,6 +57,7 @@ public class PretendController : MonoBehaviour
             return;
         }
         this.m_hadRemovePretend = true;
+        this.m_pretendId = 0;
         FightCharacter character = base.gameObject.GetComponent<FightCharacter>();
         CCharacterInfo_Fight_Hero heroInfo = character.GetInfo<CCharacterInfo_Fight_Hero>();
         AvatarControlComplex avatarControl = character.avatarControl as AvatarControlComplex;
