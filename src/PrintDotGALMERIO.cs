@@ -54,7 +54,7 @@ public class PrintDotGALMERIO
         Debug.LogFormat("time : {0}", time);
 
         HttpPostWebRequest httpWeb = HttpPostWebRequest.CreatePost();
-        Debug.LogFormat("appInfo[\"sdk_type\"]", appInfo["sdk_type"]);
+        Debug.LogFormat("appInfo[\"sdk_type\"] : {0}", appInfo["sdk_type"]);
         // Each app field is sent even when the bridge lacks it, as an empty string, so the server
         // always receives the same set of keys.
         httpWeb.AddPOSTValue("sdk_type", appInfo["sdk_type"] != null ? appInfo["sdk_type"].ToString() : "");
