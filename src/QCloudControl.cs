@@ -28,12 +28,12 @@ public class QCloudControl : MonoBehaviour
     static int currLoadCount = 0;
     static int maxLoadCount = 5;
     /// <summary>
-    /// Lets a new CDN request start while the count is 0 to 5, so with the limit of 5 up to six can
-    /// be counted as running at once.
+    /// Lets a new CDN request start while the count is below the limit, so with the limit of 5 up to
+    /// five can be counted as running at once.
     /// </summary>
     private bool CanDownLoad()
     {
-        return currLoadCount <= maxLoadCount;
+        return currLoadCount < maxLoadCount;
     }
     public delegate void QCloudLoadDelegate(bool result, string cosKey, string reason);
     /// <summary>
@@ -132,6 +132,7 @@ public class QCloudControl : MonoBehaviour
         if (File.Exists(savePath))
         {
             action.Invoke(currTexture, cosKey, "");
+            request.Dispose();
             yield break;
         }
         if (!Directory.Exists(Path.GetDirectoryName(savePath)))
@@ -316,20 +317,26 @@ public class QCloudControl : MonoBehaviour
     public void DownloadObjectQCloud(string path, string cosKey, QCloudTextureDelegate action)
     {
        
-        // The SDK writes the file to path. The key is removed from the downloading map right after
-        // LoadTexture is started, not after it finishes.
+        // The SDK writes the file to path. The key is removed from the downloading map after
+        // LoadTexture finishes, or at once on failure.
         QCloudManager.DownloadObject(path, cosKey, new QCloudLoadDelegate((result, key, reason) =>
         {
             if (result)
             {
-                StartCoroutine(LoadTexture(path, cosKey, action));
+                StartCoroutine(LoadTextureAndRelease(path, cosKey, action));
             }
             else
             {
                 action.Invoke(null, key, reason);
+                loadingTextureDic.Remove(cosKey);
             }
-            loadingTextureDic.Remove(cosKey);
         }));
+    }
+
+    private IEnumerator LoadTextureAndRelease(string path, string cosKey, QCloudTextureDelegate action)
+    {
+        yield return LoadTexture(path, cosKey, action);
+        loadingTextureDic.Remove(cosKey);
     }
 
     /// <summary>
@@ -431,14 +438,17 @@ public class QCloudControl : MonoBehaviour
     /// </summary>
     private Dictionary<string, Texture> loadedKeepTextureDic = new Dictionary<string, Texture>();
     /// <summary>
-    /// Destroys only the textures in the general map and forgets pending downloads; verdicts and
-    /// kept textures remain.
+    /// Destroys only the textures in the general map that are not also kept, and forgets pending
+    /// downloads; verdicts and kept textures remain.
     /// </summary>
     public void ClearAllTexture()
     {
         foreach (var item in loadedTextureDic)
         {
-            DestroyImmediate(item.Value);
+            if (!loadedKeepTextureDic.ContainsValue(item.Value))
+            {
+                DestroyImmediate(item.Value);
+            }
         }
         loadedTextureDic.Clear();
         loadingTextureDic.Clear();
@@ -446,5 +456,10 @@ public class QCloudControl : MonoBehaviour
     void OnDestroy()
     {
         ClearAllTexture();
+        foreach (var item in loadedKeepTextureDic)
+        {
+            DestroyImmediate(item.Value);
+        }
+        loadedKeepTextureDic.Clear();
     }
 }
