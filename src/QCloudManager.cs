@@ -34,13 +34,24 @@ public class QCloudManager
     /// </summary>
     public static void UpdateProgressActions()
     {
-        if (ProgressActions.Count > 0)
+        List<Action> actions;
+        lock (ProgressActions)
         {
-            for (int i = 0; i < ProgressActions.Count; i++)
-            {
-                ProgressActions[i].Invoke();
-            }
+            if (ProgressActions.Count == 0)
+                return;
+            actions = new List<Action>(ProgressActions);
             ProgressActions.Clear();
+        }
+        for (int i = 0; i < actions.Count; i++)
+        {
+            actions[i].Invoke();
+        }
+    }
+    private static void Enqueue(Action a)
+    {
+        lock (ProgressActions)
+        {
+            ProgressActions.Add(a);
         }
     }
     public static void Init(string bucket, string secretId, string secretKey,
@@ -90,8 +101,7 @@ public class QCloudManager
     }
 
     /// <summary>
-    /// Pending moderation requests keyed by their callback; Add throws if the same delegate
-    /// instance is already pending.
+    /// Pending moderation requests, each keyed by its own wrapper around the caller's callback.
     /// </summary>
     private static Dictionary<QCloudControl.QCloudSensitiveDelegate, string> dicSensitive =
         new Dictionary<QCloudControl.QCloudSensitiveDelegate, string>();
@@ -101,7 +111,11 @@ public class QCloudManager
     public static void SensitiveContentRecognitionThread(string cosKey,
        QCloudControl.QCloudSensitiveDelegate action)
     {
-        dicSensitive.Add(action, cosKey);
+        QCloudControl.QCloudSensitiveDelegate pending = (pass, key, reason) => action(pass, key, reason);
+        lock (dicSensitive)
+        {
+            dicSensitive.Add(pending, cosKey);
+        }
         new System.Threading.Thread(SensitiveContentRecognition) { IsBackground = true }.Start();
     }
 
@@ -110,14 +124,22 @@ public class QCloudManager
         // Each thread takes whichever pending entry the enumerator yields first, not necessarily
         // the one its own call added. The callback stays paired with its own key, and the result
         // is queued for the main thread with the reason always "limit".
-        var ie = dicSensitive.GetEnumerator();
-        if (ie.MoveNext())
+        QCloudControl.QCloudSensitiveDelegate action = null;
+        string cosKey = null;
+        lock (dicSensitive)
         {
-            var action = ie.Current.Key;
-            var cosKey = ie.Current.Value;
-            dicSensitive.Remove(action);
+            var ie = dicSensitive.GetEnumerator();
+            if (ie.MoveNext())
+            {
+                action = ie.Current.Key;
+                cosKey = ie.Current.Value;
+                dicSensitive.Remove(action);
+            }
+        }
+        if (action != null)
+        {
             bool resturn = SensitiveContentRecognition(cosKey);
-            ProgressActions.Add(() => { action.Invoke(resturn, cosKey, "limit"); });
+            Enqueue(() => { action.Invoke(resturn, cosKey, "limit"); });
         }
     }
 
@@ -185,7 +207,7 @@ public class QCloudManager
 
         uploadTask.progressCallback = delegate (long completed, long total)
         {
-            ProgressActions.Add(() =>
+            Enqueue(() =>
             {
                 if (LogEnableVars.enableLoadLog)
                 {
@@ -197,7 +219,7 @@ public class QCloudManager
         };
         uploadTask.successCallback = delegate (COSXML.Model.CosResult result)
         {
-            ProgressActions.Add(() =>
+            Enqueue(() =>
             {
                 action.Invoke(true, cosKey, result.GetResultInfo());
             });
@@ -206,7 +228,7 @@ public class QCloudManager
         uploadTask.failCallback = delegate (COSXML.CosException.CosClientException clientException,
             COSXML.CosException.CosServerException serverException)
         {
-            ProgressActions.Add(() =>
+            Enqueue(() =>
             {
                 // Joins the client and server error texts with a newline, leaving either side
                 // blank when that exception is null.
@@ -256,7 +278,7 @@ public class QCloudManager
 
         download.progressCallback = delegate (long completed, long total)
           {
-              ProgressActions.Add(() =>
+              Enqueue(() =>
               {
                   if (LogEnableVars.enableLoadLog)
                   {
@@ -266,7 +288,7 @@ public class QCloudManager
           };
         download.successCallback = delegate (COSXML.Model.CosResult cosResult)
           {
-              ProgressActions.Add(() =>
+              Enqueue(() =>
               {
                   action.Invoke(true, cosKey, cosResult.GetResultInfo());
               });
@@ -274,7 +296,7 @@ public class QCloudManager
         download.failCallback = delegate (COSXML.CosException.CosClientException clientException,
             COSXML.CosException.CosServerException serverException)
           {
-              ProgressActions.Add(() =>
+              Enqueue(() =>
               {
                   string errStr = clientException == null ? "" : clientException.Message;
                   errStr += "\n";
