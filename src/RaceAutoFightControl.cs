@@ -67,6 +67,7 @@ public class RaceAutoFightControl : MonoBehaviour
             // The skill is rolled before the range test, so the distance is checked against the
             // newly chosen skill's useDistance.
             OnRandomSkillID();
+            if (skillItemData == null) return;
             DummyCharacter tnow = RaceMirrorFightModule.ins.thingsContainer.SearchNearestEnemy(owner.info.id);
             if (tnow != null)
             {
