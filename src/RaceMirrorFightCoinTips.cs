@@ -14,8 +14,8 @@ using UnityEngine;
 public class RaceMirrorFightCoinTips : MonoBehaviour
 {
   /// <summary>
-  /// Outer coin objects and their first children. InitCoin appends to both on every call, and entry
-  /// i is always child i of uiObj.
+  /// Outer coin objects and their first children. InitCoin refills both on every call, so entry i
+  /// is always child i of uiObj.
   /// </summary>
   private List<GameObject> uiCoinObjList = new List<GameObject>();
   private List<GameObject> uiCoinObjChildList = new List<GameObject>();
@@ -55,6 +55,8 @@ public class RaceMirrorFightCoinTips : MonoBehaviour
     for (int index = num4; index < num5; ++index)
       strArray[index] = "assets_32";
 
+    this.uiCoinObjList.Clear();
+    this.uiCoinObjChildList.Clear();
     for (int index = 0; index < this.allCount; ++index)
     {
       // Expects the widget to have at least nine children, each with a first child holding a
