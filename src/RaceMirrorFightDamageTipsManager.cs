@@ -112,7 +112,7 @@ public class RaceMirrorFightDamageTipsManager
     obj.follow3DObj.enabled = false;
     if (this.tipsPool.RecoverObject(obj))
       return;
-    Object.Destroy((Object) obj);
+    Object.Destroy((Object) obj.gameObject);
   }
 
   public void RecoverCoinTip(RaceMirrorFightCoinTips obj, int index = 0)
@@ -120,7 +120,7 @@ public class RaceMirrorFightDamageTipsManager
     --this.activeCoinCount;
     obj.gameObject.transform.localScale = Vector3.zero;
     if (!this.coinTipsPool.RecoverObject(obj))
-      Object.Destroy((Object) obj);
+      Object.Destroy((Object) obj.gameObject);
     // Removes the entry at index; RaceMirrorFightCoinTips.Recovery always passes 0, the oldest
     // effect in the list.
     this.coinTipsList.RemoveAt(index);
