@@ -178,7 +178,7 @@ public class RaceMirrorFightModule : Module
         HURT_TYPE hurtType = attackUnit > 2 ? HURT_TYPE.DEMON_ON_MAIN : HURT_TYPE.HERO_ON_MAIN;
         if (isShowTip)
         {
-            if (fightInfo.hp - damageValue < 0)
+            if (isOwnerMain ? fightInfo.hp <= 0 : fightInfo.hp - damageValue < 0)
             {
                 //攻击怪物后，看是否需要创建如意骰子
                 RaceMirrorFightDamageTipsManager.ins.ShowCoinEffect(helpVector3, camera);
@@ -198,7 +198,7 @@ public class RaceMirrorFightModule : Module
             //副本原点值（-100，-100，-100），范围是9-11米
             Vector3 tempCreatePos = fightCenterPos;
             float tempCreatePosX = UnityEngine.Random.Range(-1f, 1f);
-            tempCreatePos.x += tempCreatePosX >= 1f ? 10f * tempCreatePosX : -10f * tempCreatePosX;
+            tempCreatePos.x += tempCreatePosX >= 0f ? 9f + 2f * tempCreatePosX : -9f + 2f * tempCreatePosX;
             // z ends between -107 and -103 around the center's -100.
             tempCreatePos.z += UnityEngine.Random.Range(-1f, 1f) * 2f - 5f;
             DummyCharacter newCharacter = RaceCharacterUtil.OnCreateNetRole(RaceCharacterUtil.CreateRaceMonster(monsterId, tempCreatePos, null));
