@@ -56,6 +56,7 @@ public class ResourceCharacter : SimpleCharacter
     {
         if(_show)
         {
+            Tracker.SetActive(true);
             while(Tracker.transform.childCount>0)
             {
                 GameObject _Effect = Tracker.transform.GetChild(0).gameObject;
