@@ -73,7 +73,7 @@ public class RobotControl : MonoBehaviour
         _lastSkillTime = Time.realtimeSinceStartup;
 
         var enemy = MainCityModule.instance.thingsContainer.SearchNearestEnemy();
-        int skillID = _skillIds[(int)(Random.value * _skillIds.Length)];
+        int skillID = _skillIds[Random.Range(0, _skillIds.Length)];
         Vector3 pos = enemy == null ? fOwner.cacheTransform.localPosition : enemy.cacheTransform.localPosition;
         var skillCfg = PlayerSkillData.GetSkillItemCfg(skillID);
         var skillAni = skillCfg == null ? 0 : skillCfg.playID;
