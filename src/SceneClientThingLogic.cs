@@ -43,6 +43,7 @@ public class SceneClientThingLogic : SceneLogicPart
             }
             GameObject go = new GameObject(cfg.model);
             ClientThingCharacter character = go.AddComponent<ClientThingCharacter>();
+            character.keyId = cfg.id;
             character.gameObject.transform.parent = m_goClientNode.transform;
             character.Init();
             // isCharacter is compared with 1; any other value passes false to Create.
