@@ -23,9 +23,9 @@ public class SceneGrassAutoInstance : MonoBehaviour
         MaterialPropertyBlock matB = new MaterialPropertyBlock();
         for(int i=0; i< renders.Length; ++i)
         {
-            // A fresh block every 200 renderers, so renderers 0–199 share one block and 200–399
-            // the next.
-            if (i % 200 == 0)
+            // A fresh block every instanceCount renderers, so with the default of 200 renderers
+            // 0–199 share one block and 200–399 the next.
+            if (i % instanceCount == 0)
             {
                 matB = new MaterialPropertyBlock();
             }
