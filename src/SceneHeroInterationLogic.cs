@@ -163,8 +163,7 @@ public class SceneHeroInterationLogic : SceneLogicPart
     private void HandlerRemoveCharacter(UEventData eventData)
     {
         var id = Convert.ToUInt32(eventData.data);
-        // Acts only when the removed id is the selected character; m_lastClickedCharacter itself
-        // is not cleared here.
+        // Acts only when the removed id is the selected character; the selection is then cleared.
         if (m_lastClickedCharacter == null || id != m_lastClickedCharacter.info.id)
         {
             return;
@@ -174,6 +173,8 @@ public class SceneHeroInterationLogic : SceneLogicPart
         {
             eftLogic.RemoveEffect(m_lastEff);
         }
+        m_lastClickedCharacter = null;
+        m_lastEff = null;
     }
 
     /// <summary>
