@@ -157,12 +157,12 @@ public class SceneItemCustomLod : MonoBehaviour
         }
         Vector3 pos = m_lockObj.transform.position;
         int x = (int)pos.x / areaLenght;
-        if (pos.x <= 0)
+        if (pos.x < 0)
         {
             x -= 1;
         }
         int z = (int)pos.z / areaLenght;
-        if (pos.z <= 0)
+        if (pos.z < 0)
         {
             z -= 1;
         }
@@ -233,21 +233,35 @@ public class SceneItemCustomLod : MonoBehaviour
     private int m_oldKeyZ;
     private void OnPlayerAddToScene()
     {
-        if (m_isAddToScene && m_lockObj == null)
+        if (m_lockObj == null)
         {
             return;
+        }
+        if (m_isAddToScene)
+        {
+            for (int i = -showArea; i <= showArea; i++)
+            {
+                for (int j = -showArea; j <= showArea; j++)
+                {
+                    SceneItemGroup oldGroup;
+                    if (allDic.TryGetValue((m_oldKeyX + i) * 10000 + m_oldKeyZ + j, out oldGroup))
+                    {
+                        oldGroup.isActive = false;
+                    }
+                }
+            }
         }
         m_isAddToScene = true;
 
         Vector3 pos = m_lockObj.transform.position;
         // The current tile becomes the old tile that the next OnPlayerMove compares against.
         m_oldKeyX = (int)pos.x / areaLenght;
-        if (pos.x <= 0)
+        if (pos.x < 0)
         {
             m_oldKeyX -= 1;
         }
         int z = (int)pos.z / areaLenght;
-        if (pos.z <= 0)
+        if (pos.z < 0)
         {
             z -= 1;
         }
