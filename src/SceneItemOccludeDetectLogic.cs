@@ -99,6 +99,10 @@ public class SceneItemOccludeDetectLogic : SceneLogicPart
         base.Clear();
 
         m_dicItemOldMat.Clear();
+        foreach (var alphaMat in m_dicOldMatAlphaMat.Values)
+        {
+            Object.Destroy(alphaMat);
+        }
         m_dicOldMatAlphaMat.Clear();
     }
 
@@ -238,13 +242,13 @@ public class SceneItemOccludeDetectLogic : SceneLogicPart
                 var meshRenderer = __go.GetComponent<MeshRenderer>();
                 if (meshRenderer == null)
                 {
-                    return;
+                    continue;
                 }
 
                 var col = __go.GetComponent<BoxCollider>();
                 if (col == null)
                 {
-                    return;
+                    continue;
                 }
 
                 m_dicItemOldMat.Add(__go, meshRenderer.sharedMaterial);
