@@ -108,8 +108,17 @@ public class SceneLightMapLerpChange : MonoBehaviour
 
 	public void LightMapChange()
 	{
+		if (renderLightMap != null && renderLightMap != backLightMap)
+		{
+			UnityEngine.Object.Destroy(renderLightMap);
+		}
 		renderLightMap = new Texture2D(backLightMap.width, backLightMap.height, TextureFormat.RGBAFloat, mipChain: true, linear: true);
 		endTime = Time.realtimeSinceStartup + lerpTime;
+		if (currRT != null)
+		{
+			currRT.Release();
+			UnityEngine.Object.Destroy(currRT);
+		}
 		currRT = new RenderTexture(backLightMap.width, backLightMap.height, 24, RenderTextureFormat.ARGBFloat, RenderTextureReadWrite.Linear);
 		currRT.useMipMap = true;
 		isWorking = true;
@@ -161,15 +170,16 @@ public class SceneLightMapLerpChange : MonoBehaviour
 			lightmaps[0].lightmapColor = loadLightMap;
 			LightmapSettings.lightmaps = lightmaps;
 			isWorking = false;
-			if (_fnFinish != null)
-			{
-				_fnFinish();
-				_fnFinish = null;
-			}
+			Action fnFinish = _fnFinish;
+			_fnFinish = null;
 			if (material != null)
 			{
 				UnityEngine.Object.DestroyImmediate(material);
 				material = null;
+			}
+			if (fnFinish != null)
+			{
+				fnFinish();
 			}
 		}
 	}
