@@ -68,9 +68,9 @@ public class SceneShowChange : MonoBehaviour
         if (m_statue == SceneShowChangeStatue.Changing && m_lerpValue < 1)
         {
             // Each frame adds deltaTime / m_enterTime. With 2 seconds at 60 fps that is about
-            // 0.0083 per frame, reaching 1 after about 2 seconds. The value is not clamped, so the
-            // last step may pass 1.
-            m_lerpValue += Time.deltaTime / m_enterTime;
+            // 0.0083 per frame, reaching 1 after about 2 seconds. The value is clamped, so the
+            // last step stops at 1.
+            m_lerpValue = Mathf.Min(m_lerpValue + Time.deltaTime / m_enterTime, 1f);
             if (m_showObject != null)
             {
                 m_showObject.alpha = m_lerpValue;
@@ -172,6 +172,7 @@ public class SceneShowChange : MonoBehaviour
         if (textureBG != null)
         {
             textureBG.Release();
+            Destroy(textureBG);
             textureBG = null;
         }
         if (m_root != null)
@@ -204,6 +205,8 @@ public class SceneShowChange : MonoBehaviour
         // Also runs on destroy; each step checks for null, so later calls find little left to
         // undo.
         QuitSceneChange();
+        m_statue = SceneShowChangeStatue.Backing;
+        m_lerpValue = 0;
     }
 
     void OnDestroy()
