@@ -111,8 +111,11 @@ public class SceneShowObject : MonoBehaviour
     void OnDestroy()
     {
         // Mesh and material were created by this component, so it destroys them here.
-        mesh.Clear();
-        UnityEngine.Object.Destroy(mesh);
+        if (mesh != null)
+        {
+            mesh.Clear();
+            UnityEngine.Object.Destroy(mesh);
+        }
         UnityEngine.Object.Destroy(material);
     }
 }
