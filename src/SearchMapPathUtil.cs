@@ -121,11 +121,12 @@ public class SearchMapPathUtil
 
         List<MapSearchNode> tempList;
 
-        for (int i = 0, length = startNode.entranceNode.Count; i < length; i++)
+        for (int i = 0, length = startNode.entranceNode == null ? 0 : startNode.entranceNode.Count; i < length; i++)
         {
             tempList = new List<MapSearchNode>();
             tempList.Add(startNode.entranceNode[i]);
-            FindNode(tempList);
+            if (tempList[0].linkMapId != targetMapId)
+                FindNode(tempList);
 
             tempResult.Add(tempList);
         }
@@ -164,6 +165,7 @@ public class SearchMapPathUtil
             return false;
 
         bool otherRoute = false;
+        int baseCount = result.Count;
 
         for (int i = 0, length = node.entranceNode.Count; i < length; i++)
         {
@@ -171,18 +173,20 @@ public class SearchMapPathUtil
 
             if (subNode.linkMapId == targetMapId)
             {
+                result.RemoveRange(baseCount, result.Count - baseCount);
                 result.Add(subNode);
 
                 return true;
             }
-            else if (!CheckSearch(result, subNode.linkMapId))
+            else if (!CheckSearch(result.GetRange(0, baseCount), subNode.linkMapId))
             {
                 if (otherRoute)
                 {
                     List<MapSearchNode> temp = new List<MapSearchNode>();
-                    temp.AddRange(result);
+                    temp.AddRange(result.GetRange(0, baseCount));
                     temp.Add(subNode);
                     FindNode(temp);
+                    tempResult.Add(temp);
                 }
                 else
                 {
