@@ -56,8 +56,8 @@ public class SearchPathRobot : BehaviourMediator
     /// </summary>
     private Vector3 m_dstEndPos;
     /// <summary>
-    /// Hero's flat position at the previous check. If the next check finds exactly the same value,
-    /// the hero has not moved and the walk is started again.
+    /// Hero's flat position at the previous check. If the next check finds exactly the same value
+    /// outside the end radius, the hero has not moved and the walk is started again.
     /// </summary>
     private Vector3 m_checkPos;
     /// <summary>
@@ -276,9 +276,9 @@ public class SearchPathRobot : BehaviourMediator
             // walking.
             roleFloat.y = 0;
             roleFloat1.y = 0;
-            // The hero is exactly where it was at the previous check, so the same walk is issued
-            // again with the stored target, callback, type and radius.
-            if(roleFloat.Equals(m_checkPos))
+            // The hero is exactly where it was at the previous check and still outside the radius,
+            // so the same walk is issued again with the stored target, callback, type and radius.
+            if(roleFloat.Equals(m_checkPos) && Vector3.SqrMagnitude(roleFloat1 - roleFloat) > m_thisMapEndDistSqr)
             {
                 SearchPathToMapPoint(m_endMapId, m_dstEndPos,m_onMoveEnd, m_targetType, m_dstEndDist); //寻路时射线穿过墙壁点卡住
                 return;
@@ -359,6 +359,7 @@ public class SearchPathRobot : BehaviourMediator
         m_curMapId = MainCityModule.instance.mapId;
         m_endMapId = mapId;
         m_thread = thread;
+        m_mapSearchList.Clear();
         m_thisMapEndDistSqr = endDistF * endDistF;
         m_dstEndDistSqr = endDistF * endDistF;
         m_dstEndDist = endDistF;
@@ -480,11 +481,12 @@ public class SearchPathRobot : BehaviourMediator
         else
         {
             // Asks for the chain of map hops from the current map to the end map; if there is
-            // none, only a log line is written.
+            // none, a log line is written and the walk is stopped.
             var result = SearchMapPathUtil.ins.SearchMapPath(m_curMapId, m_endMapId);
             if (result == null || result.Count <= 0)
             {
                 Debug.LogFormat("Can't Find Path with from Map {0} to {1} ", m_curMapId, m_endMapId);
+                StopMove();
                 return;
             }
             m_mapSearchList = result;
@@ -544,6 +546,7 @@ public class SearchPathRobot : BehaviourMediator
             data = item.Value as ConfigData.MapData;
             if (data.heroId == heroId) break;
         }
+        if (data == null || data.heroId != heroId) return;
         m_searchNpcId = data.heroId;
         SearchPathToMapPoint(data.sceneId, new Vector3(data.bornPoints[0], data.bornPoints[1], data.bornPoints[2]), onMoveEnd, targetType, endDist);
     }
@@ -575,8 +578,7 @@ public class SearchPathRobot : BehaviourMediator
         // 2.
         if(MainCityModule.instance.thingsContainer.GetTheNearCharacterByCfgId(mapNpcCfgId, 8.0f) != null)
         {
-            if (m_isAutoMoveUse)
-                SendSearchPathStateNotice(4);
+            StopMove();
             SendSearchPathStateNotice(1);
             if (onMoveEnd != null)
                 onMoveEnd();
@@ -641,13 +643,14 @@ public class SearchPathRobot : BehaviourMediator
     }
 
     /// <summary>
-    /// Reads the map just entered. It acts only when a transfer is pending and this is the end map;
-    /// then it resumes and starts the walk again with the stored target, callback, type and radius.
+    /// Reads the map just entered. It acts only when a transfer is pending and this is the end map
+    /// or map hops remain; on the end map it resumes and starts the walk again with the stored
+    /// target, callback, type and radius, otherwise the hero heads for the next hop.
     /// </summary>
     public void FinishTransfer()
     {
         m_curMapId = MainCityModule.instance.mapId;
-        if (!m_isOnTransfer || m_curMapId != m_endMapId) return;
+        if (!m_isOnTransfer || (m_curMapId != m_endMapId && m_mapSearchList.Count <= 0)) return;
         ContinueMove();
         if (m_curMapId == m_endMapId)
         {
