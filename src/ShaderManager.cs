@@ -93,7 +93,7 @@ public class ShaderManager
     {
         // filename names the asset inside the bundle; when that asset is absent, the shader is
         // looked up by name through Shader.Find.
-        var shader = bundle.LoadAsset<Shader>(filename);
+        var shader = filename != null ? bundle.LoadAsset<Shader>(filename) : null;
         if (shader == null)
         {
             shader = Shader.Find(name);
