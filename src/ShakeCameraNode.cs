@@ -29,5 +29,6 @@ public class ShakeCameraNode : INodeAction
 
 	public void Dispose()
 	{
+		StoryModuleLogic.stroyEventDispatcher.RemoveEventListener ("STORY_PLAY_END", OnStoryPlayEnd);
 	}
 }
