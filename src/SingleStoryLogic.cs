@@ -251,6 +251,10 @@ public class SingleStoryLogic
                     break;
 
             }
+            if (action != null)
+            {
+                nodePool[index] = action;
+            }
         }
 
         else
@@ -377,8 +381,9 @@ public class SingleStoryLogic
             var etor = nodePool.GetEnumerator();
             while (etor.MoveNext())
             {
-                etor.Dispose();
+                etor.Current.Value.Dispose();
             }
+            etor.Dispose();
 
         }
         nodePool.Clear();
