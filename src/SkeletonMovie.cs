@@ -316,7 +316,7 @@ public class SkeletonMovie : MonoBehaviour
 
 	public void Pause()
 	{
-		if (!isLoaded || animationName == null)
+		if (!isLoaded || animationName == null || animator == null)
 		{
 			return;
 		}
