@@ -69,25 +69,27 @@ public static class SkillHitRangeUtil
 
         // angle为当前范围为开口的角度 n1度为三个顶点
         int dgreenNum = ONE_DEGREE_VERTEX_NUM * Mathf.CeilToInt(angle);
-        float n = angle / (float)dgreenNum;
+        float n = angle / (float)((angle < 360) ? dgreenNum - 1 : dgreenNum);
 
-        Vector3 playerPosOffsetTemp = playerPos + posOffset;
+        Vector3 playerPosOffsetTemp = playerPos + Quaternion.Euler(0, angleOff, 0) * posOffset;
 
         int[] triangles = new int[dgreenNum * 3];
         Vector3[] vertices = new Vector3[dgreenNum + 1];
         // 生成顶点
-        vertices[0] = Quaternion.Euler(0, angleOff, 0) * playerPosOffsetTemp;
-        // For a partial sector the loop stops one step early, so (i + 1) % dgreenNum never wraps
-        // to vertex 1 and the fan stays open; for a full circle the last triangle joins vertex
+        vertices[0] = playerPosOffsetTemp;
+        // For a partial sector the last pass only places the end rim point at +angle/2 and adds
+        // no triangle, so the fan stays open; for a full circle the last triangle joins vertex
         // dgreenNum back to vertex 1.
         int tempDgree = (angle < 360) ? dgreenNum - 1 : dgreenNum;
-        for (int i = 0; i < tempDgree; i++)
+        for (int i = 0; i < dgreenNum; i++)
         {
             // Rim points start at -angle/2 from forward and step by n degrees, so before the
             // angleOff rotation the sector is centred on +Z.
             float offangle = angle / -2 + i * n;
             Vector3 newPos = Quaternion.Euler(0f, offangle, 0f) * Vector3.forward * radius;
-            vertices[i + 1] = Quaternion.Euler(0, angleOff, 0) * (playerPosOffsetTemp + newPos);
+            vertices[i + 1] = playerPosOffsetTemp + Quaternion.Euler(0, angleOff, 0) * newPos;
+            if (i >= tempDgree)
+                break;
             // Each triangle is centre, current rim point, next rim point; positive yaw turns
             // clockwise seen from above, so the winding is clockwise and the faces point up.
             triangles[i * 3] = 0;
@@ -113,13 +115,13 @@ public static class SkillHitRangeUtil
 
         // 计算出顶点坐标
         //v1
-        vertices[0] = Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / -2, 0, l));
+        vertices[0] = playerPos + Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / -2, 0, l));
         //v2
-        vertices[1] = Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / -2, 0, 0));
+        vertices[1] = playerPos + Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / -2, 0, 0));
         //v3
-        vertices[2] = Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / 2, 0, 0));
+        vertices[2] = playerPos + Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / 2, 0, 0));
         //v4
-        vertices[3] = Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / 2, 0, l));
+        vertices[3] = playerPos + Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / 2, 0, l));
 
 
         // Both triangles are wound clockwise seen from above, matching the sector mesh.

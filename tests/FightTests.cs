@@ -201,13 +201,14 @@ public class FightTests : IClassFixture<FightTests.GameLua>
             Assert.Equal(3f, Vector3.Distance(v[0], v[i]), 3);
         Assert.Equal(new[] { 0, 1080, 1 }, t[^3..]);
         // A 90 degree sector is centred on +Z before its turn: its first rim point is 45 degrees
-        // left of forward; a turn of 90 about the world origin carries centre and rim with it.
+        // left of forward; a turn of 90 turns the rim about the caster, who stays the centre.
         Vector3[] s = SkillHitRangeUtil.CreateSector(Vector3.zero, 2, 90, 0, Vector3.zero).vertices;
         Assert.Equal(-Mathf.Sqrt(2), s[1].x, 3);
         Assert.Equal(Mathf.Sqrt(2), s[1].z, 3);
         Vector3[] turned = SkillHitRangeUtil.CreateSector(at, 2, 90, 90, Vector3.zero).vertices;
-        Assert.Equal(2f, turned[0].x, 3);
-        Assert.Equal(-4f, turned[0].z, 3);
+        Assert.Equal(at, turned[0]);
+        Assert.Equal(4f + Mathf.Sqrt(2), turned[1].x, 3);
+        Assert.Equal(2f + Mathf.Sqrt(2), turned[1].z, 3);
         // A rectangle runs l along +Z from the middle of its near edge, w wide; both triangles face up.
         Mesh rect = SkillHitRangeUtil.CreateRectangle(at, 5, 2, 0, Vector3.zero);
         Assert.Equal(new[] { new Vector3(3, 0, 7), new Vector3(3, 0, 2), new Vector3(5, 0, 2), new Vector3(5, 0, 7) }, rect.vertices);
