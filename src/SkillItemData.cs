@@ -154,7 +154,7 @@ public class SkillItemData
         // 切磋战报动作
         planSkillIndex = GameDataManager.Inst.playerSkillData.GetSkillPlanSkillIndexBySkillID(id);
 
-        GameDataManager.Inst.playerSkillData.GetSkillIsAutoFight(id);
+        autoFight = GameDataManager.Inst.playerSkillData.GetSkillIsAutoFight(id);
         object move = skillTable["move"];
         if(move != null)
         {
