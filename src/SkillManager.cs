@@ -129,10 +129,16 @@ public class SkillManager
     /// </summary>
     uint runKey;
 
+    /// <summary>
+    /// Game time of the last Update, used to advance timelines by the time actually elapsed.
+    /// </summary>
+    float lastUpdateTime;
+
     public void Start()
     {
         if (runKey != 0)
             return;
+        lastUpdateTime = Time.time;
         runKey = GameVars.tickUtils.SetInterval(1f, Update, null);
     }
 
@@ -154,9 +160,11 @@ public class SkillManager
             helpList.Add(ite.Current.Key);
         }
 
+        float elapsed = Time.time - lastUpdateTime;
+        lastUpdateTime = Time.time;
         for (int i = 0; i < helpList.Count; i++)
         {
-            helpList[i].Update(Time.deltaTime);
+            helpList[i].Update(elapsed);
         }
 
         helpList.Clear();
