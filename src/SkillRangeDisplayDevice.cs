@@ -139,33 +139,33 @@ public class SkillRangeDisplayDevice : MonoBehaviour
         if (angle > 360) angle = 360;
 
         // Three segments per started degree: 60 gives 180 segments of 1/3 degree each, 0.5 rounds
-        // up to 3, and 0 gives no triangles and only the centre vertex.
+        // up to 3, and 0 gives no triangles.
         int weight = 3 * Mathf.CeilToInt(angle);//权重
         float weightAngle = angle / weight;//单位权重角
 
-        Vector3 finalPos = playerPos + posOffset;
+        Vector3 finalPos = playerPos + Quaternion.Euler(0, angleOff, 0) * posOffset;
         int[] stip = new int[weight * 3];
-        Vector3[] poss = new Vector3[weight + 1];
-        // Vertex 0 is the centre; angleOff rotates about the world origin, so playerPos and
-        // posOffset are rotated along with the arc.
-        poss[0] = (Quaternion.Euler(0, angleOff, 0) * finalPos);//中心点
+        Vector3[] poss = new Vector3[angle < 360 ? weight + 2 : weight + 1];
+        // Vertex 0 is the centre; angleOff turns posOffset and the arc about playerPos.
+        poss[0] = finalPos;//中心点
 
-        // A full circle fills every segment, and the modulo below makes its last triangle close
-        // back onto vertex 1.
-        int endIndex = angle < 360 ? (weight - 1) : weight;
+        // Every segment is filled; for a full circle the modulo below makes its last triangle close
+        // back onto vertex 1, while a sector gets one extra rim vertex at +angle/2.
+        int endIndex = weight;
         for (int i = 0; i < endIndex; ++i)
         {
             // Segments start at -angle/2, so before rotation the sector is centred on +Z.
             float curAngle = (angle / -2) + (i * weightAngle);
             Vector3 dir = Quaternion.Euler(0, curAngle, 0) * Vector3.forward;
             dir = dir * radius;
-            poss[i + 1] = (Quaternion.Euler(0, angleOff, 0) * (finalPos + dir));//顶点圆点
+            poss[i + 1] = finalPos + (Quaternion.Euler(0, angleOff, 0) * dir);//顶点圆点
             stip[i * 3] = 0;//始终是圆心
             // Triangles run centre, current rim vertex, next rim vertex with rising yaw, which is
             // clockwise seen from above, so they face up in Unity.
             stip[i * 3 + 1] = (i % (weight)) + 1;
-            stip[i * 3 + 2] = ((i + 1) % (weight)) + 1;
+            stip[i * 3 + 2] = ((i + 1) % (poss.Length - 1)) + 1;
         }
+        if (angle < 360) poss[weight + 1] = finalPos + (Quaternion.Euler(0, angleOff + angle / 2, 0) * Vector3.forward) * radius;
         mesh.vertices = poss;
         mesh.triangles = stip;
         return mesh;
@@ -179,11 +179,11 @@ public class SkillRangeDisplayDevice : MonoBehaviour
         Mesh mesh = new Mesh();
         Vector3[] poss = new Vector3[4];
         // The rectangle starts at the offset point and extends l along +Z, with width w centred on
-        // X; like the sector, it is rotated about the world origin.
-        poss[0] = (Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / -2.0f, 0, l))); //变换坐标使之与屏幕坐标相匹配  
-        poss[1] = (Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / -2.0f, 0, 0))); //变换坐标使之与屏幕坐标相匹配  
-        poss[2] = (Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / 2.0f, 0, 0))); //变换坐标使之与屏幕坐标相匹配  
-        poss[3] = (Quaternion.Euler(0, angleOffset, 0) * (playerPos + posOffset + new Vector3(w / 2.0f, 0, l))); //变换坐标使之与屏幕坐标相匹配  
+        // X; like the sector, it is turned about playerPos.
+        poss[0] = playerPos + (Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / -2.0f, 0, l))); //变换坐标使之与屏幕坐标相匹配  
+        poss[1] = playerPos + (Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / -2.0f, 0, 0))); //变换坐标使之与屏幕坐标相匹配  
+        poss[2] = playerPos + (Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / 2.0f, 0, 0))); //变换坐标使之与屏幕坐标相匹配  
+        poss[3] = playerPos + (Quaternion.Euler(0, angleOffset, 0) * (posOffset + new Vector3(w / 2.0f, 0, l))); //变换坐标使之与屏幕坐标相匹配  
 
         // Both triangles wind clockwise seen from above, so the quad faces up.
         int[] tris = new int[6] { 0, 3, 2, 2, 1, 0 };
