@@ -26,6 +26,7 @@ public class SmithyModuleUIManager : MonoBehaviour
     private Material _radialBlurMaterial;
 
     private bool _needCopy;
+    private bool _ownsRenderTexture;
     private bool _tweenAni;
     private float _tweenStartT;
     /// <summary>
@@ -37,6 +38,26 @@ public class SmithyModuleUIManager : MonoBehaviour
     void Awake()
     {
         ins = this;
+    }
+
+    void OnDestroy()
+    {
+        if (_ownsRenderTexture && renderTexture != null)
+        {
+            RenderTexture.ReleaseTemporary(renderTexture);
+            renderTexture = null;
+            _ownsRenderTexture = false;
+        }
+        if (_copyMaterial != null)
+        {
+            Destroy(_copyMaterial);
+            _copyMaterial = null;
+        }
+        if (_radialBlurMaterial != null)
+        {
+            Destroy(_radialBlurMaterial);
+            _radialBlurMaterial = null;
+        }
     }
 
     public void OpenPanel()
@@ -119,6 +140,7 @@ public class SmithyModuleUIManager : MonoBehaviour
             if (renderTexture == null)
             {
                 renderTexture = RenderTexture.GetTemporary(Screen.width, Screen.height, 0, UnityEngine.Experimental.Rendering.GraphicsFormat.R8G8B8A8_UNorm);
+                _ownsRenderTexture = true;
             }
             // Copies what the UI camera has just rendered, through the copy material, so the
             // frozen image shows the panel as it was when closing began.
