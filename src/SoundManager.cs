@@ -131,7 +131,7 @@ public class SoundManager : MonoBehaviour, System.IDisposable
 
         UIEventListener.onSoundManagerEventPlayOneShot2DHandler = (string url, System.Action callBack) =>
         {
-            this.PlaySound(url, callBack);
+            SoundManager.ins.PlaySound(url, callBack);
         };
     }
 
@@ -296,8 +296,7 @@ public class SoundManager : MonoBehaviour, System.IDisposable
         {
             if (_cacheWorlkSound != null)
             {
-                _cacheWorlkSound.Stop();
-                _cacheWorlkSound.Clear();
+                HandlerPlayEnd(_cacheWorlkSound);
                 _cacheWorlkSound = null;
             }
             return;
@@ -314,8 +313,7 @@ public class SoundManager : MonoBehaviour, System.IDisposable
             }
             else
             {
-                _cacheWorlkSound.Stop();
-                _cacheWorlkSound.Clear();
+                HandlerPlayEnd(_cacheWorlkSound);
             }
         }
 
