@@ -129,6 +129,7 @@ public class SoundPlayer : MonoBehaviour {
 
     //将锚杆的audio 赋值给 此类的audio(用于音效里的锚杆声音)
     public void SetVolumInfo(AudioSource audio) {
+        if (audio == null) return;
         audioSource.volume = audio.volume;
         audioSource.mute = audio.mute;
         audioSource.outputAudioMixerGroup = SoundMixGroup.GetOutAudioMixerGroup(SoundMixGroup.GetMixGroupName(url));
@@ -138,6 +139,7 @@ public class SoundPlayer : MonoBehaviour {
     public void UpdateVolumInfo() {
         string groupName = SoundMixGroup.GetMixGroupName(url);
         AudioSource audioSource = SoundMixGroup.GetAudioSourceByMixGroupName(groupName);
+        if (audioSource == null) return;
         this.audioSource.volume = audioSource.volume;
         this.audioSource.mute = audioSource.mute;
         this.audioSource.outputAudioMixerGroup = SoundMixGroup.GetOutAudioMixerGroup(groupName);
