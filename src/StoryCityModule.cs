@@ -523,7 +523,7 @@ public class StoryCityModule : Module
 
         StoryModuleLogic.ins.RunningStory.JumpNode(id);
 
-        var clearFlag = dataArray[1];
+        var clearFlag = dataArray.Length > 1 ? dataArray[1] : null;
         if (clearFlag != null && (bool)clearFlag)
         {
             AnimationModuleLogic.ins.ClearDelayTimerIds();
