@@ -165,11 +165,12 @@ public class StoryEditorUtil {
         // save it as a new story.
         if (File.Exists(path))
         {
-            FileStream file = File.OpenRead(path);
+            using (FileStream file = File.OpenRead(path))
+            {
             // The whole file is read as one StoryProto message, and the stream is closed once
             // deserialization returns.
             result = Serializer.Deserialize<com.zalrivia.proto.StoryProto>(file);
-            file.Close();
+            }
        }
         else
         {
