@@ -223,13 +223,13 @@ public class StoryThingsContainer
         return false;
     }
 
-    public BaseCharacter GetTheNearCharacterByCfgId(int cfgId, float dist = 5.0f * 5.0f)
+    public BaseCharacter GetTheNearCharacterByCfgId(int cfgId, float dist = 5.0f)
     {
         if (null == heroRole)
             return null;
         // Finds the character with this tmpId that is closest to the hero by squared distance,
-        // then rejects it if that value exceeds dist*dist. With the default dist of 25 (5*5), the
-        // limit compared is 625. When nothing matches, minSqrDis stays at 1e10 and null is
+        // then rejects it if that value exceeds dist*dist. With the default dist of 5, the
+        // limit compared is 25. When nothing matches, minSqrDis stays at 1e10 and null is
         // returned.
         BaseCharacter nearRole = null;
         float minSqrDis = 1e10f;
