@@ -113,6 +113,7 @@ public class StoryVideoPlayerUI : Module
     private void IOErrorRemoteLoad(string loaderKey, string errorMsg)
     {
         Debug.LogErrorFormat("Load story video error : {0}, {1}", loaderKey, errorMsg);
+        OnClickClose(null);
     }
 
     private void playerVideo(string url)
