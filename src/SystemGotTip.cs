@@ -53,9 +53,9 @@ public class SystemGotTip : UITopWindow
                 // New rows go after curShowPosIndex, limited by the free rows and the queue size;
                 // with five rows, rows 0 and 1 showing and four texts queued, rows 2 to 4 start at
                 // delays of 0, 0.3 and 0.6 and curShowPosIndex becomes 4.
-                int minCount = m_listLabel.Count - curShowCount;
+                int minCount = m_listLabel.Count - curShowPosIndex - 1;
                 int count = m_queTip.Count > minCount ? minCount : m_queTip.Count;
-                int maxIndex = curShowCount + count;
+                int maxIndex = curShowPosIndex + 1 + count;
                 for (int i = curShowPosIndex + 1; i < maxIndex; i++)
                 {
                     SystemGotTipItem label = m_listLabel[i];
