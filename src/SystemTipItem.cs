@@ -81,6 +81,7 @@ public class SystemTipItem : MonoBehaviour
         transform.localPosition = TOP_TIP_POS;
         transform.localScale = Vector3.one * 0.7f;
         selfWidget.alpha = 1f;
+        _maxAlpha = 1f;
         _sequence = DOTween.Sequence();
         _sequence.Append(transform.DOScale(Vector3.one * 1.3f, 0.15f));
         _sequence.Append(transform.DOScale(Vector3.one, 0.05f));
