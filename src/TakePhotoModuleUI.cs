@@ -210,7 +210,7 @@ public class TakePhotoModuleUI : MonoBehaviour
         var bytes = ImageConversion.EncodeToJPG(picture);
         
         // Writes over the same file on every capture. SaveCurPicture later reads from this path.
-        System.IO.FileStream fs = System.IO.File.Open(photoPath, System.IO.FileMode.OpenOrCreate);
+        System.IO.FileStream fs = System.IO.File.Open(photoPath, System.IO.FileMode.Create);
         fs.Write(bytes, 0, bytes.Length);
         fs.Flush();
         fs.Close();
@@ -243,16 +243,19 @@ public class TakePhotoModuleUI : MonoBehaviour
         if (_uiTexture != null)
         {
             _uiTexture.Release();
+            DestroyImmediate(_uiTexture);
             _uiTexture = null;
         }    
         if(_scenceTexture != null)
         {
             _scenceTexture.Release();
+            DestroyImmediate(_scenceTexture);
             _scenceTexture = null;
         }
         if (_outTexture != null)
         {
             _outTexture.Release();
+            DestroyImmediate(_outTexture);
             _outTexture = null;
         }
         if (picture != null)
