@@ -80,24 +80,24 @@ public class TestClientRoleLogic
     
     public static int GetRandomHair()
     {
-        // Scales Random.value by the array length and truncates to get an index. For example, 0.5
-        // × 21 = 10.5 gives element 10.
-        return hairArray[(int)(UnityEngine.Random.value * hairArray.Length)];
+        // Picks an index from 0 up to but not including the array length, so every element can be
+        // chosen.
+        return hairArray[UnityEngine.Random.Range(0, hairArray.Length)];
     }
 
     public static int GetRandomSuit()
     {
-        return suitArray[(int)(UnityEngine.Random.value * suitArray.Length)];
+        return suitArray[UnityEngine.Random.Range(0, suitArray.Length)];
     }
 
     public static int GetRandomWing()
     {
-        return wingsArray[(int)(UnityEngine.Random.value * wingsArray.Length)];
+        return wingsArray[UnityEngine.Random.Range(0, wingsArray.Length)];
     }
 
     public static int GetRandomSex(int job)
     {
-        // Floors Random.value × 2, giving 0 or 1 whatever job is passed.
-        return Mathf.FloorToInt(UnityEngine.Random.value * 2);
+        // Picks an integer in [0, 2), giving 0 or 1 whatever job is passed.
+        return UnityEngine.Random.Range(0, 2);
     }
 }
