@@ -26,7 +26,11 @@ public class TestPlayAnimator : MonoBehaviour
     {
         if(animator != null)
         {
-            currActName = animator.GetCurrentAnimatorClipInfo(0)[0].clip.name;
+            AnimatorClipInfo[] clipInfos = animator.GetCurrentAnimatorClipInfo(0);
+            if(clipInfos.Length > 0)
+            {
+                currActName = clipInfos[0].clip.name;
+            }
             // The integer part counts completed loops, so 2.25 means a quarter of the way into the
             // third pass.
             normalize = animator.GetCurrentAnimatorStateInfo(0).normalizedTime;
