@@ -17,12 +17,20 @@ public class TestWrite :MonoBehaviour
 
     private string str = "";
 
+    private Application.LogCallback logHandler;
+
     void Start()
     {
-        Application.logMessageReceived += delegate (string condition, string stackTrace, LogType type) {
+        logHandler = delegate (string condition, string stackTrace, LogType type) {
             str = str + condition + "\n" + stackTrace;
-        }; 
+        };
+        Application.logMessageReceived += logHandler;
         StartCoroutine(DecodeLua());
+    }
+
+    void OnDestroy()
+    {
+        Application.logMessageReceived -= logHandler;
     }
 
 
@@ -40,12 +48,14 @@ public class TestWrite :MonoBehaviour
         Debug.LogWarning("Done! " +  path);
         // WWW is used because streaming assets can sit inside a compressed package on some
         // platforms, where plain file reads fail.
-        WWW www = new WWW(path);
-        yield return www;
-
-        if (www.error != null)
+        using (WWW www = new WWW(path))
         {
-            throw new Exception(www.error);
+            yield return www;
+
+            if (www.error != null)
+            {
+                throw new Exception(www.error);
+            }
         }
 
         Debug.LogWarning("Done! " + Application.streamingAssetsPath + "\n" + Application.persistentDataPath );
