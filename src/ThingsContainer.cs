@@ -965,8 +965,8 @@ public class ThingsContainer
         {
             for (int i = 0, max = ressultIds.Count; i < max; i++)
             {
-                // The indexer needs every id in the incoming list to still be registered.
-                BaseCharacter tC = dicCharacters[ressultIds[i]];
+                // Ids that are no longer registered leave tC null and are pruned below.
+                dicCharacters.TryGetValue(ressultIds[i], out BaseCharacter tC);
                 if (tC == null || !CheckIsInSkill(tC, skillInfo, selfPos, targetPos, minSqrDist))
                 {
                     // After a removal, stepping i and max back makes the next element, which has
@@ -1265,6 +1265,10 @@ public class ThingsContainer
         BaseCharacter character;
         // The scene event, Lua notification and focus check below run even when the id was not
         // registered.
+        if (GetCharacter(id) is FightCharacter pc && pc.info.type == CharacterType.otherPlayer)
+        {
+            DeletePet(id);
+        }
         if (dicCharacters.Remove(id, out character))
         {
             if (character is FightCharacter && character.info.type == CharacterType.otherPlayer)
@@ -1275,7 +1279,6 @@ public class ThingsContainer
                 ClearEnemyPlayerCharacter(id);
                 //计算当前显示玩家的数量
                 _currShowPlayerNumber--;
-                MainCityModule.instance.thingsContainer.DeletePet(character.info.id);
                 if (needReSort)
                 {
                     OnShowPlayerStateChange(true);
@@ -1462,13 +1465,12 @@ public class ThingsContainer
             if (t_Sort[i] != null)
             {
                 // Players are shown while _tempCurrShowPlayerNum is under the limit and the
-                // quality checks pass; monsters need only the quality checks. Every shown entry,
-                // monster or player, increases _tempCurrShowPlayerNum, so monsters ranked above a
-                // player use up slots of the limit.
+                // quality checks pass; monsters need only the quality checks. Only shown players
+                // increase _tempCurrShowPlayerNum, so monsters do not use up slots of the limit.
                 bool bShow = t_Sort[i].info.type == CharacterType.otherPlayer
                     ? _tempCurrShowPlayerNum < _showPlayerNumber && CheckCharacterNeedShow(t_Sort[i] as FightCharacter)
                     : CheckCharacterNeedShow(t_Sort[i] as FightCharacter);
-                if (bShow)
+                if (bShow && t_Sort[i].info.type == CharacterType.otherPlayer)
                 {
                     _tempCurrShowPlayerNum++;
                 }
