@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using com.zalrivia.proto;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using static City;
+
+// The cutscene module (AnimationModule) in the main city, for the mends of group 1: what a
+// cutscene's notifications and its camera shake leave behind.
+[Collection("City")]
+public class MendsG1Tests
+{
+    [Fact]
+    public void ACutsceneCloneOfTheHeroFacesItsBornDirectionAndANodeJumpNeedsNoClearFlag()
+    {
+        City.Enter();
+        AnimationModule module = AnimationModule.ins;
+        Assert.Empty(City.Errors(() =>
+        {
+            // A self_player object turned 90 degrees faces 90 degrees, as the other players do.
+            OperateObjectProto clone = new OperateObjectProto { operateType = (int)AniOperateType.Create, objectType = (int)CCharacterInfo_Fight.EType.self_player, objectID = 9101, bornDirY = 90 };
+            clone.bornPos.AddRange(new float[] { 0, 0, 2 });
+            module.Handle_ANIMATION_OPERATE_ONE_OBJECT(clone);
+            try
+            {
+                Assert.Equal(90f, module.GetObject(9101).transform.eulerAngles.y, 2);
+            }
+            finally
+            {
+                module.ThingsContainer.DelCharacter(9101);
+            }
+
+            // A jump whose table holds only the node id: the clear flag is left out.
+            LuaMainState.instance.DoString("mendsG1Jump = { 3 }");
+            LuaTable jump = LuaMainState.instance.GetTable("mendsG1Jump");
+            module.Handle_ANIMATION_MODULE_NODE_JUMP_BY_NODE_ID(jump);
+            jump.Dispose();
+        }));
+    }
+
+    [Fact]
+    public void StoppingTheCutsceneShakeMidCycleLeavesTheCameraWhereItStood()
+    {
+        City.Enter();
+        Transform cam = AnimationModule.ins.camera.transform;
+        Vector3 start = cam.localPosition;
+        // Three frames add -0.01, 0 and +0.01: the camera stands back at its place, and the stop
+        // takes nothing more away.
+        AnimationModule.ins.shakeCamera.StartShaking(1, 10f);
+        for (int i = 0; i < 3; i++) EngineLoop.Frame(1f / 30f);
+        AnimationModule.ins.shakeCamera.StopShake();
+        EngineLoop.Frame(1f / 30f);
+        Assert.Equal(start.x, cam.localPosition.x, 4);
+        Assert.Equal(start.y, cam.localPosition.y, 4);
+        Assert.Equal(start.z, cam.localPosition.z, 4);
+    }
+}
