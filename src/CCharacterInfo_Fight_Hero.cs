@@ -214,11 +214,12 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         }
 
         // Only the raw model id is recorded, into roleInfo rather than m_changeMmodelResId, and
-        // bit 256 flags it.
+        // bit 256 flags it. The main hero has no roleInfo; its value is read from Lua's player values.
         if (list.Contains((int)EnumPlayerValueList.GetValueToId("change_model_res_id")))
         {
             int changeId = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("change_model_res_id")]);
-            roleInfo.change_model_res_id = (uint)changeId;
+            if (roleInfo != null)
+                roleInfo.change_model_res_id = (uint)changeId;
             func |= 256;
         }
         // The base class already sets bit 2048 for the same key, so this repeat does not change
@@ -353,7 +354,8 @@ public class CCharacterInfo_Fight_Hero : CCharacterInfo_Fight
         if (list.key.Contains(EnumPlayerValueList.GetValueToId("change_model_res_id")))
         {
             int changeId = System.Convert.ToInt32(valueList[(int)EnumPlayerValueList.GetValueToId("change_model_res_id")]);
-            roleInfo.change_model_res_id = (uint)changeId;
+            if (roleInfo != null)
+                roleInfo.change_model_res_id = (uint)changeId;
             func |= 256;
         }
         if (list.key.Contains(EnumPlayerValueList.GetValueToId("invisible")))
