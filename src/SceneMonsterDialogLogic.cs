@@ -7,6 +7,7 @@
  */
 using UnityEngine;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class MonsterDialogRunData
 {
@@ -218,7 +219,7 @@ public class SceneMonsterDialogLogic : SceneDialogLogic
         }
 
         float minColdTime;
-        if (!float.TryParse(arrDialog[0], out minColdTime))
+        if (!float.TryParse(arrDialog[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out minColdTime))
         {
             minColdTime = 30;
         }
