@@ -1,0 +1,109 @@
+using System;
+using map;
+using role;
+using UnityEngine;
+using Xunit;
+using static City;
+
+// Faults mended in group 2, seen in the main city as the start enters it (City in SceneCityTests.cs):
+// a buff object under a standing hero, a tap on ControlUI's joystick, a scaled chat face.
+[Collection("City")]
+public class MendsG2Tests
+{
+    const float Step = 1f / 30f;
+
+    [Fact]
+    public void AHeroStandingOnABuffObjectTouchesItOnceUntilItLeaves()
+    {
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
+        Vector3 at = MainCityModule.GetHero().transform.position;
+        LuaMainState.instance.DoString("mendsTouched = { n = 0 }; Main.AddListener('MAP_MODULE_TOUCH_BUFF_OBJ', function() mendsTouched.n = mendsTouched.n + 1 end)");
+        Func<int> touched = () => Convert.ToInt32(LuaMainState.instance.GetTable("mendsTouched")["n"]);
+        // A stealth buff object (touched within 2, again after 3 seconds) 1.5 units from the hero,
+        // in the city, which is not the running-man scene.
+        ThinRole role = new ThinRole { id = 5231, objectType = 12, typeID = 1242000001, hp = 10, maxHp = 10 };
+        role.pos = new Position { x = at.x + 1.5f, y = at.z };
+        server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = role });
+        try
+        {
+            Assert.True(Frames(() => touched() == 1));
+            // Six seconds more in range touch it no more.
+            EngineLoop.Frames(180, Step);
+            Assert.Equal(1, touched());
+        }
+        finally
+        {
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5231 });
+            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5231) == null));
+        }
+    }
+
+    [Fact]
+    public void ATapInsideTheJoystickShowsItsPointerUntilTheFingerLifts()
+    {
+        City.Enter();
+        UIStorage storage = ModuleManager.instance.GetModule("ControlUI").GetComponent<UIStorage>();
+        Transform node = ((GameObject)storage.GetObject("m_GoJoystickNode")).transform;
+        GameObject pointer = (GameObject)storage.GetObject("Pointer");
+        Vector3 point = node.TransformPoint(new Vector3(70, 0, 0));
+        try
+        {
+            // Pressed inside the knob's radius, beside the knob, and let go at the same point: no drag.
+            Touch(true, point);
+            Assert.True(pointer.activeSelf);
+            Touch(false, point);
+            Assert.False(pointer.activeSelf);
+        }
+        finally
+        {
+            touch = null;
+            Input.mousePosition = Vector3.zero;
+            UIPanelMainCity.moveDir = Vector3.zero;
+        }
+    }
+
+    [Fact]
+    public void AFaceScaledUpThatWouldCrossTheLabelsEdgeStartsTheNextLine()
+    {
+        City.Enter();
+        var label = new GameObject("mendsChat").AddComponent<UILabel>();
+        try
+        {
+            label.trueTypeFont = new Font("chat");
+            label.fontSize = 20;
+            label.overflowMethod = UILabel.Overflow.ResizeHeight;
+            label.width = 90;
+            label.UpdateNGUIText();
+            int size = (int)NGUIText.CalculatePrintedSize("i").x;
+            // The 40 wide face at scale 2 takes eight 10 wide placeholders.
+            FaceTextInfo info = ChatUtil.FindFaceFromText(label, "ab[/01]cd", size, 20, 2f);
+            Assert.Equal("ab[00000000]iiiiii[-]\n[00000000]iiiiiiii[-]cd", info.newText);
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(label.gameObject);
+        }
+    }
+
+    // A touch through the UI camera, as WindowsTests makes one: pressed at the first point unless
+    // one is held, let go at the last unless held.
+    static UICamera.MouseOrTouch touch;
+    static void Touch(bool hold, params Vector3[] points)
+    {
+        for (int i = 0; i < points.Length; i++)
+        {
+            bool press = touch == null, release = !hold && i == points.Length - 1;
+            if (press) touch = new UICamera.MouseOrTouch();
+            Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(points[i]);
+            Input.mousePosition = pos;
+            touch.delta = press ? Vector2.zero : pos - touch.pos;
+            touch.pos = pos;
+            touch.current = UICamera.Raycast(pos);
+            UICamera.currentTouch = touch;
+            UICamera.ProcessTouch(press, release);
+            UICamera.currentTouch = null;
+            if (release) touch = null;
+        }
+    }
+}
