@@ -66,6 +66,8 @@ namespace LoadUtil
         public override void Load(string url)
         {
             base.Load(url);
+            if (loader != null)
+                loader.Dispose();
             loader = UnityWebRequest.Get(loadUrl);
             // When encrypted, the raw bytes are buffered instead of having Unity build the bundle
             // during the download.
