@@ -239,6 +239,8 @@ namespace LoadUtil
         {
             // Drops the request, the coroutine host and all listeners; assetBundle, data, size and
             // the timing fields keep their values.
+            if (this.loader != null)
+                this.loader.Dispose();
             this.loader = null;
             this.behaviour = null;
             this.OnIOErrorEvent = null;
