@@ -911,6 +911,10 @@ public class SingleAnimationLogic
                         break;
                     } 
             }
+            if (nodeAction != null)
+            {
+                nodePool[index] = nodeAction;
+            }
         }
         else
         {
@@ -1066,8 +1070,9 @@ public class SingleAnimationLogic
             var enumerator = this.nodePool.GetEnumerator();
             while (enumerator.MoveNext())
             {
-                enumerator.Dispose();
+                enumerator.Current.Value.Dispose();
             }
+            enumerator.Dispose();
         }
         this.nodePool.Clear();
     }
