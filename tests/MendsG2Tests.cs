@@ -50,14 +50,14 @@ public class MendsG2Tests
         try
         {
             // Pressed inside the knob's radius, beside the knob, and let go at the same point: no drag.
-            Touch(true, point);
+            WindowsTests.Touch(true, point);
             Assert.True(pointer.activeSelf);
-            Touch(false, point);
+            WindowsTests.Touch(false, point);
             Assert.False(pointer.activeSelf);
         }
         finally
         {
-            touch = null;
+            WindowsTests.touch = null;
             Input.mousePosition = Vector3.zero;
             UIPanelMainCity.moveDir = Vector3.zero;
         }
@@ -83,27 +83,6 @@ public class MendsG2Tests
         finally
         {
             UnityEngine.Object.DestroyImmediate(label.gameObject);
-        }
-    }
-
-    // A touch through the UI camera, as WindowsTests makes one: pressed at the first point unless
-    // one is held, let go at the last unless held.
-    static UICamera.MouseOrTouch touch;
-    static void Touch(bool hold, params Vector3[] points)
-    {
-        for (int i = 0; i < points.Length; i++)
-        {
-            bool press = touch == null, release = !hold && i == points.Length - 1;
-            if (press) touch = new UICamera.MouseOrTouch();
-            Vector2 pos = UICamera.first.cachedCamera.WorldToScreenPoint(points[i]);
-            Input.mousePosition = pos;
-            touch.delta = press ? Vector2.zero : pos - touch.pos;
-            touch.pos = pos;
-            touch.current = UICamera.Raycast(pos);
-            UICamera.currentTouch = touch;
-            UICamera.ProcessTouch(press, release);
-            UICamera.currentTouch = null;
-            if (release) touch = null;
         }
     }
 }

@@ -24,8 +24,8 @@ public class WindowsTests
 
     // A touch through the UI camera (the mouse goes along, as ControlUI reads it): pressed at the first
     // UI point unless one is held, moved through the others, let go at the last unless held.
-    static UICamera.MouseOrTouch touch;
-    static void Touch(bool hold, params Vector3[] points)
+    internal static UICamera.MouseOrTouch touch;
+    internal static void Touch(bool hold, params Vector3[] points)
     {
         for (int i = 0; i < points.Length; i++)
         {
