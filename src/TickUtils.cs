@@ -37,7 +37,7 @@ public class TickUtils : MonoBehaviour
     {
         // Dividing by timeScale undoes slow motion, e.g. deltaTime 0.01 at timeScale 0.5 gives
         // 0.02.
-        float deltaTime = Time.deltaTime / Time.timeScale;
+        float deltaTime = Time.timeScale > 0 ? Time.deltaTime / Time.timeScale : Time.unscaledDeltaTime;
         float deltaTime1 = Time.deltaTime;
         // len is read before the loop, so items added by a callback during this pass wait until
         // the next frame.
