@@ -125,7 +125,7 @@ public class UEffectMovie : MonoBehaviour, IDisposable
         set
         {
             // Writing lifeTime also fixes configLifeTime, so UpdateConfigLifeTime no longer reads
-            // it from the effect; UpdateLifeTime still multiplies it by the speed.
+            // it from the effect; UpdateLifeTime still divides it by the speed.
             _lifeTime = value;
             configLifeTime = _lifeTime;
         }
@@ -349,7 +349,7 @@ public class UEffectMovie : MonoBehaviour, IDisposable
     public void Play()
     {
         Load();
-        // Before the child exists this leaves _lifeTime at -1 times the speed. CheckPlayEnd runs
+        // Before the child exists this leaves _lifeTime at -1 divided by the speed. CheckPlayEnd runs
         // only once the effect is loaded, and CreateView calls UpdateLifeTime again with the real
         // value.
         UpdateLifeTime();
@@ -434,6 +434,8 @@ public class UEffectMovie : MonoBehaviour, IDisposable
         else
         {
             Debug.LogError("无特效\t" + id);
+            Dispose();
+            yield break;
         }
         CreateView(pre);
     }
@@ -506,6 +508,8 @@ public class UEffectMovie : MonoBehaviour, IDisposable
         {
             UpdatePlaySpeed();
         }
+
+        UpdateState();
     }
 
     private Vector3[] particleSystemOldScale;
@@ -640,8 +644,8 @@ public class UEffectMovie : MonoBehaviour, IDisposable
         if (!isLoop)
         {
             UpdateConfigLifeTime();
-            // Scaled by speed: a 2-second effect at speed 2 gets a _lifeTime of 4.
-            _lifeTime = configLifeTime * m_playSpeed;
+            // Scaled by speed: a 2-second effect at speed 2 gets a _lifeTime of 1.
+            _lifeTime = configLifeTime / m_playSpeed;
         }
     }
 
