@@ -102,13 +102,23 @@ public class UEventDispatcher
         List<EventCallBack> list = GetCallBackList(eventData.eventType, false);
         if (list == null)
             return;
-        helpList.Clear();
-        helpList.AddRange(list);
-        for (int i = 0; i < helpList.Count; ++i)
+        bool nested = isLock;
+        List<EventCallBack> snapshot = nested ? new List<EventCallBack>() : helpList;
+        snapshot.Clear();
+        snapshot.AddRange(list);
+        isLock = true;
+        try
         {
-            helpList[i].Invoke(eventData);
+            for (int i = 0; i < snapshot.Count; ++i)
+            {
+                snapshot[i].Invoke(eventData);
+            }
         }
-        helpList.Clear();
+        finally
+        {
+            isLock = nested;
+            snapshot.Clear();
+        }
     }
 
 
