@@ -124,13 +124,20 @@ public class UIDragPanel : MonoBehaviour
         // Gives the allowed panel positions. For a view from x -640 to 640 and content edges 100
         // left and 100 right of the panel, x may range from -540 to 540. If the content is wider
         // than the view the range comes out inverted, so the ends are swapped. The check is made
-        // on x only, and the same swap applies to y.
+        // on x and y separately.
         Vector3 vMin = viewBounds.min - minOffset;
         Vector3 vMax = viewBounds.max - maxOffset;
         if (vMin.x > vMax.x)
         {
-            vMin = viewBounds.max - maxOffset;
-            vMax = viewBounds.min - minOffset;
+            float t = vMin.x;
+            vMin.x = vMax.x;
+            vMax.x = t;
+        }
+        if (vMin.y > vMax.y)
+        {
+            float t = vMin.y;
+            vMin.y = vMax.y;
+            vMax.y = t;
         }
 
         Vector3 calculatePos = transform.localPosition;
