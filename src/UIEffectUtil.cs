@@ -213,7 +213,12 @@ public class UIEffectUtil
         }
         if (needDestoryOld)
         {
-            DestoryOldEffectInUIEffectWidget(tfMount);
+            // The mount itself is kept, since the new node is parented to it.
+            foreach (UIEffectWidget eff in tfMount.GetComponentsInChildren<UIEffectWidget>())
+            {
+                if (eff.transform != tfMount)
+                    UnityEngine.Object.DestroyObject(eff.gameObject);
+            }
         }
         ClearOldEffecNode(tfMount);
         // The name must stay UIEffectNode, since ClearOldEffecNode finds earlier nodes by this
