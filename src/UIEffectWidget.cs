@@ -161,10 +161,24 @@ public class UIEffectWidget : UIFilterDCWidget
     {
         if (m_goLastEff != null)
         {
+            foreach (var r in m_goLastEff.GetComponentsInChildren<Renderer>(true))
+            {
+                foreach (var m in r.sharedMaterials)
+                {
+                    if (m != null && helpDic.Remove(m))
+                    {
+                        m_listMat.Remove(m);
+                        Destroy(m);
+                    }
+                }
+            }
             // DestroyImmediate removes the old effect at once, so its renderers are not picked up
             // when the caches are rebuilt for the new one.
             DestroyImmediate(m_goLastEff);
         }
+        rendererList = null;
+        dicRenderFloatAttr = null;
+        dicRenderColorAttr = null;
     }
 
     private void CreateEff()
@@ -435,7 +449,7 @@ public class UIEffectWidget : UIFilterDCWidget
         _speed = speed;
         // Before the movie has loaded, only the new speed is stored and the component enabled;
         // nothing is written to the renderers yet.
-        if (!m_currEffectMovie.isLoaded)
+        if (m_currEffectMovie == null || !m_currEffectMovie.isLoaded)
         {
             this.enabled = true;
             return;
@@ -490,7 +504,7 @@ public class UIEffectWidget : UIFilterDCWidget
         if (!ignore && _color == color)
             return;
         _color = color;
-        if (!m_currEffectMovie.isLoaded)
+        if (m_currEffectMovie == null || !m_currEffectMovie.isLoaded)
         {
             this.enabled = true;
             return;
@@ -537,5 +551,11 @@ public class UIEffectWidget : UIFilterDCWidget
         // no callback to run.
         callBackLoaded = null;
         callBackPlayEnd = null;
+
+        for (int i = 0; i < m_listMat.Count; i++)
+        {
+            if (m_listMat[i] != null)
+                Destroy(m_listMat[i]);
+        }
     }
 }
