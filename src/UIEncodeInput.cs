@@ -97,10 +97,10 @@ public class UIEncodeInput : UIInput
             else
             {
                 // With a selection, the start moves back to the last opening tag and the end moves
-                // past the first closing tag plus one, so the replaced range covers the whole
+                // past the first closing tag, so the replaced range covers the whole
                 // link.
                 mSelectionStart = mcStart[mcStart.Count - 1].Index;
-                mSelectionEnd += mcEndAll2[0].Index + mcEndAll2[0].Length + 1;
+                mSelectionEnd += mcEndAll2[0].Index + mcEndAll2[0].Length;
             }
         }
         base.Insert(text);
