@@ -87,7 +87,7 @@ public class UIExample : MonoBehaviour {
         popList.AddItem("label_1" , "data_1");
         popList.AddItem("label_2" , "data_2");
         popList.AddItem("label_3" , "data_3");
-        popList.value = "lable_1";
+        popList.value = "label_1";
 
         //treeview
         treeView.AddNode(null, "root1", "主线任务");//第一个分支
