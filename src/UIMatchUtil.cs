@@ -96,6 +96,11 @@ public class UIMatchUtil : MonoBehaviour
         UIAnchorAutoUpdate.UpdateAll();
     }
 
+    void OnDestroy()
+    {
+        UICamera.onScreenResize -= Apply;
+    }
+
     void Update()
     {
 
