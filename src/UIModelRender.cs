@@ -302,8 +302,8 @@ public class UIModelRender : UIModelRenderBase
         }
 
         m_data.m_effectName = info.imgId;
-        // Passing 1 means the config's position and angle are used, but its scale entry never is.
-        ParseAndSaveCameraAdjustData(info.Interfaceposition, 1f);
+        // The config's position and angle are used, and its scale entry applies when modelScale is not above zero.
+        ParseAndSaveCameraAdjustData(info.Interfaceposition, modelScale);
         RenderData();
     }
 
