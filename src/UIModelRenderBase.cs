@@ -153,6 +153,7 @@ public class UIModelRenderBase:UIFilterDCWidget
 		if (sModelData.m_action != currRenderModel.m_action)
 		{
 			currRenderModel.m_uiAvatar.PlayerAction(sModelData.m_action);
+			currRenderModel.m_action = sModelData.m_action;
 		}
 	}
 
@@ -545,6 +546,7 @@ public class UIModelRenderBase:UIFilterDCWidget
 		if (currRenderModel.m_uiAvatar != null)
 		{
 			currRenderModel.m_uiAvatar.Dispose();
+			currRenderModel.m_uiAvatar = null;
 		}
 		if (currRenderModel.m_uiEffect != null)
 		{
