@@ -330,6 +330,7 @@ public class UIModelTexture : UITexture
 		if (m_renderTex != null)
 		{
 			m_renderTex.Release();
+			Destroy(m_renderTex);
 			m_renderTex = null;
 		}
 
