@@ -278,6 +278,7 @@ public class UIModelUtil
         if (sModelData.m_action != existModeldata.m_action)
         {
             existModeldata.m_uiAvatar.PlayerAction(sModelData.m_action, 1f);
+            existModeldata.m_action = sModelData.m_action;
         }
 
         // The camera survives changes that don't go through DestroyRender, such as the rescale
@@ -634,6 +635,15 @@ public class UIModelUtil
             modelCamera.clearFlags = CameraClearFlags.Depth;
         }
 
+        if (sRenderInfo.blendTexture != null)
+        {
+            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.rTexture, Vector2.one, new Vector2(0.5f, 0.5f));
+        }
+        else if (sRenderInfo.blendMaterial != null)
+        {
+            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.blendMaterial);
+        }
+
         if (isCreate)
         {
             modelCamera.gameObject.SetActive(false);
@@ -645,15 +655,6 @@ public class UIModelUtil
             modelCamera.transform.position = avatarPos + sRenderInfo.blendPosAndOffset;
             modelCamera.targetTexture = sRenderInfo.rTexture;
             modelCamera.Render();
-        }
-
-        if (sRenderInfo.blendTexture != null)
-        {
-            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.rTexture, Vector2.one, new Vector2(0.5f, 0.5f));
-        }
-        else if (sRenderInfo.blendMaterial != null)
-        {
-            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.blendMaterial);
         }
     }
 
@@ -672,6 +673,12 @@ public class UIModelUtil
             modelCamera.clearFlags = CameraClearFlags.Depth;
         }
 
+        // Runs on every call, the creating one included, before any camera render.
+        if (sRenderInfo.blendTexture != null)
+        {
+            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.rTexture, sRenderInfo.blendTexScale, sRenderInfo.blendTexClipOffset);
+        }
+
         if (isCreate)
         {
             modelCamera.gameObject.SetActive(false);
@@ -683,12 +690,6 @@ public class UIModelUtil
             modelCamera.transform.position = avatarPos + sRenderInfo.blendPosAndOffset;
             modelCamera.targetTexture = sRenderInfo.rTexture;
             modelCamera.Render();
-        }
-
-        // Runs on every call, the creating one included, after any camera render.
-        if (sRenderInfo.blendTexture != null)
-        {
-            Graphics.Blit(sRenderInfo.blendTexture, sRenderInfo.rTexture, sRenderInfo.blendTexScale, sRenderInfo.blendTexClipOffset);
         }
     }
 
