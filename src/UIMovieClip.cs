@@ -28,7 +28,7 @@ public class UIMovieClip : MonoBehaviour
     {
         // This is the frame count times the seconds per frame; for example, 30 frames at 30 gives
         // 1 second.
-        get { return frames.Length * (1 / (float)framerate); }
+        get { return frames.Length * Mathf.Abs(1 / (float)framerate); }
     }
 
     public bool isPlaying 
