@@ -12,6 +12,8 @@ public class UIPanelEffectClip : MonoBehaviour {
 
 	// 特效遮罩的Go
 	GameObject			m_goClipPanel;
+	Mesh				m_clipMesh;
+	Material			m_clipMat;
 
 	void Start () {
 		CreateClipPlane();
@@ -21,6 +23,10 @@ public class UIPanelEffectClip : MonoBehaviour {
 	{
 		if (m_goClipPanel != null)
 			UnityEngine.Object.DestroyObject(m_goClipPanel);
+		if (m_clipMesh != null)
+			UnityEngine.Object.Destroy(m_clipMesh);
+		if (m_clipMat != null)
+			UnityEngine.Object.Destroy(m_clipMat);
 	}
 
 	// 给特效创建个遮罩
@@ -68,6 +74,7 @@ public class UIPanelEffectClip : MonoBehaviour {
 
 		MeshRenderer meshRenderer = m_goClipPanel.AddComponent<MeshRenderer>();
 		MeshFilter meshFilter = m_goClipPanel.AddComponent<MeshFilter>();
+		m_clipMesh = meshFilter.mesh;
 		meshFilter.mesh.vertices = vertices;
 		// Eight triangles join each outer edge to the inner edge beside it, leaving the panel
 		// rectangle open.
@@ -81,6 +88,7 @@ public class UIPanelEffectClip : MonoBehaviour {
 
 		Material testMat = new Material(Shader.Find("GameUI/UIEffectClip"));
 		meshRenderer.material = testMat;
+		m_clipMat = testMat;
 
 		// 设置到窗口的Layer
 		NGUITools.SetLayer(m_goClipPanel, this.gameObject.layer);
