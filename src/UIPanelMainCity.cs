@@ -198,7 +198,7 @@ public class UIPanelMainCity : MonoBehaviour
                 this.m_touch1Name = mouseOrTouch.current.name;
                 this.m_touch2Pos = mouseOrTouch2.pos;
                 this.m_touch2Name = mouseOrTouch2.current.name;
-                this.m_lastTouchDistX = this.m_touch2Pos.x - this.m_touch1Pos.x;
+                this.m_lastTouchDistX = Mathf.Abs(this.m_touch2Pos.x - this.m_touch1Pos.x);
                 this.m_lastTouchDistY = this.m_touch2Pos.y - this.m_touch1Pos.y;
                 return;
             }
