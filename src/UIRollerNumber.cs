@@ -90,7 +90,7 @@ public class UIRollerNumber : UIScrollView
 		// Items start at the prefab's position, or the origin if it has no parent. Each next item
 		// sits one itemSize to the right or below.
 		Vector3 initPos = (m_prefab.transform.parent == null) ? Vector3.zero : m_prefab.transform.position;
-		initPos = m_wrapContent.transform.TransformVector(initPos);
+		initPos = m_wrapContent.transform.InverseTransformPoint(initPos);
 		int itemSize = 0;
 		if(movement == Movement.Horizontal)
 			itemSize = m_wrapContent.itemSize;
@@ -360,6 +360,9 @@ public class UIRollerNumber : UIScrollView
 	[ContextMenu("Test ReInit")]
 	public void ReInit()
 	{
+		foreach(GameObject child in m_dicObj.Values)
+			GameObject.Destroy(child);
+		m_dicObj.Clear();
 		m_init = false;
 		Start();
 	}
@@ -460,8 +463,18 @@ public class UIRollerNumber : UIScrollView
 
 	private void OnUpdateItem (GameObject go, int index, int realIndex)
 	{
-		// Text is the index plus IStartNumber, modulo the number count. Example: range 0..9, index
-		// 12, IStartNumber 3 gives 15 % 10 = 5.
-		go.GetComponent<UILabel>().text = ((index + IStartNumber) % (m_endNumber - m_startNumber + 1)).ToString();
+		// Text is m_startNumber plus the index plus IStartNumber, modulo the number count. Example: range 0..9, index
+		// 12, IStartNumber 3 gives 0 + 15 % 10 = 5.
+		int num = m_startNumber + (index + IStartNumber) % (m_endNumber - m_startNumber + 1);
+		UILabel lb = go.GetComponent<UILabel>();
+		if(lb != null)
+		{
+			lb.text = num.ToString();
+		}
+		else
+		{
+			UISprite sprite = go.GetComponent<UISprite>();
+			sprite.spriteName = string.IsNullOrEmpty(m_spriteName) ? num.ToString() : m_spriteName + num.ToString();
+		}
 	}
 }
