@@ -166,7 +166,7 @@ public class UITabPanel : MonoBehaviour
 
             // Init runs first so that a selection made before Awake still finds the arrays.
             Init();
-            if (value >= 0 && value < contents.Length)
+            if (value >= 0 && value < contents.Length && value < tabButtons.Length)
             {
                 // The guide notification goes to Lua with the tab's name. It is sent only when a
                 // tab was already selected and onChange has listeners, so the first selection
@@ -192,7 +192,7 @@ public class UITabPanel : MonoBehaviour
 
     void ShowContent(int index)
     {
-        if (index < 0 || index > contents.Length)
+        if (index < 0 || index >= contents.Length)
         {
             return;
         }
