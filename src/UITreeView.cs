@@ -425,6 +425,18 @@ public class UITreeView : MonoBehaviour
                 }
 
                 UpdateSelectedNode(tempNode);
+                if (!dicNodes.ContainsKey(key))
+                {
+                    var pendingKeys = childDicNode[ckey];
+                    var pendingData = childDicData[ckey];
+                    for (int i = 0; i < pendingKeys.Count; i++)
+                    {
+                        if (!dicNodes.ContainsKey(pendingKeys[i]))
+                        {
+                            AddChildNodeByOpen(ckey, pendingKeys[i], pendingData[i]);
+                        }
+                    }
+                }
                 SetSelectedNode(key);
             }
 
@@ -766,10 +778,10 @@ public class UITreeView : MonoBehaviour
             {
                 if (e.Current.Value.key != rootNodekey)
                 {
-                    // Only branch keys are collected. DeleteNode removes each branch's rows with
-                    // it, and a nested branch already gone with its parent is skipped because its
-                    // key no longer resolves.
-                    if (!e.Current.Value.isLeaf)
+                    // Branch keys and root-level leaf keys are collected. DeleteNode removes each
+                    // branch's rows with it, and a nested branch already gone with its parent is
+                    // skipped because its key no longer resolves.
+                    if (!e.Current.Value.isLeaf || e.Current.Value.parent == _rootNode)
                     {
                         helpClearList.Add(e.Current.Value.key);
                     }
@@ -852,7 +864,16 @@ public class UITreeView : MonoBehaviour
         {
             // Always takes index 0 because each deletion shrinks the list; children are removed
             // even when the node itself is kept.
-            DeleteNode(tempTarget.childNodes[0].key, true);
+            var firstChild = tempTarget.childNodes[0];
+            UITreeNodeRender keyNode = null;
+            dicNodes.TryGetValue(firstChild.key, out keyNode);
+            dicNodes[firstChild.key] = firstChild;
+            DeleteNode(firstChild.key, true);
+            // A later row sharing the key keeps its entry once this child is gone.
+            if (keyNode != null && keyNode != firstChild && keyNode.parent.childNodes.Contains(keyNode))
+            {
+                dicNodes[firstChild.key] = keyNode;
+            }
         }
 
         //删除自己
