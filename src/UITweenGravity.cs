@@ -107,6 +107,7 @@ public class UITweenGravity : MonoBehaviour
         }
 
         isPause = false;
+        enabled = true;
         m_currIndex = 0;
         m_currPos = paths[0];
         m_costTime = 0;
@@ -133,13 +134,13 @@ public class UITweenGravity : MonoBehaviour
     private void OnPlayEnd()
     {
         Stop();
+        // Update stays off until the component is enabled again, which Play does, also from
+        // fnPlayEnd.
+        enabled = false;
         if (EventDelegate.IsValid(fnPlayEnd))
         {
             EventDelegate.Execute(fnPlayEnd);
         }
-        // Update stays off until the component is enabled again, because Play does not re-enable
-        // it.
-        enabled = false;
     }
 
     public void TestPlayEnd()
