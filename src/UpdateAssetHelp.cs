@@ -611,6 +611,7 @@ public class UpdateAssetHelp : MonoBehaviour
                         Debug.Log($"FixGameVersion GameVersion.targetServerID : {GameVersion.targetServerID}");
                     }
                 }
+                www.Dispose();
             }
         }
     }
@@ -672,9 +673,10 @@ public class UpdateAssetHelp : MonoBehaviour
                     if (count <= 0)
                     {
                         resRemoteState = UpdateAssetState.ERROR_DOWNLOAD;
+                        webRequest.Dispose();
                         yield break;
                     }
-                    webRequest.Dispose();
+                    webRequest.Abort();
                 }
                 yield return null;
             }
@@ -755,6 +757,7 @@ public class UpdateAssetHelp : MonoBehaviour
             if (!string.IsNullOrEmpty(webRequest.error))
             {
                 Debug.LogError($">>>>>>>>版本文件读取错误, url = {url}, error = {webRequest.error}");
+                webRequest.Dispose();
                 // 读取错误
                 if (count <= 0)
                 {
@@ -1085,6 +1088,7 @@ public class UpdateAssetHelp : MonoBehaviour
         else
         {
             Debug.Log(filePath + ">>>" + www.error);
+            www.Dispose();
         }
     }
 
@@ -1137,6 +1141,7 @@ public class UpdateAssetHelp : MonoBehaviour
         {
             Debug.Log(filePath + ">>>" + www.error);
         }
+        www.Dispose();
     }
 
     private ResouceVersion getVersionInfo(byte[] bytes)
