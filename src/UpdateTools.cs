@@ -85,6 +85,10 @@ public class UpdateTools
                 {
                     Directory.CreateDirectory(directoryPath);
                 }
+                if (entry.IsDirectory)
+                {
+                    continue;
+                }
                 // File.Create truncates an existing file, so extracting again overwrites earlier
                 // output.
                 using (FileStream fs = File.Create(outPath + entry.Name))
