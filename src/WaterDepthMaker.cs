@@ -26,7 +26,10 @@ public class WaterDepthMaker : MonoBehaviour
         meshRenderer = GetComponent<MeshRenderer>();
         // Holds the original material so OnRenderObject can put it back after PrepareRender swaps
         // in the depth material.
-        material = meshRenderer.sharedMaterial;
+        if (!needSave)
+        {
+            material = meshRenderer.sharedMaterial;
+        }
 
         MeshFilter mf = GetComponent<MeshFilter>();
 
@@ -141,6 +144,7 @@ public class WaterDepthMaker : MonoBehaviour
 
         depthMaker.SetTexture("_MainTex", null);
         Update();
+        needSave = true;
     }
 
     [ContextMenu("ExecuteRender")]
@@ -179,7 +183,8 @@ public class WaterDepthMaker : MonoBehaviour
 
     private void OnRenderObject()
     {
-        if (needSave)
+        // Runs after every camera; only the water camera's pass has the depth material in the texture.
+        if (needSave && Camera.current == m_camera)
         {
             OutputRt(m_camera.targetTexture, this.outPath);
             meshRenderer.sharedMaterial = material;
@@ -204,7 +209,7 @@ public class WaterDepthMaker : MonoBehaviour
         Texture2D tex2d = new Texture2D(inputTex.width, inputTex.height, TextureFormat.ARGB32, false);
         tex2d.ReadPixels(new Rect(0, 0, inputTex.width, inputTex.height), 0, 0);
         byte[] byt = tex2d.EncodeToJPG() ;
-        FileStream file = File.Open(path, FileMode.OpenOrCreate);
+        FileStream file = File.Open(path, FileMode.Create);
         file.Write(byt, 0, byt.Length);
         file.Flush();
         file.Close();

@@ -117,6 +117,8 @@ namespace UnityEngine
         {
             get { foreach (Camera c in s_Cameras) if (c && c.isActiveAndEnabled && c.CompareTag("MainCamera")) return c; return null; }
         }
+        // Nothing is drawn here, so no camera is ever the one rendering.
+        public static Camera current { get { return null; } }
         public static Camera[] allCameras { get { return s_Cameras.FindAll(c => c && c.isActiveAndEnabled).ToArray(); } }
     }
 
