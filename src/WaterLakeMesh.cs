@@ -145,6 +145,10 @@ public class WaterLakeMesh : MonoBehaviour
 		Mesh mesh = new Mesh();
 		// The generated mesh is not saved with the scene.
 		mesh.hideFlags = HideFlags.DontSave;
+		if (vert_num > 65535)
+		{
+			mesh.indexFormat = UnityEngine.Rendering.IndexFormat.UInt32;
+		}
 		mesh.vertices = verts;
 		// Vertices are assigned before triangles because Unity checks triangle indices against the
 		// current vertex count.

@@ -167,4 +167,5 @@ namespace UnityEngine
 namespace UnityEngine.Rendering
 {
     public enum LightShadowResolution { FromQualitySettings = -1, Low = 0, Medium = 1, High = 2 }
+    public enum IndexFormat { UInt16 = 0, UInt32 = 1 }
 }

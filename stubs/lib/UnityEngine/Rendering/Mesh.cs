@@ -27,6 +27,7 @@ namespace UnityEngine
         }
 
         public Bounds bounds { get; set; }
+        public IndexFormat indexFormat { get; set; }
         public int vertexCount { get { return m_Vertices.Length; } }
         public int subMeshCount { get { return m_SubMeshes.Count; } set { while (m_SubMeshes.Count < value) m_SubMeshes.Add(new int[0]); if (value < m_SubMeshes.Count) m_SubMeshes.RemoveRange(value, m_SubMeshes.Count - value); } }
         public Vector3[] vertices { get { return (Vector3[])m_Vertices.Clone(); } set { m_Vertices = value == null ? new Vector3[0] : (Vector3[])value.Clone(); RecalculateBounds(); } }
