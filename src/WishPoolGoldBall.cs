@@ -43,6 +43,7 @@ public class WishPoolGoldBall : MonoBehaviour
                 // Reset to 1 here, so the next StartMove begins from the first segment.
                 if (pointItem >= pointCount)
                 {
+                    goldBall.transform.position = pointList[pointCount - 1];
                     pointItem = 1;
                     isCurveMove = false;
                     m_action?.Invoke();
@@ -69,8 +70,8 @@ public class WishPoolGoldBall : MonoBehaviour
         controlPos = startPos + new Vector3(dir.x * conPosOffet.x, dir.y * conPosOffet.y, dir.z * conPosOffet.z);
         for (int i = 0; i < pointCount; i++)
         {
-            // t runs from 0 to (pointCount - 1) / pointCount, which is 0 to 29/30 for 30 points.
-            Vector3 point = Bezier(startPos, controlPos, targetPos, ((float)i / (float)pointCount));
+            // t runs from 0 to 1, so the last sample lands on the target.
+            Vector3 point = Bezier(startPos, controlPos, targetPos, ((float)i / (float)(pointCount - 1)));
             pointList.Add(point);
         }
         if (pointList.Count == pointCount)

@@ -405,7 +405,7 @@ public class ToolsTests : IDisposable
         Assert.Equal(0, ended);
         EngineLoop.Frames(14, Step);
         Assert.Equal(1, ended);
-        Assert.InRange(pool.goldBall.transform.position.x, 8.5f, 9.5f);
+        Assert.Equal(new Vector3(10, 0, 0), pool.goldBall.transform.position);
         EngineLoop.Frames(10, Step);
         Assert.Equal(1, ended);
         // A second throw starts again from the ball's place.
