@@ -54,6 +54,8 @@ public class WuJiaoXingRender : MonoBehaviour
         }
         if (mesh == null)
         {
+            if (meshFilter.sharedMesh != null && meshFilter.sharedMesh.name == "WuJiaoXingRender" && !UsedByOther(meshFilter.sharedMesh))
+                DestroyOwned(meshFilter.sharedMesh);
             CreateMesh();
             meshFilter.sharedMesh = mesh;
         }
@@ -64,10 +66,33 @@ public class WuJiaoXingRender : MonoBehaviour
         }
 
         Shader shader = ShaderManager.instance.LoadShader("Unlit/WuJiaoXingRender","WuJiaoXingRender");
+        if (meshRender.sharedMaterial != null && meshRender.sharedMaterial.name == "WuJiaoXingRender" && !UsedByOther(meshRender.sharedMaterial))
+            DestroyOwned(meshRender.sharedMaterial);
         meshRender.sharedMaterial = new Material(shader);
+        meshRender.sharedMaterial.name = "WuJiaoXingRender";
         meshRender.sharedMaterial.SetTexture("_MainTex", texture);
         meshRender.sharedMaterial.renderQueue = 5000;
         isInit = true;
+    }
+
+    private static void DestroyOwned(UnityEngine.Object obj)
+    {
+        if (Application.isPlaying)
+            Destroy(obj);
+        else
+            DestroyImmediate(obj);
+    }
+
+    // A copy made by Instantiate or by duplicating starts with the original's mesh and material,
+    // which stay the original's.
+    private bool UsedByOther(UnityEngine.Object obj)
+    {
+        foreach (WuJiaoXingRender other in Resources.FindObjectsOfTypeAll<WuJiaoXingRender>())
+        {
+            if (other != this && (other.mesh == obj || (other.meshRender != null && other.meshRender.sharedMaterial == obj)))
+                return true;
+        }
+        return false;
     }
 
     private void CreateMesh()

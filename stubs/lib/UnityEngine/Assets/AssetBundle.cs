@@ -169,6 +169,7 @@ namespace UnityEngine
             if (f == null) return null;
             return AssetFiles.Read(Path.GetFileName(f), File.ReadAllBytes(f), systemTypeInstance, n => { string g = Locate(n); return (g, g == null ? null : File.ReadAllBytes(g)); });
         }
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object { return Object.FindAll(typeof(T), true).ConvertAll(o => (T)o).ToArray(); }
         public static AsyncOperation UnloadUnusedAssets() { return AsyncOperation.Next(new AsyncOperation(), null); }
     }
 }
