@@ -342,6 +342,7 @@ using System.Collections.Generic;
 			}
 
             private readonly List<role.SimpleItem> _matList = new List<role.SimpleItem>();
+            [ProtoMember(2, Name="matList", DataFormat=DataFormat.Default)]
             public List<role.SimpleItem> matList
 			{
 				get { return this._matList; }
@@ -349,6 +350,7 @@ using System.Collections.Generic;
 		
 
             private uint _limitCount;
+            [ProtoMember(3, IsRequired = true, Name="limitCount", DataFormat=DataFormat.TwosComplement)]
             public uint limitCount
 			{
 				get { return this._limitCount; }
@@ -411,6 +413,7 @@ using System.Collections.Generic;
 			}
 
             private uint _unlockCount;
+            [ProtoMember(2, IsRequired = true, Name="unlockCount", DataFormat=DataFormat.TwosComplement)]
             public uint unlockCount
 			{
 				get { return this._unlockCount; }
