@@ -154,6 +154,7 @@ namespace daLoginFund
             {
                 public fundAwardData() {}
                 private uint _loginDay;
+                [ProtoMember(1, IsRequired = false, Name = @"loginDay", DataFormat = DataFormat.FixedSize), DefaultValue((uint)0)]
                 public uint loginDay
                 {
                     get => _loginDay;
