@@ -446,6 +446,7 @@ namespace daTimeSpaceExplore
 
 				private IExtension extensionObject;
 
+				[ProtoMember(1, IsRequired=true, Name="star", DataFormat=DataFormat.TwosComplement)]
 				public uint star
 				{
 					get
@@ -778,6 +779,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, DataFormat=DataFormat.Default, Name="cost")]
 			public List<role.SimpleItem> cost
 			{
 				get
