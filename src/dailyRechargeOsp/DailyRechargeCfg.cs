@@ -240,6 +240,7 @@ namespace dailyRechargeOsp
                 set { _index = value; }
             }
             private uint _dayCount;
+            [ProtoMember(2, IsRequired = true, Name = @"dayCount", DataFormat = DataFormat.FixedSize)]
             public uint dayCount
             {
                 get => _dayCount;
@@ -256,12 +257,14 @@ namespace dailyRechargeOsp
         {
             public DayAwardsGetData() {}
             private uint _lastGetTime;
+            [ProtoMember(1, IsRequired = true, Name = @"lastGetTime", DataFormat = DataFormat.FixedSize)]
             public uint lastGetTime
             {
                 get => _lastGetTime;
                 set { _lastGetTime = value; }
             }
             private uint _getDayCount;
+            [ProtoMember(2, IsRequired = true, Name = @"getDayCount", DataFormat = DataFormat.FixedSize)]
             public uint getDayCount
             {
                 get => _getDayCount;
