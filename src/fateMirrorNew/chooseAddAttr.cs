@@ -104,6 +104,7 @@ namespace fateMirrorNew
             private uint _priority;
             private uint _attrID;
 
+            [ProtoMember(1, IsRequired = true, Name = @"priority", DataFormat = DataFormat.TwosComplement)]
             public uint priority
             {
                 get { return _priority; }
