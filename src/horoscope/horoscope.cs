@@ -737,6 +737,7 @@ namespace horoscope
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
                 => global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+            [global::ProtoBuf.ProtoMemberAttribute(1, Name = @"balls", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public global::System.Collections.Generic.List<bool> balls => _balls;
 
         }
