@@ -96,6 +96,7 @@ namespace starTreasure {
 				public GiftInfo() {}
 				
 				private readonly global::System.Collections.Generic.List<role.SimpleItem> _cost = new global::System.Collections.Generic.List<role.SimpleItem>();
+				[global::ProtoBuf.ProtoMember(1, Name="cost", DataFormat = global::ProtoBuf.DataFormat.Default)]
 				public global::System.Collections.Generic.List<role.SimpleItem> cost {
 					get {
 						return _cost;
