@@ -1,0 +1,71 @@
+using System.IO;
+using Xunit;
+
+// Event configs, records and requests of group E through ProtoBuf.Serializer, as ProtoTests reads
+// them: a field that had no member tag came back at 0 or empty.
+public class Mends33ETests
+{
+    static T Trip<T>(T message)
+    {
+        MemoryStream ms = new MemoryStream();
+        ProtoBuf.Serializer.Serialize(ms, message);
+        ms.Position = 0;
+        return ProtoBuf.Serializer.Deserialize<T>(ms);
+    }
+
+    [Fact]
+    public void TheAutoChooseRequestKeepsEachPreferencesPriority()
+    {
+        var req = new fateMirrorNew.autoChooseAddAttr();
+        req.fateMirrorNewPreference.Add(new fateMirrorNew.autoChooseAddAttr.PreferenceData { priority = 2, attrID = 11 });
+        req.fateMirrorNewPreference.Add(new fateMirrorNew.autoChooseAddAttr.PreferenceData { priority = 1, attrID = 12 });
+        var back = Trip(req);
+        Assert.Equal(2u, back.fateMirrorNewPreference[0].priority);
+        Assert.Equal(1u, back.fateMirrorNewPreference[1].priority);
+    }
+
+    [Fact]
+    public void EventConfigsAndClaimRecordsKeepTheirDaysCountsCostsAndBalls()
+    {
+        var item = new role.SimpleItem { typeID = 1001, count = 5 };
+
+        var recharge = new dailyRechargeOsp.RoleData();
+        recharge.dayCountByIndex.Add(new dailyRechargeOsp.RoleData.DayCountData { index = 1, dayCount = 3 });
+        recharge.dayAwardsGetRecord.Add(new dailyRechargeOsp.RoleData.DayAwardsGetData { lastGetTime = 1700000000, getDayCount = 2, index = 1 });
+        recharge = Trip(recharge);
+        Assert.Equal(3u, recharge.dayCountByIndex[0].dayCount);
+        Assert.Equal(1700000000u, recharge.dayAwardsGetRecord[0].lastGetTime);
+        Assert.Equal(2u, recharge.dayAwardsGetRecord[0].getDayCount);
+
+        var fund = new daLoginFund.Cfg();
+        fund.funds.Add(new daLoginFund.Cfg.fundData());
+        fund.funds[0].awardData.Add(new daLoginFund.Cfg.fundData.fundAwardData { loginDay = 7 });
+        Assert.Equal(7u, Trip(fund).funds[0].awardData[0].loginDay);
+
+        var make = new daHolidayMake.Config();
+        make.formulaCfg.Add(new daHolidayMake.Config.FormulaInfo { limitCount = 4 });
+        make.formulaCfg[0].matList.Add(item);
+        make.unlockAwardCfg.Add(new daHolidayMake.Config.UnlockAwardInfo { unlockCount = 6 });
+        make = Trip(make);
+        Assert.Equal(1001u, Assert.Single(make.formulaCfg[0].matList).typeID);
+        Assert.Equal(4u, make.formulaCfg[0].limitCount);
+        Assert.Equal(6u, make.unlockAwardCfg[0].unlockCount);
+
+        var explore = new daTimeSpaceExplore.Config();
+        explore.mallCfg.Add(new daTimeSpaceExplore.Config.MallData { id = 1 });
+        explore.mallCfg[0].cost.Add(item);
+        Assert.Equal(5u, Assert.Single(Trip(explore).mallCfg[0].cost).count);
+        Assert.Equal(3u, Trip(new daTimeSpaceExplore.Config.FloorData.RateScoreData { star = 3, score = 90 }).star);
+
+        var shop = new starTreasure.getListRet();
+        shop.starTreasureInfoList.Add(new starTreasure.getListRet.starTreasureInfo());
+        shop.starTreasureInfoList[0].giftList.Add(new starTreasure.getListRet.starTreasureInfo.GiftInfo { awards = new starTreasure.proAwards() });
+        shop.starTreasureInfoList[0].giftList[0].cost.Add(item);
+        Assert.Equal(1001u, Assert.Single(Trip(shop).starTreasureInfoList[0].giftList[0].cost).typeID);
+
+        var quick = new horoscope.QuickGenerateRet();
+        quick.results.Add(new horoscope.QuickGenerateRet.oneResult());
+        quick.results[0].balls.AddRange(new[] { true, false, true });
+        Assert.Equal(new[] { true, false, true }, Trip(quick).results[0].balls);
+    }
+}
