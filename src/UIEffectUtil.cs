@@ -213,12 +213,7 @@ public class UIEffectUtil
         }
         if (needDestoryOld)
         {
-            // The mount itself is kept, since the new node is parented to it.
-            foreach (UIEffectWidget eff in tfMount.GetComponentsInChildren<UIEffectWidget>())
-            {
-                if (eff.transform != tfMount)
-                    UnityEngine.Object.DestroyObject(eff.gameObject);
-            }
+            DestoryOldEffectInUIEffectWidget(tfMount);
         }
         ClearOldEffecNode(tfMount);
         // The name must stay UIEffectNode, since ClearOldEffecNode finds earlier nodes by this
@@ -291,11 +286,13 @@ public class UIEffectUtil
 
     public static void DestoryOldEffectInUIEffectWidget(Transform tfMount)
     {
-        // Searches active children and the mount itself, and each match destroys its whole object.
+        // Searches active children, and each match destroys its whole object. The mount itself is
+        // kept, since a new node is parented to it.
         UIEffectWidget[] effects = tfMount.GetComponentsInChildren<UIEffectWidget>();
         foreach (UIEffectWidget eff in effects)
         {
-            UnityEngine.Object.DestroyObject(eff.gameObject);
+            if (eff.transform != tfMount)
+                UnityEngine.Object.DestroyObject(eff.gameObject);
         }
     }
 
