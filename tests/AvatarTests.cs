@@ -11,7 +11,7 @@ using gcloud_voice;
 using UnityEngine;
 using Xunit;
 
-// Avatars, effects, sound and voice (J23, J24, J25) on the shipped data, through the game's loader and
+// Avatars, effects, sound and voice on the shipped data, through the game's loader and
 // the frame loop; these need the launch chain's cycle (then this file is AvatarTests.cs).
 [Collection("Engine")]
 public class AvatarTests : IClassFixture<AvatarTests.GameLua>
@@ -323,7 +323,7 @@ public class AvatarTests : IClassFixture<AvatarTests.GameLua>
     }
 }
 
-// The hero's looks (J23) changed from the GM window, in the main city as the start enters it, by taps
+// The hero's looks changed from the GM window, in the main city as the start enters it, by taps
 // through the UI camera.
 [Collection("City")]
 public class AvatarCityTests
@@ -371,7 +371,7 @@ public class AvatarCityTests
     }
 }
 
-// Voice messages (J25) through the voice manager that the program's start makes, in the main city as
+// Voice messages through the voice manager that the program's start makes, in the main city as
 // the start enters it (City in SceneCityTests.cs).
 [Collection("City")]
 public class VoiceCityTests

@@ -153,7 +153,7 @@ public class ConfigResTests
 
 }
 
-// The launch with the pre-update switch on (J4): it asks the update server for appPreVersion.dat
+// The launch with the pre-update switch on: it asks the update server for appPreVersion.dat
 // instead of appVersion.dat, and goes on to hand START_UP to Lua.
 public class PreUpdateStartTests
 {

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Shipped data that server roles read (J18, J24): the bomb's runningMan settings and aoe landingTime,
+// Shipped data that server roles read: the bomb's runningMan settings and aoe landingTime,
 // the itemPet names and the markers' effect bundle Effect/Marker01, in the main city as the start
 // enters it (City, GameServer in SceneCityTests.cs).
 [Collection("City")]

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Skills and fighting in the main city the start enters (J20): a skill cast through ControlUICommand
+// Skills and fighting in the main city the start enters: a skill cast through ControlUICommand
 // plays its act to the end, a tap on the normal attack button shows its effect, auto fight casts at
 // the nearest enemy, and server hits show their numbers. They use the city and the test server of
 // the scene tests (City, GameServer in SceneCityTests.cs).

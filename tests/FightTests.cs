@@ -6,7 +6,7 @@ using PBFightConfig;
 using UnityEngine;
 using Xunit;
 
-// Skills and fighting (J20): the timeline that plays a skill's act, cooldowns, the skill, AOE and
+// Skills and fighting: the timeline that plays a skill's act, cooldowns, the skill, AOE and
 // buff configs read from the Lua config tables, condition groups, the skill range meshes and the
 // skill XML. The main-city tests (a cast through ControlUICommand, auto fight, damage numbers)
 // are in FightCityTests.cs.

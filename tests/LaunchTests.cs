@@ -15,7 +15,7 @@ using LoadUtil;
 using UnityEngine;
 using Xunit;
 
-// The launch chain's asset jobs: hot update (J4), asset loading (J5) and config tables (J6), each
+// The launch chain's asset jobs: hot update, asset loading and config tables, each
 // on a local cache folder of its own; the update server is a listener of the test's own.
 [Collection("Engine")]
 public class LaunchTests : IDisposable

@@ -5,7 +5,7 @@ using ThinkingData.Analytics;
 using UnityEngine;
 using Xunit;
 
-// Waits for the cycle: the analytics (J11) and picture storage (J28) managers on their stand-ins.
+// Waits for the cycle: the analytics and picture storage managers on their stand-ins.
 [Collection("Engine")]
 public class LibsCycleTests
 {

@@ -12,7 +12,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// The Lua side's joins in the main city the start enters (J8, J13, J18, J25, J28): the city's own Lua
+// The Lua side's joins in the main city the start enters: the city's own Lua
 // state (data/lua) shows tips in the C# tip windows and reaches characters, sound, voice and picture
 // storage through the bindings LuaBinder registers. They use the city of the scene tests (City in
 // SceneCityTests.cs).
@@ -116,7 +116,7 @@ public class LuaJoinsTests
     }
 }
 
-// A package that reports, as the host runs it (J11): against the update server stand-in and a game
+// A package that reports, as the host runs it: against the update server stand-in and a game
 // server of the test's own, on the ports the settings name. The game server's one message cannot be
 // read: the error logged after START_UP is posted to the update server's /report, and the start's
 // milestones went to the analytics.

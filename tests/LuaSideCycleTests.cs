@@ -7,7 +7,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-// The Lua side's files of the launch chain's cycle: LuaMain with CustomLuaLoader (J7), DelegateFactory (J8).
+// The Lua side's files of the launch chain's cycle: LuaMain with CustomLuaLoader, DelegateFactory.
 [Collection("Engine")]
 public class LuaSideCycleTests
 {

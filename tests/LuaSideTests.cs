@@ -4,7 +4,7 @@ using LuaInterface;
 using ThinkingAnalytics;
 using Xunit;
 
-// The project's Lua side (J7, J8): LuaBinder, the Wraps, DelegateFactory, LuaMain and data/lua.
+// The project's Lua side: LuaBinder, the Wraps, DelegateFactory, LuaMain and data/lua.
 [Collection("Engine")]
 public class LuaSideTests
 {

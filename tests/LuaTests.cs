@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using LuaInterface;
 using Xunit;
 
-// The Lua bindings (J8) run through the tolua# stand-in over a real Lua 5.4 state.
+// The Lua bindings run through the tolua# stand-in over a real Lua 5.4 state.
 [Collection("Engine")]
 public class LuaTests
 {

@@ -4,7 +4,7 @@ using map;
 using UnityEngine;
 using Xunit;
 
-// Changing maps, map music and jump points (J17, J19, J25) in the city the start entered: the
+// Changing maps, map music and jump points in the city the start entered: the
 // scripts ask the server (Map.lua), the test's server answers as the game server stand-in does.
 [Collection("City")]
 public class MapsTests

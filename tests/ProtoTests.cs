@@ -7,7 +7,7 @@ using System.Reflection;
 using PureMVC;
 using Xunit;
 
-// J10: the protobuf message classes through ProtoBuf.Serializer.
+// The protobuf message classes through ProtoBuf.Serializer.
 public class ProtoMessageTests
 {
     static IEnumerable<Type> Contracts()
@@ -89,7 +89,7 @@ public class ProtoMessageTests
     }
 }
 
-// J9 framing and J8 bit packing rest on ByteStream; isBigerEndian goes through BigerEndianUtil.
+// The socket's framing and bit packing rest on ByteStream; isBigerEndian goes through BigerEndianUtil.
 public class ByteStreamTests
 {
     [Theory]
@@ -115,7 +115,7 @@ public class ByteStreamTests
     }
 }
 
-// J12: notifications through AppFacade to commands and mediators.
+// Notifications through AppFacade to commands and mediators.
 public class FacadeTests
 {
     public static List<string> log = new List<string>();

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Server roles of every object type (J18) in the city as the start enters it: CCharacterUtil builds
+// Server roles of every object type in the city as the start enters it: CCharacterUtil builds
 // their info, ThingsContainer the character class the type names, from the shipped config rows.
 [Collection("City")]
 public class RolesTests

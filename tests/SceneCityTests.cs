@@ -27,7 +27,7 @@ public class CityLast : ITestCollectionOrderer
     }
 }
 
-// Scene and characters (J17, J18, J19): the main city as the program's start enters it, driven
+// Scene and characters: the main city as the program's start enters it, driven
 // through the engine stand-in's frame loop.
 [Collection("City")]
 public class SceneCityTests

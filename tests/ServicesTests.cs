@@ -11,7 +11,7 @@ using ProtoBuf;
 using UnityEngine;
 using Xunit;
 
-// The game socket's project side (J9): GameNetWork over a real socket, driven by the engine's frame
+// The game socket's project side: GameNetWork over a real socket, driven by the engine's frame
 // loop; the peer is a listener of the test's own, speaking the server's framing.
 [Collection("Engine")]
 public class GameNetWorkTests
@@ -129,7 +129,7 @@ public class GameNetWorkTests
     }
 }
 
-// Player data helpers (J27): the cipher.
+// Player data helpers: the cipher.
 public class CipherTests
 {
     [Fact]
@@ -151,7 +151,7 @@ public class CipherTests
     }
 }
 
-// The word filter beneath StringFilterLogic (J27).
+// The word filter beneath StringFilterLogic.
 public class WordFilterTests
 {
     [Fact]
@@ -171,7 +171,7 @@ public class WordFilterTests
     }
 }
 
-// The hero's looks and skills (J27) and the settings window (J16) in the main city as the program's
+// The hero's looks and skills and the settings window in the main city as the program's
 // start enters it (City in SceneCityTests.cs), on the shipped data.
 [Collection("City")]
 public class PlayerCityTests
@@ -268,7 +268,7 @@ public class PlayerCityTests
     }
 }
 
-// Platform and services (J28): the update archive unzip.
+// Platform and services: the update archive unzip.
 public class UpdateToolsTests
 {
     static byte[] Zip(params (string name, string text)[] entries)
@@ -305,7 +305,7 @@ public class UpdateToolsTests
     }
 }
 
-// Player data (J27) with the scripts of data/lua as the main Lua state: the word filter and the
+// Player data with the scripts of data/lua as the main Lua state: the word filter and the
 // friend chat history.
 [Collection("Engine")]
 public class PlayerDataTests : IClassFixture<ServicesLua>
@@ -373,7 +373,7 @@ public class PlayerDataTests : IClassFixture<ServicesLua>
     }
 }
 
-// Settings (J16): quality presets kept in LocalPrefs.
+// Settings: quality presets kept in LocalPrefs.
 [Collection("Engine")]
 public class SettingsTests : IClassFixture<ServicesLua>
 {
@@ -434,7 +434,7 @@ public class SettingsTests : IClassFixture<ServicesLua>
     }
 }
 
-// Platform and services (J28): pictures from the storage stand-in through QCloudControl's caches,
+// Platform and services: pictures from the storage stand-in through QCloudControl's caches,
 // the re-skinned package told by the SDK's app id.
 [Collection("Engine")]
 public class PlatformTests
@@ -507,7 +507,7 @@ public class PlatformTests
     }
 }
 
-// Reports (J11): error reports, milestones and analytics go to receivers on this machine.
+// Reports: error reports, milestones and analytics go to receivers on this machine.
 [Collection("Engine")]
 public class ReportTests : IClassFixture<ServicesLua>
 {

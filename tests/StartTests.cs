@@ -9,7 +9,7 @@ using System.Runtime.Loader;
 using UnityEngine;
 using Xunit;
 
-// The starts as the host runs them (J1, J2, J3 and J17), each in a process of its own with a fresh
+// The starts as the host runs them, each in a process of its own with a fresh
 // persistent folder: LMainApp and MainCityEditorMode against the server stand-ins on the ports
 // their settings name, MainApp alone.
 public class StartTests

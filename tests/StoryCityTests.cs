@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Stories (J21) and the camera (J22) in the main city as the program's start enters it.
+// Stories and the camera in the main city as the program's start enters it.
 [Collection("City")]
 public class StoryCityTests
 {

@@ -8,8 +8,8 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using static City;
 
-// Parts the start joins for stories, bubbles, windows a script names and role selection (J12, J15,
-// J16, J17, J21, J24), in the main city as the start enters it (City in SceneCityTests.cs).
+// Parts the start joins for stories, bubbles, windows a script names and role selection, in the
+// main city as the start enters it (City in SceneCityTests.cs).
 [Collection("City")]
 public class StoryJoinsTests
 {

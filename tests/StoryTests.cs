@@ -7,7 +7,7 @@ using PureMVC;
 using UnityEngine;
 using Xunit;
 
-// Stories and cutscenes (J21) and the camera (J22), driven through the engine stand-in's frame loop.
+// Stories and cutscenes and the camera, driven through the engine stand-in's frame loop.
 [Collection("Engine")]
 public class StoryTests
 {

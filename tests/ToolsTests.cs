@@ -6,7 +6,7 @@ using map;
 using UnityEngine;
 using Xunit;
 
-// Mini-games and tools (J26) in the main city as the program's start enters it (City in
+// Mini-games and tools in the main city as the program's start enters it (City in
 // SceneCityTests.cs): the race mirror fight, the monster editor's export, pet catching, the
 // wish-pool ball, photo capture and the video players, driven through the engine stand-in's frame
 // loop.

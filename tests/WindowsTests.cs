@@ -7,7 +7,7 @@ using UnityEngine.Rendering.PostProcessing;
 using Xunit;
 using static City;
 
-// Windows and views the code opens by name (J12, J16, J19, J21, J26, J15), in the main city as
+// Windows and views the code opens by name, in the main city as
 // the start enters it (City in SceneCityTests.cs): their module rows come from
 // Conf/data.txt/module.bytes and their views from UI/ModuleUI in data/, as the start loads them.
 [Collection("City")]
