@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Mends of group A (issue 33): the game's timers across a pause, an event dispatched from inside a
+// The game's timers across a pause, an event dispatched from inside a
 // listener, and the end of an effect played faster, in the main city the start enters (City in
 // SceneCityTests.cs).
 [Collection("City")]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Mends of issue 33, group B, in the main city as the program's start enters it (City in
+// In the main city as the program's start enters it (City in
 // SceneCityTests.cs): a pinch on the city's panel, a screen resize after a UI root's matcher is
 // gone, and the model widgets' actions, scale and the assets they make.
 [Collection("City")]

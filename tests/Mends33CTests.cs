@@ -4,7 +4,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Mends of group C (issue 33): the tree view's delete, clear and deferred select, and the update
+// The tree view's delete, clear and deferred select, and the update
 // archive's folder entries.
 [Collection("Engine")]
 public class Mends33CTests

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Mends of issue 33, group D: the five-point star's mesh and material.
+// The five-point star's mesh and material.
 [Collection("City")]
 public class Mends33DTests
 {

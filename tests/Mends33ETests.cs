@@ -1,7 +1,7 @@
 using System.IO;
 using Xunit;
 
-// Event configs, records and requests of group E through ProtoBuf.Serializer, as ProtoTests reads
+// Event configs, records and requests through ProtoBuf.Serializer, as ProtoTests reads
 // them: a field that had no member tag came back at 0 or empty.
 public class Mends33ETests
 {

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// The cutscene module (AnimationModule) in the main city, for the mends of group 1: what a
+// The cutscene module (AnimationModule) in the main city: what a
 // cutscene's notifications and its camera shake leave behind.
 [Collection("City")]
 public class MendsG1Tests

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Faults mended in group 2, seen in the main city as the start enters it (City in SceneCityTests.cs):
+// In the main city as the start enters it (City in SceneCityTests.cs):
 // a buff object under a standing hero, a tap on ControlUI's joystick, a scaled chat face.
 [Collection("City")]
 public class MendsG2Tests

@@ -8,7 +8,7 @@ using com.tornevex.proto;
 using UnityEngine;
 using Xunit;
 
-// Mends of group 3: the quality presets (settings) and the update downloads.
+// The quality presets (settings) and the update downloads.
 [Collection("Engine")]
 public class MendsG3Tests : IClassFixture<ServicesLua>
 {
@@ -76,7 +76,7 @@ public class MendsG3Tests : IClassFixture<ServicesLua>
     }
 }
 
-// Mends of group 3 in the main city (City in SceneCityTests.cs): voice messages.
+// In the main city (City in SceneCityTests.cs): voice messages.
 [Collection("City")]
 public class MendsG3CityTests
 {

@@ -10,7 +10,7 @@ using UnityEngine;
 using Xunit;
 using static City;
 
-// Mends of group 4 in the main city as the program's start enters it (City in SceneCityTests.cs):
+// In the main city as the program's start enters it (City in SceneCityTests.cs):
 // a loading screen hidden and shown again in one frame, and a buff change on a player.
 [Collection("City")]
 public class MendsG4Tests

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Mends of group 5: a message dispatched from inside a listener, a confirm opened from another
+// A message dispatched from inside a listener, a confirm opened from another
 // confirm's answer, and the monster editor's name search, in the main city the start enters (City
 // in SceneCityTests.cs).
 [Collection("City")]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Mends of group 6 in the main city as the program's start enters it (City in SceneCityTests.cs):
+// In the main city as the program's start enters it (City in SceneCityTests.cs):
 // the race mirror fight's coins and respawns, the routes across maps and the walk that has none.
 [Collection("City")]
 public class MendsG6Tests : IDisposable

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Mends of group 7: the skill range sectors, the item-gained tip rows and a recycled system tip.
+// The skill range sectors, the item-gained tip rows and a recycled system tip.
 [Collection("Engine")]
 public class MendsG7Tests
 {
