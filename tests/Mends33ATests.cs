@@ -46,7 +46,7 @@ public class Mends33ATests
     public void AnEffectPlayedAtDoubleSpeedEndsInHalfItsLifetime()
     {
         City.Enter();
-        UEffectMovie movie = new GameObject("Mends33A").AddComponent<UEffectMovie>();
+        UEffectMovie movie = new GameObject("EffectMovie").AddComponent<UEffectMovie>();
         int ended = 0;
         movie.SetEffectKey("EF_Skill@Skill01");
         movie.fnPlayEnd = m => ended++;

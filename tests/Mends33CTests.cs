@@ -92,7 +92,7 @@ public class Mends33CTests
     [Fact]
     public void AnUpdateArchiveWithFolderEntriesUnzipsTheFilesUnderThem()
     {
-        string root = Path.Combine(Path.GetTempPath(), "mends33c-unzip-" + Guid.NewGuid().ToString("N"));
+        string root = Path.Combine(Path.GetTempPath(), "archive-unzip-" + Guid.NewGuid().ToString("N"));
         var ms = new MemoryStream();
         using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(ms))
         {

@@ -32,8 +32,8 @@ public class MendsG1Tests
             }
 
             // A jump whose table holds only the node id: the clear flag is left out.
-            LuaMainState.instance.DoString("mendsG1Jump = { 3 }");
-            LuaTable jump = LuaMainState.instance.GetTable("mendsG1Jump");
+            LuaMainState.instance.DoString("nodeJump = { 3 }");
+            LuaTable jump = LuaMainState.instance.GetTable("nodeJump");
             module.Handle_ANIMATION_MODULE_NODE_JUMP_BY_NODE_ID(jump);
             jump.Dispose();
         }));

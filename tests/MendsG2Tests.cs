@@ -18,8 +18,8 @@ public class MendsG2Tests
         MainCityModule city = City.Enter();
         GameServer server = City.Server();
         Vector3 at = MainCityModule.GetHero().transform.position;
-        LuaMainState.instance.DoString("mendsTouched = { n = 0 }; Main.AddListener('MAP_MODULE_TOUCH_BUFF_OBJ', function() mendsTouched.n = mendsTouched.n + 1 end)");
-        Func<int> touched = () => Convert.ToInt32(LuaMainState.instance.GetTable("mendsTouched")["n"]);
+        LuaMainState.instance.DoString("buffTouched = { n = 0 }; Main.AddListener('MAP_MODULE_TOUCH_BUFF_OBJ', function() buffTouched.n = buffTouched.n + 1 end)");
+        Func<int> touched = () => Convert.ToInt32(LuaMainState.instance.GetTable("buffTouched")["n"]);
         // A stealth buff object (touched within 2, again after 3 seconds) 1.5 units from the hero,
         // in the city, which is not the running-man scene.
         ThinRole role = new ThinRole { id = 5231, objectType = 12, typeID = 1242000001, hp = 10, maxHp = 10 };
@@ -67,7 +67,7 @@ public class MendsG2Tests
     public void AFaceScaledUpThatWouldCrossTheLabelsEdgeStartsTheNextLine()
     {
         City.Enter();
-        var label = new GameObject("mendsChat").AddComponent<UILabel>();
+        var label = new GameObject("ChatLabel").AddComponent<UILabel>();
         try
         {
             label.trueTypeFont = new Font("chat");

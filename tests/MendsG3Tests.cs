@@ -18,7 +18,7 @@ public class MendsG3Tests : IClassFixture<ServicesLua>
     public void MaxQualityPresetKeepsItsMaskAndName()
     {
         string was = Application.persistentDataPath;
-        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "mends-g3-prefs-" + Guid.NewGuid().ToString("N"));
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "quality-prefs-" + Guid.NewGuid().ToString("N"));
         GameQualityManager.InitManager();
         GameQualityManager q = GameQualityManager.ins;
         int before = q.quality;
@@ -40,7 +40,7 @@ public class MendsG3Tests : IClassFixture<ServicesLua>
     [Fact]
     public void DownloadThatFailsEveryTryIsReportedAndFreesTheQueue()
     {
-        string cache = Path.Combine(Path.GetTempPath(), "mends-g3-" + Guid.NewGuid().ToString("N")) + "/";
+        string cache = Path.Combine(Path.GetTempPath(), "download-cache-" + Guid.NewGuid().ToString("N")) + "/";
         string savedCache = GameVars.localCacheAssetPath, savedRoot = HttpHelp.rootUrl;
         Directory.CreateDirectory(cache);
         GameVars.localCacheAssetPath = cache;

@@ -138,7 +138,7 @@ public class MendsG6Tests : IDisposable
     class StateListener : PureMVC.Mediator
     {
         readonly Action<object> seen;
-        public StateListener(Action<object> seen) : base("MendsG6StateListener") { this.seen = seen; }
+        public StateListener(Action<object> seen) : base("WalkStateListener") { this.seen = seen; }
         public override IList<string> ListNotificationInterests() => new List<string> { "AUTO_MOVE_STATE_CHANGE" };
         public override void HandleNotification(PureMVC.INotification n) => seen(n.Body);
     }
