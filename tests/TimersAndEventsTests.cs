@@ -7,7 +7,7 @@ using static City;
 // listener, and the end of an effect played faster, in the main city the start enters (City in
 // SceneCityTests.cs).
 [Collection("City")]
-public class Mends33ATests
+public class TimersAndEventsTests
 {
     const float Step = 1f / 30f;
 
