@@ -7,7 +7,7 @@ using static City;
 // SceneCityTests.cs): a pinch on the city's panel, a screen resize after a UI root's matcher is
 // gone, and the model widgets' actions, scale and the assets they make.
 [Collection("City")]
-public class Mends33BTests
+public class PinchResizeAndModelWidgetsTests
 {
     const float Step = 1f / 30f;
 
