@@ -7,7 +7,7 @@ using Xunit;
 // The tree view's delete, clear and deferred select, and the update
 // archive's folder entries.
 [Collection("Engine")]
-public class Mends33CTests
+public class TreeViewAndArchiveTests
 {
     const float Step = 0.02f;
 
