@@ -3,7 +3,7 @@ using Xunit;
 
 // The five-point star's mesh and material.
 [Collection("City")]
-public class Mends33DTests
+public class StarRenderTests
 {
     const float Step = 0.1f;
 
