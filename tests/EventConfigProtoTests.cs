@@ -3,7 +3,7 @@ using Xunit;
 
 // Event configs, records and requests through ProtoBuf.Serializer, as ProtoTests reads
 // them: a field that had no member tag came back at 0 or empty.
-public class Mends33ETests
+public class EventConfigProtoTests
 {
     static T Trip<T>(T message)
     {
