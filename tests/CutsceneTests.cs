@@ -9,7 +9,7 @@ using static City;
 // The cutscene module (AnimationModule) in the main city: what a
 // cutscene's notifications and its camera shake leave behind.
 [Collection("City")]
-public class MendsG1Tests
+public class CutsceneTests
 {
     [Fact]
     public void ACutsceneCloneOfTheHeroFacesItsBornDirectionAndANodeJumpNeedsNoClearFlag()
