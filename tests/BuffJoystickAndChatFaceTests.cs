@@ -8,7 +8,7 @@ using static City;
 // In the main city as the start enters it (City in SceneCityTests.cs):
 // a buff object under a standing hero, a tap on ControlUI's joystick, a scaled chat face.
 [Collection("City")]
-public class MendsG2Tests
+public class BuffJoystickAndChatFaceTests
 {
     const float Step = 1f / 30f;
 
