@@ -10,9 +10,9 @@ using Xunit;
 
 // The quality presets (settings) and the update downloads.
 [Collection("Engine")]
-public class MendsG3Tests : IClassFixture<ServicesLua>
+public class QualityAndDownloadTests : IClassFixture<ServicesLua>
 {
-    public MendsG3Tests(ServicesLua lua) { }
+    public QualityAndDownloadTests(ServicesLua lua) { }
 
     [Fact]
     public void MaxQualityPresetKeepsItsMaskAndName()
@@ -78,7 +78,7 @@ public class MendsG3Tests : IClassFixture<ServicesLua>
 
 // In the main city (City in SceneCityTests.cs): voice messages.
 [Collection("City")]
-public class MendsG3CityTests
+public class VoiceDownloadCityTests
 {
     [Fact]
     public void VoiceMessageThatFailsToDownloadGivesTheSoundBack()
