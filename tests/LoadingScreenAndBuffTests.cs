@@ -13,7 +13,7 @@ using static City;
 // In the main city as the program's start enters it (City in SceneCityTests.cs):
 // a loading screen hidden and shown again in one frame, and a buff change on a player.
 [Collection("City")]
-public class MendsG4Tests
+public class LoadingScreenAndBuffTests
 {
     [Fact]
     public void ALoadingScreenShownAgainInTheFrameItIsHiddenStays()
@@ -66,9 +66,9 @@ public class MendsG4Tests
 
 // An error report as the reporter posts it (HttpPostDingDingRobot), to a receiver on this machine.
 [Collection("Engine")]
-public class MendsG4ReportTests : IClassFixture<ServicesLua>
+public class ErrorReportTests : IClassFixture<ServicesLua>
 {
-    public MendsG4ReportTests(ServicesLua lua) { }
+    public ErrorReportTests(ServicesLua lua) { }
 
     [Fact]
     public void AnErrorReportWithQuotesAndLinesIsValidJsonAndAudioErrorsStayHome()
