@@ -6,7 +6,7 @@ using Xunit;
 // confirm's answer, and the monster editor's name search, in the main city the start enters (City
 // in SceneCityTests.cs).
 [Collection("City")]
-public class MendsG5Tests
+public class MessageConfirmAndEditorSearchTests
 {
     [Fact]
     public void AListenerThatDispatchesAnotherMessageLeavesTheRestOfItsOwnListenersToRun()
