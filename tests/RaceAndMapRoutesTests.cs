@@ -6,12 +6,12 @@ using Xunit;
 // In the main city as the program's start enters it (City in SceneCityTests.cs):
 // the race mirror fight's coins and respawns, the routes across maps and the walk that has none.
 [Collection("City")]
-public class MendsG6Tests : IDisposable
+public class RaceAndMapRoutesTests : IDisposable
 {
     const float Step = 1f / 30;
     readonly LuaMainState lua;
 
-    public MendsG6Tests()
+    public RaceAndMapRoutesTests()
     {
         City.Enter();
         lua = LuaMainState.instance;
