@@ -3,7 +3,7 @@ using Xunit;
 
 // The skill range sectors, the item-gained tip rows and a recycled system tip.
 [Collection("Engine")]
-public class MendsG7Tests
+public class SkillRangeAndTipsTests
 {
     const float Step = 0.1f;
 
