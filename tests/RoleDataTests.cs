@@ -11,7 +11,7 @@ using static City;
 // the itemPet names and the markers' effect bundle Effect/Marker01, in the main city as the start
 // enters it (City, GameServer in SceneCityTests.cs).
 [Collection("City")]
-public class Data2Tests
+public class RoleDataTests
 {
     const float Step = 1f / 30f;
 
