@@ -157,7 +157,7 @@ public class EditorStartTests
     dynamic Get(string type, string member)
     {
         Type t = game.GetType(type);
-        return (object)t.GetProperty(member)?.GetValue(null) ?? t.GetField(member).GetValue(null);
+        return t.GetProperty(member)?.GetValue(null) ?? t.GetField(member).GetValue(null);
     }
     void Set(string type, string member, object value)
     {
