@@ -192,7 +192,7 @@ namespace LuaInterface
             get
             {
                 PushRef(luaState.L);
-                int n = (int)Lua.RawLen(-1);
+                int n = Lua.RawLen(-1);
                 Lua.Pop(1);
                 return n;
             }

@@ -410,7 +410,7 @@ namespace LuaInterface
         {
             Lua lua = GetLua(L);
             stackPos = lua.AbsIndex(stackPos);
-            int count = (int)lua.RawLen(stackPos);
+            int count = lua.RawLen(stackPos);
             Array array = Array.CreateInstance(elementType, count);
             for (int i = 0; i < count; i++)
             {

@@ -65,7 +65,7 @@ namespace UnityEngine.Rendering.PostProcessing
                 if (m_Profile == null)
                 {
                     m_Profile = ScriptableObject.CreateInstance<PostProcessProfile>();
-                    if (sharedProfile != null) foreach (PostProcessEffectSettings s in sharedProfile.settings) m_Profile.settings.Add((PostProcessEffectSettings)Instantiate(s));
+                    if (sharedProfile != null) foreach (PostProcessEffectSettings s in sharedProfile.settings) m_Profile.settings.Add(Instantiate(s));
                 }
                 return m_Profile;
             }
