@@ -170,7 +170,7 @@ namespace Modules.Fight
         {
             // Converts the degree angle to radians and places a limit point 40 screen units from
             // the centre in that direction.
-            float fl_sinAngle = 0.017453292f * angle;
+            float fl_sinAngle = Mathf.Deg2Rad * angle;
             float limitX = ve2_center.x + Mathf.Sin(fl_sinAngle) * 40;
             float limitY = ve2_center.y + Mathf.Cos(fl_sinAngle) * 40;
             // At exactly ±90 degrees the vertical limit is pinned to the centre height, because
