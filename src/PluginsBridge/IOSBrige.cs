@@ -109,15 +109,13 @@ namespace PluginsBridge
             // PtrToStringAnsi reads up to the first zero byte; a zero pointer yields null rather
             // than an empty string.
             IntPtr str = IosExternAot.U8SDKUnityNativeGetValue(key);
-            string value = Marshal.PtrToStringAnsi(str);
-            return value;
+            return Marshal.PtrToStringAnsi(str);
         }
 
         public string getAppInfo(string data = null)
         {
             IntPtr str = IosExternAot.U8SDKUnityNativeGetAppInfo();
-            string value = Marshal.PtrToStringAnsi(str);
-            return value;
+            return Marshal.PtrToStringAnsi(str);
         }
 
         public Hashtable getAppJsonInfo()
@@ -147,8 +145,7 @@ namespace PluginsBridge
         public string getUserID(string data = null)
         {
             IntPtr str = IosExternAot.U8SDKUnityNativeGetUserID();
-            string value = Marshal.PtrToStringAnsi(str);
-            return value;
+            return Marshal.PtrToStringAnsi(str);
         }
 
         /// <summary>
@@ -190,14 +187,12 @@ namespace PluginsBridge
         public string getSubChannel(string data = null)
         {
             IntPtr str = IosExternAot.U8SDKUnityNativeGetSubChannel();
-            string value = Marshal.PtrToStringAnsi(str);
-            return value;
+            return Marshal.PtrToStringAnsi(str);
         }
         public string getMainChannel(string data = null)
         {
             IntPtr str = IosExternAot.U8SDKUnityNativeGetMainChannel();
-            string value = Marshal.PtrToStringAnsi(str);
-            return value;
+            return Marshal.PtrToStringAnsi(str);
         }
 
         public int getAppID(string data = null)
