@@ -50,14 +50,12 @@ namespace ByteUtil
 
 		public void WriteDouble(double value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteFloat(float value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteInt(int value)
@@ -73,20 +71,17 @@ namespace ByteUtil
 
 		public void WriteLong(long value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteUlong(ulong value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteUShort(ushort value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteShort(short value)
@@ -98,8 +93,7 @@ namespace ByteUtil
 
 		public void WriteUInt(uint value)
 		{
-			byte[] tempBytes = BitConverter.GetBytes(value);
-			WriteBigEndian(tempBytes);
+			WriteBigEndian(BitConverter.GetBytes(value));
 		}
 
 		public void WriteUTF(string value)
