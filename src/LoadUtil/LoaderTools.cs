@@ -520,8 +520,7 @@ namespace LoadUtil
         protected virtual string GetFullUrl(string rootUrl, string itemUrl)
         {
             // Plain concatenation: rootUrl "res/" and "ui/a.unity3d" give "res/ui/a.unity3d".
-            string fullurl = rootUrl + itemUrl;
-            return fullurl;
+            return rootUrl + itemUrl;
         }
 
         /// <summary>
