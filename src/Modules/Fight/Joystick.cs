@@ -147,9 +147,9 @@ namespace Modules.Fight
                     ve3_touPos = Input.mousePosition;
                 }
                 
-                float tem_angXX = ve3_touPos.x;
-                float tem_angYY = ve3_touPos.y;
-                ve3_actuallyPos = PosLimitDeal(angle, tem_angXX, tem_angYY);
+                float fl_temX = ve3_touPos.x;
+                float fl_temY = ve3_touPos.y;
+                ve3_actuallyPos = PosLimitDeal(angle, fl_temX, fl_temY);
             }
             tra_pre.position = ve3_actuallyPos;
         }
