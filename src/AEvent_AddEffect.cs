@@ -56,14 +56,14 @@ public class AEvent_AddEffect : AEvent_Base
         FightData fightData = shareData.fightData;
         IFightThing owner = null;
         EffectThing effect = null;
-        if (data.targetType == (int)Skill_TargetType.self)
+        if (data.targetType == Skill_TargetType.self)
             owner = shareData.owner;
-        else if (data.targetType == (int)Skill_TargetType.enemy)
+        else if (data.targetType == Skill_TargetType.enemy)
             owner = FightControl.GetFightRole(fightData.targetId);
 
         // Scene placement is used for friend targets and for enemy targets that cannot be found.
         // The configured bind position is treated as an offset from fightData.tPosition.
-        if ((data.targetType == (int)Skill_TargetType.enemy && owner == null) || data.targetType == (int)Skill_TargetType.friend)
+        if ((data.targetType == Skill_TargetType.enemy && owner == null) || data.targetType == Skill_TargetType.friend)
         {
             BindInfo info = BindInfo.Create(data.bindInfo);
             info.position = fightData.tPosition + info.position;

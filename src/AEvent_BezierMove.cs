@@ -48,11 +48,11 @@ public class AEvent_BezierMove : AEvent_Base
         if (easeTweenType != 0)
         {
             Ease ease = Ease.Linear;
-            if (easeTweenType == (int)BezierMove_TweenType.Ease_InQuad)
+            if (easeTweenType == BezierMove_TweenType.Ease_InQuad)
             {
                 ease = Ease.InQuad;
             }
-            else if (easeTweenType == (int)BezierMove_TweenType.Ease_InCubic)
+            else if (easeTweenType == BezierMove_TweenType.Ease_InCubic)
             {
                 ease = Ease.InCubic;
             }
@@ -71,7 +71,7 @@ public class AEvent_BezierMove : AEvent_Base
             return false;
         Vector3 pos = Vector3.zero;
         float pathValue = 0f;
-        if (easeTweenType == (int)BezierMove_TweenType.Linear)
+        if (easeTweenType == BezierMove_TweenType.Linear)
         {
             executeTime += deltaTime;
             // For example, a duration of 0.5 after 0.2 seconds gives a path value of 0.4. The

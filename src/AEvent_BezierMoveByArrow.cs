@@ -63,7 +63,7 @@ public class AEvent_BezierMoveByArrow : AEvent_Base
             return false;
         Vector3 pos = Vector3.zero;
         float pathValue = 0f;
-        if (easeTweenType == (int)BezierMove_TweenType.Linear)
+        if (easeTweenType == BezierMove_TweenType.Linear)
         {
             executeTime += deltaTime;
             pathValue = Mathf.Clamp01(executeTime / totalTime);

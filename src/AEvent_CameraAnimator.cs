@@ -15,9 +15,9 @@ public class AEvent_CameraAnimator : AEvent_Base {
 
         CameraAnimator camAnimator = UITools.GetOrCreateComponent<CameraAnimator>(MainCityModule.instance.cameraController.gameObject);
 
-        if (data.aniType == (int) CameraAnimatorType.changeFollowDistance) {
+        if (data.aniType == CameraAnimatorType.changeFollowDistance) {
             camAnimator.StartTween(data.distance, data.tweenTime);
-        } else if (data.aniType == (int) CameraAnimatorType.reset && camAnimator.isChangeCamera) {
+        } else if (data.aniType == CameraAnimatorType.reset && camAnimator.isChangeCamera) {
             camAnimator.StartTween(camAnimator.zoomData.distance, data.tweenTime);
         }
     }

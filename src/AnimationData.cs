@@ -49,7 +49,7 @@ public class AnimationData : ScriptableObject
             animator = obj.AddComponent<Animator>();
 
         // Always uses the first controller, so the array must not be empty.
-        RuntimeAnimatorController controller = animatorControllers[0] as RuntimeAnimatorController;
+        RuntimeAnimatorController controller = animatorControllers[0];
         animator.runtimeAnimatorController = controller;
     }
 

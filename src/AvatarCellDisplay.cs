@@ -222,7 +222,7 @@ public class AvatarCell
                 {
                     // Created at the avatar root's position; ChangeLayer then binds it.
                     SkeletonMovie movie = SkeletonMovie.Create(info.resUrl, info.aniId, avatar.objRoot.transform.position);
-                    SkeletonMovie movie1 = (SkeletonMovie)movie;
+                    SkeletonMovie movie1 = movie;
                     movie1.gameObject.name = "SkeletonMovie_Cell";
                     movie1.OnOutLoaded();
                     // For skeleton parts the scale goes into the stored BindInfo instead of

@@ -69,7 +69,7 @@ public class BulletThing : MonoBehaviour, IFightThing, IBaseThing
         {
             if (_characterController == null)
             {
-                _characterController = this.GetComponent<CharacterController>() as CharacterController;
+                _characterController = this.GetComponent<CharacterController>();
             }
             return _characterController;
         }

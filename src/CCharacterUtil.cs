@@ -65,7 +65,7 @@ public class CCharacterUtil
 		hero.angle = BattleTools.GetServerAngleToClient(data.angle);
 		// The job picks the herotemplate id (see heroTempId), and that template supplies the
 		// animation, model and avatar height.
-		hero.heroTmpId = heroTempId((int)hero.job);
+		hero.heroTmpId = heroTempId(hero.job);
 		herotemplate heroTemplate = ConfigManager.GetConfigData_ItemById<herotemplate>(hero.heroTmpId);
 		hero.moveSpeed = (float)Convert.ToDouble(LuaConfigHelp.GetPlayerValueInfo("moveSpeed"));
 		hero.anID = heroTemplate.aniId;
@@ -146,7 +146,7 @@ public class CCharacterUtil
 		info.maxHp = data.maxHp;
 		info.hp = data.hp;
 		info.sex = (int)data.sex;
-		info.heroTmpId = heroTempId((int)info.job);
+		info.heroTmpId = heroTempId(info.job);
 		herotemplate heroTemplate = ConfigManager.GetConfigData_ItemById<herotemplate>(info.heroTmpId);
 		info.moveSpeed = data.speed;
 		info.anID = heroTemplate.aniId;
@@ -232,7 +232,7 @@ public class CCharacterUtil
 		info.maxHp = ((data.maxHp != 0L) ? data.maxHp : 1);
 		info.hp = ((data.hp != 0L) ? data.hp : 1);
 		info.sex = (int)data.sex;
-		info.heroTmpId = heroTempId((int)info.job);
+		info.heroTmpId = heroTempId(info.job);
 		herotemplate heroTemplate = ConfigManager.GetConfigData_ItemById<herotemplate>(info.heroTmpId);
 		info.moveSpeed = data.speed;
 		info.anID = heroTemplate.aniId;

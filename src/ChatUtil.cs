@@ -549,7 +549,7 @@ public class ChatUtil
                     if (face_index_xy.x + fi.faceInfo.face_width >= label.width)
                     {
                         //换行
-                        int newsize = Mathf.FloorToInt(((float)label.width - (float)face_index_xy.x) / (float)size);
+                        int newsize = Mathf.FloorToInt(((float)label.width - face_index_xy.x) / (float)size);
                         defaultSpace = new string('i', newsize);
                         spaceF = "[00000000]" + defaultSpace + "[-]";
                     }

@@ -170,10 +170,10 @@ public class DamageTips : MonoBehaviour
     {
         object[] temp = DamageTipsManager.GetFuncSetDamageShowText(isSelf, str, currencyId,data != null ? data.changeHp : 0,
             new uint[]{
-                data != null ? (uint)data.attackerID : 0,
-                data != null ? (uint)data.atkFeedback : 0,
-                data != null ? (uint)data.spAtkFeedback : 0,
-                data != null ? (uint)data.blockRate : 0
+                data != null ? data.attackerID : 0,
+                data != null ? data.atkFeedback : 0,
+                data != null ? data.spAtkFeedback : 0,
+                data != null ? data.blockRate : 0
             }).ToArray();
 
         label.text = Convert.ToString(temp[0]);

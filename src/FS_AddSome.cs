@@ -16,7 +16,7 @@ public class FS_AddSome : MonoBehaviour
 	{
 		while (true)
 		{
-			GameObject go = Instantiate (gameObject) as GameObject;
+			GameObject go = Instantiate (gameObject);
 			Destroy (go.GetComponent<FS_AddSome> ());
 			yield return new WaitForSeconds(1f);
 		}

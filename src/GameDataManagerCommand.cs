@@ -370,7 +370,7 @@ public class GameDataManagerCommand : PureMVC.SimpleCommand
         int wingsSurfaceID = Convert.ToInt32(LuaConfigHelp.GetPlayerValueInfo("wingsSurfaceID"));
         // Unlike the other look handlers, this one takes job and sex from playerBaseData rather
         // than from heroInfo.
-        MainCityModuleProxy.heroInfo.m_wing = Config_AvatarCellInfo.CheckAndGetWingDispId(GameDataManager.Inst.playerBaseData.jobId, GameDataManager.Inst.playerBaseData.sex, (int)wingsSurfaceID);
+        MainCityModuleProxy.heroInfo.m_wing = Config_AvatarCellInfo.CheckAndGetWingDispId(GameDataManager.Inst.playerBaseData.jobId, GameDataManager.Inst.playerBaseData.sex, wingsSurfaceID);
 
         if (MainCityModule.GetHero() != null)
         {

@@ -285,14 +285,14 @@ public class GameNetWork : NetWork
         if (toBigEndian)
         {
             buffToSend.WriteBytes(BitConverter.GetBytes((ushort)msgId), 0, 2);
-            buffToSend.WriteBytes(BitConverter.GetBytes((int) (validDataLen + 10)), 0, 4);
-            buffToSend.WriteBytes(BitConverter.GetBytes((int) 0xbc), 0, 4);
+            buffToSend.WriteBytes(BitConverter.GetBytes(validDataLen + 10), 0, 4);
+            buffToSend.WriteBytes(BitConverter.GetBytes(0xbc), 0, 4);
         }
         else
         {
             buffToSend.WriteUShort((ushort)msgId);
-            buffToSend.WriteInt((int) (validDataLen + 10));
-            buffToSend.WriteInt((int)0xbc);
+            buffToSend.WriteInt(validDataLen + 10);
+            buffToSend.WriteInt(0xbc);
         }
         
         buffToSend.WriteBytes(byteData, 0, validDataLen);

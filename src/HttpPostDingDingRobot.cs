@@ -222,7 +222,7 @@ public class HttpPostDingDingRobot : MonoBehaviour
         MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
         byte[] inputBytes = Encoding.UTF8.GetBytes(errorInfo);
         byte[] hash = md5.ComputeHash(inputBytes);
-        string hashNumberString = BitConverter.ToString(hash).Replace("-", String.Empty) as string;
+        string hashNumberString = BitConverter.ToString(hash).Replace("-", String.Empty);
         if (m_errorInfoList.Count == 0)
         {
             m_errorInfoList.Add(hashNumberString);

@@ -142,7 +142,7 @@ public class ImageEffectManager : MonoBehaviour
             // arrives; if no Cubemap is found, the texture is left unchanged.
             GameVars.loader.Load(_pathForgerSsrMat1, () =>
             {
-                Cubemap skyTex = GameVars.loader.GetData_Obj<Cubemap>(_pathForgerSsrMat1) as Cubemap;
+                Cubemap skyTex = GameVars.loader.GetData_Obj<Cubemap>(_pathForgerSsrMat1);
                 if (skyTex != null)
                 {
                     _ssr.material.SetTexture("_CubeMap", skyTex);
