@@ -79,8 +79,7 @@ public class ConfigInfo
             return Vector3.zero;
         }
         string[] s1 = str.Split(',');
-        Vector3 vector3 = new Vector3(float.Parse(s1[0], CultureInfo.InvariantCulture), float.Parse(s1[1], CultureInfo.InvariantCulture), float.Parse(s1[2], CultureInfo.InvariantCulture));
-        return vector3;
+        return new Vector3(float.Parse(s1[0], CultureInfo.InvariantCulture), float.Parse(s1[1], CultureInfo.InvariantCulture), float.Parse(s1[2], CultureInfo.InvariantCulture));
     }
 
     protected virtual Vector3 ReadVector3Field(string fieldName)

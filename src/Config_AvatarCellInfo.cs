@@ -135,8 +135,7 @@ public class Config_AvatarCellInfo
 
     public static int CheckAndGetJobValidWeaponDispId(int job, int sexType, int weaponItemCfgId,int weaponResID = 0,int strongMaster = 0,int advance = 0)
     {
-        var dispId = LuaConfigHelp.GetAvatarDisplayId(3, weaponItemCfgId, sexType, job, weaponResID, strongMaster, advance);
-        return dispId;
+        return LuaConfigHelp.GetAvatarDisplayId(3, weaponItemCfgId, sexType, job, weaponResID, strongMaster, advance);
     }
 
     /// <summary>
@@ -165,14 +164,12 @@ public class Config_AvatarCellInfo
 
     public static int CheckAndGetJobValidHairDispId(int job, int sexType, int hairId)
     {
-        var dispId = LuaConfigHelp.GetAvatarDisplayId(10, hairId, sexType, job, 0, 0, 0);
-        return dispId;
+        return LuaConfigHelp.GetAvatarDisplayId(10, hairId, sexType, job, 0, 0, 0);
     }
 
     public static int CheckAndGetJobValidClothDispId(int job, int sexType, int clothId,int advance = 0)
     {
-        var dispId = LuaConfigHelp.GetAvatarDisplayId(6, clothId, sexType, job, 0, 0,advance );
-        return dispId;
+        return LuaConfigHelp.GetAvatarDisplayId(6, clothId, sexType, job, 0, 0,advance );
     }
 
     /// <summary>
@@ -190,8 +187,7 @@ public class Config_AvatarCellInfo
 
     public static int CheckAndGetWingDispId(int job, int sexType, int wingItemCfgId)
     {
-        var res = wingItemCfgId;
-        return res;
+        return wingItemCfgId;
     }
 
     /// <summary>
