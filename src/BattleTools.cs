@@ -29,8 +29,8 @@ public class BattleTools
     /// </summary>
     public static int GetLayerMask(string layerName)
     {
-        int num = LayerMask.NameToLayer(layerName);
-        return 1 << num;
+        int layer = LayerMask.NameToLayer(layerName);
+        return 1 << layer;
     }
 
     public static int GetLayerMask(int layerId)
@@ -132,9 +132,9 @@ public class BattleTools
     public static float GetHeightRole(GameObject obj)
     {
         Vector3 position = obj.transform.position;
-        float num = BattleTools.GetGroundHeight(position.x, position.z);
-        float num2 = position.y - num;
-        return Mathf.Clamp(num2, 0f, num2);
+        float groundHeight = BattleTools.GetGroundHeight(position.x, position.z);
+        float height = position.y - groundHeight;
+        return Mathf.Clamp(height, 0f, height);
     }
 
     /// <summary>
@@ -336,10 +336,10 @@ public class BattleTools
         }
         for (int i = 0; i < parentTrans.childCount; i++)
         {
-            Transform transform2 = BattleTools.FindChildRecursive(parentTrans.GetChild(i), childName);
-            if (transform2 != null)
+            Transform found = BattleTools.FindChildRecursive(parentTrans.GetChild(i), childName);
+            if (found != null)
             {
-                return transform2;
+                return found;
             }
         }
         return null;
@@ -379,9 +379,9 @@ public class BattleTools
     public static float CapsuleCast(CharacterController c, Vector3 direction, float maxDistance, int layMask)
     {
         float halfSpan = Mathf.Max(c.height * 0.5f - c.radius, 0f);
-        Vector3 vector = c.transform.position + c.center + Vector3.up * -halfSpan;
-        Vector3 vector2 = vector + Vector3.up * (halfSpan * 2f);
-        int hitCount = Physics.CapsuleCastNonAlloc(vector, vector2, c.radius, direction, BattleTools.helpHits, maxDistance, layMask);
+        Vector3 point1 = c.transform.position + c.center + Vector3.up * -halfSpan;
+        Vector3 point2 = point1 + Vector3.up * (halfSpan * 2f);
+        int hitCount = Physics.CapsuleCastNonAlloc(point1, point2, c.radius, direction, BattleTools.helpHits, maxDistance, layMask);
         for (int i = 0; i < hitCount; i++)
         {
             RaycastHit raycastHit = BattleTools.helpHits[i];

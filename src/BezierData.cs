@@ -21,13 +21,13 @@ public struct BezierData
         {
             return this.p2;
         }
-        Vector3 vector = this.p0;
-        Vector3 vector2 = this.p1;
-        Vector3 vector3 = this.p2;
-        float num = vector.x + t * (2f * (1f - t) * (vector2.x - vector.x) + t * (vector3.x - vector.x));
-        float num2 = vector.y + t * (2f * (1f - t) * (vector2.y - vector.y) + t * (vector3.y - vector.y));
-        float num3 = vector.z + t * (2f * (1f - t) * (vector2.z - vector.z) + t * (vector3.z - vector.z));
-        return new Vector3(num, num2, num3);
+        Vector3 startPos = this.p0;
+        Vector3 controlPos = this.p1;
+        Vector3 endPos = this.p2;
+        float x = startPos.x + t * (2f * (1f - t) * (controlPos.x - startPos.x) + t * (endPos.x - startPos.x));
+        float y = startPos.y + t * (2f * (1f - t) * (controlPos.y - startPos.y) + t * (endPos.y - startPos.y));
+        float z = startPos.z + t * (2f * (1f - t) * (controlPos.z - startPos.z) + t * (endPos.z - startPos.z));
+        return new Vector3(x, y, z);
     }
 
     private Vector3 p0;

@@ -598,13 +598,13 @@ public class ChatUtil
         // Each pass deletes the first line break and searches again. Positions shift left by one
         // per deletion and are compared in the shortened string. Example: "a\nb\nc" with
         // untilIndex 4 finds breaks at 1 and then 2, and returns 2.
-        int num = 0;
+        int count = 0;
         for (int i = text.IndexOf(EOL, StringComparison.Ordinal); i != -1 && i < untilIndex; i = text.IndexOf(EOL, StringComparison.Ordinal))
         {
-            num++;
+            count++;
             text = regN.Replace(text, "", 1);
         }
-        return num;
+        return count;
     }
 
     /// <summary>

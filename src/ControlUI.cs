@@ -233,15 +233,15 @@ public class ControlUI : Module
             // Body is a Lua table with skillID and skillBtnIndex; a non-positive index falls back
             // to the skill config's own skillBtnIndex.
             LuaTable table = body as LuaTable;
-            int num = Convert.ToInt32(table["skillID"]);
-            int num2 = Convert.ToInt32(table["skillBtnIndex"]);
-            LuaTable dbtableSingleConfig = LuaConfigHelp.GetDBTableSingleConfig("skill", num);
-            num2 = ((num2 <= 0) ? Convert.ToInt32(dbtableSingleConfig["skillBtnIndex"]) : num2);
+            int skillId = Convert.ToInt32(table["skillID"]);
+            int skillBtnIndex = Convert.ToInt32(table["skillBtnIndex"]);
+            LuaTable dbtableSingleConfig = LuaConfigHelp.GetDBTableSingleConfig("skill", skillId);
+            skillBtnIndex = ((skillBtnIndex <= 0) ? Convert.ToInt32(dbtableSingleConfig["skillBtnIndex"]) : skillBtnIndex);
             // Indices are 1-based, so skillBtnIndex 3 hides the icon of skillBtns[2] while the
             // new-skill tip plays at that slot's position.
-            skillBtns[num2 - 1].m_spriteSkillIcon.enabled = false;
-            Vector3 skillPosByBtnIndex = GameDataManager.Inst.playerSkillData.GetSkillPosByBtnIndex(num2, true);
-            GameDataManager.Inst.playerSkillData.OpenTheNewSkillTip(num, skillPosByBtnIndex);
+            skillBtns[skillBtnIndex - 1].m_spriteSkillIcon.enabled = false;
+            Vector3 skillPosByBtnIndex = GameDataManager.Inst.playerSkillData.GetSkillPosByBtnIndex(skillBtnIndex, true);
+            GameDataManager.Inst.playerSkillData.OpenTheNewSkillTip(skillId, skillPosByBtnIndex);
             this.UpdateSkillShow(null, true);
         }
         else if (str == "SKILL_MODULE_HIDE_AUTO_FIGHT_BTN")
@@ -279,8 +279,8 @@ public class ControlUI : Module
     private void OnClickChangeTargetPlayer(GameObject obj)
     {
         LuaFunction luaFun = LuaPort.GetLuaFun("LuaPort_GetTeamFollowState");
-        bool flag = luaFun.Invoke<bool>();
-        if (flag)
+        bool isFollowing = luaFun.Invoke<bool>();
+        if (isFollowing)
         {
             string msgTip = LuaConfigHelp.GetMsgTip("MSG_TIP_TEAM_CANCEL_FOLLOW_TO_DO", "");
             PopUpCenter.LuaChatTipUtilShowSysPopTip(msgTip, false);
@@ -295,8 +295,8 @@ public class ControlUI : Module
     private void OnClickChangeTargetMonster(GameObject obj)
     {
         LuaFunction luaFun = LuaPort.GetLuaFun("LuaPort_GetTeamFollowState");
-        bool flag = luaFun.Invoke<bool>();
-        if (flag)
+        bool isFollowing = luaFun.Invoke<bool>();
+        if (isFollowing)
         {
             string msgTip = LuaConfigHelp.GetMsgTip("MSG_TIP_TEAM_CANCEL_FOLLOW_TO_DO", "");
             PopUpCenter.LuaChatTipUtilShowSysPopTip(msgTip, false);

@@ -92,18 +92,18 @@ public class GameInput : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int skillId = 0;
 		// If several hotkeys go down in the same frame, the highest index wins.
 		for (int i = 0; i < skillKeyCodes.Length; i++)
 		{
 			if (Input.GetKeyDown(skillKeyCodes[i]))
 			{
-				num = ((i == 0) ? GameDataManager.Inst.playerSkillData.normalSkillId : GameDataManager.Inst.playerSkillData.GetSkillIdByIndex(i));
+				skillId = ((i == 0) ? GameDataManager.Inst.playerSkillData.normalSkillId : GameDataManager.Inst.playerSkillData.GetSkillIdByIndex(i));
 			}
 		}
-		if (num > 0)
+		if (skillId > 0)
 		{
-			AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_ID", num);
+			AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_ID", skillId);
 		}
 	}
 
@@ -117,20 +117,20 @@ public class GameInput : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int skillId = 0;
 		for (int i = 0; i < skillKeyCodes.Length; i++)
 		{
 			if (Input.GetKeyDown(skillKeyCodes[i]))
 			{
-				num = skillIds[i];
+				skillId = skillIds[i];
 			}
 		}
-		if (num > 0)
+		if (skillId > 0)
 		{
 			HeroCharacter heroRole = MainCityModule.instance.thingsContainer.heroRole;
 			// The test point is 8 units in front of the hero.
 			Vector3 pointTarget = heroRole.cacheTransform.localPosition + heroRole.cacheTransform.forward * 8f;
-			heroRole.useSkillHelpControl.TestSkillByClient(num, null, pointTarget);
+			heroRole.useSkillHelpControl.TestSkillByClient(skillId, null, pointTarget);
 		}
 	}
 
