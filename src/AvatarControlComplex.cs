@@ -72,7 +72,7 @@ public class AvatarControlComplex : AvatarControl {
         // holds the body back until that cell is in dicAvatarCell.
         if (hair > 0) {
             needWaitHairLoaded = true;
-            SetAvatarCell(10, hair);
+            SetAvatarCell(AvatarCellType.hair, hair);
         }
         else {
             needWaitHairLoaded = false;
@@ -410,7 +410,7 @@ public class AvatarControlComplex : AvatarControl {
     /// </summary>
     public override void SetAvatarCell(int type, int equipId) {
         var resInfo = Config_AvatarCellInfo.GetAvatarCellInfo(equipId);
-        if (type == 6) {
+        if (type == AvatarCellType.body) {
             this.CreateMain (resInfo.resUrl, resInfo.aniId);
             return;
         }
@@ -523,7 +523,7 @@ public class AvatarControlComplex : AvatarControl {
         }
         dicAvatarCell [cellType] = aCell;
 
-        if (cellType == 10)
+        if (cellType == AvatarCellType.hair)
         {
             _isHairLoaded = true;
         }
@@ -539,7 +539,7 @@ public class AvatarControlComplex : AvatarControl {
         else {
             if (!mapHideCell.GetBitValue(aCell.type))
                 aCell.Show ();
-            if (cellType == 10 && loadAvatarMain != null && loadAvatarMain.isLoaded) {
+            if (cellType == AvatarCellType.hair && loadAvatarMain != null && loadAvatarMain.isLoaded) {
                 OnLoadCompleted (loadAvatarMain);
             }
         }

@@ -857,11 +857,11 @@ public class CCharacterUtil
 		// CCharacterInfo_Fight_Hero.
 		if (((uint)changedFlags & 4u) > 0)
 		{
-			fightRole.SetAvatarCell(2, (fightRole.info as CCharacterInfo_Fight_Hero).m_wing);
+			fightRole.SetAvatarCell(AvatarCellType.wing, (fightRole.info as CCharacterInfo_Fight_Hero).m_wing);
 		}
 		if (((uint)changedFlags & 8u) > 0)
 		{
-			fightRole.SetAvatarCell(6, (fightRole.info as CCharacterInfo_Fight_Hero).m_body);
+			fightRole.SetAvatarCell(AvatarCellType.body, (fightRole.info as CCharacterInfo_Fight_Hero).m_body);
 		}
 		if (((uint)changedFlags & 0x20u) > 0)
 		{
@@ -869,11 +869,11 @@ public class CCharacterUtil
 		}
 		if (((uint)changedFlags & 0x40u) > 0)
 		{
-			fightRole.SetAvatarCell(3, (fightRole.info as CCharacterInfo_Fight_Hero).m_weapon);
+			fightRole.SetAvatarCell(AvatarCellType.weapon, (fightRole.info as CCharacterInfo_Fight_Hero).m_weapon);
 		}
 		if (((uint)changedFlags & 0x80u) > 0)
 		{
-			fightRole.SetAvatarCell(10, (fightRole.info as CCharacterInfo_Fight_Hero).m_hair);
+			fightRole.SetAvatarCell(AvatarCellType.hair, (fightRole.info as CCharacterInfo_Fight_Hero).m_hair);
 		}
 		// Bit 0x100 turns the transfiguration state on when the role's change_model_res_id is
 		// nonzero and off when it is zero.

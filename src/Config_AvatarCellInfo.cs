@@ -135,7 +135,7 @@ public class Config_AvatarCellInfo
 
     public static int CheckAndGetJobValidWeaponDispId(int job, int sexType, int weaponItemCfgId,int weaponResID = 0,int strongMaster = 0,int advance = 0)
     {
-        return LuaConfigHelp.GetAvatarDisplayId(3, weaponItemCfgId, sexType, job, weaponResID, strongMaster, advance);
+        return LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.weapon, weaponItemCfgId, sexType, job, weaponResID, strongMaster, advance);
     }
 
     /// <summary>
@@ -146,7 +146,7 @@ public class Config_AvatarCellInfo
     {
         int dispId = 0;
         if (weaponItemCfgId == 0)
-            dispId = LuaConfigHelp.GetAvatarDisplayId(3, weaponItemCfgId, sexType, job, 0, 0, 0);
+            dispId = LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.weapon, weaponItemCfgId, sexType, job, 0, 0, 0);
         else
             dispId = weaponItemCfgId;
         return dispId;
@@ -164,12 +164,12 @@ public class Config_AvatarCellInfo
 
     public static int CheckAndGetJobValidHairDispId(int job, int sexType, int hairId)
     {
-        return LuaConfigHelp.GetAvatarDisplayId(10, hairId, sexType, job, 0, 0, 0);
+        return LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.hair, hairId, sexType, job, 0, 0, 0);
     }
 
     public static int CheckAndGetJobValidClothDispId(int job, int sexType, int clothId,int advance = 0)
     {
-        return LuaConfigHelp.GetAvatarDisplayId(6, clothId, sexType, job, 0, 0,advance );
+        return LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.body, clothId, sexType, job, 0, 0,advance );
     }
 
     /// <summary>
@@ -179,7 +179,7 @@ public class Config_AvatarCellInfo
     {
         int dispId = 0;
         if (clothId == 0)
-            dispId = LuaConfigHelp.GetAvatarDisplayId(6, clothId, sexType, job, 0, 0, 0);
+            dispId = LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.body, clothId, sexType, job, 0, 0, 0);
         else
             dispId = clothId;
         return dispId;
@@ -200,11 +200,11 @@ public class Config_AvatarCellInfo
         int dispID = 0;
         if (isUIModel)
         {
-            dispID = LuaConfigHelp.GetAvatarDisplayId(1, mountsItemCfgId, sexType, job, 0, 0, 0);
+            dispID = LuaConfigHelp.GetAvatarDisplayId(AvatarCellType.mounts, mountsItemCfgId, sexType, job, 0, 0, 0);
         }
         else
         {
-            dispID = LuaConfigHelp.GetAvatarDisplayIdByRoleId(roleId, 1);
+            dispID = LuaConfigHelp.GetAvatarDisplayIdByRoleId(roleId, AvatarCellType.mounts);
         }
         return dispID;
     }

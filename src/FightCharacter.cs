@@ -674,7 +674,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
     /// </summary>
     public virtual void SetAvatarCell(int type,int equipId)
 	{
-        if (type == 1)
+        if (type == AvatarCellType.mounts)
         {
             // A positive id means mounted. ExcuteJump passes -1, which dismounts and restores the
             // weapon and wing.
@@ -701,31 +701,31 @@ public class FightCharacter : PhysicCharacter, IFightThing {
 
                 if (cell.hideWeapon)
                 {
-                    this.SetAvatarCell(3, 0);
+                    this.SetAvatarCell(AvatarCellType.weapon, 0);
                 }
                 else
                 {
-                    this.SetAvatarCell(3, ((CCharacterInfo_Fight_Hero)info).m_weapon);
+                    this.SetAvatarCell(AvatarCellType.weapon, ((CCharacterInfo_Fight_Hero)info).m_weapon);
                 }
 
                 if (cell.hideWing)
                 {
-                    this.SetAvatarCell(2, 0);
+                    this.SetAvatarCell(AvatarCellType.wing, 0);
                 }
                 else
                 {
-                    this.SetAvatarCell(2, ((CCharacterInfo_Fight_Hero)info).m_wing);
+                    this.SetAvatarCell(AvatarCellType.wing, ((CCharacterInfo_Fight_Hero)info).m_wing);
                 }
             }
             else
             {
                 this.SetEnableCustomControl<AdaptGroundControl>(false);
 
-                this.SetAvatarCell(3, ((CCharacterInfo_Fight_Hero)info).m_weapon);
-                this.SetAvatarCell(2, ((CCharacterInfo_Fight_Hero)info).m_wing);
+                this.SetAvatarCell(AvatarCellType.weapon, ((CCharacterInfo_Fight_Hero)info).m_weapon);
+                this.SetAvatarCell(AvatarCellType.wing, ((CCharacterInfo_Fight_Hero)info).m_wing);
             }
         }
-        else if (type == 3)
+        else if (type == AvatarCellType.weapon)
         {
             // Weapon and wing changes while riding check the config of the current m_mounts, not
             // of an incoming id, and hide the cell by setting it to 0.
@@ -740,7 +740,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
                 }
             }
         }
-        else if (type == 2)
+        else if (type == AvatarCellType.wing)
         {
             if (isRide)
             {
@@ -757,7 +757,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         int agent = Convert.ToInt32(LuaConfigHelp.GetOtherPlayerValueInfo(
             ((CCharacterInfo_Fight_Hero)info).id, "isOnMounts"));
         
-        if (type == 1)
+        if (type == AvatarCellType.mounts)
         {
             uint otherId = ((CCharacterInfo_Fight_Hero)info).m_partnerRider;
             isShareRide = otherId != 0;   //坐骑是否为合乘
@@ -992,7 +992,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         int mountId = ((CCharacterInfo_Fight_Hero)info).m_mounts;
         if (mountId > 0)
         {
-            SetAvatarCell(1, mountId);
+            SetAvatarCell(AvatarCellType.mounts, mountId);
         }
 
         if (isMain) {
@@ -1146,11 +1146,11 @@ public class FightCharacter : PhysicCharacter, IFightThing {
 
         // Weapon and wing are set before the mount. The mount call (type 1) then re-applies them
         // under the mount's hiding rules anyway.
-        SetAvatarCell(3, hideWeapon ? 0 : info2.m_weapon);
-        SetAvatarCell(2, hideWing ? 0 : info2.m_wing);
-        SetAvatarCell(1, info2.m_mounts);
-        SetAvatarCell(28, info2.m_hat);
-        SetAvatarCell(10, info2.m_hair);
+        SetAvatarCell(AvatarCellType.weapon, hideWeapon ? 0 : info2.m_weapon);
+        SetAvatarCell(AvatarCellType.wing, hideWing ? 0 : info2.m_wing);
+        SetAvatarCell(AvatarCellType.mounts, info2.m_mounts);
+        SetAvatarCell(AvatarCellType.hat, info2.m_hat);
+        SetAvatarCell(AvatarCellType.hair, info2.m_hair);
 
         // Mounting while a skill runs interrupts the skill and stops movement.
         if (isRide && skillControl.isRuning)
@@ -1444,11 +1444,11 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         avatarControl = AvatarControl.Create(!string.IsNullOrEmpty(cfg.aniId));
         avatarControl.objRoot = container;
         avatarControl.effectLogic = effectLogic;
-        avatarControl.SetAvatarCell(6, info.m_body);
-        avatarControl.SetAvatarCell(3, info.m_weapon);
-        avatarControl.SetAvatarCell(2, info.m_wing);
-        avatarControl.SetAvatarCell(1, info.m_mounts);
-        avatarControl.SetAvatarCell(10, info.m_hair);
+        avatarControl.SetAvatarCell(AvatarCellType.body, info.m_body);
+        avatarControl.SetAvatarCell(AvatarCellType.weapon, info.m_weapon);
+        avatarControl.SetAvatarCell(AvatarCellType.wing, info.m_wing);
+        avatarControl.SetAvatarCell(AvatarCellType.mounts, info.m_mounts);
+        avatarControl.SetAvatarCell(AvatarCellType.hair, info.m_hair);
         UpdateAllEquip(true);
 
         ThingsContainer.UpdateDefaultModelScale(this);

@@ -45,30 +45,30 @@ public class GMAvatarItem : UIItemRender
         // to SetAvatarCell. A type with no branch does nothing.
         var cHeroInfo = MainCityModule.GetHero().info as CCharacterInfo_Fight_Hero;
 
-        if (mData.avatarType == 6)
+        if (mData.avatarType == AvatarCellType.body)
         {
             cHeroInfo.m_body = mData.info.id;
-            MainCityModule.GetHero().SetAvatarCell(6, cHeroInfo.m_body);
+            MainCityModule.GetHero().SetAvatarCell(AvatarCellType.body, cHeroInfo.m_body);
         }
-        else if (mData.avatarType == 10)
+        else if (mData.avatarType == AvatarCellType.hair)
         {
             cHeroInfo.m_hair= mData.info.id;
-            MainCityModule.GetHero().SetAvatarCell(10, cHeroInfo.m_hair);
+            MainCityModule.GetHero().SetAvatarCell(AvatarCellType.hair, cHeroInfo.m_hair);
         }
-        else if (mData.avatarType == 3)
+        else if (mData.avatarType == AvatarCellType.weapon)
         {
             cHeroInfo.m_weapon = mData.info.id;
-            MainCityModule.GetHero().SetAvatarCell(3, cHeroInfo.m_weapon);
+            MainCityModule.GetHero().SetAvatarCell(AvatarCellType.weapon, cHeroInfo.m_weapon);
         }
-        else if(mData.avatarType == 1)
+        else if(mData.avatarType == AvatarCellType.mounts)
         {
             cHeroInfo.m_mounts = mData.info.id;
-            MainCityModule.GetHero().SetAvatarCell(1, cHeroInfo.m_mounts);
+            MainCityModule.GetHero().SetAvatarCell(AvatarCellType.mounts, cHeroInfo.m_mounts);
         }
-        else if(mData.avatarType == 2)
+        else if(mData.avatarType == AvatarCellType.wing)
         {
             cHeroInfo.m_wing = mData.info.id;
-            MainCityModule.GetHero().SetAvatarCell(2, cHeroInfo.m_wing);
+            MainCityModule.GetHero().SetAvatarCell(AvatarCellType.wing, cHeroInfo.m_wing);
         }
     }
 }
