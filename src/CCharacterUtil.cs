@@ -53,7 +53,7 @@ public class CCharacterUtil
 			MainCityModuleProxy.heroInfo = new CCharacterInfo_Fight_Hero();
 		}
 		CCharacterInfo_Fight_Hero hero = MainCityModuleProxy.heroInfo;
-		hero.type = 1;
+		hero.type = CharacterType.Player;
 		hero.id = GameDataManager.Inst.playerBaseData.userId;
 		hero.name = GameDataManager.Inst.playerBaseData.name;
 		hero.grade = GameDataManager.Inst.playerBaseData.level;
@@ -135,7 +135,7 @@ public class CCharacterUtil
 		{
 			info = new CCharacterInfo_Fight_Hero();
 		}
-		info.type = ((data.objectType != 8) ? 1 : 8);
+		info.type = ((data.objectType != CharacterType.FIGHT_ROBOT) ? CharacterType.Player : CharacterType.FIGHT_ROBOT);
 		info.roleInfo = data;
 		info.id = data.id;
 		// The name arrives as UTF-8 bytes and is decoded here.
@@ -219,7 +219,7 @@ public class CCharacterUtil
 		{
 			info = new CCharacterInfo_Fight_Hero();
 		}
-		info.type = 14;
+		info.type = CharacterType.DUMMY;
 		info.roleInfo = data;
 		info.id = data.id;
 		// A null name byte array becomes an empty name instead of being decoded.
@@ -290,7 +290,7 @@ public class CCharacterUtil
 			info = new CCharacterInfo_Fight();
 		}
 		info.id = role.id;
-		info.type = 10;
+		info.type = CharacterType.AOE_SUMMON;
 		info.tmpId = (int)role.typeID;
 		(info as CCharacterInfo_Fight).grade = (int)role.level;
 		BattleTools.GetFixYPosition(role.pos, out info.pos);
@@ -447,7 +447,7 @@ public class CCharacterUtil
 		info.effectBuffList = role.buffInfoList;
 		// hurtActLimit is only read from monsterRes for type 3. For other types it keeps whatever
 		// the info object already held.
-		if (info.type == 3)
+		if (info.type == CharacterType.Monster)
 		{
 			info.hurtActLimit = Convert.ToBoolean(LuaConfigHelp.GetDBTableSingleConfigValue("monsterRes", resId, "hurtActLimit"));
 		}
@@ -535,7 +535,7 @@ public class CCharacterUtil
 		info.id = role.id;
 		info.tmpId = (int)role.typeID;
 		info.heroTmpId = heroTemplate.id;
-		info.type = 12;
+		info.type = CharacterType.BUFF;
 		info.pos = new Vector3(role.pos.x, 0f, role.pos.y);
 		info.modelID = heroTemplate.modelId;
 		info.avatarY = heroTemplate.avatarY;
@@ -574,7 +574,7 @@ public class CCharacterUtil
 		info.tmpId = entranceItem.id;
 		info.heroTmpId = entranceItem.heroTempId;
 		info.pos = entranceItem.entrancePos;
-		info.type = 1005;
+		info.type = CharacterType.Entrance;
 		info.headY = heroTemplate.headY;
 		info.anID = heroTemplate.aniId;
 		info.modelID = heroTemplate.modelId;
@@ -648,7 +648,7 @@ public class CCharacterUtil
 		info.tmpId = jumpItem.id;
 		info.heroTmpId = jumpItem.heroTempId;
 		info.pos = jumpItem.pos;
-		info.type = 1004;
+		info.type = CharacterType.Jump_Pos;
 		info.headY = heroTemplate.headY;
 		info.anID = heroTemplate.aniId;
 		info.modelID = heroTemplate.modelId;
@@ -672,7 +672,7 @@ public class CCharacterUtil
 			info = new CCharacterInfo_Bomb();
 		}
 		info.id = role.id;
-		info.type = 16;
+		info.type = CharacterType.AOE_THROW;
 		info.tmpId = (int)role.typeID;
 		(info as CCharacterInfo_Bomb).grade = (int)role.level;
 		BattleTools.GetFixYPosition(role.pos, out info.pos);
@@ -696,19 +696,19 @@ public class CCharacterUtil
 	/// </summary>
 	public static CCharacterInfo GetCharacterByThineRole(ThinRole role, CCharacterInfo info = null)
 	{
-		if (role.objectType == 1 || CharacterType.IsRobotType((int)role.objectType))
+		if (role.objectType == CharacterType.Player || CharacterType.IsRobotType((int)role.objectType))
 		{
 			return CreateViewHero(role, info as CCharacterInfo_Fight_Hero);
 		}
-		if (role.objectType == 2 || role.objectType == 25 || role.objectType == 26)
+		if (role.objectType == CharacterType.PET || role.objectType == CharacterType.DUMMY_PET || role.objectType == CharacterType.ELF)
 		{
 			return CreateViewPet(role, info as CCharacterInfo_Fight);
 		}
-		if (role.objectType == 10)
+		if (role.objectType == CharacterType.AOE_SUMMON)
 		{
 			return CreateViewAoeSummon(role, info);
 		}
-		if (role.objectType == 4)
+		if (role.objectType == CharacterType.Npc)
 		{
 			// The category is typeID divided by 10000000 in integer arithmetic. For example,
 			// 260000005 gives 26, which builds a type 1003 description.
@@ -724,35 +724,35 @@ public class CCharacterUtil
 		}
 		else
 		{
-			if (role.objectType == 13)
+			if (role.objectType == CharacterType.TOMBSTONE)
 			{
 				return CreateViewNpcRole(role, 13, info);
 			}
-			if (role.objectType == 12)
+			if (role.objectType == CharacterType.BUFF)
 			{
 				return CreateViewBuffObj(role, info as CCharacterInfo_Fight);
 			}
-			if (role.objectType == 16)
+			if (role.objectType == CharacterType.AOE_THROW)
 			{
 				return CreateViewAoeThrow(role, info);
 			}
-			if (role.objectType == 15)
+			if (role.objectType == CharacterType.MODEL_NPC)
 			{
 				return CreateViewNpcRole(role, 15, info);
 			}
-			if (role.objectType == 17 || role.objectType == 18 || role.objectType == 5 || role.objectType == 19 || role.objectType == 11 || role.objectType == 3 || role.objectType == 22 || role.objectType == 20 || role.objectType == 21 || role.objectType == 24)
+			if (role.objectType == CharacterType.NEUTRAL_MONSTER_1 || role.objectType == CharacterType.NEUTRAL_MONSTER_2 || role.objectType == CharacterType.COLLECT || role.objectType == CharacterType.TREASURE_BOX || role.objectType == CharacterType.FIGHT_SOUL || role.objectType == CharacterType.Monster || role.objectType == CharacterType.TOWER || role.objectType == CharacterType.POWDER_BARREL || role.objectType == CharacterType.FORT || role.objectType == CharacterType.CRYSTAL)
 			{
 				return CreateViewFightRole(role, info as CCharacterInfo_Fight);
 			}
-			if (role.objectType == 14)
+			if (role.objectType == CharacterType.DUMMY)
 			{
 				return CreateViewDummy(role, info as CCharacterInfo_Fight_Hero);
 			}
-			if (role.objectType == 7)
+			if (role.objectType == CharacterType.MODEL_DUMMY)
 			{
 				return CreateViewNpcRole(role, 7, info);
 			}
-			if (role.objectType == 23)
+			if (role.objectType == CharacterType.TRANSFORMER)
 			{
 				// Object type 23 reads this player's transform_state value to choose between the
 				// active and the pre-activation monster model.
@@ -847,7 +847,7 @@ public class CCharacterUtil
 				AppFacade.instance.SendNotification("PLAYER_CHARACTER_DIE");
 				LuaFacade.SendNotification("PLAYER_CHARACTER_DIE");
 			}
-			else if (fightRole.info.type == 1)
+			else if (fightRole.info.type == CharacterType.Player)
 			{
 				MainCityModule.instance.thingsContainer.DeletePet(fightRole.info.id);
 			}

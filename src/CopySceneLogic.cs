@@ -49,7 +49,7 @@ public class CopySceneLogic : GameSceneLogic
 	private void HandlerAddCharacter(UEventData eventData)
 	{
 		CCharacterInfo cCharacterInfo = (CCharacterInfo)eventData.data;
-		if (cCharacterInfo.type == 3)
+		if (cCharacterInfo.type == CharacterType.Monster)
 		{
 			// The indexer overwrites the entry, so a re-added id keeps only its latest position.
 			m_dicMonsterPos[cCharacterInfo.id] = cCharacterInfo.pos;

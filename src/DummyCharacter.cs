@@ -54,7 +54,7 @@ public class DummyCharacter : FightCharacter
     {
         base.CreateModel(bodyKey, aniId);
         //出生特效
-        if (info.type == 3 || info.type == 23)
+        if (info.type == CharacterType.Monster || info.type == CharacterType.TRANSFORMER)
         {
             int effectId = Convert.ToInt32(LuaConfigHelp.GetDBTableSingleConfigValue("monster", info.tmpId, "bornEffectID"));
             if ((effectId > 0) && (gameObject.layer != 31))

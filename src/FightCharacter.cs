@@ -214,7 +214,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         }
         else
         {
-            if (info.type == 1 || info.type == 14 
+            if (info.type == CharacterType.Player || info.type == CharacterType.DUMMY 
                 || CharacterType.IsRobotType(info.type)) // 隐藏
             {
                 // Uses the property, so the dummy is created on first need.
@@ -936,7 +936,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
             string act = "Stand";
             if (!IsFighting && !isRide)
             {
-                if (info.type == 1 || avatarControl.GetAnimationTime("Stand_Idle") > 0)
+                if (info.type == CharacterType.Player || avatarControl.GetAnimationTime("Stand_Idle") > 0)
                 {
                     act = "Stand_Idle";
                 }
@@ -1029,11 +1029,11 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         StopMove();
         skillControl.TryInterruptSkill(true);
 
-        if (info.type == 3 
-            || info.type == 19 
-            || info.type == 8 
-            || info.type == 23
-            || info.type == 22)
+        if (info.type == CharacterType.Monster 
+            || info.type == CharacterType.TREASURE_BOX 
+            || info.type == CharacterType.FIGHT_ROBOT 
+            || info.type == CharacterType.TRANSFORMER
+            || info.type == CharacterType.TOWER)
         {
             deadClearControl = this.GetCustomControl<DeadClearControl>();
             deadClearControl.enabled = true;
@@ -1489,7 +1489,7 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         get
         {
             //自己必须显示，且优先级必须最高
-            if (info.type != 1)
+            if (info.type != CharacterType.Player)
                 return 0;
 
             if (m_showWeight > 0)
