@@ -22,7 +22,7 @@ public class AoeCharacter : BaseCharacter {
     protected override int UpdateAvatarShow() {
         int useLayer = base.UpdateAvatarShow();
         if (effect != null)
-            ChangeAllLayer(effect.transform, useLayer, useLayer == 31);
+            ChangeAllLayer(effect.transform, useLayer, useLayer == GameLayer.AVATAR_HIDE);
         return useLayer;
     }
 

@@ -50,7 +50,7 @@ public class BaseCharacter : MonoBehaviour, IBaseThing
 	/// </summary>
 	protected virtual int UpdateAvatarShow()
 	{
-		int layer = isAvatarShow ? 0 : 31;
+		int layer = isAvatarShow ? GameLayer.DEFAULT_LAYER : GameLayer.AVATAR_HIDE;
 		UpdateBottomShadowShow();
 		return layer;
 	}

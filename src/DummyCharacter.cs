@@ -57,7 +57,7 @@ public class DummyCharacter : FightCharacter
         if (info.type == CharacterType.Monster || info.type == CharacterType.TRANSFORMER)
         {
             int effectId = Convert.ToInt32(LuaConfigHelp.GetDBTableSingleConfigValue("monster", info.tmpId, "bornEffectID"));
-            if ((effectId > 0) && (gameObject.layer != 31))
+            if ((effectId > 0) && (gameObject.layer != GameLayer.AVATAR_HIDE))
             {
                 // The effect is kept in bornEffectThing so that UpdateShow and UpdateAvatarShow
                 // can recover it later.

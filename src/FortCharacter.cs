@@ -177,7 +177,7 @@ public class FortCharacter : FightCharacter
         int gids = base.UpdateAvatarShow();
 
         if (fortStaticBody != null)
-            BaseCharacter.ChangeAllLayer(fortStaticBody.transform, gids, gids == 31);
+            BaseCharacter.ChangeAllLayer(fortStaticBody.transform, gids, gids == GameLayer.AVATAR_HIDE);
 
         return gids;
     }
