@@ -174,11 +174,11 @@ public class FortCharacter : FightCharacter
     {
         // Moves the whole gun body hierarchy to the layer chosen by the base, also passing whether
         // that layer is 31.
-        int gids = base.UpdateAvatarShow();
+        int layer = base.UpdateAvatarShow();
 
         if (fortStaticBody != null)
-            BaseCharacter.ChangeAllLayer(fortStaticBody.transform, gids, gids == GameLayer.AVATAR_HIDE);
+            BaseCharacter.ChangeAllLayer(fortStaticBody.transform, layer, layer == GameLayer.AVATAR_HIDE);
 
-        return gids;
+        return layer;
     }
 }
