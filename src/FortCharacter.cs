@@ -67,7 +67,7 @@ public class FortCharacter : FightCharacter
             return;
         }
 
-        string futurekey = tdata.modelId;
+        string modelId = tdata.modelId;
 
         //平时是静止状态的炮身
         fortStaticAvatarControl = AvatarControl.Create(false);
@@ -75,7 +75,7 @@ public class FortCharacter : FightCharacter
         fortStaticAvatarControl.effectLogic = effectLogic;
 
         //完成模型创建
-        fortStaticAvatarControl.CreateMain(UrlManager.GetBodyPath(futurekey), null, 0);
+        fortStaticAvatarControl.CreateMain(UrlManager.GetBodyPath(modelId), null, 0);
         //炮身角度相关
         //炮身旋转表现 -> 角度相互矫正
         SetExtraBodyAngle(new Vector3(0, info.angle, 0));
