@@ -62,14 +62,14 @@ public class CameraController : MonoBehaviour
     public float yAngle;                        
     private float distance;                         
     /// <summary>
-    /// Velocity carried between frames by the pivot's SmoothDamp. tmp1 and tmp3 hold the same for
+    /// Velocity carried between frames by the pivot's SmoothDamp. distanceVelocity and yAngleVelocity hold the same for
     /// distance and yAngle, and UpdateZoom zeroes them once the targets are reached.
     /// </summary>
-    private Vector3 tmpv1 = new Vector3();        
+    private Vector3 targetPosVelocity = new Vector3();        
     private Vector3 tmpv2 = new Vector3();          
-    private float tmp1;                              
+    private float distanceVelocity;                              
     private float tmp2;                              
-    private float tmp3;                             
+    private float yAngleVelocity;                             
     private Transform cacheCamera;
 
     bool isInit;
@@ -107,14 +107,14 @@ public class CameraController : MonoBehaviour
         }
     }
     /// <summary>
-    /// SmoothDampAngle velocity for ManualRotate; m_tmp0 is the separate velocity for auto-move and
+    /// SmoothDampAngle velocity for ManualRotate; m_autoMoveVelocity is the separate velocity for auto-move and
     /// wall steering.
     /// </summary>
     private float m_tmpAngleY = 0f;                				
     public bool m_isManualRotate = false;						
     private float m_manualRotateAngleY = 0f;					
     private float m_manualRotateSmoothing = 0f;    				
-    private float m_tmp0;
+    private float m_autoMoveVelocity;
 
     void Awake()
     {
@@ -622,7 +622,7 @@ public class CameraController : MonoBehaviour
             {
                 if ((cameraYAngle >= 0f && cameraYAngle <= m_maxAngleY) || (cameraYAngle >= m_minAngleY && cameraYAngle <= 360f))
                 {
-                    yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_tmp0, m_nearWallSmoothing);
+                    yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_autoMoveVelocity, m_nearWallSmoothing);
                     curZoomData.yAngle = yAngle;
                     return;
                 }
@@ -631,7 +631,7 @@ public class CameraController : MonoBehaviour
             {
                 if (cameraYAngle >= m_minAngleY && cameraYAngle <= m_maxAngleY)
                 {
-                    yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_tmp0, m_nearWallSmoothing);
+                    yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_autoMoveVelocity, m_nearWallSmoothing);
                     curZoomData.yAngle = yAngle;
                     return;
                 }
@@ -650,7 +650,7 @@ public class CameraController : MonoBehaviour
             // 计算当前方向是靠近最小角度限制还是最大角度限制
             hero = Mathf.Abs(Mathf.DeltaAngle(base.transform.eulerAngles.y, m_minAngleY)) > Mathf.Abs(Mathf.DeltaAngle(base.transform.eulerAngles.y, m_maxAngleY)) ? m_maxAngleY : m_minAngleY;
 
-            yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_tmp0, m_nearWallSmoothing);
+            yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_autoMoveVelocity, m_nearWallSmoothing);
             curZoomData.yAngle = yAngle;
         }
         else
@@ -658,7 +658,7 @@ public class CameraController : MonoBehaviour
             hero = followTarget.eulerAngles.y + m_autoMoveOffsetY;
             // A reset view uses the faster 0.25 smoothing time; plain auto-move uses
             // m_autoMoveSmoothing.
-            yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_tmp0, m_resetView ? m_resetViewMoveSmoothing : m_autoMoveSmoothing);
+            yAngle = Mathf.SmoothDampAngle(yAngle, hero, ref m_autoMoveVelocity, m_resetView ? m_resetViewMoveSmoothing : m_autoMoveSmoothing);
             curZoomData.yAngle = yAngle;
         }
     }
@@ -704,13 +704,13 @@ public class CameraController : MonoBehaviour
         {
             float tmpDis = distance;  // 阴影锯齿相机拉进拉远会锯齿，记录下来
             // 先根据距离，进行 SmoothDamp插值
-            distance = Mathf.SmoothDamp(distance, tmpZoomData.distance, ref tmp1, zoomLevelSmoothing);
+            distance = Mathf.SmoothDamp(distance, tmpZoomData.distance, ref distanceVelocity, zoomLevelSmoothing);
             // 在根据拉近拉远的页面进行插值
             float zoomLevelRate = Mathf.InverseLerp(minDistance, maxDistance, distance);
             // The tilt comes from the smoothed distance through the zoom curve, not from
             // tmpZoomData.xAngle. A tilt target off that curve is never reached directly.
             xAngle = Mathf.Lerp(minXAngle, maxXAngle, Mathf.Pow(zoomLevelRate, powValue));
-            yAngle = Mathf.SmoothDampAngle(yAngle, tmpZoomData.yAngle, ref tmp3, zoomAngleSmoothing);
+            yAngle = Mathf.SmoothDampAngle(yAngle, tmpZoomData.yAngle, ref yAngleVelocity, zoomAngleSmoothing);
 
             if (!distance.Equals(tmpDis))
             {
@@ -725,9 +725,9 @@ public class CameraController : MonoBehaviour
         {
             // Zeroing the velocities once settled stops leftover velocity from bending the next
             // ease.
-            tmp1 = 0;
+            distanceVelocity = 0;
             tmp2 = 0;
-            tmp3 = 0;
+            yAngleVelocity = 0;
         }
     }
 
@@ -798,7 +798,7 @@ public class CameraController : MonoBehaviour
         // 相机跟随,SmoothDamp特别平滑跟随GetFollowTargetPos
         if (isFollowSmooth)
         {
-            curTargetPos = Vector3.SmoothDamp(curTargetPos, targetPos, ref tmpv1, cameraSmoothing, cameraSpeed);
+            curTargetPos = Vector3.SmoothDamp(curTargetPos, targetPos, ref targetPosVelocity, cameraSmoothing, cameraSpeed);
         }
         else
         {

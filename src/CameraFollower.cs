@@ -93,13 +93,13 @@ public class CameraFollower : MonoBehaviour {
 	float distance;
 	
 	/// <summary>
-	/// SmoothDamp velocity carriers: tmpv1 for the tracked point, tmp1 for zoom distance and tmp2
+	/// SmoothDamp velocity carriers: targetPosVelocity for the tracked point, distanceVelocity for zoom distance and xAngleVelocity
 	/// for pitch.
 	/// </summary>
-	Vector3 tmpv1;
+	Vector3 targetPosVelocity;
 	Vector3 tmpv2;
-	float tmp1;
-	float tmp2;
+	float distanceVelocity;
+	float xAngleVelocity;
 
 	/* Unity internal autocahe. Do not use it */
 	Transform cacheCamera;
@@ -331,15 +331,15 @@ public class CameraFollower : MonoBehaviour {
 		// velocities are zeroed so the next zoom starts from rest.
 		if (Mathf.Abs(data.distance-distance)>0.01f || Mathf.Abs(data.xAngle-xAngle)>0.01f)
 		{
-			distance = Mathf.SmoothDamp(distance, data.distance, ref tmp1 , zoomLevelSmoothing);
-			xAngle = Mathf.SmoothDampAngle(xAngle, data.xAngle, ref tmp2, zoomLevelSmoothing);
+			distance = Mathf.SmoothDamp(distance, data.distance, ref distanceVelocity , zoomLevelSmoothing);
+			xAngle = Mathf.SmoothDampAngle(xAngle, data.xAngle, ref xAngleVelocity, zoomLevelSmoothing);
 			helpVec3.z = distance * 2 - 3f;
 			m_triger_box_collider.size = helpVec3;
 		}
 		else
 		{
-			tmp1=0;
-			tmp2=0;
+			distanceVelocity=0;
+			xAngleVelocity=0;
 		}
 	}
 	#endregion
@@ -363,7 +363,7 @@ public class CameraFollower : MonoBehaviour {
         if (isFollowSmooth == true) {
             // With smoothing, the tracked point lags the target by cameraSmoothing seconds;
             // otherwise it snaps to the target.
-            curTargetPos = Vector3.SmoothDamp(curTargetPos, pos, ref tmpv1, cameraSmoothing);
+            curTargetPos = Vector3.SmoothDamp(curTargetPos, pos, ref targetPosVelocity, cameraSmoothing);
         } else {
             curTargetPos = pos;
         }

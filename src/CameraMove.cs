@@ -66,7 +66,7 @@ public class CameraMove : MonoBehaviour
     /// <summary>
     /// Velocity state that SmoothDamp keeps between frames while smoothing curTargetPos.
     /// </summary>
-    private Vector3 tmpv1;
+    private Vector3 targetPosVelocity;
 
     private Vector3 tmpv2;
 
@@ -74,9 +74,9 @@ public class CameraMove : MonoBehaviour
     /// Velocity states for the SmoothDamp calls on distance, xAngle and yAngle; they are zeroed
     /// once all targets are reached, so the next zoom starts from rest.
     /// </summary>
-    private float tmp1;
-    private float tmp2;
-    private float tmp3;
+    private float distanceVelocity;
+    private float xAngleVelocity;
+    private float yAngleVelocity;
 
     private Transform cacheCamera;
 
@@ -468,9 +468,9 @@ public class CameraMove : MonoBehaviour
             || Mathf.Abs(t.yAngle - yAngle) > 0.01f) {
 
             float oldDist = distance;
-            distance = Mathf.SmoothDamp(distance, t.distance, ref tmp1, zoomLevelSmoothing);
-            xAngle = Mathf.SmoothDampAngle(xAngle, t.xAngle, ref tmp2, zoomAngleSmoothing);
-            yAngle = Mathf.SmoothDampAngle(yAngle, t.yAngle, ref tmp3, zoomAngleSmoothing);
+            distance = Mathf.SmoothDamp(distance, t.distance, ref distanceVelocity, zoomLevelSmoothing);
+            xAngle = Mathf.SmoothDampAngle(xAngle, t.xAngle, ref xAngleVelocity, zoomAngleSmoothing);
+            yAngle = Mathf.SmoothDampAngle(yAngle, t.yAngle, ref yAngleVelocity, zoomAngleSmoothing);
             // The box is resized, and distance clamped to the range minDistance to maxDistance,
             // only on frames where distance moved. Example: distance 17 gives a box depth of 31.
             if (!distance.Equals(oldDist)) {
@@ -482,9 +482,9 @@ public class CameraMove : MonoBehaviour
                 m_triger_box_collider.size = helpVec3;
             }
         } else {
-            tmp1 = 0f;
-            tmp2 = 0f;
-            tmp3 = 0f;
+            distanceVelocity = 0f;
+            xAngleVelocity = 0f;
+            yAngleVelocity = 0f;
         }
     }
 
@@ -522,7 +522,7 @@ public class CameraMove : MonoBehaviour
         {
             // Smoothed with time cameraSmoothing and speed cap cameraSpeed; otherwise the focus
             // point jumps straight to the target.
-            curTargetPos = Vector3.SmoothDamp(curTargetPos, targetPos, ref tmpv1, cameraSmoothing, cameraSpeed);
+            curTargetPos = Vector3.SmoothDamp(curTargetPos, targetPos, ref targetPosVelocity, cameraSmoothing, cameraSpeed);
         }
             else
         {
