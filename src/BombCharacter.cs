@@ -660,8 +660,8 @@ public class BombCharacter : SimpleCharacter
         float highYTmp = Mathf.Lerp(3, 1, Mathf.Clamp01(Mathf.Abs(y1) / 3));
         // A zero determinant means two points share a z value; the method then returns, and a, b
         // and c keep their earlier values.
-        float no0 = (x2 * x2 - x1 * x1) * (x - x2) - (x * x - x2 * x2) * (x2 - x1);
-        if (no0 == 0)
+        float determinant = (x2 * x2 - x1 * x1) * (x - x2) - (x * x - x2 * x2) * (x2 - x1);
+        if (determinant == 0)
             return;
         b = ((x2 * x2 - x1 * x1) * (highY - highYTmp) - (x * x - x2 * x2) * (highYTmp - y1)) / ((x2 * x2 - x1 * x1) * (x - x2) - (x * x - x2 * x2) * (x2 - x1));
         if ((x * x - x2 * x2) == 0)
@@ -699,8 +699,8 @@ public class BombCharacter : SimpleCharacter
 
         // Same elimination as in the first solver, using the points (x1, y1), (x2, highYTmp) and
         // (x, y).
-        float no0 = (x2 * x2 - x * x) * (x1 - x2) - (x1 * x1 - x2 * x2) * (x2 - x);
-        if (no0 == 0)
+        float determinant = (x2 * x2 - x * x) * (x1 - x2) - (x1 * x1 - x2 * x2) * (x2 - x);
+        if (determinant == 0)
             return;
         b = ((x2 * x2 - x * x) * (y1 - highYTmp) - (x1 * x1 - x2 * x2) * (highYTmp - y)) / ((x2 * x2 - x * x) * (x1 - x2) - (x1 * x1 - x2 * x2) * (x2 - x));
         if ((x1 * x1 - x2 * x2) == 0)
