@@ -611,21 +611,21 @@ public class ThingsContainer
         {
             return;
         }
-        CCharacterInfo_Fight_Hero tt1 = (CCharacterInfo_Fight_Hero)heroInfo.info;
-        if (tt1.m_petInfoId > 0)
+        CCharacterInfo_Fight_Hero heroFightInfo = (CCharacterInfo_Fight_Hero)heroInfo.info;
+        if (heroFightInfo.m_petInfoId > 0)
         {
-            DelCharacter(tt1.m_petInfoId);
-            tt1.m_petInfoId = 0;
+            DelCharacter(heroFightInfo.m_petInfoId);
+            heroFightInfo.m_petInfoId = 0;
         }
-        if (tt1.m_petInfoId1 > 0)
+        if (heroFightInfo.m_petInfoId1 > 0)
         {
-            DelCharacter(tt1.m_petInfoId1);
-            tt1.m_petInfoId1 = 0;
+            DelCharacter(heroFightInfo.m_petInfoId1);
+            heroFightInfo.m_petInfoId1 = 0;
         }
-        if (tt1.m_petInfoId2> 0)
+        if (heroFightInfo.m_petInfoId2> 0)
         {
-            DelCharacter(tt1.m_petInfoId2);
-            tt1.m_petInfoId2 = 0;
+            DelCharacter(heroFightInfo.m_petInfoId2);
+            heroFightInfo.m_petInfoId2 = 0;
         }
     }
 

@@ -58,10 +58,10 @@ public class UIToggleIDHelp : MonoBehaviour
             // 20002.
             if (tempToggle.group != 0)
             {
-                int nnn = 0;
-                if (ids.TryGetValue(tempToggle.group, out nnn))
+                int newGroup = 0;
+                if (ids.TryGetValue(tempToggle.group, out newGroup))
                 {
-                    tempToggle.group = nnn;
+                    tempToggle.group = newGroup;
                 }
                 else
                 {
