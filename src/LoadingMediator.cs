@@ -109,7 +109,7 @@ public class LoadingMediator : Mediator
                 var parent = MainView.ins.GetViewContainer("UITopView").transform;
                 // Instantiate with worldPositionStays true keeps the prefab's world transform, so
                 // local scale and position are reset right after to sit at the container's origin.
-                var loadPanel = GameObject.Instantiate(tempPanel, parent, true) as GameObject;
+                var loadPanel = GameObject.Instantiate(tempPanel, parent, true);
                 loadPanel.transform.localScale = Vector3.one;
                 loadPanel.transform.localPosition = Vector3.zero;
                 m_loadingUI = loadPanel.GetComponent<LoadingUI>();
@@ -130,7 +130,7 @@ public class LoadingMediator : Mediator
             throw new Exception("viewObj is null \t" + url + "\t" + bundleName);
         }
         var parent = MainView.ins.GetViewContainer("UITopView").transform;
-        var loadPanel = GameObject.Instantiate(viewObj, parent, true) as GameObject;
+        var loadPanel = GameObject.Instantiate(viewObj, parent, true);
         loadPanel.transform.localScale = Vector3.one;
         loadPanel.transform.localPosition = Vector3.zero;
         m_loadingUI = loadPanel.GetComponent<LoadingUI>();
@@ -147,7 +147,7 @@ public class LoadingMediator : Mediator
             throw new Exception("viewObj is null \t" + url + "\t" + bundleName);
         }
         var parent = MainView.ins.GetViewContainer("UITopView").transform;
-        var tipPanel = GameObject.Instantiate(viewObj, parent, true) as GameObject;
+        var tipPanel = GameObject.Instantiate(viewObj, parent, true);
         tipPanel.transform.localScale = Vector3.one;
         tipPanel.transform.localPosition = Vector3.zero;
         m_loadingTipPanel = tipPanel.GetComponent<LoadingTipPanel>();

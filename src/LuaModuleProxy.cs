@@ -27,7 +27,7 @@ public class LuaModuleProxy:MonoBehaviour
         
         // The proxy sits on the module's own GameObject, so destroying that object runs OnDestroy,
         // which releases the Lua handles.
-        LuaModuleProxy proxy = (LuaModuleProxy)module.gameObject.AddComponent<LuaModuleProxy>();
+        LuaModuleProxy proxy = module.gameObject.AddComponent<LuaModuleProxy>();
         module.luaModule = proxy;
         proxy.luaClass = luaClass;
         proxy.luaObj = addLuaComponent.Invoke<GameObject,string,LuaTable>(module.gameObject,luaClass);

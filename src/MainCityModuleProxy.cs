@@ -1097,7 +1097,7 @@ public class MainCityModuleProxy : Proxy
             || ntf.opType == (uint)CommonOPValueType.CommonOPValueType_21_DropItem_ChangeOwner
             || ntf.opType == (uint)CommonOPValueType.CommonOPValueType_22_DropItem_Cancel)
         {
-            MainCityModule.instance.Handle_SCENE_PLAYER_COLLECT_STATE_CHANGE((uint)ntf.param1, (int)ntf.opType, ntf.param3);
+            MainCityModule.instance.Handle_SCENE_PLAYER_COLLECT_STATE_CHANGE(ntf.param1, (int)ntf.opType, ntf.param3);
         }
     }
 

@@ -288,7 +288,7 @@ public class ModuleManager
             if (asset == null) {
                 throw new Exception("viewObj is null \t"+viewUrl+"\t"+viewName);
             }
-            obj = (GameObject.Instantiate(asset) as GameObject);
+            obj = GameObject.Instantiate(asset);
         }
         return obj;
     }

@@ -83,7 +83,7 @@ public class PlayerSkillItemData
 
     public void UpdateSkillCdTime()
     {
-        cdTime = (float)GameDataManager.Inst.playerSkillData.GetSkillCDTime(id);
+        cdTime = GameDataManager.Inst.playerSkillData.GetSkillCDTime(id);
     }
 
     public void UpdateSkillPostPoseCdTime( )

@@ -93,13 +93,13 @@ public class RaceMirrorFightDamageTipsManager
 
   public RaceMirrorFightDamageTips CreateTips()
   {
-    GameObject prefab = AssetsManager.LoadPrefab("UI/ModuleUI/SceneUI.bundle.unity3d", "RaceFightSoulUIHurtDisplay") as GameObject;
+    GameObject prefab = AssetsManager.LoadPrefab("UI/ModuleUI/SceneUI.bundle.unity3d", "RaceFightSoulUIHurtDisplay");
     return UITools.GetOrCreateComponent<RaceMirrorFightDamageTips>(NGUITools.AddChild(RaceMirrorFightModule.ins.uiHurtPanel, prefab));
   }
 
   public RaceMirrorFightCoinTips CreateCoinTips()
   {
-    GameObject prefab = AssetsManager.LoadPrefab("UI/ModuleUI/SceneUI.bundle.unity3d", "RaceFightSoulUICoin") as GameObject;
+    GameObject prefab = AssetsManager.LoadPrefab("UI/ModuleUI/SceneUI.bundle.unity3d", "RaceFightSoulUICoin");
     return UITools.GetOrCreateComponent<RaceMirrorFightCoinTips>(NGUITools.AddChild(RaceMirrorFightModule.ins.uiCoinPanel, prefab));
   }
 

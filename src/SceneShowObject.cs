@@ -77,7 +77,7 @@ public class SceneShowObject : MonoBehaviour
         Vector2 sSize = NGUITools.screenSize;
         // Width follows the screen aspect: at 16:9, half width is 1.2 × 16 / 9 ≈ 2.13 against a
         // half height of 1.2.
-        float halfWidth = ((float)sSize.x / sSize.y) * halfHeight;
+        float halfWidth = (sSize.x / sSize.y) * halfHeight;
         mesh.vertices = new Vector3[]{
             new Vector3(-halfWidth, -halfHeight, 0),
             new Vector3(-halfWidth, halfHeight, 0),

@@ -459,7 +459,7 @@ public class SkeletonMovie : MonoBehaviour
             if (tmpGo == null)
             {
 			    tmpGo = GameVars.loader.GetData_Obj(modelUrl) as GameObject;
-				tmpGo = GameObject.Instantiate(tmpGo) as GameObject;
+				tmpGo = GameObject.Instantiate(tmpGo);
                 shadowItem.gameObject = tmpGo;
             }
             tmpGo.SetActive(true);
@@ -539,7 +539,7 @@ public class SkeletonMovie : MonoBehaviour
 			return;
 		}
 
-		tmpGo = GameObject.Instantiate(tmpGo, this.gameObject.transform) as GameObject;
+		tmpGo = GameObject.Instantiate(tmpGo, this.gameObject.transform);
 		tmpGo.transform.localScale = Vector3.one;
 		tmpGo.transform.localRotation = Quaternion.identity;
 		tmpGo.transform.localPosition = Vector3.zero;

@@ -123,7 +123,7 @@ public class SkillItemData
 
         playID = Convert.ToInt32(skillTable["playID"]);
         // A missing or non-positive playID falls back to the skill's own id.
-        playID = playID <= 0 ? id : (int)playID;
+        playID = playID <= 0 ? id : playID;
 
         object needTarget = skillTable["needTarget"];
         // Only an explicit needTarget of false allows casting with no target; a missing field

@@ -111,7 +111,7 @@ public class StoryBubbleDialogLogic
         while (m_tmpQueIdNeedDestroy.Count > 0)
         {
             long id =  m_tmpQueIdNeedDestroy.Dequeue();
-            PlayerDialogRunData tmpData = (PlayerDialogRunData)m_dicDialogData[id];
+            PlayerDialogRunData tmpData = m_dicDialogData[id];
             m_dicDialogData.Remove(id);
             if (tmpData.m_dialogBubble != null)
                UnityEngine.GameObject.Destroy(tmpData.m_dialogBubble.gameObject);

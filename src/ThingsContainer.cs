@@ -290,7 +290,7 @@ public class ThingsContainer
         // Resource and AnimalMonster branches, plus the helpers, call CreateModel and set the
         // position here.
         GameObject rolego;
-        rolego = GameObject.Instantiate(rolePrefab) as GameObject;
+        rolego = GameObject.Instantiate(rolePrefab);
         rolego.name = info.tmpId.ToString();
 
         BaseCharacter character;
@@ -1149,7 +1149,7 @@ public class ThingsContainer
         {
             CCharacterInfo_Fight_Hero fightHeroInfo = info as CCharacterInfo_Fight_Hero;
             GameObject heroObject;
-            heroObject = GameObject.Instantiate(rolePrefab) as GameObject;
+            heroObject = GameObject.Instantiate(rolePrefab);
             heroRole = heroObject.AddComponent<HeroCharacter>();
             heroRole.info = info;
             heroRole.isMain = true;

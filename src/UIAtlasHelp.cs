@@ -106,7 +106,7 @@ public static class UIAtlasHelp
                 if (loadedObj == null)
                 {
                     path = string.Format("Atlas_Icon{0}.asset", atlasIdx);
-                    atlas = AssetsManager.LoadtFromBundle<NGUIAtlas>("UI/Common.unity3d", path) as NGUIAtlas;
+                    atlas = AssetsManager.LoadtFromBundle<NGUIAtlas>("UI/Common.unity3d", path);
                     DebugTimeStep.AddStep("river StartUpCommand Execute InitModules UIAtlasHelp:" + path + ":loadedAsset");
                 }
                 else
@@ -138,7 +138,7 @@ public static class UIAtlasHelp
             GameObject loadedObj = AssetsManager.LoadPrefab("UI/Common.unity3d", "ChatFaceAtlas.prefab");
             if (loadedObj == null)
             {
-                m_chatFaceAtlas = AssetsManager.LoadtFromBundle<NGUIAtlas>("UI/Common.unity3d", "ChatFaceAtlas.asset") as NGUIAtlas;
+                m_chatFaceAtlas = AssetsManager.LoadtFromBundle<NGUIAtlas>("UI/Common.unity3d", "ChatFaceAtlas.asset");
             }
             else
             {

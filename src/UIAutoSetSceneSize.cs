@@ -20,7 +20,7 @@ public class UIAutoSetSceneSize : MonoBehaviour
         Vector2 size = NGUITools.screenSize;
         // For example, activeHeight 640 on a 1920x1080 screen gives width 1137.8; a 1000x500
         // widget with padding 0 then scales by max(1.138, 1.28) = 1.28 to 1280x640.
-        float width = (float)size.x / (float)size.y * height;
+        float width = size.x / size.y * height;
         if (!stretch)
         {
             float checkW = (width + padding * 2) / (float)widget.width;

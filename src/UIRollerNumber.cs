@@ -99,7 +99,7 @@ public class UIRollerNumber : UIScrollView
 
 		for(int i=m_startNumber; i<=m_endNumber; ++i)
 		{
-			GameObject obj = GameObject.Instantiate(m_prefab) as GameObject;
+			GameObject obj = GameObject.Instantiate(m_prefab);
 			obj.SetActive(true);
 
 			obj.transform.parent = m_wrapContent.transform;
