@@ -83,8 +83,7 @@ public static class LuaConfigHelp
     {
         // Unlike the numeric variants, this neither logs nor substitutes a default when the entry
         // is missing.
-        var cfg = FuncGetCfgById.Invoke<string, int, string, System.String>(cfgName, cfgId, fieldName);
-        return cfg;
+        return FuncGetCfgById.Invoke<string, int, string, System.String>(cfgName, cfgId, fieldName);
     }
 
     #endregion
@@ -581,9 +580,7 @@ public static class LuaConfigHelp
     public static List<int> GetNotShowTypeList()
     {
         // Returns a new empty list on every call, so callers may change it freely.
-        List<int> list = new List<int>();
-
-        return list;
+        return new List<int>();
     }
 
 

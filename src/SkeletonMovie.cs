@@ -310,8 +310,7 @@ public class SkeletonMovie : MonoBehaviour
 			return false;
 		}
 		int shortNameHash = Animator.StringToHash(name);
-		var result = animator.HasState(0, shortNameHash);
-		return result;
+		return animator.HasState(0, shortNameHash);
 	}
 
 	public void Pause()

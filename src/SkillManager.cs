@@ -172,8 +172,7 @@ public class SkillManager
 
     public ActionTimeLine CreateSkillTimeline()
     {
-        ActionTimeLine skillTimeline = new ActionTimeLine();
-        return skillTimeline;
+        return new ActionTimeLine();
     }
 
     public void DelSkill(ActionTimeLine skillTimeLine)
