@@ -158,8 +158,8 @@ public class PetCatchParabola_Ball : MonoBehaviour
 	public void InitLineABC()
 	{
 		float num = this.basePower * this.power;
-		this.h = Mathf.Sin(0.017453292f * this.angle) * num;
-		this.k = Mathf.Cos(0.017453292f * this.angle) * num;
+		this.h = Mathf.Sin(Mathf.Deg2Rad * this.angle) * num;
+		this.k = Mathf.Cos(Mathf.Deg2Rad * this.angle) * num;
 		float num2 = 0f;
 		float num3 = 0f;
 		float num4 = this.h;

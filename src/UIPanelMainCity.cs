@@ -65,7 +65,7 @@ public class UIPanelMainCity : MonoBehaviour
             // moveDir (1,0,0) give angle 90 and controlDir (1,0,0).
             result.y = 0f;
             Vector3 vector = Quaternion.LookRotation(result) * UIPanelMainCity.moveDir;
-            float num = Mathf.Atan2(vector.x, vector.z) * 57.29578f;
+            float num = Mathf.Atan2(vector.x, vector.z) * Mathf.Rad2Deg;
             num = BattleTools.RoundAngle(num);
             heroRole.controlDir = Quaternion.Euler(Vector3.up * num) * Vector3.forward;
             heroRole.controlDir.Normalize();
