@@ -117,7 +117,7 @@ public class MainCityEditorMode : MonoBehaviour
 		ConfigData.herotemplate template = ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(heroFight.heroTmpId);
 
 		heroFight.id = 99999;
-		heroFight.type = 1;
+		heroFight.type = CharacterType.Player;
 		heroFight.moveSpeed = 5;
 		heroFight.hp = 1000;
 		heroFight.maxHp = 1000;

@@ -210,12 +210,12 @@ public class MainCityModule : MapSceneBase
 
         // Focus is set in two places: the notification for listeners, and the hero's skill helper
         // so that later skills aim at this id.
-        if (character.info.type == 1)   // 其他玩家
+        if (character.info.type == CharacterType.Player)   // 其他玩家
         {
             AppFacade.instance.SendNotification("CHANGE_FOCUS_TARGET", character.info.id);
             thingsContainer.heroRole.useSkillHelpControl.SetFocusCharacter(character.info.id);
         }
-        else if (character.info.type == 3)  // 怪物
+        else if (character.info.type == CharacterType.Monster)  // 怪物
         {
             // While the hero follows a team, locking a monster is refused. A tip is shown and the
             // method returns before the click notifications.
@@ -228,7 +228,7 @@ public class MainCityModule : MapSceneBase
             AppFacade.instance.SendNotification("CHANGE_FOCUS_TARGET", character.info.id);
             thingsContainer.heroRole.useSkillHelpControl.SetFocusCharacter(character.info.id);
         }
-        else if (character.info.type == 1005 || character.info.type == 1004)
+        else if (character.info.type == CharacterType.Entrance || character.info.type == CharacterType.Jump_Pos)
         {
             // For these two types the hero only walks to the clicked character's position; no
             // focus is set.
@@ -552,7 +552,7 @@ public class MainCityModule : MapSceneBase
                 bool isTransform = false;
                 // Checked before CreateCharacter, because afterwards the lookup would find the
                 // newly created character.
-                if (listCharater[i].type == 23 && thingsContainer.GetCharacter(listCharater[i].id) as MonsterTransCharater != null)
+                if (listCharater[i].type == CharacterType.TRANSFORMER && thingsContainer.GetCharacter(listCharater[i].id) as MonsterTransCharater != null)
                 {
                     // 抗消失
                     isTransform = true;
@@ -561,7 +561,7 @@ public class MainCityModule : MapSceneBase
                 thingsContainer.CreateCharacter(listCharater[i]);
 
                 // 抗消失
-                if (listCharater[i].type == 23)
+                if (listCharater[i].type == CharacterType.TRANSFORMER)
                 {
                     if (isTransform)
                     {
@@ -573,7 +573,7 @@ public class MainCityModule : MapSceneBase
                     }
                     
                 }
-                else if (listCharater[i].type == 12)    // buff
+                else if (listCharater[i].type == CharacterType.BUFF)    // buff
                 {
                     BuffCharacter buffcharater = thingsContainer.GetCharacter(listCharater[i].id) as BuffCharacter;
                     if (buffcharater != null)
@@ -845,7 +845,7 @@ public class MainCityModule : MapSceneBase
         }
 
         // 技能效果展示宠物
-        if (attacker.info.type != 2 && skillMsg.petTypeID > 0)
+        if (attacker.info.type != CharacterType.PET && skillMsg.petTypeID > 0)
         {
             int arrayIndex = PlayerSkillData.GetSkillItemCfg((int)skillMsg.skillTypeID).skillArrayIndex;
             PetClientCharacter petFightRole = thingsContainer.CreateArrayViewPet(attacker.info.id, (int)skillMsg.petTypeID, skillMsg.targetPos, (int)skillMsg.petSkinID, arrayIndex);
@@ -990,7 +990,7 @@ public class MainCityModule : MapSceneBase
         }
         // Type 1002 casters pass playID multiplied by ten, so 3 becomes 30; all others pass it as
         // received.
-        if (attacker.info.type == 1002)
+        if (attacker.info.type == CharacterType.Pet_Client)
         {
             control.UseSkill(skillId, targetFightRole, false, helpVet3, help2Vet3, playID * 10, rate);
         }

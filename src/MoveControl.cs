@@ -79,7 +79,7 @@ public class MoveControl : BaseMoveControl
             LuaFacade.SendNotification("PLAYER_MAIN_NAV_AREA_CHANGE", currArea);
             AppFacade.instance.SendNotification("PLAYER_MAIN_NAV_AREA_CHANGE", currArea);
         }
-        else if (owner.info.type == 1)
+        else if (owner.info.type == CharacterType.Player)
         {
             LuaFacade.SendNotification("OTHER_PLAYER_NAV_AREA_CHANGE", owner.info.id);
             AppFacade.instance.SendNotification("OTHER_PLAYER_NAV_AREA_CHANGE", owner.info.id);
@@ -207,7 +207,7 @@ public class MoveControl : BaseMoveControl
                 LuaFacade.SendNotification("PLAYER_MAIN_NAV_AREA_CHANGE", currArea);
                 AppFacade.instance.SendNotification("PLAYER_MAIN_NAV_AREA_CHANGE", currArea);
             }
-            else if (owner.info.type == 1)
+            else if (owner.info.type == CharacterType.Player)
             {
                 LuaFacade.SendNotification("OTHER_PLAYER_NAV_AREA_CHANGE", owner.info.id);
                 AppFacade.instance.SendNotification("OTHER_PLAYER_NAV_AREA_CHANGE", owner.info.id);

@@ -110,7 +110,7 @@ public class SceneHeroInterationLogic : SceneLogicPart
         var isEnemy = MainCityModule.instance.thingsContainer.IsEnemyCharacter(character);
         if (isEnemy)
         {
-            if (character.info.type == 3)
+            if (character.info.type == CharacterType.Monster)
             {
                 var diySelectId = GetDiySelectEffectID(character);
                 // A positive custom id yields 0, which makes both callers stop without drawing
@@ -131,7 +131,7 @@ public class SceneHeroInterationLogic : SceneLogicPart
     public static int GetDiySelectEffectID(BaseCharacter character)
     {
         // Characters of any other type return 0 without touching the cache.
-        if (character.info.type != 3)
+        if (character.info.type != CharacterType.Monster)
         {
             return 0;
         }

@@ -105,7 +105,7 @@ public class SceneMonsterDialogLogic : SceneDialogLogic
         {
             var ch = en.Current.Value;
             // Only characters whose info.type is 3 count, and each tmpId is kept once.
-            if (ch.info.type == 3)
+            if (ch.info.type == CharacterType.Monster)
             {
                 int cfgId = ch.info.tmpId;
 

@@ -102,7 +102,7 @@ public class StoryThingsContainer
         // a DummyCharacter with model, stand pose, position, facing and dead state applied.
         GameObject roleGo = GameObject.Instantiate(rolePrefab);
         BaseCharacter c = null;
-        if (info.type == 4)
+        if (info.type == CharacterType.Npc)
         {
             NpcCharacter npc = roleGo.AddComponent<NpcCharacter>();
             npc.info = info;
@@ -182,14 +182,14 @@ public class StoryThingsContainer
             return false;
 
         //特效暂时不区分(需要的话在增加类型)
-        if (character.info.type != 3 && character.info.type != 1)
+        if (character.info.type != CharacterType.Monster && character.info.type != CharacterType.Player)
         {
             // Type 3 is always an enemy and types other than 1 and 3 never are; a type 1 character
             // is an enemy only when it is not the hero and its fight camp differs from the hero's.
             return false;
         }
         //如果是怪的话肯定是敌人
-        else if (character.info.type == 3)
+        else if (character.info.type == CharacterType.Monster)
         {
             return true;
         }

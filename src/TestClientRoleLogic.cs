@@ -31,7 +31,7 @@ public class TestClientRoleLogic
         uint id = (uint)( 1230000 + index);
         index ++;
         var _clientHero = new CCharacterInfo_Fight_Hero();
-        _clientHero.type = 1011;
+        _clientHero.type = CharacterType.Client_Fight_Robot;
         _clientHero.id = id;
         _clientHero.name = _clientHero.id.ToString();
         _clientHero.grade = 1;

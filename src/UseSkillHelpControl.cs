@@ -191,12 +191,12 @@ public class UseSkillHelpControl
 			_lastFocusTargetId = id;
 			if (fightRole != null)
 			{
-				if (fightRole.info.type == 3)
+				if (fightRole.info.type == CharacterType.Monster)
 				{
 					int grade = System.Convert.ToInt32(LuaConfigHelp.GetDBTableSingleConfigValue("monster", fightRole.info.tmpId, "grade"));
 					_lastFocusTargetGroupType = MainCityModule.instance.thingsContainer.GetSelectTargetTypeToGroup(grade);
 				}
-				else if (fightRole.info.type == 1)
+				else if (fightRole.info.type == CharacterType.Player)
 				{
 					int targetType = 10;
 					if (MainCityModule.instance.thingsContainer.CheckPlayerCharacterIsEnemy(fightRole.info.id))
@@ -378,7 +378,7 @@ public class UseSkillHelpControl
 			{
 				SetFocusCharacter(0u);
 			}
-			if (fightRole != null && fightRole.info.type == 3)
+			if (fightRole != null && fightRole.info.type == CharacterType.Monster)
 			{
 				float x = MainCityModule.GetHero().transform.position.x;
 				float x2 = fightRole.transform.position.x;
