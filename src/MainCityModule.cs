@@ -479,7 +479,7 @@ public class MainCityModule : MapSceneBase
                 if(mounter != infoHero.m_mounts)
                 {
                     infoHero.m_mounts = mounter;
-                    targetFightRole.SetAvatarCell(1, infoHero.m_mounts);
+                    targetFightRole.SetAvatarCell(AvatarCellType.mounts, infoHero.m_mounts);
                 }
             }
             LuaFacade.SendNotification("MAP_HERO_PLAY_MOUNT_CHANGE_FINISH");
@@ -637,7 +637,7 @@ public class MainCityModule : MapSceneBase
                             // applied here, even when it is unchanged.
                             int mounter = Config_AvatarCellInfo.CheckAndGetMountsDispId(daymyChara.info.id);
                             cih.m_mounts = mounter;
-                            daymyChara.SetAvatarCell(1, cih.m_mounts);
+                            daymyChara.SetAvatarCell(AvatarCellType.mounts, cih.m_mounts);
 
                             uint partnerRiderID = cih.m_partnerRider;
                             // Follows the same shared-ride rule as
@@ -942,7 +942,7 @@ public class MainCityModule : MapSceneBase
         {
             // 坐骑状态的播放攻击动作，不显示坐骑，但是命中缓冲状态下还是会继续显示坐骑
             (attacker.info as CCharacterInfo_Fight_Hero).m_mounts = 0;
-            attacker.SetAvatarCell(1, 0);
+            attacker.SetAvatarCell(AvatarCellType.mounts, 0);
         }
 
         // 是否可以移动

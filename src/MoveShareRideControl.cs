@@ -61,14 +61,14 @@ public class MoveShareRideControl : BaseComControl
             //隐藏翅膀、武器
             if (data.hideWing > 0)
             {
-                (owner as FightCharacter).SetAvatarCell(2, 0);
+                (owner as FightCharacter).SetAvatarCell(AvatarCellType.wing, 0);
             }
 
             // Slot 2 (wing) and slot 3 (weapon) are set to 0 while riding; DisableShareRide puts
             // back m_wing and m_weapon.
             if (data.hideweapon > 0)
             {
-                (owner as FightCharacter).SetAvatarCell(3, 0);
+                (owner as FightCharacter).SetAvatarCell(AvatarCellType.weapon, 0);
             }
         }
 
@@ -92,8 +92,8 @@ public class MoveShareRideControl : BaseComControl
         {
             return;
         }
-        (owner as FightCharacter).SetAvatarCell(2, (owner.info as CCharacterInfo_Fight_Hero).m_wing);
-        (owner as FightCharacter).SetAvatarCell(3, (owner.info as CCharacterInfo_Fight_Hero).m_weapon);
+        (owner as FightCharacter).SetAvatarCell(AvatarCellType.wing, (owner.info as CCharacterInfo_Fight_Hero).m_wing);
+        (owner as FightCharacter).SetAvatarCell(AvatarCellType.weapon, (owner.info as CCharacterInfo_Fight_Hero).m_weapon);
 
         (owner as FightCharacter).enableAutoGravity = true;
         (owner as FightCharacter).SetPosition(owner.transform.position.x, owner.transform.position.z);

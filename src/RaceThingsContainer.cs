@@ -275,7 +275,7 @@ public class RaceThingsContainer
         {
             c.isDead = true;
             c.StopAllState(true);
-            c.SetAvatarCell(1, -1);
+            c.SetAvatarCell(AvatarCellType.mounts, -1);
             c.Play("DeadPose");
             return;
         }

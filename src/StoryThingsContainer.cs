@@ -288,7 +288,7 @@ public class StoryThingsContainer
         {
             c.isDead = true;
             c.StopAllState(true);
-            c.SetAvatarCell(1, -1);
+            c.SetAvatarCell(AvatarCellType.mounts, -1);
             c.Play("DeadPose");
         }
     }

@@ -1132,7 +1132,7 @@ public class ThingsContainer
                 c.StopAllState(true);
                 if (c.info is CCharacterInfo_Fight_Hero)
                 {
-                    c.SetAvatarCell(1, -1);
+                    c.SetAvatarCell(AvatarCellType.mounts, -1);
                     
                 }
                 c.Play("DeadPose");
