@@ -609,7 +609,7 @@ public class MainCityModule : MapSceneBase
                             // id 0 exists, the gather skill aims one unit in front of the dummy.
                             if ((daymyChara.info as CCharacterInfo_Fight).state == (int)role.SceneRoleState.Role_State_PlotGather)
                             {
-                                instance.Handle_SCENE_PLAYER_COLLECT_STATE_CHANGE(daymyChara.info.id, 20, 0);
+                                instance.Handle_SCENE_PLAYER_COLLECT_STATE_CHANGE(daymyChara.info.id, CollectState.START, 0);
                             }
                             else if ((daymyChara.info as CCharacterInfo_Fight).currSkillId > 0)
                             {
@@ -683,7 +683,7 @@ public class MainCityModule : MapSceneBase
             return;
         }
 
-        if (collectState == 20) // 开始采集类圆形区域交互
+        if (collectState == CollectState.START) // 开始采集类圆形区域交互
         {
             BaseCharacter targetRole = instance.thingsContainer.GetCharacter(targetId);
             Vector3 pos;
@@ -702,7 +702,7 @@ public class MainCityModule : MapSceneBase
                 rideRole.skillControl.UseSkill(PlayerSkillData.collectSkillId, null, false, pos);
             }
         }
-        else if (collectState == 21)    // 采集打断
+        else if (collectState == CollectState.INTERRUP)    // 采集打断
         {
             // Only the collect skill or the collect-finish skill is interrupted; any other running
             // skill is left alone.
@@ -711,7 +711,7 @@ public class MainCityModule : MapSceneBase
                 rideRole.skillControl.TryInterruptSkill(true);
             }
         }
-        else if (collectState == 22)    // 采集完成推送
+        else if (collectState == CollectState.FINISH)    // 采集完成推送
         {
             if (!rideRole.isRide)
             {
