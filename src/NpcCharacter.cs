@@ -75,7 +75,7 @@ public class NpcCharacter : SimpleCharacter
     {
         int gids = base.UpdateAvatarShow();
 
-        if (container != null) BaseCharacter.ChangeAllLayer(container.transform, gids, gids == 31);
+        if (container != null) BaseCharacter.ChangeAllLayer(container.transform, gids, gids == GameLayer.AVATAR_HIDE);
 
         return gids;
     }

@@ -102,7 +102,7 @@ public class PortalCharacter : BaseCharacter
     {
         int gids = base.UpdateAvatarShow();
 
-        if (effect != null) BaseCharacter.ChangeAllLayer(effect.transform, gids, gids == 31);
+        if (effect != null) BaseCharacter.ChangeAllLayer(effect.transform, gids, gids == GameLayer.AVATAR_HIDE);
 
         return gids;
     }

@@ -70,11 +70,11 @@ public class ResourceCharacter : SimpleCharacter
         var layer = base.UpdateAvatarShow();
 		if(effectThing!=null)
 		{
-		    BaseCharacter.ChangeAllLayer(effectThing.transform, layer, layer == 31);
+		    BaseCharacter.ChangeAllLayer(effectThing.transform, layer, layer == GameLayer.AVATAR_HIDE);
 		}
         if(container!=null)
 		{
-		    BaseCharacter.ChangeAllLayer(container.transform, layer, layer == 31);
+		    BaseCharacter.ChangeAllLayer(container.transform, layer, layer == GameLayer.AVATAR_HIDE);
 		}
 
         return layer;

@@ -46,7 +46,7 @@ public class TombStoneCharacter : BaseCharacter {
         var layer = base.UpdateAvatarShow();
         if(effect!=null)
         {
-            BaseCharacter.ChangeAllLayer(effect.transform, layer, layer == 31);
+            BaseCharacter.ChangeAllLayer(effect.transform, layer, layer == GameLayer.AVATAR_HIDE);
         }
         return layer;
     }

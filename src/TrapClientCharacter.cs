@@ -56,7 +56,7 @@ public class TrapClientCharacter : BaseCharacter {
         var layer = base.UpdateAvatarShow();
         if (effect != null)
         {
-            BaseCharacter.ChangeAllLayer(effect.transform, layer, layer == 31);
+            BaseCharacter.ChangeAllLayer(effect.transform, layer, layer == GameLayer.AVATAR_HIDE);
         }
         return layer;
     }
