@@ -193,7 +193,7 @@ public class LODMaterial : MonoBehaviour
                 materialResult.renderQueue = cacheRender.sharedMaterial.renderQueue;
                 // On layer 8 the renderer gets a new copy of the material; on other layers it uses
                 // the shared asset itself.
-                if (gameObject.layer == 8)
+                if (gameObject.layer == GameLayer.UI_LAYER)
                 {
                     if (layerCopy != null)
                         Destroy(layerCopy);

@@ -216,7 +216,7 @@ public class MainView : BehaviourMediator{
                     }
                     else
                     {
-                        if (trans.gameObject.layer == 31)
+                        if (trans.gameObject.layer == GameLayer.HIDE)
                         {
                             return false;
                         }
@@ -253,44 +253,44 @@ public class MainView : BehaviourMediator{
 		{
             if (needShow)
             {
-                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView").transform, 8);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView").transform, GameLayer.UI_LAYER);
             }
             else
             {
-                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView").transform, 31);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView").transform, GameLayer.HIDE);
             }
 		}
 		if ((nodes & 2) > 0)
 		{
 			if (needShow)
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView2").transform, 8);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView2").transform, GameLayer.UI_LAYER);
 			}
 			else
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView2").transform, 31);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIBaseView2").transform, GameLayer.HIDE);
 			}
 		}
 		if ((nodes & 4) > 0)
 		{
 			if (needShow)
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UIPopupView").transform, 8);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIPopupView").transform, GameLayer.UI_LAYER);
 			}
 			else
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UIPopupView").transform, 31);
+                BattleTools.ChangeAllLayer(GetViewContainer("UIPopupView").transform, GameLayer.HIDE);
 			}
 		}
 		if ((nodes & 8) > 0)
 		{
 			if (needShow)
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UITopView").transform, 8);
+                BattleTools.ChangeAllLayer(GetViewContainer("UITopView").transform, GameLayer.UI_LAYER);
 			}
 			else
 			{
-                BattleTools.ChangeAllLayer(GetViewContainer("UITopView").transform, 31);
+                BattleTools.ChangeAllLayer(GetViewContainer("UITopView").transform, GameLayer.HIDE);
 			}
 		}
 	}
@@ -309,16 +309,16 @@ public class MainView : BehaviourMediator{
             {
                 if (uiNeedShow)
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 8);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
                 }
                 else
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 31);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.HIDE);
                 }
             }
             else
             {
-                BattleTools.ChangeAllLayer(obj.transform, 8);
+                BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
             }
         } else if (viewContainerType == "UIBaseView2")
         {
@@ -326,16 +326,16 @@ public class MainView : BehaviourMediator{
             {
                 if (uiNeedShow)
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 8);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
                 }
                 else
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 31);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.HIDE);
                 }
             }
             else
             {
-                BattleTools.ChangeAllLayer(obj.transform, 8);
+                BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
             }
         } else if (viewContainerType == "UIPopupView")
         {
@@ -343,16 +343,16 @@ public class MainView : BehaviourMediator{
             {
                 if (uiNeedShow)
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 8);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
                 }
                 else
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 31);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.HIDE);
                 }
             }
             else
             {
-                BattleTools.ChangeAllLayer(obj.transform, 8);
+                BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
             }
         } else if (viewContainerType == "UITopView")
         {
@@ -360,16 +360,16 @@ public class MainView : BehaviourMediator{
             {
                 if (uiNeedShow)
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 8);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
                 }
                 else
                 {
-                    BattleTools.ChangeAllLayer(obj.transform, 31);
+                    BattleTools.ChangeAllLayer(obj.transform, GameLayer.HIDE);
                 }
             }
             else
             {
-                BattleTools.ChangeAllLayer(obj.transform, 8);
+                BattleTools.ChangeAllLayer(obj.transform, GameLayer.UI_LAYER);
             }
         }
     }

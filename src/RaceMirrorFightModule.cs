@@ -77,7 +77,7 @@ public class RaceMirrorFightModule : Module
                 _camera.nearClipPlane = 0.1f;
                 _camera.farClipPlane = 40f;
                 _camera.backgroundColor = new Color(0, 0, 0, 0);
-                CameraGo.layer = 5;
+                CameraGo.layer = GameLayer.UI_MODEL_LAYER;
                 // Pitched down 13 degrees and turned to face -z, back toward fightCenterPos from
                 // cameraPos.
                 _camera.transform.localRotation = Quaternion.Euler(13f, 180, 0);

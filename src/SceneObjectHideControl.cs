@@ -22,7 +22,7 @@ public class SceneObjectHideControl : MonoBehaviour
         {
             if (needHide)
             {
-                BattleTools.ChangeAllLayer(transform, 31);
+                BattleTools.ChangeAllLayer(transform, GameLayer.HIDE);
             }
             else
             {

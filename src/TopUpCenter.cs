@@ -373,7 +373,7 @@ public class TopUpCenter
             if (!dicIgnoreHide.ContainsKey(kv.Key))
             {
                 // Every other open window, children included, is moved to layer 31.
-                BattleTools.ChangeAllLayer(kv.Value.transform, 31);
+                BattleTools.ChangeAllLayer(kv.Value.transform, GameLayer.HIDE);
             }
         }
     }

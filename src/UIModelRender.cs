@@ -445,7 +445,7 @@ public class UIModelRender : UIModelRenderBase
     {
         // Needs a loaded avatar, because the effect is created on its render character.
         EffectThing eft = EffectManager.ins.CreateEffectCommon(effectId, currRenderModel.m_uiAvatar.renderCharacter, isAutoRecover);
-        BattleTools.ChangeAllLayer(eft.transform, 8);
+        BattleTools.ChangeAllLayer(eft.transform, GameLayer.UI_LAYER);
         // Materials are cached again now and once more when the effect loads, so the effect's
         // renderers join the render-queue sorting.
         eft.fnLoaded = (m) =>

@@ -243,7 +243,7 @@ public class UIModelRenderBase:UIFilterDCWidget
 				return;
 			}
 			// The whole effect hierarchy is moved to layer 8 before being parented under the root.
-			BattleTools.ChangeAllLayer(thing.transform, 8);
+			BattleTools.ChangeAllLayer(thing.transform, GameLayer.UI_LAYER);
 			thing.transform.parent = avatarRoot;
 			thing.transform.localPosition=Vector3.zero;
 			thing.transform.localRotation=Quaternion.identity;

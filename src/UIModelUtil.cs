@@ -56,7 +56,7 @@ public class UIModelUtil
                 // 32 is the bit for layer 5 (1 << 5), the layer the cameras draw and effects are
                 // moved to, so this light only touches those objects.
                 s_light.cullingMask = 32;
-                s_avatarRoot.gameObject.layer = 5;
+                s_avatarRoot.gameObject.layer = GameLayer.UI_MODEL_LAYER;
                 // The root survives scene loads just as the static dictionaries do, so cached
                 // models and cameras stay valid across scenes.
                 UnityEngine.Object.DontDestroyOnLoad(s_avatarRoot.gameObject);
@@ -90,7 +90,7 @@ public class UIModelUtil
         // in the texture.
         cameraComponent.backgroundColor = new Color(0f, 0, 0, 0f);
 
-        cameraGameObject.layer = 5;
+        cameraGameObject.layer = GameLayer.UI_MODEL_LAYER;
 
         //正交像机 背对着
         cameraComponent.transform.localRotation = Quaternion.Euler(0f, 180f, 0f);
@@ -364,7 +364,7 @@ public class UIModelUtil
             }
             effect.Play();
             // Moves the whole effect hierarchy to layer 5 so the model camera and light see it.
-            BattleTools.ChangeAllLayer(effect.transform, 5);
+            BattleTools.ChangeAllLayer(effect.transform, GameLayer.UI_MODEL_LAYER);
             effect.transform.parent = AvatarRoot.transform;
             effect.transform.localPosition = Vector3.zero;
             effect.transform.localRotation = Quaternion.identity;
