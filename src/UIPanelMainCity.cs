@@ -39,7 +39,7 @@ public class UIPanelMainCity : MonoBehaviour
         HeroCharacter heroRole = MainCityModule.instance.thingsContainer.heroRole;
         this.lastHandlerTime = Time.time + this.intervalTime;
         // Clearing isKeyMove here makes later input start a fresh move.
-        if (heroRole == null || heroRole.stateControl.GetState(1073741824u))
+        if (heroRole == null || heroRole.stateControl.GetState((uint)EnumState.State_ContControl))
         {
             UIPanelMainCity.isKeyMove = false;
             return;
@@ -132,7 +132,7 @@ public class UIPanelMainCity : MonoBehaviour
             return;
         }
         HeroCharacter heroRole = this.cityModule.thingsContainer.heroRole;
-        if (heroRole == null || heroRole.stateControl.GetState(1073741824u))
+        if (heroRole == null || heroRole.stateControl.GetState((uint)EnumState.State_ContControl))
         {
             return;
         }
