@@ -280,11 +280,11 @@ public class StoryThingsContainer
     {
         // State -1 or -2 marks the character dead, stops its states, sets avatar cell 1 to -1 and
         // plays DeadPose; state 1 and any other value change nothing.
-        if (c.GetInfo<CCharacterInfo_Fight>().state == 1)
+        if (c.GetInfo<CCharacterInfo_Fight>().state == (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_NORMAL)
         {
 
         }
-        else if (c.GetInfo<CCharacterInfo_Fight>().state == -1 || c.GetInfo<CCharacterInfo_Fight>().state == -2)
+        else if (c.GetInfo<CCharacterInfo_Fight>().state == (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_DEAD || c.GetInfo<CCharacterInfo_Fight>().state == (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_DEADLY)
         {
             c.isDead = true;
             c.StopAllState(true);

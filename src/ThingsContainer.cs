@@ -1124,9 +1124,9 @@ public class ThingsContainer
         // State 1 is left untouched, as is any value other than -1 and -2. Those two mark the
         // character dead, stop all states, reset avatar cell 1 to -1 for heroes, and play
         // DeadPose.
-        if (c.GetInfo<CCharacterInfo_Fight>().state != 1)
+        if (c.GetInfo<CCharacterInfo_Fight>().state != (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_NORMAL)
         {
-            if (c.GetInfo<CCharacterInfo_Fight>().state == -1 || c.GetInfo<CCharacterInfo_Fight>().state == -2)
+            if (c.GetInfo<CCharacterInfo_Fight>().state == (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_DEAD || c.GetInfo<CCharacterInfo_Fight>().state == (int)BattleTypes.E_CHARACTER_STATE.CHARACTER_STATE_DEADLY)
             {
                 c.isDead = true;
                 c.StopAllState(true);
