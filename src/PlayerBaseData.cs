@@ -225,11 +225,11 @@ public class PlayerBaseData : DataBase
             // sex 1 selects the first name of each pair and any other value the second; unknown
             // jobs always get job 31's sex-1 name.
             if (jobId == 31)
-                return sex == 1 ? "shizijunnan" : "shizijunnv";
+                return sex == SexType.NAN ? "shizijunnan" : "shizijunnv";
             else if (jobId == 71)
-                return sex == 1 ? "cikenan" : "cikenv";
+                return sex == SexType.NAN ? "cikenan" : "cikenv";
             else if (jobId == 41)
-                return sex == 1 ? "yuansunan" : "yuansunv";
+                return sex == SexType.NAN ? "yuansunan" : "yuansunv";
             else
                 return "shizijunnan";
         }

@@ -1507,7 +1507,7 @@ public class ThingsContainer
         bool boss = GameQualityManager.ins.GetIsLimitItem(GameQualityItem.QUALITY_ITEM_MONSTER);
         // With the monster limit on, monsters of grade 1 or lower are hidden. This check runs
         // first.
-        if (boss && fight.info.type == CharacterType.Monster && ((CCharacterInfo_Fight)fight.info).grade <= 1)
+        if (boss && fight.info.type == CharacterType.Monster && ((CCharacterInfo_Fight)fight.info).grade <= MONSTER_GRADE.Dogface)
         {
             return false;
         }
@@ -1564,7 +1564,7 @@ public class ThingsContainer
         }
         LocalPrefs.SetInt("GameQuality_BitBoolMap", m_boolMap.value);
 
-        if (type == 30)
+        if (type == AvatarCellType.title)
         {
             LuaFacade.SendNotification("GAME_QUALITY_TITLE_SHOW_STATE_CHANGE", hide);
         }
