@@ -61,10 +61,10 @@ public class ModelRenderCharacter : SimpleCharacter
     // inheritDoc
     protected override int UpdateAvatarShow()
     {
-        int gids = base.UpdateAvatarShow();
+        int layer = base.UpdateAvatarShow();
 
-        if (container != null) BaseCharacter.ChangeAllLayer(container.transform, gids, gids == GameLayer.AVATAR_HIDE);
+        if (container != null) BaseCharacter.ChangeAllLayer(container.transform, layer, layer == GameLayer.AVATAR_HIDE);
 
-        return gids;
+        return layer;
     }
 }

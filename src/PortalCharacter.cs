@@ -100,10 +100,10 @@ public class PortalCharacter : BaseCharacter
     // inheritDoc
     protected override int UpdateAvatarShow()
     {
-        int gids = base.UpdateAvatarShow();
+        int layer = base.UpdateAvatarShow();
 
-        if (effect != null) BaseCharacter.ChangeAllLayer(effect.transform, gids, gids == GameLayer.AVATAR_HIDE);
+        if (effect != null) BaseCharacter.ChangeAllLayer(effect.transform, layer, layer == GameLayer.AVATAR_HIDE);
 
-        return gids;
+        return layer;
     }
 }
