@@ -428,7 +428,7 @@ public class AnimationThingsContainer
             {
                 c.isDead = true;
                 c.StopAllState(true);
-                c.SetAvatarCell(1, -1);
+                c.SetAvatarCell(AvatarCellType.mounts, -1);
                 c.Play("DeadPose", null);
             }
         }

@@ -450,7 +450,7 @@ public class BattleTools
         {
             sAngle += 6.2831855f;
         }
-        return (7.853982f - sAngle) * 57.29578f;
+        return (7.853982f - sAngle) * Mathf.Rad2Deg;
     }
 
     public static float turnSpeed = 720f;

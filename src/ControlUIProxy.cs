@@ -96,7 +96,7 @@ public class ControlUIProxy : PureMVC.Proxy
             // The yaw in degrees is converted to radians and subtracted from the constant. The
             // result is wrapped into [0, 2π) and then shifted by π into [-π, π): yaw 0 gives
             // 4.712389 and then about 1.5708, and yaw 90 gives 3.1416 and then 0.
-            req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * 0.017453292f;
+            req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * Mathf.Deg2Rad;
             req.targetAngle = req.targetAngle % (2 * Mathf.PI);
             // C# % keeps the dividend's sign, so a negative remainder needs 2π added to land in
             // [0, 2π).
@@ -126,7 +126,7 @@ public class ControlUIProxy : PureMVC.Proxy
         req.pos.x = MainCityModule.GetHero().transform.localPosition.x;
         req.pos.y = MainCityModule.GetHero().transform.localPosition.z;
         req.mapTypeID = GameDataManager.Inst.playerBaseData.mapId;
-        req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * 0.017453292f;
+        req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * Mathf.Deg2Rad;
         req.targetAngle = req.targetAngle % (2 * Mathf.PI);
         req.targetAngle = req.targetAngle < 0 ? req.targetAngle + (2 * Mathf.PI) : req.targetAngle;
         req.targetAngle -= Mathf.PI;
@@ -172,7 +172,7 @@ public class ControlUIProxy : PureMVC.Proxy
         req.petArrayPos = (uint)petArrayPos;
         if (toSelf)
         {
-            req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * 0.017453292f;
+            req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * Mathf.Deg2Rad;
             req.targetAngle = req.targetAngle % (2 * Mathf.PI);
             req.targetAngle = req.targetAngle < 0 ? req.targetAngle + (2 * Mathf.PI) : req.targetAngle;
             req.targetAngle -= Mathf.PI;
@@ -199,7 +199,7 @@ public class ControlUIProxy : PureMVC.Proxy
         req.pos.x = MainCityModule.GetHero().transform.localPosition.x;
         req.pos.y = MainCityModule.GetHero().transform.localPosition.z;
         req.mapTypeID = GameDataManager.Inst.playerBaseData.mapId;
-        req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * 0.017453292f;
+        req.targetAngle = 4.712389f - MainCityModule.GetHero().cacheTransform.localEulerAngles.y * Mathf.Deg2Rad;
         req.targetAngle = req.targetAngle % (2 * Mathf.PI);
         req.targetAngle = req.targetAngle < 0 ? req.targetAngle + (2 * Mathf.PI) : req.targetAngle;
         req.targetAngle -= Mathf.PI;
