@@ -83,16 +83,16 @@ public class UIModelTexture : UITexture
 			if (m_renderTex == null)
 			{
 				RenderTextureFormat renderTextureFormat = RenderTextureFormat.Default;
-				int num = width;
-				int num2 = height;
-				float num3 = 1f;
+				int texWidth = width;
+				int texHeight = height;
+				float sizeScale = 1f;
 				if (width < 1024 && height < 1024)
 				{
-					num3 = 1.2f;
+					sizeScale = 1.2f;
 				}
-				num = Mathf.FloorToInt((float)num * num3);
-				num2 = Mathf.FloorToInt((float)num2 * num3);
-				m_renderTex = new RenderTexture(num, num2, 16, renderTextureFormat);
+				texWidth = Mathf.FloorToInt((float)texWidth * sizeScale);
+				texHeight = Mathf.FloorToInt((float)texHeight * sizeScale);
+				m_renderTex = new RenderTexture(texWidth, texHeight, 16, renderTextureFormat);
 				m_renderTex.antiAliasing = 8;
 				m_renderTex.anisoLevel = 8;
 				m_renderTex.Create();
@@ -184,43 +184,43 @@ public class UIModelTexture : UITexture
 		{
 			UISpriteData sprite = m_blendSprite.atlas.GetSprite(m_blendSprite.spriteName);
 			// Ratio of the sprite's drawn size to its pixel size in the atlas.
-			float num = (float)m_blendSprite.width * 1f / (float)sprite.width;
-			float num2 = (float)m_blendSprite.height * 1f / (float)sprite.height;
+			float drawScaleX = (float)m_blendSprite.width * 1f / (float)sprite.width;
+			float drawScaleY = (float)m_blendSprite.height * 1f / (float)sprite.height;
 			texture = m_blendSprite.atlas.texture;
 			// This widget's size as a fraction of the whole atlas drawn at the sprite's scale.
-			// Example: a 100-pixel sprite drawn 400 wide in a 1024 atlas gives num 4, so a
+			// Example: a 100-pixel sprite drawn 400 wide in a 1024 atlas gives drawScaleX 4, so a
 			// 200-wide widget gets x scale 200/(4*1024), about 0.049.
-			m_renderInfo.blendTexScale = new Vector2((float)width / (num * (float)texture.width), (float)height / (num2 * (float)texture.height));
-			Vector2 vector = m_blendSprite.transform.InverseTransformPoint(base.transform.position);
+			m_renderInfo.blendTexScale = new Vector2((float)width / (drawScaleX * (float)texture.width), (float)height / (drawScaleY * (float)texture.height));
+			Vector2 localPos = m_blendSprite.transform.InverseTransformPoint(base.transform.position);
 			// Normalised position of this widget's lower-left corner inside the sprite, from its
 			// centre in sprite-local space. Example: sprite width 400, widget width 200, centred:
 			// (200+0-100)/400 = 0.25.
-			float num3 = ((float)m_blendSprite.width / 2f + vector.x - (float)width / 2f) / (float)m_blendSprite.width;
-			float num4 = ((float)m_blendSprite.height / 2f + vector.y - (float)height / 2f) / (float)m_blendSprite.height;
-			float num5 = (float)sprite.x * 1f / (float)texture.width;
+			float cornerX = ((float)m_blendSprite.width / 2f + localPos.x - (float)width / 2f) / (float)m_blendSprite.width;
+			float cornerY = ((float)m_blendSprite.height / 2f + localPos.y - (float)height / 2f) / (float)m_blendSprite.height;
+			float originU = (float)sprite.x * 1f / (float)texture.width;
 			// The sprite's UV origin in the atlas. y is flipped from the sprite's top-based y into
 			// bottom-based UV.
-			float num6 = 1f - ((float)sprite.y + (float)sprite.height) * 1f / (float)texture.height;
+			float originV = 1f - ((float)sprite.y + (float)sprite.height) * 1f / (float)texture.height;
 			// Sprite origin plus the corner position, scaled down to the sprite's share of the
 			// atlas.
-			m_renderInfo.blendTexClipOffset.x = num5 + num3 * (float)sprite.width / (float)texture.width;
-			m_renderInfo.blendTexClipOffset.y = num6 + num4 * (float)sprite.height / (float)texture.height;
+			m_renderInfo.blendTexClipOffset.x = originU + cornerX * (float)sprite.width / (float)texture.width;
+			m_renderInfo.blendTexClipOffset.y = originV + cornerY * (float)sprite.height / (float)texture.height;
 		}
 		else if (m_refBlendTexture != null)
 		{
-			float num7 = (float)m_refBlendTexture.width * 1f / (float)m_refBlendTexture.mainTexture.width;
-			float num8 = (float)m_refBlendTexture.height * 1f / (float)m_refBlendTexture.mainTexture.height;
+			float drawScaleX = (float)m_refBlendTexture.width * 1f / (float)m_refBlendTexture.mainTexture.width;
+			float drawScaleY = (float)m_refBlendTexture.height * 1f / (float)m_refBlendTexture.mainTexture.height;
 			texture = m_refBlendTexture.mainTexture;
-			m_renderInfo.blendTexScale = new Vector2((float)width / (num7 * (float)texture.width), (float)height / (num8 * (float)texture.height));
-			Vector2 vector2 = m_refBlendTexture.transform.InverseTransformPoint(base.transform.position);
-			float num9 = ((float)m_refBlendTexture.width / 2f + vector2.x - (float)width / 2f) / (float)m_refBlendTexture.width;
-			float num10 = ((float)m_refBlendTexture.height / 2f + vector2.y - (float)height / 2f) / (float)m_refBlendTexture.height;
+			m_renderInfo.blendTexScale = new Vector2((float)width / (drawScaleX * (float)texture.width), (float)height / (drawScaleY * (float)texture.height));
+			Vector2 localPos = m_refBlendTexture.transform.InverseTransformPoint(base.transform.position);
+			float cornerX = ((float)m_refBlendTexture.width / 2f + localPos.x - (float)width / 2f) / (float)m_refBlendTexture.width;
+			float cornerY = ((float)m_refBlendTexture.height / 2f + localPos.y - (float)height / 2f) / (float)m_refBlendTexture.height;
 			// A whole texture starts at UV zero. The width ratio below is 1 because texture is
 			// that same mainTexture.
-			float num11 = 0f;
-			float num12 = 0f;
-			m_renderInfo.blendTexClipOffset.x = num11 + num9 * (float)m_refBlendTexture.mainTexture.width / (float)texture.width;
-			m_renderInfo.blendTexClipOffset.y = num12 + num10 * (float)m_refBlendTexture.mainTexture.height / (float)texture.height;
+			float originU = 0f;
+			float originV = 0f;
+			m_renderInfo.blendTexClipOffset.x = originU + cornerX * (float)m_refBlendTexture.mainTexture.width / (float)texture.width;
+			m_renderInfo.blendTexClipOffset.y = originV + cornerY * (float)m_refBlendTexture.mainTexture.height / (float)texture.height;
 		}
 		// Reading RenderTex here creates the texture if needed, sized from the widget at this
 		// moment.
@@ -426,15 +426,15 @@ public class UIModelTexture : UITexture
 	{
 		m_data.Reset();
 		m_data.m_renderType = ModelRenderType.EFFECT;
-		ConfigData.EffectInfo configData_ItemById = ConfigManager.GetConfigData_ItemById<ConfigData.EffectInfo>(effectId);
-		if (configData_ItemById == null)
+		ConfigData.EffectInfo effectInfo = ConfigManager.GetConfigData_ItemById<ConfigData.EffectInfo>(effectId);
+		if (effectInfo == null)
 		{
 			// Returns with the type already set to EFFECT but no effect name, and the previous
 			// camera data left as it was.
 			return;
 		}
-		m_data.m_effectName = configData_ItemById.imgId;
-		ParseAndSaveCameraAdjustData(configData_ItemById.Interfaceposition, cameraSize);
+		m_data.m_effectName = effectInfo.imgId;
+		ParseAndSaveCameraAdjustData(effectInfo.Interfaceposition, cameraSize);
 	}
 
 	/// <summary>
@@ -447,15 +447,15 @@ public class UIModelTexture : UITexture
 	{
 		m_data.Reset();
 		m_data.m_renderType = ModelRenderType.NPC;
-		ConfigData.herotemplate configData_ItemById = ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(npcId);
-		if (configData_ItemById == null)
+		ConfigData.herotemplate npcTemplate = ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(npcId);
+		if (npcTemplate == null)
 		{
 			// Returns with the type set to NPC but no npc id stored.
 			return;
 		}
 		m_data.m_npcId = npcId;
 		m_data.m_action = action;
-		ParseAndSaveCameraAdjustData(configData_ItemById.Interfaceposition, cameraSize);
+		ParseAndSaveCameraAdjustData(npcTemplate.Interfaceposition, cameraSize);
 		// Renders straight away instead of waiting for the frame's LateUpdate.
 		LateUpdate();
 	}
@@ -500,8 +500,8 @@ public class UIModelTexture : UITexture
 		m_data.Reset();
 		// The template comes from the job type. The render type is set only after the template is
 		// found.
-		int num = CCharacterUtil.heroTempId(jobType);
-		m_data.m_tmplateCfg = ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(num);
+		int templateId = CCharacterUtil.heroTempId(jobType);
+		m_data.m_tmplateCfg = ConfigManager.GetConfigData_ItemById<ConfigData.herotemplate>(templateId);
 		if (m_data.m_tmplateCfg == null)
 		{
 			return;
