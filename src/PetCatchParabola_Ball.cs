@@ -43,40 +43,40 @@ public class PetCatchParabola_Ball : MonoBehaviour
 			float x = 0f;
 			float y = 0f;
 			this.InitLineABC();
-			Vector3 vector = Vector3.zero;
-			bool flag = false;
+			Vector3 prevPos = Vector3.zero;
+			bool groundFound = false;
 			for (int i = 0; i < this.lineObjs.Count; i++)
 			{
 				Vector3 ballPos = this.getBallPos((float)i, ref x, ref y);
 				this.lineObjs[i].transform.localPosition = ballPos;
 				// From the third point on, once the line drops in world height, a ground raycast
 				// from the previous point toward this one, at most dis long, places the marker.
-				// flag then keeps later points from moving it.
-				if (i > 1 && vector.y > this.lineObjs[i].transform.position.y && !flag)
+				// groundFound then keeps later points from moving it.
+				if (i > 1 && prevPos.y > this.lineObjs[i].transform.position.y && !groundFound)
 				{
 					RaycastHit raycastHit;
-					if (Physics.Raycast(vector, (this.lineObjs[i].transform.position - vector).normalized, out raycastHit, this.dis, LayerMask.GetMask(new string[]
+					if (Physics.Raycast(prevPos, (this.lineObjs[i].transform.position - prevPos).normalized, out raycastHit, this.dis, LayerMask.GetMask(new string[]
 					{
 						BattleTools.layer_Ground
 					})))
 					{
 						this.groundEffect.gameObject.SetActive(!this.isHideLine);
 						this.groundEffect.gameObject.transform.position = raycastHit.point;
-						flag = true;
+						groundFound = true;
 					}
 				}
 				// Keeps this point's world position as the "previous" point for the next
 				// iteration.
-				vector.x = this.lineObjs[i].transform.position.x;
-				vector.y = this.lineObjs[i].transform.position.y;
-				vector.z = this.lineObjs[i].transform.position.z;
+				prevPos.x = this.lineObjs[i].transform.position.x;
+				prevPos.y = this.lineObjs[i].transform.position.y;
+				prevPos.z = this.lineObjs[i].transform.position.z;
 			}
 			if (this.lineObjs.Count > 0)
 			{
 				// maxX is the z of the last point, the farthest reach along the line.
 				this.maxX = this.lineObjs[this.lineObjs.Count - 1].transform.localPosition.z;
 			}
-			if (!flag)
+			if (!groundFound)
 			{
 				this.groundEffect.gameObject.SetActive(false);
 			}
@@ -132,13 +132,13 @@ public class PetCatchParabola_Ball : MonoBehaviour
 	/// </summary>
 	private Vector3 getBallPos(float index, ref float oldX, ref float oldY)
 	{
-		float num = Mathf.Abs(oldX * this.a * 2f + this.b);
-		float num2 = Mathf.Sqrt(this.dis) / (num + 1f);
-		float num3 = oldX + num2;
-		float num4 = this.a * num3 * num3 + this.b * num3 + this.c;
-		oldX = num3;
-		oldY = num4;
-		return new Vector3(0f, num4, num3);
+		float slope = Mathf.Abs(oldX * this.a * 2f + this.b);
+		float step = Mathf.Sqrt(this.dis) / (slope + 1f);
+		float newX = oldX + step;
+		float newY = this.a * newX * newX + this.b * newX + this.c;
+		oldX = newX;
+		oldY = newY;
+		return new Vector3(0f, newY, newX);
 	}
 
 	public void SetLineShow(bool show)
@@ -157,18 +157,18 @@ public class PetCatchParabola_Ball : MonoBehaviour
 	/// </summary>
 	public void InitLineABC()
 	{
-		float num = this.basePower * this.power;
-		this.h = Mathf.Sin(Mathf.Deg2Rad * this.angle) * num;
-		this.k = Mathf.Cos(Mathf.Deg2Rad * this.angle) * num;
-		float num2 = 0f;
-		float num3 = 0f;
-		float num4 = this.h;
-		float num5 = this.k;
-		float num6 = (this.angle > 90f) ? (-this.h) : (this.h * 2f);
-		float num7 = 0f;
-		this.b = ((num4 * num4 - num6 * num6) * (num3 - num5) - (num2 * num2 - num4 * num4) * (num5 - num7)) / ((num4 * num4 - num6 * num6) * (num2 - num4) - (num2 * num2 - num4 * num4) * (num4 - num6));
-		this.a = (num3 - num5 - this.b * (num2 - num4)) / (num2 * num2 - num4 * num4);
-		this.c = num3 - this.a * num2 * num2 - this.b * num2;
+		float throwPower = this.basePower * this.power;
+		this.h = Mathf.Sin(Mathf.Deg2Rad * this.angle) * throwPower;
+		this.k = Mathf.Cos(Mathf.Deg2Rad * this.angle) * throwPower;
+		float x1 = 0f;
+		float y1 = 0f;
+		float x2 = this.h;
+		float y2 = this.k;
+		float x3 = (this.angle > 90f) ? (-this.h) : (this.h * 2f);
+		float y3 = 0f;
+		this.b = ((x2 * x2 - x3 * x3) * (y1 - y2) - (x1 * x1 - x2 * x2) * (y2 - y3)) / ((x2 * x2 - x3 * x3) * (x1 - x2) - (x1 * x1 - x2 * x2) * (x2 - x3));
+		this.a = (y1 - y2 - this.b * (x1 - x2)) / (x1 * x1 - x2 * x2);
+		this.c = y1 - this.a * x1 * x1 - this.b * x1;
 	}
 
 	public float lineA
@@ -215,8 +215,8 @@ public class PetCatchParabola_Ball : MonoBehaviour
 		{
 			this.currSpeed = this.startSpeed;
 		}
-		float num = x * this.a * 2f + this.b;
-		if (num > 0f)
+		float slope = x * this.a * 2f + this.b;
+		if (slope > 0f)
 		{
 			this.currSpeed -= this.gravitySpeed * Time.deltaTime;
 		}
@@ -232,8 +232,8 @@ public class PetCatchParabola_Ball : MonoBehaviour
 		{
 			this.currSpeed = this.maxSpeed;
 		}
-		float num2 = Mathf.Sqrt(this.currSpeed * Time.deltaTime) / (Mathf.Abs(num) + 1f);
-		return x + num2;
+		float step = Mathf.Sqrt(this.currSpeed * Time.deltaTime) / (Mathf.Abs(slope) + 1f);
+		return x + step;
 	}
 
 	public string lineBallUrl;
