@@ -40,14 +40,14 @@ public class PetCatchParabola : MonoBehaviour
 			return;
 		}
 		this.endPos -= this.startPos;
-		Vector3 vector = new Vector3(0f, 0.5f, 1f);
-		vector.y += Mathf.Lerp(this.powerY.x, this.powerY.y, this.endPos.y / 400f);
-		vector.x = Mathf.Lerp(this.powerX.x, this.powerX.y, this.endPos.x / 800f + 0.5f);
+		Vector3 throwDir = new Vector3(0f, 0.5f, 1f);
+		throwDir.y += Mathf.Lerp(this.powerY.x, this.powerY.y, this.endPos.y / 400f);
+		throwDir.x = Mathf.Lerp(this.powerX.x, this.powerX.y, this.endPos.x / 800f + 0.5f);
 		float power = Mathf.Lerp(130f, 180f, Mathf.Abs(this.endPos.y) / 400f);
 		// Converts the local direction to world space using the ball's rotation, which ResetBall
 		// aligns with the pet.
-		vector = this.parabolaBall.transform.localToWorldMatrix.MultiplyVector(vector);
-		this.parabolaBall.AddForce(power, vector);
+		throwDir = this.parabolaBall.transform.localToWorldMatrix.MultiplyVector(throwDir);
+		this.parabolaBall.AddForce(power, throwDir);
 		this.m_canDrag = false;
 	}
 

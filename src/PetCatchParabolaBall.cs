@@ -154,13 +154,13 @@ public class PetCatchParabolaBall : MonoBehaviour
 	/// </summary>
 	public void AddForce(float power, Vector3 forceDir)
 	{
-		Vector3 vector = forceDir;
-		vector.Normalize();
+		Vector3 normalDir = forceDir;
+		normalDir.Normalize();
 		this.m_power = power * this.m_basePower;
-		this.oldForce = vector * this.m_power;
+		this.oldForce = normalDir * this.m_power;
 		this.m_rigidbody.isKinematic = false;
 		this.m_rigidbody.useGravity = true;
-		Vector3 velocity = vector;
+		Vector3 velocity = normalDir;
 		velocity.x *= this.baseForce.x;
 		velocity.y *= this.baseForce.y;
 		velocity.z *= this.baseForce.z;
@@ -222,9 +222,9 @@ public class PetCatchParabolaBall : MonoBehaviour
 	/// </summary>
 	private Vector3 Bezier(Vector3 p0, Vector3 p1, Vector3 p2, float t)
 	{
-		Vector3 b = (1f - t) * p0 + t * p1;
-		Vector3 b2 = (1f - t) * p1 + t * p2;
-		return (1f - t) * b + t * b2;
+		Vector3 blend01 = (1f - t) * p0 + t * p1;
+		Vector3 blend12 = (1f - t) * p1 + t * p2;
+		return (1f - t) * blend01 + t * blend12;
 	}
 
 	private void OnDrawGizmos()
