@@ -14,13 +14,13 @@ public class MoveByBezier : MonoBehaviour
         this.time = 0f;
         // The control point's y is the ends' average plus 2 × height, so the curve peaks at
         // average plus height: ends at 0 with height 3 peak at 3.
-        Vector3 vector = new Vector3
+        Vector3 controlPos = new Vector3
         {
             y = (this.startPos.y + this.desPos.y) / 2f + this.height * 2f,
             x = Mathf.Lerp(this.startPos.x, this.desPos.x, 0.5f),
             z = Mathf.Lerp(this.startPos.z, this.desPos.z, 0.5f)
         };
-        this.bezierData.SetData(this.startPos, vector, this.desPos);
+        this.bezierData.SetData(this.startPos, controlPos, this.desPos);
         this.oldPos = base.transform.position;
     }
 
@@ -45,12 +45,12 @@ public class MoveByBezier : MonoBehaviour
     private void Update()
     {
         this.time += Time.deltaTime;
-        float num = Mathf.Clamp01(this.time / this.totalTime);
-        base.transform.position = this.bezierData.Lerp(num);
+        float progress = Mathf.Clamp01(this.time / this.totalTime);
+        base.transform.position = this.bezierData.Lerp(progress);
         this.LookDir();
         // The callback is cleared before running so it may call Go again; without one the
         // component stays enabled at desPos.
-        if (num == 1f && this.fnComplete != null)
+        if (progress == 1f && this.fnComplete != null)
         {
             Action<MoveByBezier> action = this.fnComplete;
             this.fnComplete = null;

@@ -91,9 +91,9 @@ public class SceneLightMapLerpChange : MonoBehaviour
 	public void InversionStart(Action fnFinish)
 	{
 		_fnFinish = fnFinish;
-		Texture2D texture2D = loadLightMap;
+		Texture2D oldLoadLightMap = loadLightMap;
 		loadLightMap = backLightMap;
-		backLightMap = texture2D;
+		backLightMap = oldLoadLightMap;
 		if (backLightMap != null)
 		{
 			LightmapData[] lightmaps = new LightmapData[1]
@@ -129,10 +129,10 @@ public class SceneLightMapLerpChange : MonoBehaviour
 	{
 		// Converts remaining time into blend progress. For example, with lerpTime 10 and 3 seconds
 		// left, progress is 1 − 0.3 = 0.7.
-		float num = endTime - Time.realtimeSinceStartup;
-		if (num > 0f)
+		float lerpValue = endTime - Time.realtimeSinceStartup;
+		if (lerpValue > 0f)
 		{
-			num = 1f - num / lerpTime;
+			lerpValue = 1f - lerpValue / lerpTime;
 			if (material == null)
 			{
 				// The material is created lazily and binds the destination map once. It is
@@ -141,7 +141,7 @@ public class SceneLightMapLerpChange : MonoBehaviour
 				material = new Material(shader);
 				material.SetTexture("_DestTex", loadLightMap);
 			}
-			material.SetFloat("_LerpValue", num);
+			material.SetFloat("_LerpValue", lerpValue);
 			Graphics.Blit(backLightMap, currRT, material);
 			Graphics.CopyTexture(currRT, renderLightMap);
 			renderLightMap.name = "scene1_render_lightmap";
