@@ -280,14 +280,14 @@ public class NavPathUtils
     {
         if (path == null)
             path = helpsNavMeshPath;
-        bool flag = NavMesh.CalculatePath(startPostion, endPostion, areaMask, path);
-        if (flag) return true;
+        bool found = NavMesh.CalculatePath(startPostion, endPostion, areaMask, path);
+        if (found) return true;
 
-        if (!flag)
+        if (!found)
             Debug.Log("first search error");
         NavMeshHit h;
-        flag = NavMesh.SamplePosition(startPostion, out h, searchMaxDistance, areaMask);
-        if (!flag)
+        found = NavMesh.SamplePosition(startPostion, out h, searchMaxDistance, areaMask);
+        if (!found)
         {
             Debug.LogWarning("NavSearch error Start Postion: " + startPostion);
             return false;
@@ -295,8 +295,8 @@ public class NavPathUtils
 
         startPostion = h.position;
 
-        flag = NavMesh.SamplePosition(endPostion, out h, searchMaxDistance, areaMask);
-        if (!flag)
+        found = NavMesh.SamplePosition(endPostion, out h, searchMaxDistance, areaMask);
+        if (!found)
         {
             Debug.LogWarning("NavSearch error End Postion: " + endPostion);
             return false;
@@ -304,8 +304,8 @@ public class NavPathUtils
 
         endPostion = h.position;
 
-        flag = NavMesh.CalculatePath(startPostion, endPostion, areaMask, path);
-        if (!flag)
+        found = NavMesh.CalculatePath(startPostion, endPostion, areaMask, path);
+        if (!found)
         {
             Debug.LogWarning("NavSearch no path !!!");
             return false;
