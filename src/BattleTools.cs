@@ -116,12 +116,12 @@ public class BattleTools
         {
             return Vector3.zero;
         }
-        string[] array = str.Split(',', StringSplitOptions.None);
+        string[] parts = str.Split(',', StringSplitOptions.None);
         return new Vector3
         {
-            x = float.Parse(array[0], CultureInfo.InvariantCulture),
-            y = float.Parse(array[1], CultureInfo.InvariantCulture),
-            z = float.Parse(array[2], CultureInfo.InvariantCulture)
+            x = float.Parse(parts[0], CultureInfo.InvariantCulture),
+            y = float.Parse(parts[1], CultureInfo.InvariantCulture),
+            z = float.Parse(parts[2], CultureInfo.InvariantCulture)
         };
     }
 
@@ -206,10 +206,10 @@ public class BattleTools
     /// </summary>
     public static void ResetTrueShader(GameObject obj)
     {
-        Renderer[] componentsInChildren = obj.GetComponentsInChildren<Renderer>(true);
-        for (int i = 0; i < componentsInChildren.Length; i++)
+        Renderer[] renderers = obj.GetComponentsInChildren<Renderer>(true);
+        for (int i = 0; i < renderers.Length; i++)
         {
-            Material[] sharedMaterials = componentsInChildren[i].sharedMaterials;
+            Material[] sharedMaterials = renderers[i].sharedMaterials;
             for (int j = 0; j < sharedMaterials.Length; j++)
             {
                 Material material = sharedMaterials[j];
@@ -288,12 +288,12 @@ public class BattleTools
         }
         else
         {
-            string[] array = content.Split(',', StringSplitOptions.None);
+            string[] parts = content.Split(',', StringSplitOptions.None);
             return new Vector3
             {
-                x = float.Parse(array[0], CultureInfo.InvariantCulture),
-                y = float.Parse(array[1], CultureInfo.InvariantCulture),
-                z = float.Parse(array[2], CultureInfo.InvariantCulture)
+                x = float.Parse(parts[0], CultureInfo.InvariantCulture),
+                y = float.Parse(parts[1], CultureInfo.InvariantCulture),
+                z = float.Parse(parts[2], CultureInfo.InvariantCulture)
             };
         }
     }
@@ -311,16 +311,16 @@ public class BattleTools
             scale = Vector3.one;
             return;
         }
-        string[] array = content.Split(',', StringSplitOptions.None);
-        position.x = float.Parse(array[0], CultureInfo.InvariantCulture);
-        position.y = float.Parse(array[1], CultureInfo.InvariantCulture);
-        position.z = float.Parse(array[2], CultureInfo.InvariantCulture);
-        rotate.x = float.Parse(array[3], CultureInfo.InvariantCulture);
-        rotate.y = float.Parse(array[4], CultureInfo.InvariantCulture);
-        rotate.z = float.Parse(array[5], CultureInfo.InvariantCulture);
-        scale.x = float.Parse(array[6], CultureInfo.InvariantCulture);
-        scale.y = float.Parse(array[7], CultureInfo.InvariantCulture);
-        scale.z = float.Parse(array[8], CultureInfo.InvariantCulture);
+        string[] parts = content.Split(',', StringSplitOptions.None);
+        position.x = float.Parse(parts[0], CultureInfo.InvariantCulture);
+        position.y = float.Parse(parts[1], CultureInfo.InvariantCulture);
+        position.z = float.Parse(parts[2], CultureInfo.InvariantCulture);
+        rotate.x = float.Parse(parts[3], CultureInfo.InvariantCulture);
+        rotate.y = float.Parse(parts[4], CultureInfo.InvariantCulture);
+        rotate.z = float.Parse(parts[5], CultureInfo.InvariantCulture);
+        scale.x = float.Parse(parts[6], CultureInfo.InvariantCulture);
+        scale.y = float.Parse(parts[7], CultureInfo.InvariantCulture);
+        scale.z = float.Parse(parts[8], CultureInfo.InvariantCulture);
     }
 
     /// <summary>
@@ -329,10 +329,10 @@ public class BattleTools
     /// </summary>
     public static Transform FindChildRecursive(Transform parentTrans, string childName)
     {
-        Transform transform = parentTrans.Find(childName);
-        if (transform != null)
+        Transform directChild = parentTrans.Find(childName);
+        if (directChild != null)
         {
-            return transform;
+            return directChild;
         }
         for (int i = 0; i < parentTrans.childCount; i++)
         {
@@ -350,16 +350,16 @@ public class BattleTools
     /// </summary>
     public static float GetDistanceFor2DByRadius(Vector3 startPos, FightCharacter target)
     {
-        Vector3 vector = target.transform.position - startPos;
-        vector.y = 0f;
-        return Mathf.Max(vector.magnitude - target.radius, 0f);
+        Vector3 offset = target.transform.position - startPos;
+        offset.y = 0f;
+        return Mathf.Max(offset.magnitude - target.radius, 0f);
     }
 
     public static float GetDistanceFor2D(Vector3 startPos, Vector3 endPos)
     {
-        Vector3 vector = endPos - startPos;
-        vector.y = 0f;
-        return vector.magnitude;
+        Vector3 offset = endPos - startPos;
+        offset.y = 0f;
+        return offset.magnitude;
     }
 
     /// <summary>
