@@ -38,34 +38,34 @@ public class RaceMirrorFightCoinTips : MonoBehaviour
 
   private void InitCoin()
   {
-    // Random.Range on ints excludes the upper bound, so num1 and num2 are 2 or 3 and num3 is 0 or
-    // 1, giving allCount from 4 to 7. For example, 3, 2, 1 gives icons 0-2 the first name, 3-4 the
-    // second and 5 the third.
-    int num1 = UnityEngine.Random.Range(2, 4);
-    int num2 = UnityEngine.Random.Range(2, 4);
-    int num3 = UnityEngine.Random.Range(0, 2);
-    this.allCount = num1 + num2 + num3;
-    string[] strArray = new string[this.allCount];
-    for (int index = 0; index < num1; ++index)
-      strArray[index] = "assets_2";
-    int num4 = num2 + num1;
-    for (int index = num1; index < num4; ++index)
-      strArray[index] = "assets_3";
-    int num5 = num2 + num1 + num3;
-    for (int index = num4; index < num5; ++index)
-      strArray[index] = "assets_32";
+    // Random.Range on ints excludes the upper bound, so firstCount and secondCount are 2 or 3 and
+    // thirdCount is 0 or 1, giving allCount from 4 to 7. For example, 3, 2, 1 gives icons 0-2 the
+    // first name, 3-4 the second and 5 the third.
+    int firstCount = UnityEngine.Random.Range(2, 4);
+    int secondCount = UnityEngine.Random.Range(2, 4);
+    int thirdCount = UnityEngine.Random.Range(0, 2);
+    this.allCount = firstCount + secondCount + thirdCount;
+    string[] iconNames = new string[this.allCount];
+    for (int index = 0; index < firstCount; ++index)
+      iconNames[index] = "assets_2";
+    int secondEnd = secondCount + firstCount;
+    for (int index = firstCount; index < secondEnd; ++index)
+      iconNames[index] = "assets_3";
+    int thirdEnd = secondCount + firstCount + thirdCount;
+    for (int index = secondEnd; index < thirdEnd; ++index)
+      iconNames[index] = "assets_32";
 
     this.uiCoinObjList.Clear();
     this.uiCoinObjChildList.Clear();
     for (int index = 0; index < this.allCount; ++index)
     {
       // Expects the widget to have at least nine children, each with a first child holding a
-      // UISprite that shows strArray[index].
-      GameObject gameObject = this.uiObj.transform.GetChild(index).gameObject;
-      gameObject.SetActive(true);
-      this.uiCoinObjList.Add(gameObject);
+      // UISprite that shows iconNames[index].
+      GameObject coinObj = this.uiObj.transform.GetChild(index).gameObject;
+      coinObj.SetActive(true);
+      this.uiCoinObjList.Add(coinObj);
       GameObject nodeGameObject = this.uiObj.transform.GetChild(index).GetChild(0).gameObject;
-      UIAtlasHelp.SetItemIcon(nodeGameObject.GetComponent<UISprite>(), strArray[index]);
+      UIAtlasHelp.SetItemIcon(nodeGameObject.GetComponent<UISprite>(), iconNames[index]);
       this.uiCoinObjChildList.Add(nodeGameObject);
     }
     // Children from allCount up to index 8 are hidden, so a reused widget shows only this call's
@@ -82,13 +82,13 @@ public class RaceMirrorFightCoinTips : MonoBehaviour
     // Projects through the 3D camera's viewport, rescales x into texArea.x..z and y into
     // texArea.y..w, then goes back to world space through the UI camera. For example, viewport x
     // 0.5 with texArea x 0.2 and z 0.8 stays 0.5.
-    Vector3 vector3_1 = RaceMirrorFightModule.ins.camera.WorldToViewportPoint(position);
+    Vector3 viewportPoint = RaceMirrorFightModule.ins.camera.WorldToViewportPoint(position);
     Vector4 texArea = RaceMirrorFightModule.ins.texArea;
-    vector3_1.z = 0.0f;
-    vector3_1.x = Mathf.Lerp(texArea.x, texArea.z, vector3_1.x);
-    vector3_1.y = Mathf.Lerp(texArea.y, texArea.w, vector3_1.y);
-    Vector3 vector3_2 = RaceMirrorFightDamageTipsManager.ins.uiCamera.ViewportToWorldPoint(vector3_1);
-    this.gameObject.transform.position = vector3_2;
+    viewportPoint.z = 0.0f;
+    viewportPoint.x = Mathf.Lerp(texArea.x, texArea.z, viewportPoint.x);
+    viewportPoint.y = Mathf.Lerp(texArea.y, texArea.w, viewportPoint.y);
+    Vector3 uiWorldPos = RaceMirrorFightDamageTipsManager.ins.uiCamera.ViewportToWorldPoint(viewportPoint);
+    this.gameObject.transform.position = uiWorldPos;
     Vector3 localPosition = this.gameObject.transform.localPosition;
     localPosition.z = 0.0f;
     // Only the mapped x is kept; height is overridden in local space, so on a 1080-pixel screen
@@ -99,12 +99,12 @@ public class RaceMirrorFightCoinTips : MonoBehaviour
     {
       // Each coin child drifts to a random offset within ±300 x and ±80 y over 0.8 s, while its
       // outer object rises from y -80 to 150 over one second.
-      float num1 = UnityEngine.Random.Range(-3f, 3f);
-      float num2 = UnityEngine.Random.Range(-1f, 1f);
-      double num3 = (double) num1;
-      double num4 = (double) num2;
-      Vector3 vector3_3 = new Vector3(0.0f, 150f, 0.0f);
-      Vector3 vector3_4 = new Vector3((float) (100.0 * num3), (float) (80.0 * num4), 0.0f);
+      float randomX = UnityEngine.Random.Range(-3f, 3f);
+      float randomY = UnityEngine.Random.Range(-1f, 1f);
+      double driftX = (double) randomX;
+      double driftY = (double) randomY;
+      Vector3 riseTarget = new Vector3(0.0f, 150f, 0.0f);
+      Vector3 driftTarget = new Vector3((float) (100.0 * driftX), (float) (80.0 * driftY), 0.0f);
       // Killing earlier tweens first lets a reused widget restart from the reset positions instead
       // of continuing old motion.
       this.uiCoinObjList[index].transform.DOKill();
@@ -113,8 +113,8 @@ public class RaceMirrorFightCoinTips : MonoBehaviour
       this.uiCoinObjChildList[index].transform.localPosition = new Vector3(0.0f, -80f, 0.0f);
       this.uiCoinObjChildList[index].transform.localEulerAngles = new Vector3(0.0f, 0.0f, 0.0f);
       this.uiCoinObjChildList[index].transform.DOLocalRotate(new Vector3(0.0f, 0.0f, -360f), 0.8f, RotateMode.FastBeyond360).SetEase(Ease.Linear);
-      this.uiCoinObjChildList[index].transform.DOLocalMove(vector3_4, 0.8f);
-      DOTween.Sequence().Append(this.uiCoinObjList[index].transform.DOLocalMove(vector3_3, 1f).SetEase(Ease.OutFlash, 4f, 1f));
+      this.uiCoinObjChildList[index].transform.DOLocalMove(driftTarget, 0.8f);
+      DOTween.Sequence().Append(this.uiCoinObjList[index].transform.DOLocalMove(riseTarget, 1f).SetEase(Ease.OutFlash, 4f, 1f));
     }
   }
 
