@@ -41,10 +41,10 @@ public class RaceMirrorFightFollow3DObj : MonoBehaviour
       return;
     this.isInit = true;
     this.UpdateUIRoot();
-    float num = this.margins / (float) this.uiRoot.pixelSizeAdjustment;
+    float scaledMargin = this.margins / (float) this.uiRoot.pixelSizeAdjustment;
     // Spans from minus one screen to two screens beyond in each axis, plus a margin. On 1920x1080
     // with pixelSizeAdjustment 1 it starts at (-1920, -1080) with size 5810 by 3290.
-    this.screenRect = new Rect((float) -Screen.width, (float) -Screen.height, (float) (Screen.width * 3) + num, (float) (Screen.height * 3) + num);
+    this.screenRect = new Rect((float) -Screen.width, (float) -Screen.height, (float) (Screen.width * 3) + scaledMargin, (float) (Screen.height * 3) + scaledMargin);
   }
 
   private void Start()
