@@ -139,16 +139,16 @@ public class RaceMirrorFightDamageTips : MonoBehaviour
     // same keys.
     if (!this.hurtFonts.ContainsKey(hurtType))
       return;
-    Dictionary<HURT_TYPE, UIFont> dictionary = isSlef ? this.selfHurtFonts : this.hurtFonts;
-    this.label.bitmapFont = dictionary[hurtType];
+    Dictionary<HURT_TYPE, UIFont> fonts = isSlef ? this.selfHurtFonts : this.hurtFonts;
+    this.label.bitmapFont = fonts[hurtType];
     this.label.text = string.Format("+{0}", (object) str);
     ++RaceMirrorFightDamageTips.effectIndex;
     // disX is divided by 100, times 20, then pushed 60 further from zero. disX 150 gives 30 + 60 =
     // 90, disX -150 gives -90, and disX 0 gives -60.
-    float num = disX / 100f;
+    float scaledDisX = disX / 100f;
     this.tweenType = RaceMirrorFightDamageTips.DamageTweenType.Damage;
-    this.randomX = 20f * num;
-    this.randomX = (double) num > 0.0 ? this.randomX + 60f : this.randomX - 60f;
+    this.randomX = 20f * scaledDisX;
+    this.randomX = (double) scaledDisX > 0.0 ? this.randomX + 60f : this.randomX - 60f;
     // With the default upY of 100 the rise is 5 units; a critical hit multiplies it by 1.3 to 1.4,
     // giving 6.5 to 7.
     this._realUpY = this.upY * 0.05f;
@@ -209,25 +209,25 @@ public class RaceMirrorFightDamageTips : MonoBehaviour
     viewportPoint.z = 0.0f;
     viewportPoint.x = Mathf.Lerp(texArea.x, texArea.z, viewportPoint.x);
     viewportPoint.y = Mathf.Lerp(texArea.y, texArea.w, viewportPoint.y);
-    Vector3 position1 = RaceMirrorFightDamageTipsManager.ins.uiCamera.ViewportToWorldPoint(viewportPoint);
-    this.follow3DObj.transform.position = position1;
+    Vector3 uiWorldPos = RaceMirrorFightDamageTipsManager.ins.uiCamera.ViewportToWorldPoint(viewportPoint);
+    this.follow3DObj.transform.position = uiWorldPos;
     // CheckVisible projects this UI-space point through the 3D camera. A miss sends the widget
     // straight back to the pool without any tween.
-    if (!this.follow3DObj.CheckVisible(position1))
+    if (!this.follow3DObj.CheckVisible(uiWorldPos))
     {
       this.AllDone();
     }
     else
     {
-      this.follow3DObj.followPosition = position1;
+      this.follow3DObj.followPosition = uiWorldPos;
       if (this.tweenType != RaceMirrorFightDamageTips.DamageTweenType.Damage)
         return;
       // The shared counter's normalCount offsets the start so concurrent numbers stack. A missing
       // counter or a zero count starts at the origin.
       if (framCount != null && framCount.normalCount > 0)
       {
-        Vector3 vector3 = this.getOffPos(framCount.normalCount);
-        this.StepNormalHurt(vector3);
+        Vector3 offPos = this.getOffPos(framCount.normalCount);
+        this.StepNormalHurt(offPos);
       }
       else
         this.StepNormalHurt(Vector3.zero);
@@ -236,24 +236,24 @@ public class RaceMirrorFightDamageTips : MonoBehaviour
 
   private Vector3 getExpOffPos(int index)
   {
-    Vector3 zero = Vector3.zero;
+    Vector3 offPos = Vector3.zero;
     // Moves 20 up and 20 right per index, so index 2 gives (40, 40, 0).
-    zero.y += (float) index * 20f;
-    zero.x += (float) index * 20f;
-    return zero;
+    offPos.y += (float) index * 20f;
+    offPos.x += (float) index * 20f;
+    return offPos;
   }
 
   private Vector3 getOffPos(int index)
   {
-    Vector3 zero = Vector3.zero;
-    zero.y += (float) index * 20f;
+    Vector3 offPos = Vector3.zero;
+    offPos.y += (float) index * 20f;
     // Spreads along the drift direction: index 3 gives (60, 60, 0) for positive randomX and (-60,
     // 60, 0) otherwise.
     if ((double) this.randomX > 0.0)
-      zero.x += (float) index * 20f;
+      offPos.x += (float) index * 20f;
     else
-      zero.x -= (float) index * 20f;
-    return zero;
+      offPos.x -= (float) index * 20f;
+    return offPos;
   }
 
   private void StepNormalHurt(Vector3 offPos)
