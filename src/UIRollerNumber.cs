@@ -388,8 +388,8 @@ public class UIRollerNumber : UIScrollView
 				}
 			}
 			Vector3 distVec = distV;
-			Vector3 vector2 = mLastPos + distVec;
-			mLastPos = vector2;
+			Vector3 newLastPos = mLastPos + distVec;
+			mLastPos = newLastPos;
 			if (distVec.x != 0 || distVec.y != 0 || distVec.z != 0)
 			{
 				distVec = mTrans.InverseTransformDirection(distVec);
