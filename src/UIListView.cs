@@ -165,10 +165,10 @@ public class UIListView : MonoBehaviour
 		if (EventDelegate.IsValid(eventList))
 		{
 			// Saves the previous value so nested triggers from another list restore it.
-			UIListView uIListView = UIListView.current;
+			UIListView previous = UIListView.current;
 			UIListView.current = this;
 			EventDelegate.Execute(eventList);
-			UIListView.current = uIListView;
+			UIListView.current = previous;
 		}
 	}
 
@@ -198,7 +198,7 @@ public class UIListView : MonoBehaviour
 			this.canSelected = true;
 			if (this._selectedIndex != value || this.canRepeatSelected)
 			{
-				int selectedIndex = this._selectedIndex;
+				int oldIndex = this._selectedIndex;
 				bool isValid = false;
 				if (value >= 0 && value < this.dataList.Count)
 				{
@@ -209,7 +209,7 @@ public class UIListView : MonoBehaviour
 				{
 					this._selectedIndex = value;
 				}
-				this.UpdateSelectedNode(selectedIndex);
+				this.UpdateSelectedNode(oldIndex);
 				if (isValid)
 				{
 					this.TriggerEvent(this.onChange);
@@ -323,13 +323,13 @@ public class UIListView : MonoBehaviour
 	{
 		if (this.gameObject.activeInHierarchy && !this.isInitOffset)
 		{
-			GameObject gameObject = NGUITools.AddChild(this.content, this.itemPrefab);
-			Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(gameObject.transform);
-			Vector3 localScale = gameObject.transform.localScale;
+			GameObject measureObj = NGUITools.AddChild(this.content, this.itemPrefab);
+			Bounds bounds = NGUIMath.CalculateRelativeWidgetBounds(measureObj.transform);
+			Vector3 localScale = measureObj.transform.localScale;
 			bounds.min = Vector3.Scale(bounds.min, localScale);
 			bounds.max = Vector3.Scale(bounds.max, localScale);
 			this.itemOffset = new Vector3(bounds.min.x, bounds.max.y, 0f);
-			UnityEngine.Object.DestroyImmediate(gameObject);
+			UnityEngine.Object.DestroyImmediate(measureObj);
 			this.isInitOffset = true;
 			this.bottomWidget.width = (this.topWidget.width = (int)bounds.size.x);
 			this.bottomWidget.height = (this.topWidget.height = (int)bounds.size.y);
@@ -479,28 +479,28 @@ public class UIListView : MonoBehaviour
 		}
 		// Clears the old dictionary, then swaps it with tmpDic2, which now holds the kept views.
 		this.dirCurItems.Clear();
-		Dictionary<int, UIItemRender> dictionary = null;
-		dictionary = this.dirCurItems;
+		Dictionary<int, UIItemRender> oldItems = null;
+		oldItems = this.dirCurItems;
 		this.dirCurItems = this.tmpDic2;
-		this.tmpDic2 = dictionary;
+		this.tmpDic2 = oldItems;
 		if (count > 0)
 		{
 			for (int i = startInx; i <= endInx; i++)
 			{
-				UIItemRender uIItemRender = null;
+				UIItemRender itemView = null;
 				bool updated = false;
-				if (!this.dirCurItems.TryGetValue(i, out uIItemRender))
+				if (!this.dirCurItems.TryGetValue(i, out itemView))
 				{
-					uIItemRender = this.CreateItemRender();
-					uIItemRender.__index = i;
-					this.dirCurItems[i] = uIItemRender;
-					uIItemRender.SetData(this.dataList[i]);
+					itemView = this.CreateItemRender();
+					itemView.__index = i;
+					this.dirCurItems[i] = itemView;
+					itemView.SetData(this.dataList[i]);
 					updated = true;
 				}
 				else if (this.isInvalid)
 				{
-					uIItemRender.__index = i;
-					uIItemRender.SetData(this.dataList[i]);
+					itemView.__index = i;
+					itemView.SetData(this.dataList[i]);
 					updated = true;
 				}
 				if (this.layout == UIListViewLayout.Grid)
@@ -508,22 +508,22 @@ public class UIListView : MonoBehaviour
 					int cols = this.colMax;
 					if (this.isCol)
 					{
-						uIItemRender.transform.localPosition = new Vector3((float)(i / cols * stepX), (float)(i % cols * -stepY), 0f);
+						itemView.transform.localPosition = new Vector3((float)(i / cols * stepX), (float)(i % cols * -stepY), 0f);
 					}
 					else
 					{
-						uIItemRender.transform.localPosition = new Vector3((float)(i % cols * stepX), (float)(i / cols * -stepY), 0f);
+						itemView.transform.localPosition = new Vector3((float)(i % cols * stepX), (float)(i / cols * -stepY), 0f);
 					}
 				}
 				else
 				{
-					uIItemRender.transform.localPosition = new Vector3((float)(i * stepX), (float)(i * -stepY), 0f);
+					itemView.transform.localPosition = new Vector3((float)(i * stepX), (float)(i * -stepY), 0f);
 				}
 				// Only views just bound or rebound get the selected look; kept views keep their
 				// state.
-				if (uIItemRender.__index == this._selectedIndex && updated)
+				if (itemView.__index == this._selectedIndex && updated)
 				{
-					uIItemRender.SetSelected(true);
+					itemView.SetSelected(true);
 				}
 			}
 		}
@@ -537,15 +537,15 @@ public class UIListView : MonoBehaviour
 
 	public void UpdateSelectedNode(int oldInx)
 	{
-		UIItemRender uIItemRender = null;
-		if (this.dirCurItems.TryGetValue(oldInx, out uIItemRender))
+		UIItemRender itemView = null;
+		if (this.dirCurItems.TryGetValue(oldInx, out itemView))
 		{
-			uIItemRender.SetSelected(false);
+			itemView.SetSelected(false);
 		}
 		// Reads through the selectedIndex getter, which also enables click selection.
-		if (this.dirCurItems.TryGetValue(this.selectedIndex, out uIItemRender))
+		if (this.dirCurItems.TryGetValue(this.selectedIndex, out itemView))
 		{
-			uIItemRender.SetSelected(true);
+			itemView.SetSelected(true);
 		}
 	}
 
@@ -589,38 +589,38 @@ public class UIListView : MonoBehaviour
 
 	private UIItemRender CreateItemRender()
 	{
-		UIItemRender uIItemRender = null;
+		UIItemRender itemView = null;
 		// Reused views keep the listeners from their creation and do not reach fnOnCreateItem
 		// again.
 		if (this.unUseItems.Count > 0)
 		{
-			uIItemRender = this.unUseItems[0];
+			itemView = this.unUseItems[0];
 			this.unUseItems.RemoveAt(0);
-			uIItemRender.gameObject.SetActive(true);
-			return uIItemRender;
+			itemView.gameObject.SetActive(true);
+			return itemView;
 		}
-		GameObject gameObject = NGUITools.AddChild(this.content, this.itemPrefab);
-		uIItemRender = gameObject.GetComponent<UIItemRender>();
-		if (uIItemRender == null)
+		GameObject itemObj = NGUITools.AddChild(this.content, this.itemPrefab);
+		itemView = itemObj.GetComponent<UIItemRender>();
+		if (itemView == null)
 		{
-			uIItemRender = gameObject.AddComponent<UIItemRender>();
+			itemView = itemObj.AddComponent<UIItemRender>();
 		}
-		if (gameObject.GetComponent<UIDragScrollView>() != null)
+		if (itemObj.GetComponent<UIDragScrollView>() != null)
 		{
 			// Press tracking is hooked only on items that carry UIDragScrollView, since only they
 			// can start a drag.
-			UIEventListener.Get(gameObject).onPress = (UIEventListener.BoolDelegate)Delegate.Combine(UIEventListener.Get(gameObject).onPress, new UIEventListener.BoolDelegate(this.OnPressItem));
+			UIEventListener.Get(itemObj).onPress = (UIEventListener.BoolDelegate)Delegate.Combine(UIEventListener.Get(itemObj).onPress, new UIEventListener.BoolDelegate(this.OnPressItem));
 		}
-		UIEventListener.Get(gameObject).onClick = (UIEventListener.VoidDelegate)Delegate.Combine(UIEventListener.Get(gameObject).onClick, new UIEventListener.VoidDelegate(this.OnClickItem));
-		UIEventListener.SetSoundUrl(gameObject, UIEventListener.DefaultSoundUrl);
-		gameObject.SetActive(true);
-		int num = this.itemId;
-		this.itemId = num + 1;
-		gameObject.name = num.ToString();
+		UIEventListener.Get(itemObj).onClick = (UIEventListener.VoidDelegate)Delegate.Combine(UIEventListener.Get(itemObj).onClick, new UIEventListener.VoidDelegate(this.OnClickItem));
+		UIEventListener.SetSoundUrl(itemObj, UIEventListener.DefaultSoundUrl);
+		itemObj.SetActive(true);
+		int id = this.itemId;
+		this.itemId = id + 1;
+		itemObj.name = id.ToString();
 		if (this.fnOnCreateItem != null)
 		{
-			this.fnOnCreateItem(uIItemRender);
+			this.fnOnCreateItem(itemView);
 		}
-		return uIItemRender;
+		return itemView;
 	}
 }
