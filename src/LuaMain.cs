@@ -275,8 +275,8 @@ public class LuaMain : MonoBehaviour
 	}
 
 	/// <summary>
-	/// gcIndex is reset first, so num + int.MaxValue cannot overflow and Mathf.Min caps the scan at
-	/// the pool count.
+	/// gcIndex is reset first, so startIndex + int.MaxValue cannot overflow and Mathf.Min caps the scan
+	/// at the pool count.
 	/// </summary>
 	public void FullGCCheck()
 	{
@@ -291,17 +291,17 @@ public class LuaMain : MonoBehaviour
 	/// </summary>
 	private void UpdateGCCheck(int checkCount = 150)
 	{
-		int num = this.gcIndex;
+		int startIndex = this.gcIndex;
 		LuaObjectPool objects = this.luaState.translator.objects;
-		int num2 = Mathf.Min(num + checkCount, objects.GetCount());
-		for (int i = num; i < num2; i++)
+		int endIndex = Mathf.Min(startIndex + checkCount, objects.GetCount());
+		for (int i = startIndex; i < endIndex; i++)
 		{
 			if (objects.IsNullUnityObject(i))
 			{
 				this.luaState.translator.RemoveObjectByNullUnityObject(i);
 			}
 		}
-		this.gcIndex = ((num2 == objects.GetCount()) ? 0 : num2);
+		this.gcIndex = ((endIndex == objects.GetCount()) ? 0 : endIndex);
 	}
 
 	public Action fnInitDone;
