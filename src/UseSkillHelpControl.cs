@@ -274,17 +274,17 @@ public class UseSkillHelpControl
 		{
 			SetFocusCharacter(targeter.info.id);
 		}
-		int num = GameDataManager.Inst.playerSkillData.AutoFightSkillID(!owner.stateControl.canReleaseSkill);
-		if (num > 0)
+		int autoSkillId = GameDataManager.Inst.playerSkillData.AutoFightSkillID(!owner.stateControl.canReleaseSkill);
+		if (autoSkillId > 0)
 		{
-			SkillItemData skillItemCfg = PlayerSkillData.GetSkillItemCfg(num);
+			SkillItemData skillItemCfg = PlayerSkillData.GetSkillItemCfg(autoSkillId);
 			if (!owner.stateControl.canReleaseSkill && !skillItemCfg.isPetArraySkill)
 			{
 				SetFocusCharacter(0u);
 			}
 			else
 			{
-				AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_ID", num);
+				AppFacade.instance.SendNotification("WANT_USE_SKILL_BY_ID", autoSkillId);
 			}
 		}
 	}
@@ -380,16 +380,16 @@ public class UseSkillHelpControl
 			}
 			if (fightRole != null && fightRole.info.type == CharacterType.Monster)
 			{
-				float x = MainCityModule.GetHero().transform.position.x;
-				float x2 = fightRole.transform.position.x;
-				float z = MainCityModule.GetHero().transform.position.z;
-				float z2 = fightRole.transform.position.z;
-				float num = Mathf.Sqrt((x2 - x) * (x2 - x) + (z2 - z) * (z2 - z));
+				float heroX = MainCityModule.GetHero().transform.position.x;
+				float targetX = fightRole.transform.position.x;
+				float heroZ = MainCityModule.GetHero().transform.position.z;
+				float targetZ = fightRole.transform.position.z;
+				float targetDistance = Mathf.Sqrt((targetX - heroX) * (targetX - heroX) + (targetZ - heroZ) * (targetZ - heroZ));
 				// The drop distance is the larger of cancelSelectDis and AutoFightEnemyMaxSqrDist.
 				// A target that is the current skill's target is kept even when it is beyond that
 				// distance.
-				float num2 = ((GameDataManager.Inst.playerBaseData.cancelSelectDis >= AutoFightRobot.ins.AutoFightEnemyMaxSqrDist) ? GameDataManager.Inst.playerBaseData.cancelSelectDis : AutoFightRobot.ins.AutoFightEnemyMaxSqrDist);
-				if (num >= num2 && MainCityModule.GetHero().useSkillHelpControl.useSkillTargetId != focusTargetId)
+				float dropDistance = ((GameDataManager.Inst.playerBaseData.cancelSelectDis >= AutoFightRobot.ins.AutoFightEnemyMaxSqrDist) ? GameDataManager.Inst.playerBaseData.cancelSelectDis : AutoFightRobot.ins.AutoFightEnemyMaxSqrDist);
+				if (targetDistance >= dropDistance && MainCityModule.GetHero().useSkillHelpControl.useSkillTargetId != focusTargetId)
 				{
 					SetFocusCharacter(0u);
 				}
@@ -456,19 +456,19 @@ public class UseSkillHelpControl
 		{
 			return false;
 		}
-		bool flag = true;
+		bool inRange = true;
 		float distanceFor2D = BattleTools.GetDistanceFor2D(fightRole.transform.localPosition, owner.transform.localPosition);
 		if (distanceFor2D > skillItemCfg.useDistance)
 		{
-			flag = false;
+			inRange = false;
 		}
 		NavMeshHit hit;
-		if (flag && skillItemCfg.moveToTarget && distanceFor2D > 0.1f && NavMesh.Raycast(MainCityModule.GetHero().cacheTransform.localPosition, fightRole.cacheTransform.localPosition, out hit, -1))
+		if (inRange && skillItemCfg.moveToTarget && distanceFor2D > 0.1f && NavMesh.Raycast(MainCityModule.GetHero().cacheTransform.localPosition, fightRole.cacheTransform.localPosition, out hit, -1))
 		{
-			flag = false;
+			inRange = false;
 			offSet = 0.01f;
 		}
-		if ((!flag | asbRunTo) && runTo)
+		if ((!inRange | asbRunTo) && runTo)
 		{
 			useSkillID = skillId;
 			isTickSingleSkill = true;
@@ -476,7 +476,7 @@ public class UseSkillHelpControl
 			AIGoToPosition(helpVec3, TickUseSkill);
 			MainCityModule.instance.uiMainCity.ResetNextHandleT(0.4f);
 		}
-		return flag;
+		return inRange;
 	}
 
 	/// <summary>
@@ -489,11 +489,11 @@ public class UseSkillHelpControl
 		result.x = targetPos.x - owner.cacheTransform.localPosition.x;
 		result.y = targetPos.y;
 		result.z = targetPos.z - owner.cacheTransform.localPosition.z;
-		float num = Mathf.Sqrt(result.x * result.x + result.z * result.z);
-		float num2 = result.x / num;
-		float num3 = result.z / num;
-		result.x -= num2 * activeDis * offSet;
-		result.z -= num3 * activeDis * offSet;
+		float planarDistance = Mathf.Sqrt(result.x * result.x + result.z * result.z);
+		float dirX = result.x / planarDistance;
+		float dirZ = result.z / planarDistance;
+		result.x -= dirX * activeDis * offSet;
+		result.z -= dirZ * activeDis * offSet;
 		result.x = owner.cacheTransform.localPosition.x + result.x;
 		result.z = owner.cacheTransform.localPosition.z + result.z;
 	}
@@ -591,9 +591,9 @@ public class UseSkillHelpControl
 		Vector3 eulerAngles = GameVars.mainCamera.transform.rotation.eulerAngles;
 		eulerAngles.x = 0f;
 		eulerAngles.z = 0f;
-		Vector3 vector = new Vector3(skillItemCfg.useDistance * dragPosPct.x, 0f, skillItemCfg.useDistance * dragPosPct.y);
-		vector = Quaternion.Euler(eulerAngles) * vector;
-		return vector + hero.transform.position;
+		Vector3 offset = new Vector3(skillItemCfg.useDistance * dragPosPct.x, 0f, skillItemCfg.useDistance * dragPosPct.y);
+		offset = Quaternion.Euler(eulerAngles) * offset;
+		return offset + hero.transform.position;
 	}
 
 	/// <summary>
@@ -650,13 +650,13 @@ public class UseSkillHelpControl
 		{
 			return Quaternion.identity;
 		}
-		float num = Vector2.Angle(Vector2.up, dragPosPct);
+		float angle = Vector2.Angle(Vector2.up, dragPosPct);
 		if ((double)dragPosPct.x <= 0.0)
 		{
-			num *= -1f;
+			angle *= -1f;
 		}
 		Vector3 eulerAngles = GameVars.mainCamera.transform.rotation.eulerAngles;
-		eulerAngles.y += num;
+		eulerAngles.y += angle;
 		eulerAngles.x = 0f;
 		eulerAngles.z = 0f;
 		return Quaternion.Euler(eulerAngles);
