@@ -199,8 +199,8 @@ public class ModuleManager
     /// Only flags modules that already have an entry; an unknown name adds none.
     /// </summary>
     public void CloseLoadingModule(string moduleName) {
-        bool flag;
-        if (dicLoadingInfo.TryGetValue(moduleName, out flag)) {
+        bool isPlanOpen;
+        if (dicLoadingInfo.TryGetValue(moduleName, out isPlanOpen)) {
             dicLoadingInfo[moduleName] = false;
         }
     }
@@ -479,12 +479,12 @@ public class ModuleManager
     public void LockModuleAsset(string moduleName) {
         ModuleInfo info = dicModuleInfo[moduleName];
         for (int i = 0; i < info.urlsList.Count; i++) {
-            int num = 0;
+            int refCount = 0;
             string url = info.urlsList[i].ToLower();
-            if (!dicUnUseAsset.TryGetValue(url, out num)) {
-                num = 0;
+            if (!dicUnUseAsset.TryGetValue(url, out refCount)) {
+                refCount = 0;
             }
-            dicUnUseAsset[url] = ++num;
+            dicUnUseAsset[url] = ++refCount;
         }
     }
 
@@ -495,12 +495,12 @@ public class ModuleManager
     public void FreeModuleAsset(string moduleName) {
         ModuleInfo info = dicModuleInfo[moduleName];
         for (int i = 0; i < info.urlsList.Count; i++) {
-            int num = 0;
+            int refCount = 0;
             string url = info.urlsList[i].ToLower();
-            if (!dicUnUseAsset.TryGetValue(url, out num)) {
-                num = 1;
+            if (!dicUnUseAsset.TryGetValue(url, out refCount)) {
+                refCount = 1;
             }
-            dicUnUseAsset[url] = --num;
+            dicUnUseAsset[url] = --refCount;
         }
     }
 
