@@ -64,14 +64,14 @@ public class UIPanelMainCity : MonoBehaviour
             // Flattening the camera forward keeps the heading horizontal: forward (0,0,1) and
             // moveDir (1,0,0) give angle 90 and controlDir (1,0,0).
             result.y = 0f;
-            Vector3 vector = Quaternion.LookRotation(result) * UIPanelMainCity.moveDir;
-            float num = Mathf.Atan2(vector.x, vector.z) * Mathf.Rad2Deg;
-            num = BattleTools.RoundAngle(num);
-            heroRole.controlDir = Quaternion.Euler(Vector3.up * num) * Vector3.forward;
+            Vector3 worldMoveDir = Quaternion.LookRotation(result) * UIPanelMainCity.moveDir;
+            float angle = Mathf.Atan2(worldMoveDir.x, worldMoveDir.z) * Mathf.Rad2Deg;
+            angle = BattleTools.RoundAngle(angle);
+            heroRole.controlDir = Quaternion.Euler(Vector3.up * angle) * Vector3.forward;
             heroRole.controlDir.Normalize();
             // A running move is reissued only when isKeyMove is clear, the heading changed or the
             // hero stopped.
-            if (!UIPanelMainCity.isKeyMove || !Mathf.Approximately(this.lastAngle, num) || !heroRole.moveControl.isMoving)
+            if (!UIPanelMainCity.isKeyMove || !Mathf.Approximately(this.lastAngle, angle) || !heroRole.moveControl.isMoving)
             {
                 heroRole.useSkillHelpControl.MoveTryClearWait();
                 // These returns leave isKeyMove unchanged, so the same input retries on the next
@@ -86,7 +86,7 @@ public class UIPanelMainCity : MonoBehaviour
                 }
                 AppFacade.instance.SendNotification("PLAYER_EXECUTE_HAND_CONTROL");
                 LuaFacade.SendNotification("PLAYER_EXECUTE_HAND_CONTROL");
-                this.lastAngle = num;
+                this.lastAngle = angle;
                 heroRole.MoveByDirection_Interrupted(heroRole.controlDir);
                 UIPanelMainCity.isKeyMove = true;
                 this.m_nextHandleTime = Time.timeSinceLevelLoad + Next_Need_Handle_DisT;
@@ -192,12 +192,12 @@ public class UIPanelMainCity : MonoBehaviour
             // and their separation as the pinch baseline.
             if (count == 2)
             {
-                UICamera.MouseOrTouch mouseOrTouch = UICamera.activeTouches[0];
-                UICamera.MouseOrTouch mouseOrTouch2 = UICamera.activeTouches[1];
-                this.m_touch1Pos = mouseOrTouch.pos;
-                this.m_touch1Name = mouseOrTouch.current.name;
-                this.m_touch2Pos = mouseOrTouch2.pos;
-                this.m_touch2Name = mouseOrTouch2.current.name;
+                UICamera.MouseOrTouch touch1 = UICamera.activeTouches[0];
+                UICamera.MouseOrTouch touch2 = UICamera.activeTouches[1];
+                this.m_touch1Pos = touch1.pos;
+                this.m_touch1Name = touch1.current.name;
+                this.m_touch2Pos = touch2.pos;
+                this.m_touch2Name = touch2.current.name;
                 this.m_lastTouchDistX = Mathf.Abs(this.m_touch2Pos.x - this.m_touch1Pos.x);
                 this.m_lastTouchDistY = this.m_touch2Pos.y - this.m_touch1Pos.y;
                 return;
@@ -223,8 +223,8 @@ public class UIPanelMainCity : MonoBehaviour
         int count = UICamera.activeTouches.Count;
         if (CsInfoToLuaUtil.cameraMultiTouch && count == 2)
         {
-            UICamera.MouseOrTouch mouseOrTouch = UICamera.activeTouches[0];
-            UICamera.MouseOrTouch mouseOrTouch2 = UICamera.activeTouches[1];
+            UICamera.MouseOrTouch touch1 = UICamera.activeTouches[0];
+            UICamera.MouseOrTouch touch2 = UICamera.activeTouches[1];
             // Pinch zoom needs both touches to have started on this panel and the joystick to be
             // idle.
             if (this.m_touch1Name == base.gameObject.name && this.m_touch2Name == base.gameObject.name && UIPanelMainCity.moveDir.magnitude <= 0f)
@@ -237,15 +237,15 @@ public class UIPanelMainCity : MonoBehaviour
                 {
                     this.m_touch2Pos = currentTouch.pos;
                 }
-                float num = Mathf.Abs(this.m_touch2Pos.x - this.m_touch1Pos.x);
-                float num2 = Mathf.Abs(this.m_touch2Pos.y - this.m_touch1Pos.y);
+                float touchDistX = Mathf.Abs(this.m_touch2Pos.x - this.m_touch1Pos.x);
+                float touchDistY = Mathf.Abs(this.m_touch2Pos.y - this.m_touch1Pos.y);
                 // Only the horizontal spread zooms, in steps above 2 pixels: 100 growing to 140
                 // calls ChangeZoomLevel(5) and becomes the new baseline.
-                if (Mathf.Abs(num - this.m_lastTouchDistX) > 2f)
+                if (Mathf.Abs(touchDistX - this.m_lastTouchDistX) > 2f)
                 {
-                    MainCityModule.instance.cameraController.ChangeZoomLevel((num - this.m_lastTouchDistX) / 8f);
-                    this.m_lastTouchDistX = num;
-                    this.m_lastTouchDistY = num2;
+                    MainCityModule.instance.cameraController.ChangeZoomLevel((touchDistX - this.m_lastTouchDistX) / 8f);
+                    this.m_lastTouchDistX = touchDistX;
+                    this.m_lastTouchDistY = touchDistY;
                     return;
                 }
             }
