@@ -176,13 +176,13 @@ public class ControlUI : Module
     public override void HandleNotification(INotification notification)
     {
         base.HandleNotification(notification);
-        string str = notification.Name;
+        string noteName = notification.Name;
         object body = notification.Body;
-        if (str == "CONTROL_MODULE_SKILL_CD")
+        if (noteName == "CONTROL_MODULE_SKILL_CD")
         {
             needUpdateMask = true;
         }
-        else if (str == "SKILL_MODULE_TRIGGER_COMBO")
+        else if (noteName == "SKILL_MODULE_TRIGGER_COMBO")
         {
             // Hold-to-combo starts only when auto-fight is off, a focus target exists, no story is
             // running and the hero is standing still; Update then keeps it going.
@@ -200,35 +200,35 @@ public class ControlUI : Module
                 }
             }
         }
-        else if (str == "HOME_MODULE_SWITCH_MORE_BTNS_SHOW")
+        else if (noteName == "HOME_MODULE_SWITCH_MORE_BTNS_SHOW")
         {
             // The body is the "more buttons shown" flag; UpdateSkillNodePos inverts it, so true
             // slides the skill slots away.
             this.UpdateSkillNodePos(body);
         }
-        else if (str == "SELF_PLAYER_COMBAT_POWER_CHANGE")
+        else if (noteName == "SELF_PLAYER_COMBAT_POWER_CHANGE")
         {
             this.UpdateCombatPowerSkill();
         }
-        else if (str == "SELF_PLAYER_COMBAT_POWER_MAX_CHANGE")
+        else if (noteName == "SELF_PLAYER_COMBAT_POWER_MAX_CHANGE")
         {
             this.UpdateCombatPowerSkill();
         }
-        else if (str == "SELF_PLAYER_LEVEL_CHANGE")
+        else if (noteName == "SELF_PLAYER_LEVEL_CHANGE")
         {
             this.UpdateSkillShow(null);
         }
-        else if (str == "SELF_PLAYER_PET_ARRAY_DATA_CHANGE_TO_SHOW_SKILL")
+        else if (noteName == "SELF_PLAYER_PET_ARRAY_DATA_CHANGE_TO_SHOW_SKILL")
         {
             this.needUpdateMask = true;
             this.UpdateSkillShow(null);
         }
-        else if (str == "SELF_PLAYER_SKILL_CHANGE_TO_REFRESH_CONTROL")
+        else if (noteName == "SELF_PLAYER_SKILL_CHANGE_TO_REFRESH_CONTROL")
         {
             this.UpdateNormalSkillIcon();
             this.UpdateSkillShow(null);
         }
-        else if (str == "SKILL_MODULE_SKILL_CHANG_TO_UPDATE_SKILL_BTN")
+        else if (noteName == "SKILL_MODULE_SKILL_CHANG_TO_UPDATE_SKILL_BTN")
         {
             // Body is a Lua table with skillID and skillBtnIndex; a non-positive index falls back
             // to the skill config's own skillBtnIndex.
@@ -244,24 +244,24 @@ public class ControlUI : Module
             GameDataManager.Inst.playerSkillData.OpenTheNewSkillTip(skillId, skillPosByBtnIndex);
             this.UpdateSkillShow(null, true);
         }
-        else if (str == "SKILL_MODULE_HIDE_AUTO_FIGHT_BTN")
+        else if (noteName == "SKILL_MODULE_HIDE_AUTO_FIGHT_BTN")
         {
             Convert.ToBoolean(body);
         }
-        else if (str == "SKILL_MODULE_UI_FADE_IN")
+        else if (noteName == "SKILL_MODULE_UI_FADE_IN")
         {
             // The first tween snaps alpha to 0 in 0.01 s so the following 1 s tween always fades
             // from fully transparent to opaque.
             UIEffectUtil.StartTweenAlpha(this.m_safeAreaTweenAlpha.transform, 0f, 0f, 0.01f, null);
             UIEffectUtil.StartTweenAlpha(this.m_safeAreaTweenAlpha.transform, 0f, 1f, 1f, null);
         }
-        else if (str == "PLAYER_EXECUTE_HAND_CONTROL")
+        else if (noteName == "PLAYER_EXECUTE_HAND_CONTROL")
         {
             // Any manual control, including this module's own joystick and mount notifications,
             // stops the held basic-attack combo.
             this.isPressNormalKey = false;
         }
-        else if (str == "SCENE_ENTERMAP_END")
+        else if (noteName == "SCENE_ENTERMAP_END")
         {
             this.UpdateNormalSkillIcon();
             this.UpdateSkillShow(null);
