@@ -20,9 +20,9 @@ public class MajiaPackage
             // A missing BridgeControl or bridge yields id 0, which does not match, so the result
             // is false.
             int appId = b != null ? b.getAppID(null) : 0;
-            bool flag = appId == 5100000;
-            Debug.Log("[MajiaPackage] IsMajiaPackage appID=" + appId + " ret=" + flag);
-            return flag;
+            bool isMajia = appId == 5100000;
+            Debug.Log("[MajiaPackage] IsMajiaPackage appID=" + appId + " ret=" + isMajia);
+            return isMajia;
         }
         else
         {
