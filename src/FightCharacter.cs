@@ -1093,10 +1093,10 @@ public class FightCharacter : PhysicCharacter, IFightThing {
         UpdateAllEquip(true);
         if (bodyKey.ToLower() != "null")
         {
-            CCharacterInfo_Fight_Hero info2 = info as CCharacterInfo_Fight_Hero;
-            if (info2 != null)
+            CCharacterInfo_Fight_Hero heroInfo = info as CCharacterInfo_Fight_Hero;
+            if (heroInfo != null)
             {
-                avatarControl.CreateMain(UrlManager.GetBodyPath(bodyKey), aniId, info2.m_hair);
+                avatarControl.CreateMain(UrlManager.GetBodyPath(bodyKey), aniId, heroInfo.m_hair);
             }
             else
             {
@@ -1124,8 +1124,8 @@ public class FightCharacter : PhysicCharacter, IFightThing {
     /// </summary>
     public void UpdateAllEquip(bool ignoreBody = false)
     {
-        CCharacterInfo_Fight_Hero info2 = info as CCharacterInfo_Fight_Hero;
-        if (info2 == null) {
+        CCharacterInfo_Fight_Hero heroInfo = info as CCharacterInfo_Fight_Hero;
+        if (heroInfo == null) {
             return;
         }
         bool hideWing = false;
@@ -1133,12 +1133,12 @@ public class FightCharacter : PhysicCharacter, IFightThing {
 
 		if (!MainCityModule.isEditorMode) 
 		{
-            info2.m_mounts = Config_AvatarCellInfo.CheckAndGetMountsDispId(info2.id);
+            heroInfo.m_mounts = Config_AvatarCellInfo.CheckAndGetMountsDispId(heroInfo.id);
         }
 
-        if (info2.m_mounts > 0)
+        if (heroInfo.m_mounts > 0)
         {
-            AvatarCellInfo cell = Config_AvatarCellInfo.GetAvatarCellInfo(info2.m_mounts);
+            AvatarCellInfo cell = Config_AvatarCellInfo.GetAvatarCellInfo(heroInfo.m_mounts);
 
             hideWing = cell.hideWing;
             hideWeapon = cell.hideWeapon;
@@ -1146,11 +1146,11 @@ public class FightCharacter : PhysicCharacter, IFightThing {
 
         // Weapon and wing are set before the mount. The mount call (type 1) then re-applies them
         // under the mount's hiding rules anyway.
-        SetAvatarCell(AvatarCellType.weapon, hideWeapon ? 0 : info2.m_weapon);
-        SetAvatarCell(AvatarCellType.wing, hideWing ? 0 : info2.m_wing);
-        SetAvatarCell(AvatarCellType.mounts, info2.m_mounts);
-        SetAvatarCell(AvatarCellType.hat, info2.m_hat);
-        SetAvatarCell(AvatarCellType.hair, info2.m_hair);
+        SetAvatarCell(AvatarCellType.weapon, hideWeapon ? 0 : heroInfo.m_weapon);
+        SetAvatarCell(AvatarCellType.wing, hideWing ? 0 : heroInfo.m_wing);
+        SetAvatarCell(AvatarCellType.mounts, heroInfo.m_mounts);
+        SetAvatarCell(AvatarCellType.hat, heroInfo.m_hat);
+        SetAvatarCell(AvatarCellType.hair, heroInfo.m_hair);
 
         // Mounting while a skill runs interrupts the skill and stops movement.
         if (isRide && skillControl.isRuning)
