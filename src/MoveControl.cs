@@ -632,9 +632,9 @@ public class MoveControl : BaseMoveControl
         // jump, all 6 move.
         int index = MapConfigUtil.CheckPassJumpPos(leftPathList.ToArray(), (int)GameDataManager.Inst.playerBaseData.mapId);
         index = index > 0 ? index : -1;
-        var num = index > 0 ? index + 1 : leftPathList.Count;
+        var moveCount = index > 0 ? index + 1 : leftPathList.Count;
         pathList.Clear();
-        for (int i = 0; i < num; i++)
+        for (int i = 0; i < moveCount; i++)
         {
             pathList.Add(leftPathList[0]);
             leftPathList.RemoveAt(0);
