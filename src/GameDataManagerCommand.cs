@@ -207,7 +207,7 @@ public class GameDataManagerCommand : PureMVC.SimpleCommand
         // The current plan's skills are read before slots 1 to 4 are cleared. The loop stops
         // before 5, so pet slots 5 to 8 are left untouched.
         object[] skillList = GameDataManager.Inst.playerSkillData.GetCurUsePlanSkillList().ToArray();
-        for (int i = 1, num = 5; i < num; i++)
+        for (int i = 1, firstPetSlot = 5; i < firstPetSlot; i++)
         {
             //清理非预加载技能id
             GameDataManager.Inst.playerSkillData.ClearSkillItemDataBySkillIndex(i);
