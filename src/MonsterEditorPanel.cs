@@ -557,15 +557,15 @@ public class MonsterEditorPanel : Module
 	/// </summary>
 	public static Vector3 ReadPos(LuaTable monster)
     {
-        Vector3 vector = Vector3.zero;
+        Vector3 pos = Vector3.zero;
         var vTable = monster["pos"] as LuaTable;
         if (vTable != null)
         {
-            vector.x = (float) Convert.ToDouble(vTable[1]);
-            vector.z = (float) Convert.ToDouble(vTable[2]);
+            pos.x = (float) Convert.ToDouble(vTable[1]);
+            pos.z = (float) Convert.ToDouble(vTable[2]);
         }
-        BattleTools.GetFixYPosition(vector, out vector);
-        return vector;
+        BattleTools.GetFixYPosition(pos, out pos);
+        return pos;
     }
 
     /// <summary>
