@@ -47,18 +47,18 @@ public class MapItemData
         // A scene id of zero or below, including an absent one, falls back to 10.
         if (sceneId <= 0) sceneId = 10;
 
-        LuaTable table_1 = LuaConfigHelp.GetDBTableSingleConfigValue("map", mapId, "entrance") as LuaTable;
-        if (table_1 != null)
+        LuaTable entranceTable = LuaConfigHelp.GetDBTableSingleConfigValue("map", mapId, "entrance") as LuaTable;
+        if (entranceTable != null)
         {
             // Lua arrays are 1-based, so loop step i reads element i + 1.
-            LuaArrayTable list = table_1.ToArrayTable();
+            LuaArrayTable list = entranceTable.ToArrayTable();
             for (int i = 0, max = list.Length; i < max; i++)
                 entranceItems.Add(new EntranceItemData(list[i + 1] as LuaTable));
         }
-        LuaTable table_2 = LuaConfigHelp.GetDBTableSingleConfigValue("map", mapId, "jump") as LuaTable;
-        if (table_2 != null)
+        LuaTable jumpTable = LuaConfigHelp.GetDBTableSingleConfigValue("map", mapId, "jump") as LuaTable;
+        if (jumpTable != null)
         {
-            IEnumerator<DictionaryEntry> iter = table_2.ToDictTable().GetEnumerator();
+            IEnumerator<DictionaryEntry> iter = jumpTable.ToDictTable().GetEnumerator();
             while (iter.MoveNext())
             {
                 // Only keys that parse as integers are kept, and Dictionary.Add throws if two keys
