@@ -269,27 +269,27 @@ public class SearchPathRobot : BehaviourMediator
         // Arrival is tested only on the end map.
         if (m_curMapId == m_endMapId)
         {
-            Vector3 roleFloat = TfHero.position;
-            Vector3 roleFloat1 = m_thisMapEndPos;
+            Vector3 heroPos = TfHero.position;
+            Vector3 endPos = m_thisMapEndPos;
             // Height is ignored. With a target at (1,0,2) and the hero at (3,5,4), the flat offset
             // is (2,0,2) and the squared distance is 8. With radius 2 (squared 4), the hero keeps
             // walking.
-            roleFloat.y = 0;
-            roleFloat1.y = 0;
+            heroPos.y = 0;
+            endPos.y = 0;
             // The hero is exactly where it was at the previous check and still outside the radius,
             // so the same walk is issued again with the stored target, callback, type and radius.
-            if(roleFloat.Equals(m_checkPos) && Vector3.SqrMagnitude(roleFloat1 - roleFloat) > m_thisMapEndDistSqr)
+            if(heroPos.Equals(m_checkPos) && Vector3.SqrMagnitude(endPos - heroPos) > m_thisMapEndDistSqr)
             {
                 SearchPathToMapPoint(m_endMapId, m_dstEndPos,m_onMoveEnd, m_targetType, m_dstEndDist); //寻路时射线穿过墙壁点卡住
                 return;
             }
             else
             {
-                m_checkPos = roleFloat;    
+                m_checkPos = heroPos;    
             }
             // Strictly outside the radius keeps walking; a distance equal to the radius counts as
             // arrived.
-            if (Vector3.SqrMagnitude(roleFloat1 - roleFloat) > m_thisMapEndDistSqr)
+            if (Vector3.SqrMagnitude(endPos - heroPos) > m_thisMapEndDistSqr)
             {
                 return;
             }
@@ -385,15 +385,15 @@ public class SearchPathRobot : BehaviourMediator
 
         if (m_curMapId == m_endMapId)
         {
-            Vector3 roleFloat = TfHero.position;
+            Vector3 heroPos = TfHero.position;
             // This flat copy is taken before the height correction below.
-            Vector3 roleFloat1 = m_thisMapEndPos;
+            Vector3 endPos = m_thisMapEndPos;
             BattleTools.GetFixYPosition(m_thisMapEndPos, out m_thisMapEndPos);
-            roleFloat.y = 0;
-            roleFloat1.y = 0;
+            heroPos.y = 0;
+            endPos.y = 0;
             // Already within the radius, equality included: the hero stops, the callback runs and
             // 6 is announced without any movement.
-            if (Vector3.SqrMagnitude(roleFloat1 - roleFloat) <= m_thisMapEndDistSqr)
+            if (Vector3.SqrMagnitude(endPos - heroPos) <= m_thisMapEndDistSqr)
             {
                 if (HCharacter != null)
                     HCharacter.StopMove();
@@ -456,14 +456,14 @@ public class SearchPathRobot : BehaviourMediator
 
         if (m_curMapId == m_endMapId)
         {
-            Vector3 roleFloat = TfHero.position;
-            Vector3 roleFloat1 = m_thisMapEndPos;
+            Vector3 heroPos = TfHero.position;
+            Vector3 endPos = m_thisMapEndPos;
             BattleTools.GetFixYPosition(m_thisMapEndPos, out m_thisMapEndPos);
-            roleFloat.y = 0;
-            roleFloat1.y = 0;
+            heroPos.y = 0;
+            endPos.y = 0;
             // A strict comparison here, so a distance exactly equal to the radius still sends the
             // hero moving.
-            if (Vector3.SqrMagnitude(roleFloat1 - roleFloat) < m_thisMapEndDistSqr)
+            if (Vector3.SqrMagnitude(endPos - heroPos) < m_thisMapEndDistSqr)
             {
                 if (HCharacter != null)
                     HCharacter.StopMove();
@@ -504,7 +504,7 @@ public class SearchPathRobot : BehaviourMediator
     /// </summary>
     private void ContinueMapSearch(MapSearchNode searchNode)
     {
-        Vector3 roleFloat = TfHero.position;
+        Vector3 heroPos = TfHero.position;
         Vector3 tempDstPos = searchNode.entrance.entrancePos;
         BattleTools.GetFixYPosition(tempDstPos, out tempDstPos);
         if (HCharacter != null)
