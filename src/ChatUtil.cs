@@ -813,8 +813,8 @@ public class ChatUtil
         char[] tempChar = str.ToCharArray();
         foreach (var item in tempChar)
         {
-            bool index = label.trueTypeFont.HasCharacter(item);
-            if (!index)
+            bool hasChar = label.trueTypeFont.HasCharacter(item);
+            if (!hasChar)
             {
                 return true;
             }
