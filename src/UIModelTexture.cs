@@ -553,7 +553,7 @@ public class UIModelTexture : UITexture
 		}
 		else
 		{
-			m_renderInfo.cameraSize = 1.55f;
+			m_renderInfo.cameraSize = CAMERA_DEFAULT_SIZE;
 		}
 		if (listParams != null && listParams.Count >= 7)
 		{
