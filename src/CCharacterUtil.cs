@@ -715,18 +715,18 @@ public class CCharacterUtil
 			int npcCategory = Mathf.FloorToInt(role.typeID / 10000000);
 			if (npcCategory == 16)
 			{
-				return CreateViewNpcRole(role, 4, info);
+				return CreateViewNpcRole(role, CharacterType.Npc, info);
 			}
 			if (npcCategory == 26)
 			{
-				return CreateViewNpcRole(role, 1003, info);
+				return CreateViewNpcRole(role, CharacterType.Npc_Collect, info);
 			}
 		}
 		else
 		{
 			if (role.objectType == CharacterType.TOMBSTONE)
 			{
-				return CreateViewNpcRole(role, 13, info);
+				return CreateViewNpcRole(role, CharacterType.TOMBSTONE, info);
 			}
 			if (role.objectType == CharacterType.BUFF)
 			{
@@ -738,7 +738,7 @@ public class CCharacterUtil
 			}
 			if (role.objectType == CharacterType.MODEL_NPC)
 			{
-				return CreateViewNpcRole(role, 15, info);
+				return CreateViewNpcRole(role, CharacterType.MODEL_NPC, info);
 			}
 			if (role.objectType == CharacterType.NEUTRAL_MONSTER_1 || role.objectType == CharacterType.NEUTRAL_MONSTER_2 || role.objectType == CharacterType.COLLECT || role.objectType == CharacterType.TREASURE_BOX || role.objectType == CharacterType.FIGHT_SOUL || role.objectType == CharacterType.Monster || role.objectType == CharacterType.TOWER || role.objectType == CharacterType.POWDER_BARREL || role.objectType == CharacterType.FORT || role.objectType == CharacterType.CRYSTAL)
 			{
@@ -750,7 +750,7 @@ public class CCharacterUtil
 			}
 			if (role.objectType == CharacterType.MODEL_DUMMY)
 			{
-				return CreateViewNpcRole(role, 7, info);
+				return CreateViewNpcRole(role, CharacterType.MODEL_DUMMY, info);
 			}
 			if (role.objectType == CharacterType.TRANSFORMER)
 			{
