@@ -358,14 +358,14 @@ public class AssetVersion : MonoBehaviour {
         {
             local = new ResouceVersion();
         }
-        local.version = serverInfo.version;
-        local.saveTime = serverInfo.saveTime;
-        local.svnVersion = serverInfo.svnVersion;
-        local.updateNote = serverInfo.updateNote;
-        local.packageUrl = serverInfo.packageUrl;
-
         if (serverInfo != null)
         {
+            local.version = serverInfo.version;
+            local.saveTime = serverInfo.saveTime;
+            local.svnVersion = serverInfo.svnVersion;
+            local.updateNote = serverInfo.updateNote;
+            local.packageUrl = serverInfo.packageUrl;
+
             UpdateVersionFilesByInfo(serverInfo, VersionInfoType.SERVER, loaded);
         }
 

@@ -143,6 +143,19 @@ public class LaunchTests : IDisposable
     }
 
     [Fact]
+    public void NoServerListLeavesTheLocalListAsItIsAndSavesIt()
+    {
+        var local = new ResouceVersion { version = 3 };
+        local.versionFiles.Add(Entry("kept", Encoding.UTF8.GetBytes("b"), 3, 3));
+        AssetVersion.instance.Init(null, local);
+        AssetVersion.instance.InitServer(null);
+        Assert.False(AssetVersion.instance.IsAssetNeedUpdate("kept"));
+        ResouceVersion saved = Saved();
+        Assert.Equal(3, saved.version);
+        Assert.Equal("kept", saved.versionFiles.Single().fileName);
+    }
+
+    [Fact]
     public void DownloadWhoseMd5DoesNotMatchIsFetchedAgainThenStoredAndRecorded()
     {
         byte[] good = Encoding.UTF8.GetBytes("the new config"), bad = Encoding.UTF8.GetBytes("cut short");
