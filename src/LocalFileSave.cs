@@ -67,9 +67,10 @@ public class LocalFileSave : MonoBehaviour
                     AssetVersion.instance.UpdateLocalMD5(curKey);
                 }
                 curWritePath = null;
-                // With curWritePath already reset, HasWaitWrite is false only when the queue is
-                // empty, so allDone fires once per drained batch.
-                if (!HasWaitWrite())
+                SaveNext();
+                // SaveNext sets curWritePath again when it starts the next write; it stays null only
+                // when no queued item is left to write, so allDone fires once per drained batch.
+                if (curWritePath == null)
                 {
                     Debug.Log("LocalFileSave.allDone !!!!!!");
                     AppFacade.instance.SendNotification(allDone);
@@ -79,7 +80,10 @@ public class LocalFileSave : MonoBehaviour
                     }
                 }
             }
-            SaveNext();
+            else
+            {
+                SaveNext();
+            }
         }
     }
 

@@ -74,6 +74,60 @@ public class QualityAndDownloadTests : IClassFixture<ServicesLua>
             Directory.Delete(cache, true);
         }
     }
+
+    // Runs frames until the writes and requests a test waits for (on worker threads) are done, up to ten seconds.
+    static void RunUntil(Func<bool> done)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < 10)
+        {
+            EngineLoop.Frame(0.02f);
+            Thread.Sleep(5);
+        }
+    }
+
+    [Fact]
+    public void WriteQueueWhoseLastItemsNeedNoWritingStillReportsTheBatchDone()
+    {
+        string cache = Path.Combine(Path.GetTempPath(), "save-cache-" + Guid.NewGuid().ToString("N")) + "/";
+        string savedCache = GameVars.localCacheAssetPath;
+        Directory.CreateDirectory(cache);
+        GameVars.localCacheAssetPath = cache;
+        LocalFileSave save = LocalFileSave.instance;
+        int done = 0;
+        Action onDone = () => done++;
+        save.onAllWriteDone += onDone;
+        try
+        {
+            var list = new ResouceVersion { version = 2 };
+            foreach (string name in new[] { "a", "b" })
+            {
+                File.WriteAllText(cache + name + ".src", name);
+                list.versionFiles.Add(new FileVersion { fileName = name + ".txt", fileMD5Name = name + ".ugm", version = 2, localVersion = 1, size = 1 });
+            }
+            AssetVersion.instance.Init(null, list);
+            var a = new WWW("file://" + cache + "a.src");
+            var b = new WWW("file://" + cache + "b.src");
+            RunUntil(() => a.isDone && b.isDone);
+
+            save.Push(a, "a.txt");
+            save.Push(b, "b.txt");
+            EngineLoop.Frame(0.02f); // a's write starts; b waits
+            Assert.NotNull(save.curWritePath);
+            AssetVersion.instance.UpdateLocalMD5("b.txt"); // b is stored another way meanwhile
+            RunUntil(() => done > 0);
+            Assert.Equal(1, done);
+            Assert.False(save.HasWaitWrite());
+            EngineLoop.Frames(10, 0.02f); // the version list is saved in this cache
+        }
+        finally
+        {
+            save.onAllWriteDone -= onDone;
+            AssetVersion.instance.Init(null, null);
+            GameVars.localCacheAssetPath = savedCache;
+            Directory.Delete(cache, true);
+        }
+    }
 }
 
 // In the main city (City in SceneCityTests.cs): voice messages.
