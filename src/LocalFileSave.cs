@@ -140,7 +140,7 @@ public class LocalFileSave : MonoBehaviour
                     if (data != null && data.Length > 0)
                     {
                         rootPath = GameVars.localCacheAssetPath;
-                        curWritePath = rootPath + temp.key;
+                        curWritePath = rootPath + AssetVersion.instance.GetMd5Name(temp.key);
 
                         string dir = Path.GetDirectoryName(curWritePath);
                         if (!Directory.Exists(dir))
@@ -150,7 +150,7 @@ public class LocalFileSave : MonoBehaviour
                         curKey = temp.key;
                         // The expected hash is read on the main thread before the worker starts;
                         // the worker only reads curMD5.
-                        curMD5 = AssetVersion.instance.ServerFileMd5FromUrl(temp.key);
+                        curMD5 = AssetVersion.GetRealMd5(AssetVersion.instance.ServerFileMd5FromUrl(temp.key));
                         isBusy = true;
 
                         Thread thread = new Thread(HandleParameterizedThreadStart);
@@ -168,9 +168,9 @@ public class LocalFileSave : MonoBehaviour
         var data = (byte[])obj;
         try
         {
-            // Hash as hex without dashes, e.g. bytes 0A 1B give "0A1B", compared by plain string
-            // equality, so the server value must use the same form and case.
-            string md5 = BitConverter.ToString(Helps.md5Provider.ComputeHash(data)).Replace("-", string.Empty);
+            // Hash as lower-case hex without dashes, e.g. bytes 0A 1B give "0a1b", the form of the
+            // listed MD5 name without its extension.
+            string md5 = BitConverter.ToString(Helps.md5Provider.ComputeHash(data)).Replace("-", string.Empty).ToLower();
             if (curMD5 == md5)
             {
                 fs = new FileStream(curWritePath + "_TMP", FileMode.Create);

@@ -128,6 +128,43 @@ public class QualityAndDownloadTests : IClassFixture<ServicesLua>
             Directory.Delete(cache, true);
         }
     }
+
+    [Fact]
+    public void QueuedDownloadIsStoredUnderItsListedMd5NameAndRecorded()
+    {
+        string cache = Path.Combine(Path.GetTempPath(), "save-cache-" + Guid.NewGuid().ToString("N")) + "/";
+        string savedCache = GameVars.localCacheAssetPath;
+        Directory.CreateDirectory(cache);
+        GameVars.localCacheAssetPath = cache;
+        LocalFileSave save = LocalFileSave.instance;
+        int done = 0;
+        Action onDone = () => done++;
+        save.onAllWriteDone += onDone;
+        try
+        {
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes("the new config");
+            string md5Name = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLower() + ".ugm";
+            var list = new ResouceVersion { version = 2 };
+            list.versionFiles.Add(new FileVersion { fileName = "config.txt", fileMD5Name = md5Name, version = 2, localVersion = 1, size = bytes.Length });
+            AssetVersion.instance.Init(null, list);
+            File.WriteAllBytes(cache + "config.src", bytes);
+            var loader = new WWW("file://" + cache + "config.src");
+            RunUntil(() => loader.isDone);
+
+            save.Push(loader, "config.txt");
+            RunUntil(() => done > 0);
+            Assert.Equal(bytes, File.ReadAllBytes(cache + md5Name)); // where the loader reads it
+            Assert.False(AssetVersion.instance.IsAssetNeedUpdate("config.txt"));
+            EngineLoop.Frames(10, 0.02f); // the version list is saved in this cache
+        }
+        finally
+        {
+            save.onAllWriteDone -= onDone;
+            AssetVersion.instance.Init(null, null);
+            GameVars.localCacheAssetPath = savedCache;
+            Directory.Delete(cache, true);
+        }
+    }
 }
 
 // In the main city (City in SceneCityTests.cs): voice messages.
