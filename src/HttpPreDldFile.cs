@@ -3,9 +3,9 @@
  * callback once all of them have succeeded. Load sets the batch and enables the component, and
  * Update starts coroutines from the pending list while running downloads are under the limit. Each
  * coroutine downloads into a _TMP file, checks the MD5, moves the file into place, and retries a
- * failed request once with a random query. When the network becomes unreachable, files whose
- * requests failed go back on the pending list and the running count restarts at zero. Loading
- * resumes one frame after the network returns.
+ * failed request once with a random query. When the network becomes unreachable, the downloads
+ * stop, files whose requests failed or were in flight go back on the pending list and the running
+ * count restarts at zero. Loading resumes one frame after the network returns.
  */
 using System;
 using System.IO;
@@ -81,7 +81,7 @@ public class HttpPreDldFile : MonoBehaviour
             if (!_isStopLoading) {
                 _isStopLoading = true;
                 RecoveryCoroutine();
-                StopCoroutine("DownloadCoroutine");
+                StopAllCoroutines();
             }
         }
         else {
@@ -104,6 +104,13 @@ public class HttpPreDldFile : MonoBehaviour
 
     private void RecoveryCoroutine() {
         Debug.LogFormat("HttpPreDldFile RecoveryCoroutine {0}", _waitingLoadList.Count);
+        // The requests in flight stop with their coroutines, so their files go back as well.
+        foreach (var kv in unityWebList) {
+            kv.Value.Abort();
+            kv.Value.Dispose();
+            _waitingLoadList.Add(kv.Key);
+        }
+        unityWebList.Clear();
         foreach (var item in _waitingLoadList) {
             if (!_downLoadList.Contains(item)) {
                 _downLoadList.Add(item);

@@ -165,6 +165,87 @@ public class QualityAndDownloadTests : IClassFixture<ServicesLua>
             Directory.Delete(cache, true);
         }
     }
+
+    [Fact]
+    public void DownloadsStoppedByANetworkDropStartAgainAndTheBatchEndsOnceAllAreStored()
+    {
+        string cache = Path.Combine(Path.GetTempPath(), "predownload-cache-" + Guid.NewGuid().ToString("N")) + "/";
+        string savedCache = GameVars.localCacheAssetPath, savedRoot = HttpHelp.rootUrl;
+        Directory.CreateDirectory(cache);
+        GameVars.localCacheAssetPath = cache;
+        // An update server that holds every answer until it is let go, each on a thread of its own.
+        var files = new Dictionary<string, byte[]>();
+        var list = new ResouceVersion { version = 2 };
+        for (int i = 0; i < 25; i++)
+        {
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes("file " + i);
+            var file = new FileVersion { fileName = "f" + i, fileMD5Name = Convert.ToHexString(System.Security.Cryptography.MD5.HashData(bytes)).ToLower() + ".ugm", version = 2, localVersion = 1, size = bytes.Length };
+            list.versionFiles.Add(file);
+            files["/ver/2/" + file.fileMD5Name] = bytes;
+        }
+        var http = new HttpListener();
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        HttpHelp.rootUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        http.Prefixes.Add(HttpHelp.rootUrl + "/");
+        http.Start();
+        var answer = new ManualResetEventSlim();
+        int asked = 0;
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    HttpListenerContext ctx = http.GetContext();
+                    Interlocked.Increment(ref asked);
+                    new Thread(() =>
+                    {
+                        answer.Wait();
+                        try { ctx.Response.OutputStream.Write(files[ctx.Request.Url.AbsolutePath]); ctx.Response.Close(); }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        try
+        {
+            AssetVersion.instance.Init(null, list);
+            int ends = 0, storedAtEnd = -1;
+            HttpPreDldFile.instance.Load(list.versionFiles, cache, 25 * 6, () =>
+            {
+                ends++;
+                storedAtEnd = list.versionFiles.FindAll(f => File.Exists(cache + f.fileMD5Name)).Count;
+            });
+            RunUntil(() => asked >= 10);
+            EngineLoop.Frames(3, 0.02f);
+            Assert.Equal(10, asked);
+
+            Application.internetReachability = NetworkReachability.NotReachable;
+            EngineLoop.Frame(0.02f);
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            EngineLoop.Frames(2, 0.02f); // loading starts again a frame after the network is back
+            RunUntil(() => asked >= 20);
+            answer.Set();
+            RunUntil(() => ends > 0 && !HttpPreDldFile.instance.enabled);
+            EngineLoop.Frames(10, 0.02f);
+            Assert.Equal(1, ends);
+            Assert.Equal(25, storedAtEnd);
+            Assert.All(list.versionFiles, f => Assert.False(AssetVersion.instance.IsAssetNeedUpdate(f.fileName)));
+        }
+        finally
+        {
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            answer.Set();
+            http.Close();
+            AssetVersion.instance.Init(null, null);
+            GameVars.localCacheAssetPath = savedCache;
+            HttpHelp.rootUrl = savedRoot;
+            Directory.Delete(cache, true);
+        }
+    }
 }
 
 // In the main city (City in SceneCityTests.cs): voice messages.
