@@ -6,6 +6,7 @@
  * update. For the linear type, progress comes from elapsed time over the duration.
  */
 using UnityEngine;
+using DG.Tweening;
 using PBFightConfig;
 
 public class AEvent_BezierMoveByArrow : AEvent_Base
@@ -55,6 +56,19 @@ public class AEvent_BezierMoveByArrow : AEvent_Base
         bezierUtil.SetData(p1, centerP, heartPos);
     
         tPosition = heartPos;
+        if (easeTweenType != 0)
+        {
+            Ease ease = Ease.Linear;
+            if (easeTweenType == BezierMove_TweenType.Ease_InQuad)
+            {
+                ease = Ease.InQuad;
+            }
+            else if (easeTweenType == BezierMove_TweenType.Ease_InCubic)
+            {
+                ease = Ease.InCubic;
+            }
+            tweenMoveUtil.Start(ease, totalTime);
+        }
     }
 
     public override bool Update(float sectionTime, float deltaTime)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using com.zalrivia.proto;
 using LuaInterface;
+using PBFightConfig;
 using UnityEngine;
 using Xunit;
 using static City;
@@ -54,5 +55,46 @@ public class CutsceneTests
         Assert.Equal(start.x, cam.localPosition.x, 4);
         Assert.Equal(start.y, cam.localPosition.y, 4);
         Assert.Equal(start.z, cam.localPosition.z, 4);
+    }
+
+    // What an arrow skill event flies: a bare object.
+    sealed class Arrow : IFightThing
+    {
+        public readonly GameObject go = new GameObject("CutsceneTestArrow");
+        public Transform transform { get { return go.transform; } }
+        public Transform FindBone(string name) { return null; }
+        public EffectLogic GetEffectLogic() { return null; }
+        public CharacterController characterController { get { return null; } }
+        public void OnSkillDestroyMe() { }
+    }
+
+    [Fact]
+    public void AnEasedArrowFlightReachesTheTargetsHeartAndEnds()
+    {
+        City.Enter();
+        HeroCharacter hero = MainCityModule.GetHero();
+        Arrow arrow = new Arrow();
+        arrow.transform.position = hero.transform.position + new Vector3(0, 0, 5);
+        AEvent_BezierMoveByArrow move = new AEvent_BezierMoveByArrow();
+        move.shareData = new ShareActData { owner = arrow, fightData = new FightData { targetId = hero.info.id } };
+        move.eventData = new PBSkillEventData { data_BezierMoveByArrow = new EData_BezierMoveByArrow { duration = 0.3f, offsetHeight = 1f, easeTweenType = BezierMove_TweenType.Ease_InQuad, centerValue = 0.5f } };
+        try
+        {
+            move.Start();
+            Vector3 heart = hero.effectLogic.GetBonePos("__HeartBone");
+            bool running = true;
+            for (int i = 0; i < 30 && running; i++)
+            {
+                EngineLoop.Frame(1f / 30f);
+                running = move.Update(0f, 1f / 30f);
+            }
+            Assert.False(running);
+            Assert.True((heart - arrow.transform.position).magnitude < 0.01f, "arrow at " + arrow.transform.position);
+        }
+        finally
+        {
+            move.Done();
+            UnityEngine.Object.DestroyImmediate(arrow.go);
+        }
     }
 }
