@@ -180,8 +180,8 @@ public class AnimationModuleLogic
                 animationList[i].OnStop();
                 if (runningAniLogic != null && aniId == runningAniLogic.animationId)
                 {
-                    runningAniLogic = null;
                     OnQuitAnimationModle(aniId);
+                    runningAniLogic = null;
                 }
             }
         }
@@ -193,8 +193,8 @@ public class AnimationModuleLogic
         {
             int animationId = runningAniLogic.animationId;
             runningAniLogic.OnStop();
-            runningAniLogic = null;
             OnQuitAnimationModle(animationId);
+            runningAniLogic = null;
         }
     }
     

@@ -57,6 +57,43 @@ public class CutsceneTests
         Assert.Equal(start.z, cam.localPosition.z, 4);
     }
 
+    [Fact]
+    public void StoppingOrQuittingACutsceneDropsTheNodeStillWaitingOnItsDelay()
+    {
+        City.Enter();
+        AnimationModuleLogic logic = AnimationModuleLogic.ins;
+        // A cutscene of one dialog node that starts half a second in; cutscenes only log that
+        // they play no dialog.
+        var list = (List<SingleAnimationLogic>)typeof(AnimationModuleLogic).GetField("animationList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logic);
+        SingleStoryProto story = new SingleStoryProto { storyID = 9211 };
+        story.nodeList.Add(new NodeProto { nodeID = 1, nodeType = (int)node_type.NODE_TYPE_DIALOG, delayTime = 500, executeTime = -1 });
+        list.Add(new SingleAnimationLogic(story));
+        var started = new List<string>();
+        Application.LogCallback log = (msg, stack, type) => { if (msg.StartsWith("动画暂时不支持对话")) started.Add(msg); };
+        Application.logMessageReceived += log;
+        try
+        {
+            logic.StartOnAnimation(9211);
+            logic.QuitAnimation();
+            for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
+            Assert.Empty(started);
+            logic.StartOnAnimation(9211);
+            logic.StopAnimation(9211);
+            for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
+            Assert.Empty(started);
+            // Left running, the node starts on its time.
+            logic.StartOnAnimation(9211);
+            for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
+            Assert.Single(started);
+            logic.QuitAnimation();
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+            list.RemoveAt(list.Count - 1);
+        }
+    }
+
     // What an arrow skill event flies: a bare object.
     sealed class Arrow : IFightThing
     {
