@@ -33,6 +33,8 @@ public class StoryEditorUtil {
                 return StoryObjectType.OBJECT_SCENE_EFFECT;
             case 21:
                 return StoryObjectType.OBJECT_TRIGGER_ITEM;
+            case 28:
+                return StoryObjectType.OBJECT_EQUIPSPRITE;
             case 1007:
                 return StoryObjectType.OBJECT_NPC_CLIENT;
             case 1008:

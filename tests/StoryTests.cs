@@ -221,6 +221,14 @@ public class StoryTests
         }
     }
 
+    [Fact]
+    public void EveryStoredObjectTypeCodeMapsToTheObjectTypeOfItsValue()
+    {
+        foreach (StoryObjectTypeChs code in Enum.GetValues(typeof(StoryObjectTypeChs)))
+            Assert.Equal((int)code, (int)StoryEditorUtil.GetObjectEnumTypebyInt((int)code));
+        Assert.Equal(StoryObjectType.OBJECT_EQUIPSPRITE, StoryEditorUtil.GetObjectEnumTypebyInt(28));
+    }
+
     static void Near(Vector3 expected, Vector3 actual)
     {
         Assert.True((expected - actual).magnitude < 0.01f, "expected " + expected + " got " + actual);
