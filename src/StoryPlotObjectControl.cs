@@ -94,7 +94,8 @@ public class StoryPlotObjectControl : MonoBehaviour, IStoryPlotObjControl
             {
                 // The last action has finished: with m_is_destroy_on_end set, the animated object
                 // is destroyed and the end lists are toggled, and the sequence is marked played
-                // either way; e.g. with three actions, index 2 finishing ends it.
+                // either way (a show-only-once id is recorded with the parent logic); e.g. with
+                // three actions, index 2 finishing ends it.
                 if (index + 1 >= m_actions.Length)
                 {
                     if (m_is_destroy_on_end)
@@ -104,6 +105,10 @@ public class StoryPlotObjectControl : MonoBehaviour, IStoryPlotObjControl
                         ShowGameObjects(m_show_gameobejct_end, true);
                     }
                     m_has_played = true;
+                    if (m_show_only_once && m_show_id > 0)
+                    {
+                        m_parentLogic.SetObjectHasTrigger(m_show_id);
+                    }
                 }
                 else
                 {

@@ -229,6 +229,51 @@ public class StoryTests
         Assert.Equal(StoryObjectType.OBJECT_EQUIPSPRITE, StoryEditorUtil.GetObjectEnumTypebyInt(28));
     }
 
+    [Fact]
+    public void AShowOnceSequenceIsRecordedWhenItsLastActionEndsSoTheNextLoadGoesToItsEnd()
+    {
+        if (string.IsNullOrEmpty(Application.persistentDataPath))
+        {
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "story-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Application.persistentDataPath);
+        }
+        StoryPlotObjectsLogic parent = new StoryPlotObjectsLogic();
+        LocalPrefs.DeleteKey(PlayerPrefsMacro.StoryObjectKey(9301));
+        var made = new List<GameObject>();
+        // A door that opens once, and a hidden sign that its end shows.
+        StoryPlotObjectControl Load()
+        {
+            GameObject go = new GameObject("StoryTestPlot"), door = new GameObject("StoryTestDoor"), sign = new GameObject("StoryTestSign");
+            made.AddRange(new[] { go, door, sign });
+            sign.SetActive(false);
+            StoryPlotObjectControl c = go.AddComponent<StoryPlotObjectControl>();
+            c.m_show_id = 9301;
+            c.m_show_only_once = true;
+            c.m_actions = new[] { "Open" };
+            c.m_animaor = door.AddComponent<Animator>();
+            c.m_show_gameobejct_end = new[] { sign };
+            c.SetParentLogic(parent);
+            return c;
+        }
+        try
+        {
+            StoryPlotObjectControl first = Load();
+            EngineLoop.Frame(Step);
+            first.OnTrigger();
+            Seconds(1.5f);
+            Assert.True(parent.CheckObjectHasTrigger(9301));
+            // Played once, the next load goes to the end instead of waiting to play again.
+            StoryPlotObjectControl second = Load();
+            EngineLoop.Frame(Step);
+            Assert.True(second.m_show_gameobejct_end[0].activeSelf);
+        }
+        finally
+        {
+            foreach (GameObject go in made) UnityEngine.Object.DestroyImmediate(go);
+            LocalPrefs.DeleteKey(PlayerPrefsMacro.StoryObjectKey(9301));
+        }
+    }
+
     static void Near(Vector3 expected, Vector3 actual)
     {
         Assert.True((expected - actual).magnitude < 0.01f, "expected " + expected + " got " + actual);
