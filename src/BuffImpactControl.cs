@@ -209,8 +209,8 @@ public class BuffImpactControl : BaseComControl
     }
 
     /// <summary>
-    /// Applies the level action for the buff's type, if it has one, raising that level by one. A
-    /// missing owner or configuration makes the call do nothing.
+    /// Applies the level action for the buff's type, if it has one, raising that level by one when
+    /// isAdd is set. A missing owner or configuration makes the call do nothing.
     /// </summary>
     public void Impact(int buffCfgId, bool isAdd = true)
     {
@@ -229,7 +229,7 @@ public class BuffImpactControl : BaseComControl
 
         if (buffImpact != null)
         {
-            buffImpact.Impact(fightCharacter, this, buffCfg, true);
+            buffImpact.Impact(fightCharacter, this, buffCfg, isAdd);
         }
     }
 

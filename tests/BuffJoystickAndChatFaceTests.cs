@@ -39,6 +39,42 @@ public class BuffJoystickAndChatFaceTests
         }
     }
 
+    // A player of the server's in the city, with no buffs, whose buff levels a test sets.
+    static FightCharacter Player(MainCityModule city, GameServer server, uint id)
+    {
+        ThinRole player = new ThinRole { id = id, objectType = 1, typeID = 1, pro = 1, hp = 100, maxHp = 100, name = System.Text.Encoding.UTF8.GetBytes("Other") };
+        player.pos = new Position { x = 12, y = 12 };
+        server.Send(OpCode.MSG_GC_MAP_ENTER_NTF, new EnterNtf { player = player });
+        Assert.True(Frames(() => city.thingsContainer.GetCharacter(id) != null));
+        return city.thingsContainer.GetFightRole(id);
+    }
+
+    [Fact]
+    public void ABuffImpactThatDoesNotAddLeavesTheLevelAndStateAsTheyWere()
+    {
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
+        FightCharacter player = Player(city, server, 5321);
+        try
+        {
+            // The stun buff 1230000001 and the stealth buff 1242000001, told not to add.
+            BuffImpactControl control = player.buffImpactControl;
+            control.Impact(1230000001, false);
+            control.ImpactForEffect(1242000001, false);
+            Assert.Equal(0, control.DizzinessLevel);
+            Assert.Equal(0, control.HidingLevel);
+            Assert.False(player.stateControl.GetState((uint)EnumState.State_Dizziness));
+            Assert.False(player.stateControl.GetState((uint)EnumState.State_Hiding));
+            control.Impact(1230000001);
+            Assert.Equal(1, control.DizzinessLevel);
+        }
+        finally
+        {
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5321 });
+            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5321) == null));
+        }
+    }
+
     [Fact]
     public void ATapInsideTheJoystickShowsItsPointerUntilTheFingerLifts()
     {
