@@ -265,7 +265,8 @@ public class BuffImpactControl : BaseComControl
     }
 
     /// <summary>
-    /// Mirror of Impact: each call lowers the matching level by one, clamped at zero.
+    /// Mirror of Impact: each call lowers the matching level by one, clamped at zero, or clears it
+    /// when isForce is set.
     /// </summary>
     public void Recover(int buffCfgId, bool isForce = false)
     {
@@ -284,7 +285,7 @@ public class BuffImpactControl : BaseComControl
 
         if (buffImpact != null)
         {
-            buffImpact.Recover(fightCharacter, this, buffCfg, false);
+            buffImpact.Recover(fightCharacter, this, buffCfg, isForce);
         }
     }
 

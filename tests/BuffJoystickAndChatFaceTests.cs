@@ -6,7 +6,8 @@ using Xunit;
 using static City;
 
 // In the main city as the start enters it (City in SceneCityTests.cs):
-// a buff object under a standing hero, a tap on ControlUI's joystick, a scaled chat face.
+// a buff object under a standing hero, a player's stacked buff levels, a tap on ControlUI's joystick,
+// a scaled chat face.
 [Collection("City")]
 public class BuffJoystickAndChatFaceTests
 {
@@ -72,6 +73,34 @@ public class BuffJoystickAndChatFaceTests
         {
             server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5321 });
             Assert.True(Frames(() => city.thingsContainer.GetCharacter(5321) == null));
+        }
+    }
+
+    [Fact]
+    public void AForcedBuffRecoverClearsEveryStackedLevel()
+    {
+        MainCityModule city = City.Enter();
+        GameServer server = City.Server();
+        FightCharacter player = Player(city, server, 5322);
+        try
+        {
+            // Two stuns and two stealths, each recovered once by force.
+            BuffImpactControl control = player.buffImpactControl;
+            control.Impact(1230000001);
+            control.Impact(1230000001);
+            control.Impact(1242000001);
+            control.Impact(1242000001);
+            control.Recover(1230000001, true);
+            control.RecoverForEffect(1242000001, true);
+            Assert.Equal(0, control.DizzinessLevel);
+            Assert.Equal(0, control.HidingLevel);
+            Assert.False(player.stateControl.GetState((uint)EnumState.State_Dizziness));
+            Assert.False(player.stateControl.GetState((uint)EnumState.State_Hiding));
+        }
+        finally
+        {
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5322 });
+            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5322) == null));
         }
     }
 
