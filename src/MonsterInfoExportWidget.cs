@@ -75,6 +75,7 @@ public class MonsterInfoExportWidget : MonoBehaviour
        {
            var info = monsterList[i].info;
            string line = "";
+           int resID = Convert.ToInt32(LuaConfigHelp.GetDBTableSingleConfigValue("monster", info.tmpId, "resID"));
            if (monsterId!=info.tmpId)
            {
                monsterId = info.tmpId;
@@ -84,13 +85,13 @@ public class MonsterInfoExportWidget : MonoBehaviour
             // two decimals, for example pos={12.50,-3.00}.
             if (exportDir.value)
 			{
-                line = "{monsterID = " + info.tmpId.ToString() + ", resID = " + info.tmpId.ToString()
+                line = "{monsterID = " + info.tmpId.ToString() + ", resID = " + resID.ToString()
                      + ", pos={" + info.pos.x.ToString("F2") + "," + info.pos.z.ToString("F2")
                      + "},dir = " + info.angle.ToString("F2") + "},";
             }
             else
             {
-                line = "{monsterID = " + info.tmpId.ToString() + ", resID = " + info.tmpId.ToString()
+                line = "{monsterID = " + info.tmpId.ToString() + ", resID = " + resID.ToString()
                      + ", pos={" + info.pos.x.ToString("F2") + "," + info.pos.z.ToString("F2")
                      + "}},";
             }

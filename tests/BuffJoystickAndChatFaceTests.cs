@@ -7,7 +7,7 @@ using static City;
 
 // In the main city as the start enters it (City in SceneCityTests.cs):
 // a buff object under a standing hero, a player's stacked buff levels, a tap on ControlUI's joystick,
-// a scaled chat face.
+// a scaled chat face, the monster editor's export.
 [Collection("City")]
 public class BuffJoystickAndChatFaceTests
 {
@@ -125,6 +125,34 @@ public class BuffJoystickAndChatFaceTests
             WindowsTests.touch = null;
             Input.mousePosition = Vector3.zero;
             UIPanelMainCity.moveDir = Vector3.zero;
+        }
+    }
+
+    [Fact]
+    public void TheMonsterEditorsExportWritesEachRowsResourceIdFromItsMonsterKind()
+    {
+        City.Enter();
+        // A kind 3005 drawn with the resource of 3001, placed at (1, 2).
+        LuaMainState.instance.DoString("Config.Get('monster')[3005] = { resID = 3001, grade = 1, level = 1 }");
+        var go = new GameObject("Export");
+        string file = "Assets/ExternalEditor/MonsterEditor/Pass/map_" + MainCityModule.instance.mapId + ".txt";
+        try
+        {
+            MonsterInfoExportWidget export = go.AddComponent<MonsterInfoExportWidget>();
+            export.exportDir = NGUITools.AddChild(go).AddComponent<UIToggleAdv>();
+            export.inputArea = NGUITools.AddChild(go).AddComponent<UIInput>();
+            export.pathText = NGUITools.AddChild(go).AddComponent<UILabel>();
+            var info = new CCharacterInfo_Fight { tmpId = 3005, name = "Boar", pos = new Vector3(1, 0, 2) };
+            export.Show(new System.Collections.Generic.Dictionary<uint, MonsterInfo> { [100001] = new MonsterInfo { monsterId = 3005, info = info } });
+            System.IO.Directory.CreateDirectory("Assets/ExternalEditor/MonsterEditor/Pass");
+            export.OnClickExpor(null);
+            Assert.Equal("-- Boar\n{monsterID = 3005, resID = 3001, pos={1.00,2.00}},\n", System.IO.File.ReadAllText(file).Replace("\r", ""));
+        }
+        finally
+        {
+            UnityEngine.Object.DestroyImmediate(go);
+            System.IO.File.Delete(file);
+            LuaMainState.instance.DoString("Config.Get('monster')[3005] = nil");
         }
     }
 
