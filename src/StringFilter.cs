@@ -424,7 +424,7 @@ public class StringFilter {
                 }
                 if (changeEndNode != null) // 如果不是过滤词最后节点,且之前最后的最后节点不为空,最后节点输出,重置初始节点,不继续判断后面节点
                 {
-                    return tempFilter.getFullWord();
+                    return changeEndNode.getFullWord();
                 } else {
                     if (tempFilter != rootFilter) // 在遍历一次后节点无值,设置初始化节点,判断下一个字符
                     {
@@ -445,7 +445,7 @@ public class StringFilter {
             }
         }
         if (changeEndNode != null) {
-            return tempFilter.getFullWord();
+            return changeEndNode.getFullWord();
         }
         return "";
     }

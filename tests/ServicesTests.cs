@@ -169,6 +169,17 @@ public class WordFilterTests
         Assert.True(filter.containsFilterWords("xabx", null, true));
         Assert.False(filter.containsFilterWords("xcdx", null, true)); // cd is a judged word, not a forbidden one
     }
+
+    [Fact]
+    public void TheWordFoundIsTheListedWordNotTheLongerOneTheTextStartsAlong()
+    {
+        var filter = new StringFilter();
+        filter.createFilterWords();
+        filter.insertFilterWords(new object[0], new object[] { "scam", "scammer" }, new object[] { "-" }, new object[0]);
+        Assert.Equal("scam", filter.containsFilterWordsReturnFilterWords("a scammy deal"));
+        Assert.Equal("scam", filter.containsFilterWordsReturnFilterWords("a scamme")); // the text ends along scammer
+        Assert.Equal("scammer", filter.containsFilterWordsReturnFilterWords("a scammer!"));
+    }
 }
 
 // The hero's looks and skills and the settings window in the main city as the program's
