@@ -218,6 +218,7 @@ public class StringFilter {
                         string repalceWordOriginal = outFilterNode.getFullWord();
                         dirtyWords = getReplaceStringIncludeFilterWords(repalceWordOriginal, dirtyWords, isReplaceBreakInWords, outStartIndex, outEndIndex);
                         outStartIndex = -1;
+                        i = outEndIndex;
                     } else {
                         if (tempJudge != judgeTreeNode) // 在遍历一次后节点无值,设置初始化节点,判断下一个字符
                         {

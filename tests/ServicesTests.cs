@@ -164,6 +164,7 @@ public class WordFilterTests
         Assert.Equal("x***x", filter.replaceFilterWords("xbcdx"));   // a failed abc start rescans from b
         Assert.Equal("*.* ok", filter.replaceFilterWords("a.b ok")); // a break-in mark inside a word
         Assert.Equal("** dx**", filter.replaceFilterWords("ab dxcd")); // a second word masks only its own span
+        Assert.Equal("*****", filter.replaceFilterWords("abbcd")); // a word right after a masked one is masked too
         Assert.Equal("hello", filter.replaceFilterWords("hello"));
         Assert.Equal("abc", filter.containsFilterWordsReturnFilterWords("xabcx"));
         Assert.True(filter.containsFilterWords("xabx", null, true));
