@@ -480,13 +480,15 @@ public class UIEffectWidget : UIFilterDCWidget
         {
             helpBlock = new MaterialPropertyBlock();
         }
-        // The property block overrides the value on that renderer only, and it is cleared after
-        // each renderer so no value carries over to the next.
+        // The property block overrides the value on that renderer only; it starts from the
+        // renderer's own block, so a colour set there stays, and it is cleared after each renderer
+        // so no value carries over to the next.
         foreach (var pair in dicRenderFloatAttr)
         {
             if (pair.Key.sharedMaterial.HasProperty(property))
             {
                 hash = property;
+                pair.Key.GetPropertyBlock(helpBlock);
                 helpBlock.SetFloat(hash, _speed * pair.Value);
                 pair.Key.SetPropertyBlock(helpBlock);
                 helpBlock.Clear();
@@ -537,6 +539,7 @@ public class UIEffectWidget : UIFilterDCWidget
             if (pair.Key.sharedMaterial.HasProperty(property))
             {
                 hash = property;
+                pair.Key.GetPropertyBlock(helpBlock);
                 helpBlock.SetColor(hash, _color);
                 pair.Key.SetPropertyBlock(helpBlock);
                 helpBlock.Clear();

@@ -177,4 +177,62 @@ public class NguiCycleTests
         if (added) Object.DestroyImmediate(log);
         Application.dataPath = saved;
     }
+
+    // A UIEffectWidget showing a test effect (EffectInfo 990001) whose renderer's material has speed
+    // 2; the effect loads over the next frame. DropTestEffect takes it all away again.
+    static UIEffectWidget TestEffect()
+    {
+        ShippedData();
+        var ms = new System.IO.MemoryStream();
+        using (var z = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+        {
+            using (var w = new System.IO.StreamWriter(z.CreateEntry("SpeedEff.prefab").Open())) w.Write("SpeedEff\n    MeshRenderer sharedMaterial=$SpeedEff.mat\n");
+            z.CreateEntry("SpeedEff.mat");
+        }
+        AssetBundle bundle = AssetBundle.LoadFromMemory(ms.ToArray());
+        bundle.LoadAsset<GameObject>("SpeedEff").GetComponent<MeshRenderer>().sharedMaterial.SetFloat("_Speed", 2f);
+        Loaded("Effect/SpeedEff.unity3d", bundle);
+        if (!ConfigManager.dbCache.ContainsKey(typeof(ConfigData.EffectInfo))) ConfigManager.dbCache[typeof(ConfigData.EffectInfo)] = new System.Collections.Generic.Dictionary<int, object>();
+        ConfigManager.dbCache[typeof(ConfigData.EffectInfo)][990001] = new ConfigData.EffectInfo { id = 990001, imgId = "SpeedEff@SpeedEff" };
+        UIEffectWidget widget = new GameObject("effect").AddComponent<UIEffectWidget>();
+        widget.EffId = 990001;
+        return widget;
+    }
+
+    static void DropTestEffect(UIEffectWidget widget)
+    {
+        Object.DestroyImmediate(widget.gameObject);
+        ConfigManager.dbCache[typeof(ConfigData.EffectInfo)].Remove(990001);
+        UEffectMovie.dicCachePrefab.Remove("Effect/SpeedEff.unity3d@SpeedEff");
+        ((AssetBundle)GameVars.loader.GetDataCache()["effect/speedeff.unity3d"]).Unload(true);
+        GameVars.loader.GetDataCache().Remove("effect/speedeff.unity3d");
+    }
+
+    // The per-renderer values the widget has set on its effect's renderer.
+    static MaterialPropertyBlock TestEffectBlock(UIEffectWidget widget)
+    {
+        var block = new MaterialPropertyBlock();
+        widget.currEffectMovie.GetComponentInChildren<MeshRenderer>().GetPropertyBlock(block);
+        return block;
+    }
+
+    [Fact]
+    public void AnEffectKeepsItsSpeedWhenItsColourIsSetAndTheOtherWayRound()
+    {
+        UIEffectWidget widget = TestEffect();
+        try
+        {
+            EngineLoop.Frames(2, Step);
+            widget.SetSpeed(0.5f);
+            widget.SetColor(Color.red);
+            Assert.Equal(1f, TestEffectBlock(widget).GetFloat(ShaderManager.instance.property_Speed));
+            widget.SetSpeed(1.5f);
+            Assert.Equal(3f, TestEffectBlock(widget).GetFloat(ShaderManager.instance.property_Speed));
+            Assert.Equal(Color.red, TestEffectBlock(widget).GetColor(ShaderManager.instance.property_Color));
+        }
+        finally
+        {
+            DropTestEffect(widget);
+        }
+    }
 }

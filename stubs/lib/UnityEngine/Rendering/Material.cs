@@ -110,5 +110,7 @@ namespace UnityEngine
         public void Clear() { m_Props.m_Values.Clear(); }
         public void SetFloat(int nameID, float value) { m_Props.Set(Shader.NameOf(nameID), value); }
         public void SetColor(int nameID, Color value) { m_Props.Set(Shader.NameOf(nameID), value); }
+        public float GetFloat(int nameID) { return m_Props.Get(Shader.NameOf(nameID), 0f); }
+        public Color GetColor(int nameID) { return m_Props.Get(Shader.NameOf(nameID), new Color(0, 0, 0, 0)); }
     }
 }

@@ -51,7 +51,9 @@ namespace UnityEngine
             }
             m_Owned[i] = true;
         }
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { }
+        Properties m_Block = new Properties();
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = properties == null ? new Properties() : properties.m_Props.Copy(); }
+        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.m_Props = m_Block.Copy(); }
     }
 
     public class MeshRenderer : Renderer
