@@ -224,10 +224,14 @@ public class UIEffectWidget : UIFilterDCWidget
             EffectPlayEnd();
         };
         // Materials exist only once loading finishes, so caching and queue sorting happen here,
-        // before the loaded callback.
+        // before the loaded callback, and a speed or colour set while loading is applied here.
         m_currEffectMovie.fnLoaded = (m)=>{
             CacheMatRenderQue();
             UpdateEffRenderQue();
+            if (_speed != 1.0f)
+                SetSpeed(_speed, true);
+            if (_color != new Color(1, 1, 1, 1))
+                SetColor(_color, true);
 
             EffectLoaded();
         };
@@ -448,7 +452,7 @@ public class UIEffectWidget : UIFilterDCWidget
             return;
         _speed = speed;
         // Before the movie has loaded, only the new speed is stored and the component enabled;
-        // nothing is written to the renderers yet.
+        // the movie's loaded callback writes it to the renderers.
         if (m_currEffectMovie == null || !m_currEffectMovie.isLoaded)
         {
             this.enabled = true;

@@ -217,6 +217,26 @@ public class NguiCycleTests
     }
 
     [Fact]
+    public void AnEffectsSpeedAndColourSetWhileItLoadsReachItsRenderersOnceLoaded()
+    {
+        UIEffectWidget widget = TestEffect();
+        try
+        {
+            Assert.False(widget.currEffectMovie.isLoaded);
+            widget.SetSpeed(0.5f);
+            widget.SetColor(Color.red);
+            EngineLoop.Frames(2, Step);
+            Assert.True(widget.currEffectMovie.isLoaded);
+            Assert.Equal(1f, TestEffectBlock(widget).GetFloat(ShaderManager.instance.property_Speed));
+            Assert.Equal(Color.red, TestEffectBlock(widget).GetColor(ShaderManager.instance.property_Color));
+        }
+        finally
+        {
+            DropTestEffect(widget);
+        }
+    }
+
+    [Fact]
     public void AnEffectKeepsItsSpeedWhenItsColourIsSetAndTheOtherWayRound()
     {
         UIEffectWidget widget = TestEffect();
