@@ -68,4 +68,21 @@ public class EventConfigProtoTests
         quick.results[0].balls.AddRange(new[] { true, false, true });
         Assert.Equal(new[] { true, false, true }, Trip(quick).results[0].balls);
     }
+
+    [Fact]
+    public void FactionSupplyTiersAndRecordsKeepTheirCountsAwardsAndNames()
+    {
+        var cfg = new factionSupplyOsp.Config { recharge = 60 };
+        cfg.awardsCfg.Add(new factionSupplyOsp.Config.AwardsData { chargeCount = 5, awardCount = 2 });
+        cfg.awardsCfg[0].freeAward.Add(new role.SimpleItem { typeID = 1001, count = 5 });
+        var tier = Assert.Single(Trip(cfg).awardsCfg);
+        Assert.Equal(5u, tier.chargeCount);
+        Assert.Equal(2u, tier.awardCount);
+        Assert.Equal(1001u, Assert.Single(tier.freeAward).typeID);
+
+        var data = new factionSupplyOsp.roleData();
+        data.factionAwardRecord.Add(new factionSupplyOsp.roleData.RecordData { chargeCount = 5 });
+        data.factionAwardRecord[0].awardRecord.Add("Ann");
+        Assert.Equal("Ann", Assert.Single(Trip(data).factionAwardRecord[0].awardRecord));
+    }
 }

@@ -74,6 +74,7 @@ namespace factionSupplyOsp
         public partial class AwardsData : global::ProtoBuf.IExtensible
         {
             private uint _chargeCount = default(uint);
+            [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = @"chargeCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint chargeCount
             {
@@ -81,6 +82,7 @@ namespace factionSupplyOsp
                 set { _chargeCount = value; }
             }
             private uint _awardCount = default(uint);
+            [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"awardCount", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint awardCount
             {
@@ -92,6 +94,7 @@ namespace factionSupplyOsp
             /// than assigning a new list.
             /// </summary>
             private readonly global::System.Collections.Generic.List<role.SimpleItem> _freeAward = new global::System.Collections.Generic.List<role.SimpleItem>();
+            [global::ProtoBuf.ProtoMember(3, Name = @"freeAward", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public List<role.SimpleItem> freeAward
             {
                 get { return _freeAward; }
@@ -139,6 +142,7 @@ namespace factionSupplyOsp
             /// Read-only list of strings, filled in place rather than replaced.
             /// </summary>
             private readonly global::System.Collections.Generic.List<string> _awardRecord = new global::System.Collections.Generic.List<string>();
+            [global::ProtoBuf.ProtoMember(2, Name = @"awardRecord", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public List<string> awardRecord
             {
                 get { return _awardRecord; }
