@@ -85,4 +85,25 @@ public class EventConfigProtoTests
         data.factionAwardRecord[0].awardRecord.Add("Ann");
         Assert.Equal("Ann", Assert.Single(Trip(data).factionAwardRecord[0].awardRecord));
     }
+
+    [Fact]
+    public void SquadEntriesAndTheirRepliesKeepMasterLoanAndPets()
+    {
+        var req = new fateMirror.ConfirmSquad { groupType = 1 };
+        req.arrayInfos.Add(new fateMirror.ConfirmSquad.ArrayInfo { isLoan = true, index = 2, masterID = 7, realID = 8, petArrayType = 3 });
+        var entry = Assert.Single(Trip(req).arrayInfos);
+        Assert.Equal(7u, entry.masterID);
+        Assert.True(entry.isLoan);
+        Assert.Equal(8u, entry.realID);
+        Assert.Equal(3u, entry.petArrayType);
+
+        var ret = new fateMirror.ConfirmSquadRet { groupType = 1 };
+        ret.sendArrayInfos.Add(new fateMirror.ConfirmSquadRet.SendArrayInfo { index = 2, isLoan = true, masterID = 7, petData = new role.Item { m_id = 5, m_typeID = 60001 } });
+        ret.sendArrayInfos[0].petEquipData.Add(new role.Item { m_id = 6, m_typeID = 70001 });
+        var sent = Assert.Single(Trip(ret).sendArrayInfos);
+        Assert.Equal(7u, sent.masterID);
+        Assert.True(sent.isLoan);
+        Assert.Equal(60001u, sent.petData.m_typeID);
+        Assert.Equal(70001u, Assert.Single(sent.petEquipData).m_typeID);
+    }
 }

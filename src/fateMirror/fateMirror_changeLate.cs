@@ -42,6 +42,7 @@ namespace fateMirror
             private uint _realID;
             private uint _petArrayType;
 
+            [ProtoMember(1, IsRequired = false, Name = @"isLoan", DataFormat = DataFormat.Default)]
             [global::System.ComponentModel.DefaultValue(default(bool))]
             public bool isLoan
             {
@@ -57,6 +58,7 @@ namespace fateMirror
             }
 
 
+            [ProtoMember(3, IsRequired = false, Name = @"masterID", DataFormat = DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint masterID
             {
@@ -65,6 +67,7 @@ namespace fateMirror
             }
 
 
+            [ProtoMember(4, IsRequired = false, Name = @"realID", DataFormat = DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint realID
             {
@@ -73,6 +76,7 @@ namespace fateMirror
             }
 
 
+            [ProtoMember(5, IsRequired = false, Name = @"petArrayType", DataFormat = DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint petArrayType
             {
@@ -141,6 +145,7 @@ namespace fateMirror
                 set { _index = value; }
             }
 
+            [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = @"isLoan", DataFormat = global::ProtoBuf.DataFormat.Default)]
             [global::System.ComponentModel.DefaultValue(default(bool))]
             public bool isLoan
             {
@@ -148,13 +153,16 @@ namespace fateMirror
                 set { _isLoan = value; }
             }
 
+            [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = @"petData", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public role.Item petData
             {
                 get { return _petData; }
                 set { _petData = value; }
             }
+            [global::ProtoBuf.ProtoMember(4, Name = @"petEquipData", DataFormat = global::ProtoBuf.DataFormat.Default)]
             public global::System.Collections.Generic.List<role.Item> petEquipData => _petEquipData;
 
+            [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name = @"masterID", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(uint))]
             public uint masterID
             {
