@@ -49,7 +49,7 @@ public class ImageEffect_Fog : BaseImageEffect
 
     public void OnRenderImage(RenderTexture source, RenderTexture destination)
     {
-        // Without a material or a hero, nothing is blitted this frame.
+        // Without a material or a hero, the image is passed through unchanged this frame.
         if (material && MainCityModule.GetHero())
         {
 
@@ -76,6 +76,10 @@ public class ImageEffect_Fog : BaseImageEffect
                 MainCityModule.GetHero().transform.position + this.posOff);
 
             Graphics.Blit(source, destination, material);
+        }
+        else
+        {
+            Graphics.Blit(source, destination);
         }
     }
 
