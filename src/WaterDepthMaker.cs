@@ -75,7 +75,8 @@ public class WaterDepthMaker : MonoBehaviour
             // X extent: size 50 with a 2:1 texture covers 200 by 100.
             m_camera.orthographicSize = height / 2;
             m_camera.depthTextureMode |= DepthTextureMode.Depth;
-            m_camera.farClipPlane = 100;
+            // The far plane lies 100 below the surface, wherever the mesh lies under the camera.
+            m_camera.farClipPlane = m_camera.transform.position.y - yVlaue + 100;
             
         }
     }

@@ -103,6 +103,28 @@ public class SceneTests : IClassFixture<SceneTests.SceneLua>
         Assert.Null(search.SearchMapPath(90001, 12345));
     }
 
+    [Fact]
+    public void TheWaterDepthCameraSeesAMeshLyingAtGroundHeight()
+    {
+        var water = new GameObject("water");
+        water.AddComponent<MeshRenderer>();
+        Vector3[] corners = { new Vector3(-100, 0, -50), new Vector3(100, 0, -50), new Vector3(-100, 0, 50), new Vector3(100, 0, 50) };
+        water.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = corners };
+        water.AddComponent<WaterDepthMaker>();
+        EngineLoop.Frames(1);
+        GameObject cameraObject = GameObject.Find("WaterCamera");
+        Camera camera = cameraObject.GetComponent<Camera>();
+        foreach (Vector3 corner in corners)
+        {
+            Vector3 p = camera.WorldToViewportPoint(corner);
+            Assert.InRange(p.z, camera.nearClipPlane, camera.farClipPlane);
+            Assert.InRange(p.x, -0.01f, 1.01f);
+            Assert.InRange(p.y, -0.01f, 1.01f);
+        }
+        UnityEngine.Object.DestroyImmediate(water);
+        UnityEngine.Object.DestroyImmediate(cameraObject);
+    }
+
     // One Lua state with the scripts of data/lua (LuaPort and Config) for the class's tests, as the
     // main state that LuaConfigHelp and LuaPort reach. Their cached functions belong to the state
     // that was main when they were first asked for, so they are dropped when this one comes and goes.
