@@ -43,7 +43,7 @@ public class ImageEffect_SSR_Forger : BaseImageEffect {
 	}
 	
 	public void OnRenderImage (RenderTexture source, RenderTexture destination) {
-		// The pass is skipped entirely while there is no material or no hero.
+		// Without a material or a hero, the image is passed through unchanged.
 		if(material && MainCityModule.GetHero()){
 			
 			
@@ -58,6 +58,8 @@ public class ImageEffect_SSR_Forger : BaseImageEffect {
 			material.SetVector ("_PlayerPos",MainCityModule.GetHero().transform.position + posOff);
 			
 			Graphics.Blit(source, destination, material);
+		} else {
+			Graphics.Blit(source, destination);
 		}
 	}
 	
