@@ -40,10 +40,12 @@ public class LaunchTests : IDisposable
         Directory.Delete(cache, true);
     }
 
-    // An update server: each path answers its replies in turn (the last one repeats); it notes what is asked.
+    // An update server: each path answers its replies in turn (the last one repeats); it notes what is asked
+    // and holds every answer while `answer` is reset.
     class Server : IDisposable
     {
         readonly HttpListener http = new HttpListener();
+        public readonly ManualResetEventSlim answer = new ManualResetEventSlim(true);
         readonly Dictionary<string, Queue<byte[]>> files = new Dictionary<string, Queue<byte[]>>();
         public readonly string url;
         public readonly ConcurrentQueue<string> asked = new ConcurrentQueue<string>();
@@ -64,13 +66,21 @@ public class LaunchTests : IDisposable
                     {
                         HttpListenerContext ctx = http.GetContext();
                         asked.Enqueue(ctx.Request.Url.AbsolutePath);
-                        byte[] body = null;
-                        lock (files)
-                            if (files.TryGetValue(ctx.Request.Url.AbsolutePath, out Queue<byte[]> replies))
-                                body = replies.Count > 1 ? replies.Dequeue() : replies.Peek();
-                        if (body == null) ctx.Response.StatusCode = 404;
-                        else ctx.Response.OutputStream.Write(body);
-                        ctx.Response.Close();
+                        new Thread(() =>
+                        {
+                            answer.Wait();
+                            byte[] body = null;
+                            lock (files)
+                                if (files.TryGetValue(ctx.Request.Url.AbsolutePath, out Queue<byte[]> replies))
+                                    body = replies.Count > 1 ? replies.Dequeue() : replies.Peek();
+                            try
+                            {
+                                if (body == null) ctx.Response.StatusCode = 404;
+                                else ctx.Response.OutputStream.Write(body);
+                                ctx.Response.Close();
+                            }
+                            catch (Exception) { }
+                        }) { IsBackground = true }.Start();
                     }
                 }
                 catch (Exception) { }
@@ -78,7 +88,7 @@ public class LaunchTests : IDisposable
         }
 
         public void Serve(string path, params byte[][] replies) { lock (files) files[path] = new Queue<byte[]>(replies); }
-        public void Dispose() { http.Close(); }
+        public void Dispose() { answer.Set(); http.Close(); }
     }
 
     static FileVersion Entry(string name, byte[] bytes, int version, int localVersion)
@@ -180,6 +190,86 @@ public class LaunchTests : IDisposable
         EngineLoop.Frames(10, 0.02f);
         EngineLoop.Frame(HttpDldFile.VersionSaveInterval + 0.1f);
         Assert.Equal(2, Saved().versionFiles.Single().localVersion);
+    }
+
+    [Fact]
+    public void QueuedDownloadsAreStoredUnderTheirListedMd5NamesAndTheBatchEndsEvenWhenTheLastNeedsNoWriting()
+    {
+        byte[] a = Encoding.UTF8.GetBytes("the new config"), b = Encoding.UTF8.GetBytes("b");
+        var list = new ResouceVersion { version = 2 };
+        list.versionFiles.Add(Entry("a.txt", a, 2, 1));
+        list.versionFiles.Add(Entry("b.txt", b, 2, 1));
+        AssetVersion.instance.Init(null, list);
+        File.WriteAllBytes(cache + "a.src", a);
+        File.WriteAllBytes(cache + "b.src", b);
+        var loadA = new WWW("file://" + cache + "a.src");
+        var loadB = new WWW("file://" + cache + "b.src");
+        RunUntil(() => loadA.isDone && loadB.isDone);
+        LocalFileSave save = LocalFileSave.instance;
+        int done = 0;
+        Action onDone = () => done++;
+        save.onAllWriteDone += onDone;
+        try
+        {
+            save.Push(loadA, "a.txt");
+            save.Push(loadB, "b.txt");
+            EngineLoop.Frame(0.02f); // a's write starts; b waits
+            Assert.NotNull(save.curWritePath);
+            AssetVersion.instance.UpdateLocalMD5("b.txt"); // b is stored another way meanwhile
+            RunUntil(() => done > 0);
+            Assert.Equal(1, done);
+            Assert.Equal(a, File.ReadAllBytes(cache + list.versionFiles[0].fileMD5Name)); // where the loader reads it
+            Assert.False(AssetVersion.instance.IsAssetNeedUpdate("a.txt"));
+            EngineLoop.Frames(10, 0.02f); // the version list is saved in this cache
+        }
+        finally
+        {
+            save.onAllWriteDone -= onDone;
+        }
+    }
+
+    [Fact]
+    public void DownloadsStoppedByANetworkDropStartAgainAndTheBatchEndsOnceAllAreStored()
+    {
+        using var server = new Server();
+        var list = new ResouceVersion { version = 2 };
+        for (int i = 0; i < 25; i++)
+        {
+            FileVersion file = Entry("f" + i, Encoding.UTF8.GetBytes("file " + i), 2, 1);
+            list.versionFiles.Add(file);
+            server.Serve("/ver/2/" + file.fileMD5Name, Encoding.UTF8.GetBytes("file " + i));
+        }
+        HttpHelp.rootUrl = server.url;
+        server.answer.Reset();
+        AssetVersion.instance.Init(null, list);
+        int ends = 0, storedAtEnd = -1;
+        HttpPreDldFile.instance.Load(list.versionFiles, cache, 25 * 6, () =>
+        {
+            ends++;
+            storedAtEnd = list.versionFiles.FindAll(f => File.Exists(cache + f.fileMD5Name)).Count;
+        });
+        try
+        {
+            RunUntil(() => server.asked.Count >= 10);
+            EngineLoop.Frames(3, 0.02f);
+            Assert.Equal(10, server.asked.Count); // ten at a time
+
+            Application.internetReachability = NetworkReachability.NotReachable;
+            EngineLoop.Frame(0.02f);
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            EngineLoop.Frames(2, 0.02f); // loading starts again a frame after the network is back
+            RunUntil(() => server.asked.Count >= 20);
+            server.answer.Set();
+            RunUntil(() => ends > 0 && !HttpPreDldFile.instance.enabled);
+            EngineLoop.Frames(10, 0.02f);
+            Assert.Equal(1, ends);
+            Assert.Equal(25, storedAtEnd);
+            Assert.All(list.versionFiles, f => Assert.False(AssetVersion.instance.IsAssetNeedUpdate(f.fileName)));
+        }
+        finally
+        {
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        }
     }
 
     [Fact]
