@@ -7,7 +7,7 @@ using static City;
 
 // In the main city as the start enters it (City in SceneCityTests.cs):
 // a buff object under a standing hero, a player's stacked buff levels, a tap on ControlUI's joystick,
-// a scaled chat face, the monster editor's export.
+// a scaled chat face.
 [Collection("City")]
 public class BuffJoystickAndChatFaceTests
 {
@@ -51,7 +51,7 @@ public class BuffJoystickAndChatFaceTests
     }
 
     [Fact]
-    public void ABuffImpactThatDoesNotAddLeavesTheLevelAndStateAsTheyWere()
+    public void ABuffImpactThatDoesNotAddLeavesTheLevelAndAForcedRecoverClearsEveryStackedLevel()
     {
         MainCityModule city = City.Enter();
         GameServer server = City.Server();
@@ -65,31 +65,12 @@ public class BuffJoystickAndChatFaceTests
             Assert.Equal(0, control.DizzinessLevel);
             Assert.Equal(0, control.HidingLevel);
             Assert.False(player.stateControl.GetState((uint)EnumState.State_Dizziness));
-            Assert.False(player.stateControl.GetState((uint)EnumState.State_Hiding));
-            control.Impact(1230000001);
-            Assert.Equal(1, control.DizzinessLevel);
-        }
-        finally
-        {
-            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5321 });
-            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5321) == null));
-        }
-    }
-
-    [Fact]
-    public void AForcedBuffRecoverClearsEveryStackedLevel()
-    {
-        MainCityModule city = City.Enter();
-        GameServer server = City.Server();
-        FightCharacter player = Player(city, server, 5322);
-        try
-        {
             // Two stuns and two stealths, each recovered once by force.
-            BuffImpactControl control = player.buffImpactControl;
             control.Impact(1230000001);
             control.Impact(1230000001);
             control.Impact(1242000001);
             control.Impact(1242000001);
+            Assert.Equal(2, control.DizzinessLevel);
             control.Recover(1230000001, true);
             control.RecoverForEffect(1242000001, true);
             Assert.Equal(0, control.DizzinessLevel);
@@ -99,8 +80,8 @@ public class BuffJoystickAndChatFaceTests
         }
         finally
         {
-            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5322 });
-            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5322) == null));
+            server.Send(OpCode.MSG_GC_MAP_QUIT_NTF, new QuitNtf { playerID = 5321 });
+            Assert.True(Frames(() => city.thingsContainer.GetCharacter(5321) == null));
         }
     }
 
@@ -125,34 +106,6 @@ public class BuffJoystickAndChatFaceTests
             WindowsTests.touch = null;
             Input.mousePosition = Vector3.zero;
             UIPanelMainCity.moveDir = Vector3.zero;
-        }
-    }
-
-    [Fact]
-    public void TheMonsterEditorsExportWritesEachRowsResourceIdFromItsMonsterKind()
-    {
-        City.Enter();
-        // A kind 3005 drawn with the resource of 3001, placed at (1, 2).
-        LuaMainState.instance.DoString("Config.Get('monster')[3005] = { resID = 3001, grade = 1, level = 1 }");
-        var go = new GameObject("Export");
-        string file = "Assets/ExternalEditor/MonsterEditor/Pass/map_" + MainCityModule.instance.mapId + ".txt";
-        try
-        {
-            MonsterInfoExportWidget export = go.AddComponent<MonsterInfoExportWidget>();
-            export.exportDir = NGUITools.AddChild(go).AddComponent<UIToggleAdv>();
-            export.inputArea = NGUITools.AddChild(go).AddComponent<UIInput>();
-            export.pathText = NGUITools.AddChild(go).AddComponent<UILabel>();
-            var info = new CCharacterInfo_Fight { tmpId = 3005, name = "Boar", pos = new Vector3(1, 0, 2) };
-            export.Show(new System.Collections.Generic.Dictionary<uint, MonsterInfo> { [100001] = new MonsterInfo { monsterId = 3005, info = info } });
-            System.IO.Directory.CreateDirectory("Assets/ExternalEditor/MonsterEditor/Pass");
-            export.OnClickExpor(null);
-            Assert.Equal("-- Boar\n{monsterID = 3005, resID = 3001, pos={1.00,2.00}},\n", System.IO.File.ReadAllText(file).Replace("\r", ""));
-        }
-        finally
-        {
-            UnityEngine.Object.DestroyImmediate(go);
-            System.IO.File.Delete(file);
-            LuaMainState.instance.DoString("Config.Get('monster')[3005] = nil");
         }
     }
 

@@ -234,9 +234,12 @@ public class ToolsTests : IDisposable
             Tap(panel.btnShow);
             MonsterInfoExportWidget export = panel.exportWidget;
             Tap(export.exportDir.gameObject);
+            // A kind drawn with another kind's resource exports that resource.
+            LuaMainState.instance.DoString("Config.Get('monster')[3002].resID = 3004");
             Tap(export.btnExport);
+            LuaMainState.instance.DoString("Config.Get('monster')[3002].resID = 3002");
             string rows = "-- Monster\n{monsterID = 3001, resID = 3001, pos={14.00,12.00},dir = 90.00},\n"
-                + "-- Boss\n{monsterID = 3002, resID = 3002, pos={16.00,8.00},dir = 180.00},\n";
+                + "-- Boss\n{monsterID = 3002, resID = 3004, pos={16.00,8.00},dir = 180.00},\n";
             Assert.Equal(rows, File.ReadAllText("Assets/ExternalEditor/MonsterEditor/Pass/map_10000.txt").Replace("\r", ""));
             // Without the facing.
             Tap(export.exportDir.gameObject);
