@@ -43,12 +43,13 @@ public class EventConfigProtoTests
         Assert.Equal(7u, Trip(fund).funds[0].awardData[0].loginDay);
 
         var make = new daHolidayMake.Config();
-        make.formulaCfg.Add(new daHolidayMake.Config.FormulaInfo { limitCount = 4 });
+        make.formulaCfg.Add(new daHolidayMake.Config.FormulaInfo { limitCount = 4, tips = "mix" });
         make.formulaCfg[0].matList.Add(item);
         make.unlockAwardCfg.Add(new daHolidayMake.Config.UnlockAwardInfo { unlockCount = 6 });
         make = Trip(make);
         Assert.Equal(1001u, Assert.Single(make.formulaCfg[0].matList).typeID);
         Assert.Equal(4u, make.formulaCfg[0].limitCount);
+        Assert.Equal("mix", make.formulaCfg[0].tips);
         Assert.Equal(6u, make.unlockAwardCfg[0].unlockCount);
 
         var explore = new daTimeSpaceExplore.Config();

@@ -380,6 +380,7 @@ using System.Collections.Generic;
 			}
 
             private string _tips;
+            [ProtoMember(6, IsRequired = true, Name="tips", DataFormat=DataFormat.Default)]
             public string tips
 			{
 				get { return this._tips; }
