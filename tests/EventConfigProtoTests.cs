@@ -55,7 +55,15 @@ public class EventConfigProtoTests
         var explore = new daTimeSpaceExplore.Config();
         explore.mallCfg.Add(new daTimeSpaceExplore.Config.MallData { id = 1 });
         explore.mallCfg[0].cost.Add(item);
-        Assert.Equal(5u, Assert.Single(Trip(explore).mallCfg[0].cost).count);
+        explore.rankCfg.Add(new daTimeSpaceExplore.Config.RankData { minFloor = 2, maxFloor = 9, rankingType = 1, groundName = "sand" });
+        explore.floorCfg.Add(new daTimeSpaceExplore.Config.FloorData { floor = 1, decRate = 0.5f });
+        explore.floorCfg[0].firstAwards.Add(item);
+        explore = Trip(explore);
+        Assert.Equal(5u, Assert.Single(explore.mallCfg[0].cost).count);
+        Assert.Equal(9u, explore.rankCfg[0].maxFloor);
+        Assert.Equal("sand", explore.rankCfg[0].groundName);
+        Assert.Equal(0.5f, explore.floorCfg[0].decRate);
+        Assert.Equal(1001u, Assert.Single(explore.floorCfg[0].firstAwards).typeID);
         Assert.Equal(3u, Trip(new daTimeSpaceExplore.Config.FloorData.RateScoreData { star = 3, score = 90 }).star);
 
         var shop = new starTreasure.getListRet();

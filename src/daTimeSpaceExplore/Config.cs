@@ -331,6 +331,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="background", DataFormat=DataFormat.Default)]
 			public string background
 			{
 				get
@@ -343,6 +344,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, IsRequired=false, Name="canChoose", DataFormat=DataFormat.TwosComplement)]
 			[DefaultValue(0u)]
 			public uint canChoose
 			{
@@ -356,6 +358,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(4, IsRequired=true, Name="baseScore", DataFormat=DataFormat.TwosComplement)]
 			public uint baseScore
 			{
 				get
@@ -368,6 +371,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(5, IsRequired=true, Name="floorScore", DataFormat=DataFormat.TwosComplement)]
 			public uint floorScore
 			{
 				get
@@ -380,6 +384,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(6, IsRequired=true, Name="decTime", DataFormat=DataFormat.TwosComplement)]
 			public uint decTime
 			{
 				get
@@ -392,6 +397,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(7, IsRequired=true, Name="decRate", DataFormat=DataFormat.FixedSize)]
 			public float decRate
 			{
 				get
@@ -404,6 +410,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(8, DataFormat=DataFormat.Default, Name="rateToScore")]
 			public List<Config.FloorData.RateScoreData> rateToScore
 			{
 				get
@@ -412,6 +419,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(9, DataFormat=DataFormat.Default, Name="firstAwards")]
 			public List<role.SimpleItem> firstAwards
 			{
 				get
@@ -420,6 +428,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(10, DataFormat=DataFormat.Default, Name="challengeAwards")]
 			public List<role.SimpleItem> challengeAwards
 			{
 				get
@@ -509,6 +518,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="minLevel", DataFormat=DataFormat.TwosComplement)]
 			public uint minLevel
 			{
 				get
@@ -521,6 +531,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, IsRequired=true, Name="maxLevel", DataFormat=DataFormat.TwosComplement)]
 			public uint maxLevel
 			{
 				get
@@ -533,6 +544,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(4, IsRequired=true, Name="recommendGrade", DataFormat=DataFormat.TwosComplement)]
 			public ulong recommendGrade
 			{
 				get
@@ -568,6 +580,7 @@ namespace daTimeSpaceExplore
 
 			private IExtension extensionObject;
 
+			[ProtoMember(1, IsRequired=true, Name="minFloor", DataFormat=DataFormat.TwosComplement)]
 			public uint minFloor
 			{
 				get
@@ -580,6 +593,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="maxFloor", DataFormat=DataFormat.TwosComplement)]
 			public uint maxFloor
 			{
 				get
@@ -592,6 +606,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, IsRequired=true, Name="rankingType", DataFormat=DataFormat.TwosComplement)]
 			public uint rankingType
 			{
 				get
@@ -604,6 +619,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(4, IsRequired=true, Name="groundName", DataFormat=DataFormat.Default)]
 			public string groundName
 			{
 				get
@@ -652,6 +668,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="addKey", DataFormat=DataFormat.TwosComplement)]
 			public uint addKey
 			{
 				get
@@ -664,6 +681,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, IsRequired=true, Name="addRate", DataFormat=DataFormat.FixedSize)]
 			public float addRate
 			{
 				get
@@ -676,6 +694,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(4, IsRequired=true, Name="difficult", DataFormat=DataFormat.TwosComplement)]
 			public uint difficult
 			{
 				get
@@ -706,6 +725,7 @@ namespace daTimeSpaceExplore
 
 			private IExtension extensionObject;
 
+			[ProtoMember(1, IsRequired=true, Name="difficult", DataFormat=DataFormat.TwosComplement)]
 			public uint difficult
 			{
 				get
@@ -718,6 +738,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="addScoreRate", DataFormat=DataFormat.FixedSize)]
 			public float addScoreRate
 			{
 				get
@@ -991,6 +1012,7 @@ namespace daTimeSpaceExplore
 
 			private IExtension extensionObject;
 
+			[ProtoMember(1, IsRequired=true, Name="rankingType", DataFormat=DataFormat.TwosComplement)]
 			public uint rankingType
 			{
 				get
@@ -1003,6 +1025,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(2, IsRequired=true, Name="minRank", DataFormat=DataFormat.TwosComplement)]
 			public uint minRank
 			{
 				get
@@ -1015,6 +1038,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(3, IsRequired=true, Name="maxRank", DataFormat=DataFormat.TwosComplement)]
 			public uint maxRank
 			{
 				get
@@ -1027,6 +1051,7 @@ namespace daTimeSpaceExplore
 				}
 			}
 
+			[ProtoMember(4, DataFormat=DataFormat.Default, Name="rankAwards")]
 			public List<role.SimpleItem> rankAwards
 			{
 				get
