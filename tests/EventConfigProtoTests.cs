@@ -72,6 +72,10 @@ public class EventConfigProtoTests
         shop.starTreasureInfoList[0].giftList[0].cost.Add(item);
         Assert.Equal(1001u, Assert.Single(Trip(shop).starTreasureInfoList[0].giftList[0].cost).typeID);
 
+        var tip = new limitDaily.OpenTip();
+        tip.activities.Add(new limitDaily.OpenTip.ActivityTip { id = 1, stage = 2, updateTime = 1700000000 });
+        Assert.Equal(1700000000u, Trip(tip).activities[0].updateTime);
+
         var quick = new horoscope.QuickGenerateRet();
         quick.results.Add(new horoscope.QuickGenerateRet.oneResult());
         quick.results[0].balls.AddRange(new[] { true, false, true });

@@ -1122,6 +1122,7 @@ namespace limitDaily {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name = "updateTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
       [global::System.ComponentModel.DefaultValue(0u)]
       public uint updateTime {
         get { return updateTime_; }
