@@ -7,7 +7,7 @@
  * start it. Go must follow ShowText, because Go reads the tween kind, drift and peak that ShowText
  * sets. The last tween's onFinished calls AllDone, which returns the widget through Recover.
  * Follow3DObj projects the followed world point through the 3D camera into the UI camera on every
- * late update and hides the widget while that point is off screen.
+ * late update; when that point is off screen it hides the widget and ends the number.
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -254,10 +254,14 @@ public class DamageTips : MonoBehaviour
         tweenPosition.worldSpace = false;
     }
     /// <summary>
-    /// Reached from the final tween's onFinished, or at once from Go when the point is off screen.
+    /// Reached from the final tween's onFinished, or at once from Go or Follow3DObj when the point
+    /// is off screen. The tweens may then have stopped part way, so their pending callback and
+    /// scale are dropped before the widget is reused.
     /// </summary>
     public void AllDone()
     {
+        tweenPosition.onFinished.Clear();
+        tweenScale.enabled = false;
         DamageTipsManager.ins.Recover(this);
     }
 
@@ -949,8 +953,8 @@ public class Follow3DObj : MonoBehaviour
 
     private bool isInit = false;
     /// <summary>
-    /// Off-screen points only hide showObj, while following continues, so a number reappears if its
-    /// point comes back on screen.
+    /// An off-screen point hides showObj and ends the number, as Go does for a point that starts off
+    /// screen: the tweens stop on the hidden child, so their onFinished would never recover it.
     /// </summary>
     void LateUpdate()
     {
@@ -968,6 +972,7 @@ public class Follow3DObj : MonoBehaviour
         {
             if (showObj.activeSelf)
                 showObj.SetActive(false);
+            GetComponent<DamageTips>().AllDone();
 
             return;
         }

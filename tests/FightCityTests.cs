@@ -124,6 +124,11 @@ public class FightCityTests
         // A hit from the server shows its number, without the sign, over the one it hit.
         server.Send(OpCode.MSG_GC_MAP_HP_CHANGE_NEW_NTF, new HpChangeNewNtf { playerID = hero, attackerID = 5, changeHp = -250 });
         Assert.True(Frames(() => Shown().Contains("250")));
+        // Its point leaving the screen while it runs (the camera turns away) ends it all the same:
+        // the widget goes back to its pool.
+        DamageTips tips = Array.Find(GameObject.Find("UIHurtPanel").GetComponentsInChildren<DamageTips>(), t => t.label.text == "250" && t.follow3DObj.enabled);
+        tips.follow3DObj.followPosition = GameVars.mainCamera.transform.position - GameVars.mainCamera.transform.forward;
+        Assert.True(Frames(() => DamageTipsManager.ins.tipsPool.list.Contains(tips)));
 
         // While an attacker's skill hits are held they are summed per target and shown only by
         // share: -100 and -51 held, half of them shows 75.
