@@ -235,7 +235,8 @@ public class MonsterEditorPanel : Module
 		/// <summary>
 		/// Spawns every monster stored in the current map's config. Each row gets a fresh runtime
 		/// id, is built into a fight role, is created in the scene and is recorded as already
-		/// placed. If the map has no monsters entry, it returns before clearing the list.
+		/// placed; a row whose type has no model template is skipped. If the map has no monsters
+		/// entry, it returns before clearing the list.
 		/// </summary>
 		public void InitLeftPanel()
     {
@@ -251,6 +252,11 @@ public class MonsterEditorPanel : Module
            LuaTable monsterTable = tor.Current as LuaTable;
 		   var monsterId = this.monsterId++;
 		   var fightRole = CreateViewFightRole(monsterTable, monsterId);
+		   // A row whose type has no model template is skipped, as InitRightPanel skips the type.
+		   if (fightRole == null)
+		   {
+			   continue;
+		   }
            MainCityModule.instance.thingsContainer.CreateCharacter(fightRole);
 		   // The row's type must be present in monsterInfoDic. The copy takes that type's id,
 		   // level and names, and the spawned role is attached to it.

@@ -213,7 +213,10 @@ public class ToolsTests : IDisposable
     {
         Assert.Empty(City.Errors(() =>
         {
+            // A map row of a kind with no model is passed over; the map's other rows load.
+            LuaMainState.instance.DoString("table.insert(Config.Get('map')[10000].monsters, 1, { monsterID = 3999, pos = { 1, 1 } })");
             MonsterEditorPanel panel = OpenMonsterEditor();
+            LuaMainState.instance.DoString("table.remove(Config.Get('map')[10000].monsters, 1)");
             // Every monster kind on the right by id; the map's monsters on the left.
             Assert.Equal(new List<int> { 3001, 3002, 3003, 3004 }, Ids(panel.listView));
             Assert.Equal(new List<int> { 3002, 3001 }, Ids(panel.mapListView));
