@@ -72,6 +72,15 @@ public class EventConfigProtoTests
         shop.starTreasureInfoList[0].giftList[0].cost.Add(item);
         Assert.Equal(1001u, Assert.Single(Trip(shop).starTreasureInfoList[0].giftList[0].cost).typeID);
 
+        var gifts = new limitedTimeGift.GetListRet();
+        gifts.limitedTimeGiftListInfoList.Add(new limitedTimeGift.GetListRet.LimitedTimeGiftListInfo { girlSpriteName = "girl" });
+        gifts.awardsList.Add(new limitedTimeGift.GetListRet.LimitedTimeGiftAwardsInfo { giftID = 1, maxRecharge = 60, showPercentSpr = "p" });
+        gifts.awardsList[0].giftAwards.Add(item);
+        gifts = Trip(gifts);
+        Assert.Equal("girl", gifts.limitedTimeGiftListInfoList[0].girlSpriteName);
+        Assert.Equal(60u, gifts.awardsList[0].maxRecharge);
+        Assert.Equal(1001u, Assert.Single(gifts.awardsList[0].giftAwards).typeID);
+
         var tip = new limitDaily.OpenTip();
         tip.activities.Add(new limitDaily.OpenTip.ActivityTip { id = 1, stage = 2, updateTime = 1700000000 });
         Assert.Equal(1700000000u, Trip(tip).activities[0].updateTime);

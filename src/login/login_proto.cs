@@ -865,8 +865,8 @@ namespace limitedTimeGift {
 
     #region Nested types
     /// <summary>
-    /// Display and purchase settings for one gift. Tags 1 to 4 and 9 to 12 are required, and tag 13
-    /// is an optional title string.
+    /// Display and purchase settings for one gift. Tags 1 to 4 and 9 to 12 are required, and tags 13
+    /// and 14 are an optional title string and girl sprite name.
     /// </summary>
     [global::System.Serializable]
     [global::ProtoBuf.ProtoContract(Name = "LimitedTimeGiftListInfo")]
@@ -965,7 +965,7 @@ namespace limitedTimeGift {
       }
 
       /// <summary>
-      /// The only optional field with a tag in this entry: written only when it is not the empty
+      /// Optional, as the girl sprite name after it: written only when it is not the empty
       /// string.
       /// </summary>
       [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name = "titleName", DataFormat = global::ProtoBuf.DataFormat.Default)]
@@ -977,6 +977,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name = "girlSpriteName", DataFormat = global::ProtoBuf.DataFormat.Default)]
       [global::System.ComponentModel.DefaultValue("")]
       public string girlSpriteName {
         get { return girlSpriteName_; }
@@ -1020,6 +1021,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name = "minRecharge", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
       public uint minRecharge {
         get { return minRecharge_; }
         set {
@@ -1027,6 +1029,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(3, IsRequired = true, Name = "maxRecharge", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
       public uint maxRecharge {
         get { return maxRecharge_; }
         set {
@@ -1034,6 +1037,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name = "costItemIndex", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
       public uint costItemIndex {
         get { return costItemIndex_; }
         set {
@@ -1041,6 +1045,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(5, IsRequired = true, Name = "showPercentSpr", DataFormat = global::ProtoBuf.DataFormat.Default)]
       public string showPercentSpr {
         get { return showPercentSpr_; }
         set {
@@ -1048,6 +1053,7 @@ namespace limitedTimeGift {
         }
       }
 
+      [global::ProtoBuf.ProtoMember(6, Name = "giftAwards", DataFormat = global::ProtoBuf.DataFormat.Default)]
       public global::System.Collections.Generic.List<global::role.SimpleItem> giftAwards {
         get { return giftAwards_; }
       }
