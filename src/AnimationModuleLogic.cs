@@ -768,7 +768,8 @@ public class SingleAnimationLogic
     /// <summary>
     /// Returns false if the story is already running or has no data. A startId of 0 means the first
     /// node; any other value is looked up by node id. The first node runs synchronously, so a chain
-    /// of zero-time nodes all run within this call.
+    /// of zero-time nodes all run within this call. A start id the story lacks starts nothing and
+    /// returns false.
     /// </summary>
     public bool onStart(int startId)
     {
@@ -783,7 +784,7 @@ public class SingleAnimationLogic
             index = GetNodeIndexByNodeId(startId);
         }
        
-        if (storyProto.nodeList.Count > 0 && index <= storyProto.nodeList.Count)
+        if (index >= 0 && index < storyProto.nodeList.Count)
         {
             nodeIndex = index;
             isRunning = true;
@@ -815,11 +816,12 @@ public class SingleAnimationLogic
     }
     /// <summary>
     /// Cancels the pending advance before running the target, so the old schedule cannot move the
-    /// story on a second time. ExecuteNode then sets a new schedule from the target node.
+    /// story on a second time. ExecuteNode then sets a new schedule from the target node. A target
+    /// the story lacks is ignored.
     /// </summary>
     public void JumpNode(int id)
     {
-        if (!isRunning)
+        if (!isRunning || GetNodeIndexByNodeId(id) < 0)
         {
             return;
         }

@@ -81,8 +81,12 @@ public class CutsceneTests
             logic.StopAnimation(9211);
             for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
             Assert.Empty(started);
-            // Left running, the node starts on its time.
+            // A start at a node the cutscene lacks starts nothing.
+            logic.StartOnAnimation(9211, 5);
+            // Left running, the node starts on its time, and a jump to a node the cutscene lacks
+            // changes nothing.
             logic.StartOnAnimation(9211);
+            logic.JumpNodeByNodeId(5);
             for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
             Assert.Single(started);
             logic.QuitAnimation();
