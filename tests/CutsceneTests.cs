@@ -58,7 +58,7 @@ public class CutsceneTests
     }
 
     [Fact]
-    public void StoppingOrQuittingACutsceneDropsTheNodeStillWaitingOnItsDelay()
+    public void StoppingQuittingOrRestartingACutsceneDropsTheNodeStillWaitingOnItsDelay()
     {
         City.Enter();
         AnimationModuleLogic logic = AnimationModuleLogic.ins;
@@ -83,8 +83,9 @@ public class CutsceneTests
             Assert.Empty(started);
             // A start at a node the cutscene lacks starts nothing.
             logic.StartOnAnimation(9211, 5);
-            // Left running, the node starts on its time, and a jump to a node the cutscene lacks
-            // changes nothing.
+            // Started again in its own place and left running, only the last start's node starts, on
+            // its time, and a jump to a node the cutscene lacks changes nothing.
+            logic.StartOnAnimation(9211);
             logic.StartOnAnimation(9211);
             logic.JumpNodeByNodeId(5);
             for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
