@@ -1051,12 +1051,13 @@ public class SingleAnimationLogic
     }
 
     /// <summary>
-    /// Resets the index and the running flag first, then notifies both the C# facade and Lua with
-    /// the story id, and finally empties the node pool.
+    /// Resets the index, the loop counts and the running flag first, then notifies both the C#
+    /// facade and Lua with the story id, and finally empties the node pool.
     /// </summary>
     private void StoryEnd()
     {
         nodeIndex = 0;
+        m_loopDic.Clear();
         isRunning = false;
         
         if (LogEnableVars.enableAnimationModule)

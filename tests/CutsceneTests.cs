@@ -99,6 +99,33 @@ public class CutsceneTests
         }
     }
 
+    [Fact]
+    public void ACutsceneLoopRepeatsOnEveryPlay()
+    {
+        City.Enter();
+        AnimationModuleLogic logic = AnimationModuleLogic.ins;
+        // A cutscene of one dialog node that jumps back to itself twice, so it shows three times.
+        var list = (List<SingleAnimationLogic>)typeof(AnimationModuleLogic).GetField("animationList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logic);
+        SingleStoryProto story = new SingleStoryProto { storyID = 9212 };
+        story.nodeList.Add(new NodeProto { nodeID = 1, nodeType = (int)node_type.NODE_TYPE_DIALOG, jumpNodeId = 1, loopTimes = 2 });
+        list.Add(new SingleAnimationLogic(story));
+        int shown = 0;
+        Application.LogCallback log = (msg, stack, type) => { if (msg.StartsWith("动画暂时不支持对话")) shown++; };
+        Application.logMessageReceived += log;
+        try
+        {
+            logic.StartOnAnimation(9212);
+            Assert.Equal(3, shown);
+            logic.StartOnAnimation(9212);
+            Assert.Equal(6, shown);
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+            list.RemoveAt(list.Count - 1);
+        }
+    }
+
     // What an arrow skill event flies: a bare object.
     sealed class Arrow : IFightThing
     {
