@@ -57,21 +57,36 @@ public class CutsceneTests
         Assert.Equal(start.z, cam.localPosition.z, 4);
     }
 
-    [Fact]
-    public void StoppingQuittingOrRestartingACutsceneDropsTheNodeStillWaitingOnItsDelay()
+    // Plays a cutscene of the one dialog node given through the module, counting the dialog nodes
+    // that start (cutscenes only log that they play no dialog).
+    static void PlayDialogCutscene(int id, NodeProto node, Action<AnimationModuleLogic, List<string>> play)
     {
         City.Enter();
         AnimationModuleLogic logic = AnimationModuleLogic.ins;
-        // A cutscene of one dialog node that starts half a second in; cutscenes only log that
-        // they play no dialog.
         var list = (List<SingleAnimationLogic>)typeof(AnimationModuleLogic).GetField("animationList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logic);
-        SingleStoryProto story = new SingleStoryProto { storyID = 9211 };
-        story.nodeList.Add(new NodeProto { nodeID = 1, nodeType = (int)node_type.NODE_TYPE_DIALOG, delayTime = 500, executeTime = -1 });
+        SingleStoryProto story = new SingleStoryProto { storyID = id };
+        node.nodeType = (int)node_type.NODE_TYPE_DIALOG;
+        story.nodeList.Add(node);
         list.Add(new SingleAnimationLogic(story));
         var started = new List<string>();
         Application.LogCallback log = (msg, stack, type) => { if (msg.StartsWith("动画暂时不支持对话")) started.Add(msg); };
         Application.logMessageReceived += log;
         try
+        {
+            play(logic, started);
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
+            list.RemoveAt(list.Count - 1);
+        }
+    }
+
+    [Fact]
+    public void StoppingQuittingOrRestartingACutsceneDropsTheNodeStillWaitingOnItsDelay()
+    {
+        // A node that starts half a second in.
+        PlayDialogCutscene(9211, new NodeProto { nodeID = 1, delayTime = 500, executeTime = -1 }, (logic, started) =>
         {
             logic.StartOnAnimation(9211);
             logic.QuitAnimation();
@@ -91,39 +106,20 @@ public class CutsceneTests
             for (int i = 0; i < 30; i++) EngineLoop.Frame(1f / 30f);
             Assert.Single(started);
             logic.QuitAnimation();
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
-            list.RemoveAt(list.Count - 1);
-        }
+        });
     }
 
     [Fact]
     public void ACutsceneLoopRepeatsOnEveryPlay()
     {
-        City.Enter();
-        AnimationModuleLogic logic = AnimationModuleLogic.ins;
-        // A cutscene of one dialog node that jumps back to itself twice, so it shows three times.
-        var list = (List<SingleAnimationLogic>)typeof(AnimationModuleLogic).GetField("animationList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logic);
-        SingleStoryProto story = new SingleStoryProto { storyID = 9212 };
-        story.nodeList.Add(new NodeProto { nodeID = 1, nodeType = (int)node_type.NODE_TYPE_DIALOG, jumpNodeId = 1, loopTimes = 2 });
-        list.Add(new SingleAnimationLogic(story));
-        int shown = 0;
-        Application.LogCallback log = (msg, stack, type) => { if (msg.StartsWith("动画暂时不支持对话")) shown++; };
-        Application.logMessageReceived += log;
-        try
+        // A node that jumps back to itself twice, so it shows three times.
+        PlayDialogCutscene(9212, new NodeProto { nodeID = 1, jumpNodeId = 1, loopTimes = 2 }, (logic, started) =>
         {
             logic.StartOnAnimation(9212);
-            Assert.Equal(3, shown);
+            Assert.Equal(3, started.Count);
             logic.StartOnAnimation(9212);
-            Assert.Equal(6, shown);
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
-            list.RemoveAt(list.Count - 1);
-        }
+            Assert.Equal(6, started.Count);
+        });
     }
 
     // What an arrow skill event flies: a bare object.
