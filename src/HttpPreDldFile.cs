@@ -3,9 +3,10 @@
  * callback once all of them have succeeded. Load sets the batch and enables the component, and
  * Update starts coroutines from the pending list while running downloads are under the limit. Each
  * coroutine downloads into a _TMP file, checks the MD5, moves the file into place, and retries a
- * failed request once with a random query. When the network becomes unreachable, the downloads
- * stop, files whose requests failed or were in flight go back on the pending list and the running
- * count restarts at zero. Loading resumes one frame after the network returns.
+ * failed request once with a random query; a file that still fails, or fails its MD5, goes back on
+ * the pending list. When the network becomes unreachable, the downloads stop, files whose requests
+ * failed or were in flight go back on the pending list and the running count restarts at zero.
+ * Loading resumes one frame after the network returns.
  */
 using System;
 using System.IO;
@@ -33,7 +34,7 @@ public class HttpPreDldFile : MonoBehaviour
     private List<FileVersion> _waitingLoadList;
     private Action _completeCallBack;
     /// <summary>
-    /// Counts started downloads. It is decremented only on success, in OnLoadDownDone.
+    /// Counts started downloads. It is decremented when one succeeds or fails for good, in OnLoadDownDone.
     /// </summary>
     private int _loadingCount = 0;
     private int _maxLoadingCount = 10;
@@ -122,10 +123,10 @@ public class HttpPreDldFile : MonoBehaviour
     }
 
     /// <summary>
-    /// Only success, meaning a null or empty error, changes anything: the slot is freed, the file's
-    /// size joins _baseLoadSize, and when nothing is running or pending the component disables
-    /// itself and calls the callback. The file is then marked current and a load_loading custom
-    /// event is reported.
+    /// The slot is freed either way. On success, meaning a null or empty error, the file's size
+    /// joins _baseLoadSize, and when nothing is running or pending the component disables itself
+    /// and calls the callback; the file is then marked current and a load_loading custom event is
+    /// reported. On failure the file goes back at the end of the pending list.
     /// </summary>
     private void OnLoadDownDone(FileVersion fileVersion, string error = null)
     {
@@ -145,6 +146,11 @@ public class HttpPreDldFile : MonoBehaviour
             Hashtable eventData = PrintDotGALMERIO.GetReportData(null);
             eventData.Add("custom_event_name", "load_loading");
             PrintDotManager.ins.PrintGALMERIOAction(EnumPrintDotActionType.CUSTOM_GAME_EVENT, eventData);
+        }
+        else
+        {
+            _loadingCount--;
+            _downLoadList.Add(fileVersion);
         }
     }
 
@@ -288,8 +294,8 @@ public class HttpPreDldFile : MonoBehaviour
                         {
                             File.Delete(localfile);
                         }
-                        // An MD5 mismatch is reported as a failure, is not retried, and is not
-                        // added to the waiting list.
+                        // An MD5 mismatch is reported as a failure, which puts the file back on
+                        // the pending list; it is not retried here, and not added to the waiting list.
                         OnLoadDownDone(fileVersion, "File md5 not the same.");
                     }
                 }

@@ -273,6 +273,26 @@ public class LaunchTests : IDisposable
     }
 
     [Fact]
+    public void ADownloadThatFailsItsMd5IsQueuedAgainAndTheBatchEnds()
+    {
+        using var server = new Server();
+        byte[] good = Encoding.UTF8.GetBytes("the new file"), bad = Encoding.UTF8.GetBytes("cut short");
+        FileVersion file = Entry("f", good, 2, 1);
+        var list = new ResouceVersion { version = 2 };
+        list.versionFiles.Add(file);
+        server.Serve("/ver/2/" + file.fileMD5Name, bad, good);
+        HttpHelp.rootUrl = server.url;
+        AssetVersion.instance.Init(null, list);
+        int ends = 0;
+        HttpPreDldFile.instance.Load(list.versionFiles, cache, good.Length, () => ends++);
+        RunUntil(() => ends > 0);
+        Assert.Equal(1, ends);
+        Assert.Equal(2, server.asked.Count);
+        Assert.False(AssetVersion.instance.IsAssetNeedUpdate("f"));
+        Assert.False(HttpPreDldFile.instance.enabled);
+    }
+
+    [Fact]
     public void ResourceCheckReadsTheServersVersionsAndCountsOnlyTheChangedFiles()
     {
         using var server = new Server();
