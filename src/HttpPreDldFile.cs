@@ -5,8 +5,8 @@
  * coroutine downloads into a _TMP file, checks the MD5, moves the file into place, and retries a
  * failed request once with a random query; a file that still fails, or fails its MD5, goes back on
  * the pending list. When the network becomes unreachable, the downloads stop, files whose requests
- * failed or were in flight go back on the pending list and the running count restarts at zero.
- * Loading resumes one frame after the network returns.
+ * failed, were in flight or were waiting go back on the pending list and the running count restarts
+ * at zero. Loading resumes one frame after the network returns.
  */
 using System;
 using System.IO;
@@ -28,8 +28,8 @@ public class HttpPreDldFile : MonoBehaviour
     //预加载
     private List<FileVersion> _downLoadList;
     /// <summary>
-    /// Files whose request failed. RecoveryCoroutine moves them back to the pending list when the
-    /// network drops.
+    /// Files whose request failed, and files waiting for a download of the same contents.
+    /// RecoveryCoroutine moves them back to the pending list when the network drops.
     /// </summary>
     private List<FileVersion> _waitingLoadList;
     private Action _completeCallBack;
@@ -208,11 +208,13 @@ public class HttpPreDldFile : MonoBehaviour
     /// </summary>
     IEnumerator DownloadCoroutine(FileVersion fileVersion, bool tryAgin)
     {
+        _waitingLoadList.Add(fileVersion);
         while (true)
         {
             if (NeedLoad(fileVersion)) break;
             yield return null;
         }
+        _waitingLoadList.Remove(fileVersion);
 
         var url = string.Format("{0}/ver/{1}/{2}", HttpHelp.rootUrl, fileVersion.version, fileVersion.fileMD5Name);
         if (tryAgin)

@@ -273,6 +273,37 @@ public class LaunchTests : IDisposable
     }
 
     [Fact]
+    public void ADownloadWaitingForTheSameContentsWhenTheNetworkDropsStartsAgain()
+    {
+        using var server = new Server();
+        byte[] same = Encoding.UTF8.GetBytes("same");
+        var list = new ResouceVersion { version = 2 };
+        list.versionFiles.Add(Entry("a", same, 2, 1));
+        list.versionFiles.Add(Entry("b", same, 2, 1)); // waits while a's request is in flight
+        server.Serve("/ver/2/" + list.versionFiles[0].fileMD5Name, same);
+        HttpHelp.rootUrl = server.url;
+        server.answer.Reset();
+        AssetVersion.instance.Init(null, list);
+        int ends = 0;
+        HttpPreDldFile.instance.Load(list.versionFiles, cache, 2 * same.Length, () => ends++);
+        try
+        {
+            RunUntil(() => server.asked.Count > 0);
+            Application.internetReachability = NetworkReachability.NotReachable;
+            RunUntil(() => !File.Exists(cache + list.versionFiles[0].fileMD5Name + "_TMP")); // a's aborted request is cleared
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            server.answer.Set();
+            RunUntil(() => ends > 0 && !HttpPreDldFile.instance.enabled);
+            Assert.Equal(1, ends);
+            Assert.False(AssetVersion.instance.IsAssetNeedUpdate("b"));
+        }
+        finally
+        {
+            Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        }
+    }
+
+    [Fact]
     public void ADownloadThatFailsItsMd5IsQueuedAgainAndTheBatchEnds()
     {
         using var server = new Server();
