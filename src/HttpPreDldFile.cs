@@ -91,6 +91,16 @@ public class HttpPreDldFile : MonoBehaviour
                 return;
             }
 
+            // A batch with nothing running or pending (an empty one) has no download to end it.
+            if (_loadingCount <= 0 && _downLoadList.Count <= 0)
+            {
+                enabled = false;
+                if (_completeCallBack != null)
+                {
+                    _completeCallBack();
+                }
+            }
+
             // Fills free slots from the head of the pending list: with 3 running and 20 pending, 7
             // start this frame.
             while (_loadingCount < _maxLoadingCount && _downLoadList.Count > 0)

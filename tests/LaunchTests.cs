@@ -304,7 +304,7 @@ public class LaunchTests : IDisposable
     }
 
     [Fact]
-    public void ADownloadThatFailsItsMd5IsQueuedAgainAndTheBatchEnds()
+    public void ADownloadThatFailsItsMd5IsQueuedAgainAndTheBatchEndsAsAnEmptyOneDoes()
     {
         using var server = new Server();
         byte[] good = Encoding.UTF8.GetBytes("the new file"), bad = Encoding.UTF8.GetBytes("cut short");
@@ -320,6 +320,12 @@ public class LaunchTests : IDisposable
         Assert.Equal(1, ends);
         Assert.Equal(2, server.asked.Count);
         Assert.False(AssetVersion.instance.IsAssetNeedUpdate("f"));
+        Assert.False(HttpPreDldFile.instance.enabled);
+
+        // An empty batch ends on the next frame, as the last download would end it.
+        HttpPreDldFile.instance.Load(new List<FileVersion>(), cache, 0, () => ends++);
+        EngineLoop.Frames(2, 0.02f);
+        Assert.Equal(2, ends);
         Assert.False(HttpPreDldFile.instance.enabled);
     }
 
