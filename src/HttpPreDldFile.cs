@@ -62,6 +62,7 @@ public class HttpPreDldFile : MonoBehaviour
     {
         _downLoadList = new List<FileVersion>(downLoadDatas);
         _waitingLoadList = new List<FileVersion>();
+        _baseLoadSize = 0;
         _completeCallBack = callBack;
         maxLoadSize = totleSize;
 

@@ -304,7 +304,7 @@ public class LaunchTests : IDisposable
     }
 
     [Fact]
-    public void ADownloadThatFailsItsMd5IsQueuedAgainAndTheBatchEndsAsAnEmptyOneDoes()
+    public void ADownloadThatFailsItsMd5IsQueuedAgainAndANewBatchEvenAnEmptyOneStartsFromZeroAndEnds()
     {
         using var server = new Server();
         byte[] good = Encoding.UTF8.GetBytes("the new file"), bad = Encoding.UTF8.GetBytes("cut short");
@@ -322,8 +322,9 @@ public class LaunchTests : IDisposable
         Assert.False(AssetVersion.instance.IsAssetNeedUpdate("f"));
         Assert.False(HttpPreDldFile.instance.enabled);
 
-        // An empty batch ends on the next frame, as the last download would end it.
+        // An empty batch starts from nothing done and ends on the next frame, as the last download would end it.
         HttpPreDldFile.instance.Load(new List<FileVersion>(), cache, 0, () => ends++);
+        Assert.Equal(0, HttpPreDldFile.instance.currDownloadSize);
         EngineLoop.Frames(2, 0.02f);
         Assert.Equal(2, ends);
         Assert.False(HttpPreDldFile.instance.enabled);
