@@ -472,7 +472,8 @@ public class LuaTablePackWrap
     }
 
     /// <summary>
-    /// Integers come back as boxed int and doubles as float, so callers must cast to those types.
+    /// Integers come back as boxed int (one above int.MaxValue as uint) and doubles as float, so
+    /// callers must cast to those types.
     /// An unknown tag returns null, which the caller treats as failure.
     /// </summary>
     static object _unpackvalueForCSharp(int type, ByteUtil.ByteStream byteStream)
@@ -490,7 +491,8 @@ public class LuaTablePackWrap
                 ret = (int)byteStream.ReadUShort();
                 break;
             case DATATYPE.TypeUint32:
-                ret = (int)byteStream.ReadUInt();
+                uint u32 = byteStream.ReadUInt();
+                ret = u32 > int.MaxValue ? (object)u32 : (int)u32;
                 break;
             case DATATYPE.TypeDouble:
                 ret = (float)byteStream.ReadDouble();

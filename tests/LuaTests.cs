@@ -83,7 +83,7 @@ public class LuaTests
                 for k in pairs(b) do if a[k] == nil then return false end end
                 return true
             end
-            data = { 'one', a = 200, s = 'x=y\0\n', big = 70000, c = { d = true, [2] = 300, e = { f = 1.5, g = 4294967296 } } }
+            data = { 'one', a = 200, s = 'x=y\0\n', big = 70000, u = 3000000000, c = { d = true, [2] = 300, e = { f = 1.5, g = 4294967296 } } }
             function roundtrip()
                 local packed, raw = bits.packtable(data), bits.packtableNoEncode(data)
                 assert(not packed:find('\0', 1, true) and raw:find('\0', 1, true))
@@ -99,6 +99,7 @@ public class LuaTests
         Hashtable t = LuaTablePackWrap.unpackForCSharp(packed);
         Assert.Equal("one", t[1]);
         Assert.Equal(200, t["a"]);
+        Assert.Equal(3000000000u, t["u"]); // TypeUint32 above int.MaxValue
         Assert.Equal("x=y\0\n", t["s"]);
         Hashtable c = (Hashtable)t["c"];
         Assert.Equal(true, c["d"]);
