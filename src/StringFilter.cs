@@ -162,7 +162,7 @@ public class StringFilter {
         FilterNode outFilterNode = null;
 
         int i = 0;
-        int whiteTemp = 0;
+        int whiteTemp = -1;
         int outEndIndex = 0;
         int outStartIndex = -1;
         char[] wordArr = dirtyWords.ToCharArray();
@@ -179,9 +179,9 @@ public class StringFilter {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word);
             if (tempWhiteChild != null) {
-                whiteTemp = whiteTemp == 0 ? i : whiteTemp;
+                whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
-                    whiteTemp = 0;
+                    whiteTemp = -1;
                     i++;
                     continue;
                 } else {
@@ -189,9 +189,9 @@ public class StringFilter {
                     i++;
                 }
             } else {
-                i = whiteTemp == 0 ? i : whiteTemp;
+                i = whiteTemp == -1 ? i : whiteTemp;
                 tempWhite = whiteTreeNode;
-                whiteTemp = 0;
+                whiteTemp = -1;
                 //--------判断非法词汇--------
                 word = wordArr[i];
                 tempJudgeChild = tempJudge.getChild(word);
@@ -257,7 +257,7 @@ public class StringFilter {
         FilterNode changeEndNode = null;
 
         int i = 0;
-        int whiteTemp = 0;
+        int whiteTemp = -1;
         int startIndex = -1;
         char[] wordArr = dirtyWords.ToCharArray();
         // 判断是否在富文本内
@@ -273,9 +273,9 @@ public class StringFilter {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word); // 获取子节点
             if (tempWhiteChild != null && (i + 1) != wordArr.Length) {
-                whiteTemp = whiteTemp == 0 ? i : whiteTemp;
+                whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
-                    whiteTemp = 0;
+                    whiteTemp = -1;
                     i++;
                     continue;
                 } else {
@@ -284,9 +284,9 @@ public class StringFilter {
                     continue;
                 }
             } else {
-                i = whiteTemp == 0 ? i : whiteTemp;
+                i = whiteTemp == -1 ? i : whiteTemp;
                 tempWhite = whiteTreeNode;
-                whiteTemp = 0;
+                whiteTemp = -1;
             }
             word = wordArr[i];
             tempFilterChild = tempFilter.getChild(word); // 获取子节点
@@ -375,7 +375,7 @@ public class StringFilter {
         FilterNode changeEndNode = null;
 
         int i = 0;
-        int whiteTemp = 0;
+        int whiteTemp = -1;
         int startIndex = -1;
         char[] wordArr = dirtyWords.ToCharArray();
         // 判断是否在富文本内
@@ -391,9 +391,9 @@ public class StringFilter {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word);
             if (tempWhiteChild != null) {
-                whiteTemp = whiteTemp == 0 ? i : whiteTemp;
+                whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
-                    whiteTemp = 0;
+                    whiteTemp = -1;
                     i++;
                     continue;
                 } else {
@@ -402,9 +402,9 @@ public class StringFilter {
                     continue;
                 }
             }
-            i = whiteTemp == 0 ? i : whiteTemp;
+            i = whiteTemp == -1 ? i : whiteTemp;
             tempWhite = whiteTreeNode;
-            whiteTemp = 0;
+            whiteTemp = -1;
             word = wordArr[i];
             tempFilterChild = tempFilter.getChild(word); // 获取子节点
             if (tempFilterChild != null) // 如果存在节点

@@ -181,6 +181,17 @@ public class WordFilterTests
         Assert.Equal("scam", filter.containsFilterWordsReturnFilterWords("a scamme")); // the text ends along scammer
         Assert.Equal("scammer", filter.containsFilterWordsReturnFilterWords("a scammer!"));
     }
+
+    [Fact]
+    public void AWhitelistPrefixThatBreaksOffIsCheckedForWordsFromItsStart()
+    {
+        var filter = new StringFilter();
+        filter.createFilterWords();
+        filter.insertFilterWords(new object[] { "ab" }, new object[] { "ab" }, new object[0], new object[] { "abc" });
+        Assert.Equal("**x", filter.replaceFilterWords("abx")); // the prefix starts the text
+        Assert.True(filter.containsFilterWords("abx", null, true));
+        Assert.Equal("ab", filter.containsFilterWordsReturnFilterWords("abx"));
+    }
 }
 
 // The hero's looks and skills and the settings window in the main city as the program's
