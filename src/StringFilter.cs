@@ -178,7 +178,7 @@ public class StringFilter {
         {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word);
-            if (tempWhiteChild != null) {
+            if (tempWhiteChild != null && (tempWhiteChild.isEnd || (i + 1) != wordArr.Length)) {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;
@@ -390,7 +390,7 @@ public class StringFilter {
         {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word);
-            if (tempWhiteChild != null) {
+            if (tempWhiteChild != null && (tempWhiteChild.isEnd || (i + 1) != wordArr.Length)) {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;

@@ -191,6 +191,9 @@ public class WordFilterTests
         Assert.Equal("**x", filter.replaceFilterWords("abx")); // the prefix starts the text
         Assert.True(filter.containsFilterWords("abx", null, true));
         Assert.Equal("ab", filter.containsFilterWordsReturnFilterWords("abx"));
+        Assert.Equal("x**", filter.replaceFilterWords("xab")); // the text ends inside the prefix
+        Assert.Equal("ab", filter.containsFilterWordsReturnFilterWords("xab"));
+        Assert.Equal("xabc", filter.replaceFilterWords("xabc")); // a whitelisted word that ends it is kept
     }
 }
 
