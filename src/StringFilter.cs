@@ -272,7 +272,7 @@ public class StringFilter {
         {
             char word = wordArr[i];
             tempWhiteChild = tempWhite.getChild(word); // 获取子节点
-            if (tempWhiteChild != null && (i + 1) != wordArr.Length) {
+            if (tempWhiteChild != null && (tempWhiteChild.isEnd || (i + 1) != wordArr.Length)) {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;

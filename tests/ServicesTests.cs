@@ -194,6 +194,7 @@ public class WordFilterTests
         Assert.Equal("x**", filter.replaceFilterWords("xab")); // the text ends inside the prefix
         Assert.Equal("ab", filter.containsFilterWordsReturnFilterWords("xab"));
         Assert.Equal("xabc", filter.replaceFilterWords("xabc")); // a whitelisted word that ends it is kept
+        Assert.False(filter.containsFilterWords("xabc", null, true));
     }
 }
 
