@@ -182,6 +182,7 @@ public class StringFilter {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;
+                    tempWhite = whiteTreeNode;
                     i++;
                     continue;
                 } else {
@@ -276,6 +277,7 @@ public class StringFilter {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;
+                    tempWhite = whiteTreeNode;
                     i++;
                     continue;
                 } else {
@@ -394,6 +396,7 @@ public class StringFilter {
                 whiteTemp = whiteTemp == -1 ? i : whiteTemp;
                 if (tempWhiteChild.isEnd) {
                     whiteTemp = -1;
+                    tempWhite = whiteTreeNode;
                     i++;
                     continue;
                 } else {

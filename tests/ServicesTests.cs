@@ -183,7 +183,7 @@ public class WordFilterTests
     }
 
     [Fact]
-    public void AWhitelistPrefixThatBreaksOffIsCheckedForWordsFromItsStart()
+    public void WhitelistedWordsAreKeptAndAPrefixThatBreaksOffIsCheckedFromItsStart()
     {
         var filter = new StringFilter();
         filter.createFilterWords();
@@ -195,6 +195,8 @@ public class WordFilterTests
         Assert.Equal("ab", filter.containsFilterWordsReturnFilterWords("xab"));
         Assert.Equal("xabc", filter.replaceFilterWords("xabc")); // a whitelisted word that ends it is kept
         Assert.False(filter.containsFilterWords("xabc", null, true));
+        Assert.Equal("abcabc", filter.replaceFilterWords("abcabc")); // one whitelisted word right after another
+        Assert.False(filter.containsFilterWords("abcabc", null, true));
     }
 }
 
