@@ -355,7 +355,7 @@ public class StringFilter {
         for (int i = 0; i < originalWordChar.Length; i++) {
             newDirtyWords = newDirtyWords.Replace(originalWordChar[i], dirtyWordChar[i]);
         }
-        dWords = dWords.Replace(originalWords, newDirtyWords);
+        dWords = dWords.Remove(startIndex, originalWords.Length).Insert(startIndex, newDirtyWords);
         return dWords;
     }
 

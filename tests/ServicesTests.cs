@@ -197,6 +197,7 @@ public class WordFilterTests
         Assert.False(filter.containsFilterWords("xabc", null, true));
         Assert.Equal("abcabc", filter.replaceFilterWords("abcabc")); // one whitelisted word right after another
         Assert.False(filter.containsFilterWords("abcabc", null, true));
+        Assert.Equal("abc **", filter.replaceFilterWords("abc ab")); // only the listed word's own span is masked
     }
 }
 
